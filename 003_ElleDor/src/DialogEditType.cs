@@ -1,0 +1,9 @@
+namespace ElleDor
+{
+    public enum DialogEditType
+    {
+        None = 0,
+        Add = 1,
+        Update = 2
+    }
+}

@@ -1,0 +1,21 @@
+using System;
+
+namespace ElleDor
+{
+	/// <summary>
+	/// Input line of an IVBOM, joined by FK_BOMId.
+	/// </summary>
+	[System.Serializable]
+	public class IVBOMDetail
+	{
+
+		public Guid BOMDetailId { get; set; }
+		public Guid FK_BOMId { get; set; }
+		public Guid FK_InventoryItemDetailId { get; set; }
+		public decimal Quantity { get; set; }
+		public string UnitName { get; set; }
+		public int? LineNumber { get; set; }
+		public string Note { get; set; }
+
+	}
+}

@@ -1,0 +1,6 @@
+namespace ElleDor.Models
+{
+    public partial class CRCompanyMasterLogicOutputDto : view_CRCompanyMaster
+    {
+    }
+}

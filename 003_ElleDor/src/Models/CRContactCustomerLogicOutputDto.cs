@@ -1,0 +1,6 @@
+namespace ElleDor.Models
+{
+    public partial class CRContactCustomerLogicOutputDto : view_CRContactCustomer
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ElleDor.Models
+{
+    public partial class CRContactCustomerV1LogicOutputDto : view_CRContactCustomer
+    {
+    }
+}

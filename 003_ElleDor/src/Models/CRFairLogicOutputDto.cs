@@ -1,0 +1,6 @@
+namespace ElleDor.Models
+{
+    public partial class CRFairLogicOutputDto : view_CRFair
+    {
+    }
+}

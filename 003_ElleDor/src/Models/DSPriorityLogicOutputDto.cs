@@ -1,0 +1,8 @@
+using System; using System.Collections.Generic; using System.Text; using System.ComponentModel.DataAnnotations; using System.Linq; using System.Linq.Expressions;
+namespace ElleDor.Models { 
+    /// <summary>
+    /// Adds no members, so its shape comes entirely from view_DSPriority.
+    /// </summary>
+    public class DSPriorityLogicOutputDto : view_DSPriority { 
+	}
+}

@@ -1,0 +1,13 @@
+using System.ComponentModel.DataAnnotations;
+using MongoDB.Bson.Serialization.Attributes;
+using QuaveRexData.Models;
+
+namespace ElleDor.Models
+{
+    /// <summary>
+    /// Adds no members; the output shape is the inherited view's.
+    /// </summary>
+    public class GLOrderLogicOutputDto: view_GLOrder
+    {
+    }
+}

@@ -1,0 +1,14 @@
+using System.ComponentModel.DataAnnotations;
+using MongoDB.Bson.Serialization.Attributes;
+using QuaveRexData.Models;
+namespace ElleDor.Models
+{
+    /// <summary>
+    /// Adds no members; the output shape is the inherited view's.
+    /// </summary>
+    public class HRAbsenceListLogicOutputDto:view_HRAbsenceList 
+    {
+
+        
+    }
+}

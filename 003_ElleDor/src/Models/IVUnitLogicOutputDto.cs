@@ -1,0 +1,9 @@
+namespace ElleDor.Models
+{
+    // <summary>
+    /// IVUnitLogicOutputDto
+    /// </summary>
+    public class IVUnitLogicOutputDto : view_IVUnit
+    {
+    }
+}

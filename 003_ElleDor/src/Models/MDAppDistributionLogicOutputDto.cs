@@ -1,0 +1,9 @@
+namespace ElleDor.Models
+{
+    // <summary>
+    /// MDAppDistributionLogicOutputDto
+    /// </summary>
+    public class MDAppDistributionLogicOutputDto : view_MDAppDistribution
+    {
+    }
+}

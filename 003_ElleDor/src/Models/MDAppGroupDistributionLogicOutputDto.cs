@@ -1,0 +1,9 @@
+namespace ElleDor.Models
+{
+    // <summary>
+    /// MDAppGroupDistributionLogicOutputDto
+    /// </summary>
+    public class MDAppGroupDistributionLogicOutputDto : view_MDAppGroupDistribution
+    {
+    }
+}

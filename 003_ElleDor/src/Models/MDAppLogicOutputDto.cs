@@ -1,0 +1,9 @@
+namespace ElleDor.Models
+{
+    // <summary>
+    /// MDAppLogicOutputDto
+    /// </summary>
+    public class MDAppLogicOutputDto : view_MDApp
+    {
+    }
+}

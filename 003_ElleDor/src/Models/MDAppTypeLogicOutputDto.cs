@@ -1,0 +1,9 @@
+namespace ElleDor.Models
+{
+    // <summary>
+    /// MDAppTypeLogicOutputDto
+    /// </summary>
+    public class MDAppTypeLogicOutputDto : view_MDAppType
+    {
+    }
+}

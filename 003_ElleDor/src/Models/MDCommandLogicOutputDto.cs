@@ -1,0 +1,9 @@
+namespace ElleDor.Models
+{
+    // <summary>
+    /// MDCommandLogicOutputDto
+    /// </summary>
+    public class MDCommandLogicOutputDto : view_MDCommand
+    {
+    }
+}

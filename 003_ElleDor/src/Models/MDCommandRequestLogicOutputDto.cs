@@ -1,0 +1,9 @@
+namespace ElleDor.Models
+{
+    // <summary>
+    /// MDCommandRequestLogicOutputDto
+    /// </summary>
+    public class MDCommandRequestLogicOutputDto : view_MDCommandRequest
+    {
+    }
+}

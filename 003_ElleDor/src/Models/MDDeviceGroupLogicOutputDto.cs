@@ -1,0 +1,9 @@
+namespace ElleDor.Models
+{
+    // <summary>
+    /// MDDeviceGroupLogicOutputDto
+    /// </summary>
+    public class MDDeviceGroupLogicOutputDto : view_MDDeviceGroup
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace ElleDor.Models
+{
+    // <summary>
+    /// MDDeviceLogicOutputDto
+    /// </summary>
+    public class MDDeviceLogicOutputDto : view_MDDevice
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace ElleDor.Models
+{
+    // <summary>
+    /// MenuFunctionGroupLogicOutputDto
+    /// </summary>
+    public class MenuFunctionGroupLogicOutputDto : view_MenuFunctionGroup
+    {
+    }
+}

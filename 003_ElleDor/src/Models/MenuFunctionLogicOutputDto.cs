@@ -1,0 +1,9 @@
+namespace ElleDor.Models
+{
+    // <summary>
+    /// MenuFunctionLogicOutputDto
+    /// </summary>
+    public class MenuFunctionLogicOutputDto : view_MenuFunction
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace ElleDor.Models
+{
+    // <summary>
+    /// MenuRoleLogicOutputDto
+    /// </summary>
+    public class MenuRoleLogicOutputDto : view_MenuRole
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace ElleDor.Models
+{
+    // <summary>
+    /// OFFileGroupLogicOutputDto
+    /// </summary>
+    public class OFFileGroupLogicOutputDto : view_OFFileGroup
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace ElleDor.Models
+{
+    // <summary>
+    /// OFFileLogicOutputDto
+    /// </summary>
+    public class OFFileLogicOutputDto : view_OFFile
+    {
+    }
+}

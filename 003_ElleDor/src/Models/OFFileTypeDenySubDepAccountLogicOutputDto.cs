@@ -1,0 +1,9 @@
+namespace ElleDor.Models
+{
+    // <summary>
+    /// OFFileTypeDenySubDepAccountLogicOutputDto
+    /// </summary>
+    public class OFFileTypeDenySubDepAccountLogicOutputDto : view_OFFileTypeDenySubDepAccount
+    {
+    }
+}

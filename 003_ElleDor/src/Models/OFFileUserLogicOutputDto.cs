@@ -1,0 +1,9 @@
+namespace ElleDor.Models
+{
+    // <summary>
+    /// OFFileUserLogicOutputDto
+    /// </summary>
+    public class OFFileUserLogicOutputDto : view_OFFileUser
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace ElleDor.Models
+{
+    // <summary>
+    /// RCCandidateLogicOutputDto
+    /// </summary>
+    public class RCCandidateLogicOutputDto : view_RCCandidate
+    {
+    }
+}

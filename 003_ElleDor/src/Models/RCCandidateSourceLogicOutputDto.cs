@@ -1,0 +1,9 @@
+namespace ElleDor.Models
+{
+    // <summary>
+    /// RCCandidateSourceLogicOutputDto
+    /// </summary>
+    public class RCCandidateSourceLogicOutputDto : view_RCCandidateSource
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace ElleDor.Models
+{
+    // <summary>
+    /// RCHeadcountBudgetLogicOutputDto
+    /// </summary>
+    public class RCHeadcountBudgetLogicOutputDto : view_RCHeadcountBudget
+    {
+    }
+}

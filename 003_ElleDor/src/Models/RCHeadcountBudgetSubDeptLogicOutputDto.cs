@@ -1,0 +1,9 @@
+namespace ElleDor.Models
+{
+    // <summary>
+    /// RCHeadcountBudgetSubDeptLogicOutputDto
+    /// </summary>
+    public class RCHeadcountBudgetSubDeptLogicOutputDto : view_RCHeadcountBudgetSubDept
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace ElleDor.Models
+{
+    // <summary>
+    /// RCInterviewLogicOutputDto
+    /// </summary>
+    public class RCInterviewLogicOutputDto : view_RCInterview
+    {
+    }
+}

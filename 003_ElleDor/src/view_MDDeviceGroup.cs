@@ -1,0 +1,73 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+
+namespace ElleDor
+{
+/// <summary>
+/// Device group lookup with user names joined in.
+/// </summary>
+[Serializable]
+	public class view_MDDeviceGroup
+	{
+		public int Id
+		{
+			get;
+			set;
+		}
+		public string GroupName
+		{
+			get;
+			set;
+		}
+		/// <summary>
+		/// Trạng thái ngưng hoạt động
+		/// </summary>
+		public bool Inactive
+		{
+			get;
+			set;
+		}
+		/// <summary>
+		/// Người tạo tài khoản @Email
+		/// </summary>
+		public string CreateUser
+		{
+			get;
+			set;
+		}
+		/// <summary>
+		/// Ngày tạo tài khoản
+		/// </summary>
+		public DateTime? CreateDate
+		{
+			get;
+			set;
+		}
+		/// <summary>
+		/// Người sửa tài khoản @Email
+		/// </summary>
+		public string ModifyUser
+		{
+			get;
+			set;
+		}
+		/// <summary>
+		/// Ngày chỉnh sửa tài khoản
+		/// </summary>
+		public DateTime? ModifyDate
+		{
+			get;
+			set;
+		}
+		public string CreateFullName
+		{
+			get;
+			set;
+		}
+		public string ModifyFullName
+		{
+			get;
+			set;
+		}
+	}
+}

@@ -1,0 +1,16 @@
+using System;
+using ElleDor.QuaveRex_Model;
+
+namespace ElleDor
+{
+	[Serializable]
+	public class view_MenuPermission
+	{
+		public string FK_WMenu { get; set; }
+		public string FK_Account { get; set; }
+		/// <summary>
+		/// Reads false when never set.
+		/// </summary>
+		public bool Allow { get; set; }
+	}
+}

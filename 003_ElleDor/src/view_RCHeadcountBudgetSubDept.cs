@@ -1,0 +1,34 @@
+using System;
+using ElleDor.QuaveRex_Model;
+
+namespace ElleDor
+{
+    [Serializable]
+    public class view_RCHeadcountBudgetSubDept
+    {
+        /// <summary>
+        /// The budget fields are nullable but SubDepartmentID is not, so a row can name a
+        /// sub-department and carry no budget values.
+        /// </summary>
+        public Guid? BudgetId { get; set; }
+        public Guid? FK_SubDepartmentId { get; set; }
+        public int? MaxHeadcount { get; set; }
+        public string Note { get; set; }
+        public string CreateUser { get; set; }
+        public DateTime? CreatedDate { get; set; }
+        public string ModifyUser { get; set; }
+        public DateTime? ModifyDate { get; set; }
+        public bool? Inactive { get; set; }
+        public Guid SubDepartmentID { get; set; }
+        public string SubDepartmentName { get; set; }
+        /// <summary>
+        /// Nullable here, unlike in view_RCHeadcountBudget.
+        /// </summary>
+        public Guid? DepartmentID { get; set; }
+        public string DepartmentName { get; set; }
+        public string BranchName { get; set; }
+        public string CompanyName { get; set; }
+        public string CreateFullName { get; set; }
+        public string ModifyFullName { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace TalneTor.API.CRM
+{
+    public partial class NoneApi : IConnectCRMApi
+    {
+    }
+}

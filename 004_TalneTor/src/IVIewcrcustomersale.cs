@@ -1,0 +1,27 @@
+using ElleDor;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+
+namespace TalneTor
+{
+    /// <summary>
+    /// Read-only contract for the customer sale view. Rows are picked by condition because there is
+    /// no key lookup.
+    /// </summary>
+    public interface IVIewcrcustomersale
+    {
+        DataTable GetDataTable(string schema);
+        DataTable GetDataTable(string schema, string condition, params object[] parameters);
+        List<view_CRCustomerSale> GetListObject(string schema);
+        List<view_CRCustomerSale> GetListObject(string schema, string condition, params object[] parameters);
+        /// <summary>
+        /// Returns a page of the listed columns, with take as the size and skip as the offset.
+        /// </summary>
+        List<view_CRCustomerSale> GetListObjectLimit(string schema, string columns, string condition, int take, int skip, params object[] parameters);
+        view_CRCustomerSale GetObject(string schema, string condition, params object[] parameters);
+        view_CRCustomerSale GetObjectLimit(string schema, string columns, string condition, params object[] parameters);
+
+
+    }
+}

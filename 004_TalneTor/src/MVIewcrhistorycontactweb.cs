@@ -1,0 +1,114 @@
+using System.Collections.Generic;
+using System.Linq;
+using TalneTor;
+using ElleDor;
+
+namespace TalneTor
+{
+    public class MVIewcrhistorycontactweb : IVIewcrhistorycontactweb
+    {
+        private IDataContext _dataContext;
+        public MVIewcrhistorycontactweb(IDataContext dataContext)
+        {
+            _dataContext = dataContext;
+        }
+        public System.Data.DataTable GetDataTable(string schema)
+        {
+            try
+            {
+                return _dataContext.GetData("SELECT * FROM " + schema + ".[view_CRHistoryContactWeb]");
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        public System.Data.DataTable GetDataTable(string schema, string condition, params object[] parameters)
+        {
+            try
+            {
+                return _dataContext.GetData("SELECT * FROM " + schema + ".[view_CRHistoryContactWeb] " + condition, parameters);
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        public List<view_CRHistoryContactWeb> GetListObject(string schema)
+        {
+            try
+            {
+                var sql = "SELECT A.* FROM " + schema + ".[view_CRHistoryContactWeb] A";
+                return _dataContext.Query<view_CRHistoryContactWeb>(sql).ToList();
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        public List<view_CRHistoryContactWeb> GetListObject(string schema, string condition, params object[] parameters)
+        {
+            try
+            {
+                var sql = "SELECT A.* FROM " + schema + ".[view_CRHistoryContactWeb] A " + condition;
+                return _dataContext.Query<view_CRHistoryContactWeb>(sql, SqlParamBuilder.Build(parameters)).ToList();
+            }
+            catch
+            {
+                throw;
+            }
+        }
+        public List<view_CRHistoryContactWeb> GetListObjectLimit(string schema, string columns, string condition, int take, int skip, params object[] parameters)
+        {
+            try
+            {
+                System.Data.DataTable data = null;
+                if (take <= 0 || (take == 0 && skip == 0))
+                {
+                    data = _dataContext.GetData("SELECT " + columns + " FROM " + schema + ".[view_CRHistoryContactWeb] A " + condition, parameters);
+                }
+                else
+                {
+                    data = _dataContext.GetDataRows("SELECT " + columns + " FROM " + schema + ".[view_CRHistoryContactWeb] A " + condition, skip, take, parameters);
+                }
+                return data.ToList<view_CRHistoryContactWeb>();
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        public view_CRHistoryContactWeb GetObject(string schema, string condition, params object[] parameters)
+        {
+            try
+            {
+                var sql = "SELECT A.* FROM " + schema + ".[view_CRHistoryContactWeb] A " + condition;
+                return _dataContext.QuerySingle<view_CRHistoryContactWeb>(sql, SqlParamBuilder.Build(parameters));
+            }
+            catch
+            {
+                throw;
+            }
+        }
+        public view_CRHistoryContactWeb GetObjectLimit(string schema, string columns, string condition, params object[] parameters)
+        {
+            try
+            {
+                System.Data.DataTable data = _dataContext.GetData("SELECT " + columns + " FROM " + schema + ".[view_CRHistoryContactWeb] A " + condition, parameters);
+                if (data.Rows.Count > 0)
+                {
+                    return data.ToObject<view_CRHistoryContactWeb>();
+                }
+                return null;
+            }
+            catch
+            {
+                throw;
+            }
+        }
+    }
+}

@@ -1,0 +1,114 @@
+using System.Collections.Generic;
+using System.Linq;
+using TalneTor;
+using ElleDor;
+
+namespace TalneTor
+{
+    public class MVIewcrsampleapprovalconfigquery : IVIewcrsampleapprovalconfigquery
+    {
+        private IDataContext _dataContext;
+        public MVIewcrsampleapprovalconfigquery(IDataContext dataContext)
+        {
+            _dataContext = dataContext;
+        }
+        public System.Data.DataTable GetDataTable(string schema)
+        {
+            try
+            {
+                return _dataContext.GetData("SELECT * FROM " + schema + ".[view_CRSampleApprovalConfigQuery]");
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        public System.Data.DataTable GetDataTable(string schema, string condition, params object[] parameters)
+        {
+            try
+            {
+                return _dataContext.GetData("SELECT * FROM " + schema + ".[view_CRSampleApprovalConfigQuery] " + condition, parameters);
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        public List<view_CRSampleApprovalConfigQuery> GetListObject(string schema)
+        {
+            try
+            {
+                var sql = "SELECT A.* FROM " + schema + ".[view_CRSampleApprovalConfigQuery] A";
+                return _dataContext.Query<view_CRSampleApprovalConfigQuery>(sql).ToList();
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        public List<view_CRSampleApprovalConfigQuery> GetListObject(string schema, string condition, params object[] parameters)
+        {
+            try
+            {
+                var sql = "SELECT A.* FROM " + schema + ".[view_CRSampleApprovalConfigQuery] A " + condition;
+                return _dataContext.Query<view_CRSampleApprovalConfigQuery>(sql, SqlParamBuilder.Build(parameters)).ToList();
+            }
+            catch
+            {
+                throw;
+            }
+        }
+        public List<view_CRSampleApprovalConfigQuery> GetListObjectLimit(string schema, string columns, string condition, int take, int skip, params object[] parameters)
+        {
+            try
+            {
+                System.Data.DataTable data = null;
+                if (take <= 0 || (take == 0 && skip == 0))
+                {
+                    data = _dataContext.GetData("SELECT " + columns + " FROM " + schema + ".[view_CRSampleApprovalConfigQuery] A " + condition, parameters);
+                }
+                else
+                {
+                    data = _dataContext.GetDataRows("SELECT " + columns + " FROM " + schema + ".[view_CRSampleApprovalConfigQuery] A " + condition, skip, take, parameters);
+                }
+                return data.ToList<view_CRSampleApprovalConfigQuery>();
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        public view_CRSampleApprovalConfigQuery GetObject(string schema, string condition, params object[] parameters)
+        {
+            try
+            {
+                var sql = "SELECT A.* FROM " + schema + ".[view_CRSampleApprovalConfigQuery] A " + condition;
+                return _dataContext.QuerySingle<view_CRSampleApprovalConfigQuery>(sql, SqlParamBuilder.Build(parameters));
+            }
+            catch
+            {
+                throw;
+            }
+        }
+        public view_CRSampleApprovalConfigQuery GetObjectLimit(string schema, string columns, string condition, params object[] parameters)
+        {
+            try
+            {
+                System.Data.DataTable data = _dataContext.GetData("SELECT " + columns + " FROM " + schema + ".[view_CRSampleApprovalConfigQuery] A " + condition, parameters);
+                if (data.Rows.Count > 0)
+                {
+                    return data.ToObject<view_CRSampleApprovalConfigQuery>();
+                }
+                return null;
+            }
+            catch
+            {
+                throw;
+            }
+        }
+    }
+}

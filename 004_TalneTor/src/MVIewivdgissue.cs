@@ -1,0 +1,120 @@
+using System.Data;
+using System.Collections.Generic;
+using ElleDor;
+using System.Linq;
+
+namespace TalneTor
+{
+    public class MVIewivdgissue : IVIewivdgissue
+    {
+        private IDataContext _dataContext;
+
+        public MVIewivdgissue(IDataContext dataContext)
+        {
+            this._dataContext = dataContext;
+        }
+        
+        public DataTable GetDataTable(string schema)
+        {
+            try
+            {   
+                return _dataContext.GetData(@"SELECT * FROM " + schema + ".[" + "view_IVDGIssue" + "]");
+            }
+            catch
+            {
+                throw;
+            }                   
+        } 
+
+        public DataTable GetDataTable(string schema, string condition, params object[] parameters)
+        {
+            try
+            {   
+                return _dataContext.GetData(@"SELECT * FROM " + schema + ".[" + "view_IVDGIssue" + "] " + condition, parameters);
+            }
+            catch
+            {
+                throw;
+            }                   
+        }
+
+        public List<view_IVDGIssue> GetListObject(string schema)
+        {
+            try
+            {   
+                   string sql = "SELECT A.* FROM " + schema + ".[" + "view_IVDGIssue" + "] A";
+                   return _dataContext.Query<view_IVDGIssue>(sql).ToList();
+            }
+            catch
+            {
+                throw;
+            }                   
+        }
+
+        public List<view_IVDGIssue> GetListObject(string schema, string condition, params object[] parameters)
+        {
+            try
+            {   
+                   string sql = "SELECT A.* FROM " + schema + ".[" + "view_IVDGIssue" + "] A " + condition;
+                   return _dataContext.Query<view_IVDGIssue>(sql, SqlParamBuilder.Build(parameters)).ToList();
+            }
+            catch
+            {
+                throw;
+            }                   
+        }
+
+        public List<view_IVDGIssue> GetListObjectLimit(string schema, string columns, string condition, int take, int skip, params object[] parameters)
+        {
+            try
+            {   
+                   DataTable tbl;
+
+                   if (take <= 0 || (take == 0 && skip == 0))
+                   {
+                       tbl = _dataContext.GetData(@"SELECT " + columns + " FROM " + schema + ".[" + "view_IVDGIssue" + "] A " + condition, parameters);
+                   }
+                   else
+                   {
+                       tbl = _dataContext.GetDataRows(@"SELECT " + columns + " FROM " + schema + ".[" + "view_IVDGIssue" + "] A " + condition, skip, take, parameters);
+                   }
+
+                   return tbl.ToList<view_IVDGIssue>();
+            }
+            catch
+            {
+                throw;
+            }                   
+        }
+
+        public view_IVDGIssue GetObject(string schema, string condition, params object[] parameters)
+        {
+            try
+            {   
+                   string sql = "SELECT A.* FROM " + schema + ".[" + "view_IVDGIssue" + "] A " + condition;
+                   return _dataContext.QuerySingle<view_IVDGIssue>(sql, SqlParamBuilder.Build(parameters));
+            }
+            catch
+            {
+                throw;
+            }                   
+        }
+
+        public view_IVDGIssue GetObjectLimit(string schema, string columns, string condition, params object[] parameters)
+        {
+            try
+            {   
+                   DataTable tbl = _dataContext.GetData(@"SELECT " + columns + " FROM " + schema + ".[" + "view_IVDGIssue" + "] A " + condition, parameters);
+
+                   if (tbl.Rows.Count > 0)
+                       return tbl.ToObject<view_IVDGIssue>();
+
+                   return null;
+            }
+            catch
+            {
+                throw;
+            }                   
+        }
+    }
+}

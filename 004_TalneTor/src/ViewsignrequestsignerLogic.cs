@@ -1,0 +1,215 @@
+using ElleDor;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using Dapper;
+namespace TalneTor
+{
+	#region IVIewsignrequestsigner
+	 /// <summary>
+	/// Mô tả cho class IVIewsignrequestsigner
+	/// </summary>
+	public interface IVIewsignrequestsigner
+	{
+		 /// <summary>
+        /// Phương thức lấy về table dữ liệu
+        /// <param name="schema">schema lấy dữ liệu</param>
+        /// </summary>
+        DataTable GetDataTable(string schema);
+		 /// <summary>
+        /// Phương thức lấy dữ liệu theo condition, tham số đầu vào
+        /// <param name="schema">schema lấy dữ liệu</param>
+        /// </summary>
+        DataTable GetDataTable(string schema, string condition, params object[] parameters);
+
+		/// <summary>
+        /// Phương thức lấy về danh sách object
+        /// <param name="schema">schema lấy dữ liệu</param>
+        /// </summary>
+        List<view_SignRequestSigner> GetListObject(string schema);
+
+        /// <summary>
+        /// Phương thức lấy dữ liệu theo condition, tham số đầu vào
+        /// <param name="condition">điều kiện where</param>
+        /// <param name="schema">schema lấy dữ liệu</param>
+        /// <param name="parameters">parameters đầu vào </param>
+        /// </summary>
+        List<view_SignRequestSigner> GetListObject(string schema, string condition, params object[] parameters);
+
+        /// <summary>
+        /// Phương thức lấy dữ liệu theo condition, tham số đầu vào, phân trang
+        /// <param name="columns">các column cần lấy dữ liệu</param>
+        /// <param name="condition">điều kiện where</param>
+        /// <param name="schema">schema lấy dữ liệu</param>
+        /// <param name="parameters">parameters đầu vào </param>
+        ///  <param name="take">lấy bao nhiêu record</param>
+        /// <param name="skip">số record bỏ qua</param>
+        /// </summary>
+        List<view_SignRequestSigner> GetListObjectLimit(string schema, string columns, string condition, int take, int skip,
+           params object[] parameters);
+        /// <summary>
+        /// Phương thức lấy dữ liệu theo condition, tham số đầu vào
+        /// <param name="condition">điều kiện where</param>
+        /// <param name="schema">schema lấy dữ liệu</param>
+        /// <param name="parameters">parameters đầu vào </param>
+        /// </summary>
+        view_SignRequestSigner GetObject(string schema, string condition, params object[] parameters);
+
+		 /// <summary>
+        /// Phương thức lấy dữ liệu theo condition, tham số đầu vào
+        /// <param name="columns">các column cần lấy dữ liệu</param>
+        /// <param name="condition">điều kiện where</param>
+        /// <param name="schema">schema lấy dữ liệu</param>
+        /// <param name="parameters">parameters đầu vào </param>
+        /// </summary>
+        view_SignRequestSigner GetObjectLimit(string schema, string columns, string condition, params object[] parameters);
+	}
+	#endregion
+
+	#region MVIewsignrequestsigner
+	 /// <summary>
+	/// Mô tả cho class MVIewsignrequestsigner
+	/// </summary>
+	public class MVIewsignrequestsigner : IVIewsignrequestsigner
+	{ 
+		private IDataContext _dataContext;
+        public MVIewsignrequestsigner(IDataContext dataContext)
+        {
+            _dataContext = dataContext;
+        }
+
+		/// <summary>
+        /// Phương thức lấy về table dữ liệu
+        /// <param name="schema">Table dữ liệu cần lấy ra</param>
+        /// </summary>
+        public DataTable GetDataTable(string schema)
+        {
+            try
+            {
+                return _dataContext.GetData("SELECT * FROM " + schema + ".[view_SignRequestSigner]");
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+		/// <summary>
+        /// Phương thức lấy dữ liệu theo condition, tham số đầu vào
+        /// <param name="condition">điều kiện where</param>
+        /// <param name="schema">schema cần lấy ra danh sách</param>
+        /// <param name="parameters">tham số đầu vào</param>
+        /// </summary>
+        public DataTable GetDataTable(string schema, string condition, params object[] parameters)
+        {
+            try
+            {
+                return _dataContext.GetData("SELECT * FROM " + schema + ".[view_SignRequestSigner] " + condition, parameters);
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+		/// <summary>
+        /// Phương thức lấy về danh sách object theo schema
+        /// <param name="schema">schema cần lấy ra danh sách</param>
+        /// </summary>
+		public List<view_SignRequestSigner> GetListObject(string schema)
+        {
+            try
+            {
+                var unitOfWork = "SELECT A.* FROM " + schema + ".[view_SignRequestSigner] A";
+                return _dataContext.Query<view_SignRequestSigner>(unitOfWork).ToList();
+            }
+            catch { throw; }
+        }
+        /// <summary>
+        /// Phương thức lấy về danh sách object theo schema, điều kiện, tham số đầu vào
+        /// <param name="schema">schema cần lấy ra danh sách</param>
+        /// <param name="condition">điều kiện where</param>
+        /// <param name="parameters">tham số đầu vào</param>
+        /// </summary>
+		public List<view_SignRequestSigner> GetListObject(string schema, string condition, params object[] parameters)
+        {
+            try
+            {
+                var unitOfWork = "SELECT A.* FROM " + schema + ".[view_SignRequestSigner] A " + condition;
+                return _dataContext.Query<view_SignRequestSigner>(unitOfWork, SqlParamBuilder.Build(parameters)).ToList();
+            }
+            catch { throw; }
+        }
+
+        /// <summary>
+        /// Phương thức lấy về danh sách object theo schema, điều kiện, tham số đầu vào, phân trang
+        /// <param name="schema">schema cần lấy ra danh sách</param>
+        /// <param name="columns">Danh sách các column cần lấy dữ liệu</param>
+        /// <param name="condition">điều kiện where</param>
+        /// <param name="take">lấy bao nhiêu record</param>
+        /// <param name="skip">số record bỏ qua</param>
+        /// <param name="parameters">tham số đầu vào</param>
+        /// </summary>
+		public List<view_SignRequestSigner> GetListObjectLimit(string schema, string columns, string condition, int take,
+           int skip, params object[] parameters)
+        {
+            try
+            {
+                var tb = new DataTable();
+                if (take<=0 || (take == 0 && skip == 0))
+                {
+                    tb = _dataContext.GetData("SELECT " + columns + " FROM " + schema + ".[view_SignRequestSigner] A " + condition,
+                   parameters);
+                }
+                else
+                {
+                    tb = _dataContext.GetDataRows("SELECT " + columns + " FROM " + schema + ".[view_SignRequestSigner] A " + condition, skip, take,
+                   parameters);
+                }
+
+                return tb.ToList<view_SignRequestSigner>();
+            }
+            catch { throw; }
+        }
+
+        /// <summary>
+        /// Phương thức lấy về object theo schema, điều kiện, tham số đầu vào
+        /// <param name="schema">schema cần lấy ra danh sách</param>
+        /// <param name="condition">điều kiện where</param>
+        /// <param name="parameters">tham số đầu vào</param>
+        /// </summary>
+		public view_SignRequestSigner GetObject(string schema, string condition, params object[] parameters)
+        {
+            try
+            {
+                var unitOfWork = "SELECT A.* FROM " + schema + ".[view_SignRequestSigner] A " + condition;
+                return _dataContext.QuerySingle<view_SignRequestSigner>(unitOfWork, SqlParamBuilder.Build(parameters));
+            }
+            catch { throw; }
+        }
+
+        /// <summary>
+        /// Phương thức lấy về object theo schema, điều kiện, tham số đầu vào, các column cần lấy
+        /// <param name="columns">Danh sách các column cần lấy dữ liệu</param>
+        /// <param name="condition">điều kiện where</param>
+        /// <param name="schema">schema cần lấy ra danh sách</param>
+        /// <param name="parameters">tham số đầu vào</param>
+        /// </summary>
+		public view_SignRequestSigner GetObjectLimit(string schema, string columns, string condition,
+           params object[] parameters)
+        {
+            try
+            {
+                var tb = _dataContext.GetData("SELECT " + columns + " FROM " + schema + ".[view_SignRequestSigner] A " + condition,
+                   parameters);
+                if (tb.Rows.Count > 0)
+                {
+                    return tb.ToObject<view_SignRequestSigner>();
+                }
+                return null;
+            }
+            catch { throw; }
+        }
+	}
+	#endregion
+}
