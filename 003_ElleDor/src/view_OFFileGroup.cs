@@ -1,5 +1,4 @@
 using System;
-using ElleDor.QuaveRex_Model;
 
 namespace ElleDor
 {

@@ -1,4 +1,3 @@
-using ElleDor.Web;
 using System;
 using System.ComponentModel.DataAnnotations;
 

@@ -1,6 +1,5 @@
 using System.ComponentModel.DataAnnotations;
 using MongoDB.Bson.Serialization.Attributes;
-using QuaveRexData.Models;
 
 namespace ElleDor.Models
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using MongoDB.Bson.Serialization.Attributes;
-using GalvaLiaDomain.Models;
 namespace ElleDor.Models
 {
     /// <summary>

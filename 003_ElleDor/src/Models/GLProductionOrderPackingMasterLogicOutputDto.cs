@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using MongoDB.Bson.Serialization.Attributes;
-using GalvaLiaDomain.Models;
-using QuaveRexData.Models;
 namespace ElleDor.Models
 {
     /// <summary>

@@ -1,6 +1,5 @@
 using System.ComponentModel.DataAnnotations;
 using MongoDB.Bson.Serialization.Attributes;
-using GalvaLiaDomain.Models;
 namespace ElleDor.Models
 {
     /// <summary>

@@ -1,7 +1,5 @@
 using System.ComponentModel.DataAnnotations;
 using MongoDB.Bson.Serialization.Attributes;
-using GalvaLiaDomain.Models;
-using QuaveRexData.Models;
 namespace ElleDor.Models
 {
     /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using MongoDB.Bson.Serialization.Attributes;
-using GalvaLiaDomain.Models;
 namespace ElleDor.Models
 {
     /// <summary>
