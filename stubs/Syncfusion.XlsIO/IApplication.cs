@@ -1,0 +1,9 @@
+// Stand-in for the paid Syncfusion.XlsIO library: only the members TalneTor calls, handing the real work on to ClosedXML.
+namespace Syncfusion.XlsIO
+{
+    public interface IApplication
+    {
+        ExcelVersion DefaultVersion { get; set; }
+        IWorkbooks Workbooks { get; }
+    }
+}
