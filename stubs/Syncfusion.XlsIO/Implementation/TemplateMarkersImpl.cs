@@ -71,10 +71,8 @@ namespace Syncfusion.XlsIO.Implementation
                 cell.Value = Blank.Value;
                 return;
             }
+            // ClosedXML keeps the value's type and gives a date a date format where the cell has none
             cell.Value = XLCellValue.FromObject(value);
-            // a date written into a cell without a number format gets one, as the cell would show a plain number
-            if (value is DateTime && cell.Style.NumberFormat.NumberFormatId == 0 && string.IsNullOrEmpty(cell.Style.NumberFormat.Format))
-                cell.Style.NumberFormat.Format = "dd/MM/yyyy";
         }
     }
 }
