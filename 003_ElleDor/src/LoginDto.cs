@@ -1,0 +1,9 @@
+namespace ElleDor
+{
+    /// <summary>
+    /// Login request handed to LoginLogic.LoginAsync.
+    /// </summary>
+    public class LoginDto : BaseDto
+    {
+    }
+}
