@@ -3,10 +3,8 @@ using System.Linq;
 using System.Data;
 using System.Data.SqlTypes;
 using ElleDor;
-using ElleDor.Systems;
 using System.Collections.Generic;
 using System.Data.Common;
-using Syncfusion.XlsIO;
 
 namespace TalneTor
 {

@@ -3,11 +3,9 @@ using System.Linq;
 using System.Data;
 using System.Data.SqlTypes;
 using ElleDor;
-using ElleDor.Systems;
 using System.Collections.Generic;
 using System.Data.Common;
 using System.Drawing;
-using Syncfusion.XlsIO;
 
 namespace TalneTor
 {

@@ -265,6 +265,33 @@ namespace TalneTor
 
         }
 
+        /// <summary>
+        /// Both columns are the key, so the keyed update writes the pair back onto itself; it
+        /// returns 1 when the membership exists, else 0.
+        /// </summary>
+        public int Update(string schema, TenantUser _TenantUser)
+        {
+            try
+            {
+                return _dataContext.ExecuteNonQuery("UPDATE " + schema + ".[TenantUser] SET FkTenantId=@FkTenantId, FkUserId=@FkUserId WHERE FkTenantId=@FkTenantId and FkUserId=@FkUserId", 
+                                             "@FkTenantId",_TenantUser.FkTenantId,
+                                             "@FkUserId",_TenantUser.FkUserId);
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        public void UpdateAllSubmit(string schema, List<TenantUser> _TenantUsers)
+        {
+            foreach (var _TenantUser in _TenantUsers)
+            {
+                Update(schema, _TenantUser);
+            }
+
+        }
+
         public int Update(string schema, TenantUser _TenantUser, string condition)
         {
             try

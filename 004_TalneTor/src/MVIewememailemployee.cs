@@ -1,4 +1,3 @@
-using ExtensionsDLL.Dapper;
 using ElleDor;
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,5 @@
 using System;
 using ElleDor;
-using beldano.core.helper;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Data;

@@ -1,0 +1,20 @@
+using ElleDor;
+using System.Collections.Generic;
+using System.Data;
+
+namespace TalneTor
+{
+    /// <summary>
+    /// Read-only contract for the vw_GLOrderWithRevisionInfo view, as MVWglorderwithrevisioninfo implements it.
+    /// </summary>
+    public interface IVWglorderwithrevisioninfo
+    {
+        DataTable GetDataTable(string schema);
+        DataTable GetDataTable(string schema, string condition, params object[] parameters);
+        List<vw_GLOrderWithRevisionInfo> GetListObject(string schema);
+        List<vw_GLOrderWithRevisionInfo> GetListObject(string schema, string condition, params object[] parameters);
+        List<vw_GLOrderWithRevisionInfo> GetListObjectLimit(string schema, string columns, string condition, int take, int skip, params object[] parameters);
+        vw_GLOrderWithRevisionInfo GetObject(string schema, string condition, params object[] parameters);
+        vw_GLOrderWithRevisionInfo GetObjectLimit(string schema, string columns, string condition, params object[] parameters);
+    }
+}

@@ -1,0 +1,458 @@
+using ElleDor;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+
+namespace TalneTor
+{
+	/// <summary>
+	/// Read-only data access for the view_MenuFunctionAccount view.
+	/// </summary>
+	public class MVIewmenufunctionaccount : IVIewmenufunctionaccount
+	{
+ 
+		#region Default SQL Implementation
+		private IDataContext _dataContext;
+		public MVIewmenufunctionaccount(IDataContext dataContext)
+		{
+			_dataContext = dataContext;
+		}
+ 
+		public DataTable GetDataTable(string schema)
+		{
+			try
+			{
+				return _dataContext.GetData("SELECT * FROM " + schema + ".[view_MenuFunctionAccount]");
+			}
+			catch
+			{
+				throw;
+			}
+		}
+
+		public DataTable GetDataTable(string schema, string condition, params object[] parameters)
+		{
+			try
+			{
+				return _dataContext.GetData("SELECT * FROM " + schema + ".[view_MenuFunctionAccount] " + condition, parameters);
+			}
+			catch
+			{
+				throw;
+			}
+		}
+ 
+		public List<view_MenuFunctionAccount> GetListObject(string schema)
+		{
+			try
+			{
+				DataTable dt =  _dataContext.GetData("SELECT * FROM " + schema + ".[view_MenuFunctionAccount]");
+				List<view_MenuFunctionAccount> lstview_MenuFunctionAccount = new List<view_MenuFunctionAccount>();
+				foreach (DataRow dr in dt.Rows)
+				{
+					view_MenuFunctionAccount objview_MenuFunctionAccount = new view_MenuFunctionAccount();
+					if (dr["Id"] != null && dr["Id"] != DBNull.Value)
+					{
+						objview_MenuFunctionAccount.Id = Convert.ToString(dr["Id"]);
+					}
+					if (dr["Title"] != null && dr["Title"] != DBNull.Value)
+					{
+						objview_MenuFunctionAccount.Title = Convert.ToString(dr["Title"]);
+					}
+					if (dr["ControllerName"] != null && dr["ControllerName"] != DBNull.Value)
+					{
+						objview_MenuFunctionAccount.ControllerName = Convert.ToString(dr["ControllerName"]);
+					}
+					if (dr["AcctionName"] != null && dr["AcctionName"] != DBNull.Value)
+					{
+						objview_MenuFunctionAccount.AcctionName = Convert.ToString(dr["AcctionName"]);
+					}
+					if (dr["ControllerNameApi"] != null && dr["ControllerNameApi"] != DBNull.Value)
+					{
+						objview_MenuFunctionAccount.ControllerNameApi = Convert.ToString(dr["ControllerNameApi"]);
+					}
+					if (dr["AcctionNameApi"] != null && dr["AcctionNameApi"] != DBNull.Value)
+					{
+						objview_MenuFunctionAccount.AcctionNameApi = Convert.ToString(dr["AcctionNameApi"]);
+					}
+					if (dr["RouteId"] != null && dr["RouteId"] != DBNull.Value)
+					{
+						objview_MenuFunctionAccount.RouteId = Convert.ToString(dr["RouteId"]);
+					}
+					if (dr["IsMenu"] != null && dr["IsMenu"] != DBNull.Value)
+					{
+						objview_MenuFunctionAccount.IsMenu = Convert.ToBoolean(dr["IsMenu"]);
+					}
+					if (dr["IsPublic"] != null && dr["IsPublic"] != DBNull.Value)
+					{
+						objview_MenuFunctionAccount.IsPublic = Convert.ToBoolean(dr["IsPublic"]);
+					}
+					if (dr["Icon"] != null && dr["Icon"] != DBNull.Value)
+					{
+						objview_MenuFunctionAccount.Icon = Convert.ToString(dr["Icon"]);
+					}
+					if (dr["CssClass"] != null && dr["CssClass"] != DBNull.Value)
+					{
+						objview_MenuFunctionAccount.CssClass = Convert.ToString(dr["CssClass"]);
+					}
+					if (dr["Parrent"] != null && dr["Parrent"] != DBNull.Value)
+					{
+						objview_MenuFunctionAccount.Parrent = Convert.ToString(dr["Parrent"]);
+					}
+					if (dr["Status"] != null && dr["Status"] != DBNull.Value)
+					{
+						objview_MenuFunctionAccount.Status = Convert.ToInt32(dr["Status"]);
+					}
+					if (dr["CreateDate"] != null && dr["CreateDate"] != DBNull.Value)
+					{
+						objview_MenuFunctionAccount.CreateDate = Convert.ToDateTime(dr["CreateDate"]);
+					}
+					if (dr["SortIndex"] != null && dr["SortIndex"] != DBNull.Value)
+					{
+						objview_MenuFunctionAccount.SortIndex = Convert.ToInt32(dr["SortIndex"]);
+					}
+					if (dr["Note"] != null && dr["Note"] != DBNull.Value)
+					{
+						objview_MenuFunctionAccount.Note = Convert.ToString(dr["Note"]);
+					}
+					if (dr["ProjectUsed"] != null && dr["ProjectUsed"] != DBNull.Value)
+					{
+						objview_MenuFunctionAccount.ProjectUsed = Convert.ToInt32(dr["ProjectUsed"]);
+					}
+					if (dr["FK_MenuGroup"] != null && dr["FK_MenuGroup"] != DBNull.Value)
+					{
+						objview_MenuFunctionAccount.FK_MenuGroup = Convert.ToString(dr["FK_MenuGroup"]);
+					}
+					if (dr["MenuWidth"] != null && dr["MenuWidth"] != DBNull.Value)
+					{
+						objview_MenuFunctionAccount.MenuWidth = Convert.ToInt32(dr["MenuWidth"]);
+					}
+					if (dr["MenuImageName"] != null && dr["MenuImageName"] != DBNull.Value)
+					{
+						objview_MenuFunctionAccount.MenuImageName = Convert.ToString(dr["MenuImageName"]);
+					}
+					if (dr["FK_MenuImage"] != null && dr["FK_MenuImage"] != DBNull.Value)
+					{
+						objview_MenuFunctionAccount.FK_MenuImage = Convert.ToString(dr["FK_MenuImage"]);
+					}
+					if (dr["CreateUser"] != null && dr["CreateUser"] != DBNull.Value)
+					{
+						objview_MenuFunctionAccount.CreateUser = Convert.ToString(dr["CreateUser"]);
+					}
+					if (dr["UpdateUser"] != null && dr["UpdateUser"] != DBNull.Value)
+					{
+						objview_MenuFunctionAccount.UpdateUser = Convert.ToString(dr["UpdateUser"]);
+					}
+					if (dr["FormShowType"] != null && dr["FormShowType"] != DBNull.Value)
+					{
+						objview_MenuFunctionAccount.FormShowType = Convert.ToInt32(dr["FormShowType"]);
+					}
+					if (dr["PrivateIp"] != null && dr["PrivateIp"] != DBNull.Value)
+					{
+						objview_MenuFunctionAccount.PrivateIp = Convert.ToInt32(dr["PrivateIp"]);
+					}
+					if (dr["AccountId"] != null && dr["AccountId"] != DBNull.Value)
+					{
+						objview_MenuFunctionAccount.AccountId = Convert.ToString(dr["AccountId"]);
+					}
+					lstview_MenuFunctionAccount.Add(objview_MenuFunctionAccount);
+				}
+				return lstview_MenuFunctionAccount;
+			}
+			catch
+			{
+				throw;
+			}
+		}
+
+		public List<view_MenuFunctionAccount> GetListObject(string schema, string condition, params object[] parameters)
+		{
+			try
+			{
+				DataTable dt =  _dataContext.GetData("SELECT A.* FROM " + schema + ".[view_MenuFunctionAccount] A " + condition, parameters);
+				List<view_MenuFunctionAccount> lstview_MenuFunctionAccount = new List<view_MenuFunctionAccount>();
+				foreach (DataRow dr in dt.Rows)
+				{
+					view_MenuFunctionAccount objview_MenuFunctionAccount = new view_MenuFunctionAccount();
+					if (dr["Id"] != null && dr["Id"] != DBNull.Value)
+					{
+						objview_MenuFunctionAccount.Id = Convert.ToString(dr["Id"]);
+					}
+					if (dr["Title"] != null && dr["Title"] != DBNull.Value)
+					{
+						objview_MenuFunctionAccount.Title = Convert.ToString(dr["Title"]);
+					}
+					if (dr["ControllerName"] != null && dr["ControllerName"] != DBNull.Value)
+					{
+						objview_MenuFunctionAccount.ControllerName = Convert.ToString(dr["ControllerName"]);
+					}
+					if (dr["AcctionName"] != null && dr["AcctionName"] != DBNull.Value)
+					{
+						objview_MenuFunctionAccount.AcctionName = Convert.ToString(dr["AcctionName"]);
+					}
+					if (dr["ControllerNameApi"] != null && dr["ControllerNameApi"] != DBNull.Value)
+					{
+						objview_MenuFunctionAccount.ControllerNameApi = Convert.ToString(dr["ControllerNameApi"]);
+					}
+					if (dr["AcctionNameApi"] != null && dr["AcctionNameApi"] != DBNull.Value)
+					{
+						objview_MenuFunctionAccount.AcctionNameApi = Convert.ToString(dr["AcctionNameApi"]);
+					}
+					if (dr["RouteId"] != null && dr["RouteId"] != DBNull.Value)
+					{
+						objview_MenuFunctionAccount.RouteId = Convert.ToString(dr["RouteId"]);
+					}
+					if (dr["IsMenu"] != null && dr["IsMenu"] != DBNull.Value)
+					{
+						objview_MenuFunctionAccount.IsMenu = Convert.ToBoolean(dr["IsMenu"]);
+					}
+					if (dr["IsPublic"] != null && dr["IsPublic"] != DBNull.Value)
+					{
+						objview_MenuFunctionAccount.IsPublic = Convert.ToBoolean(dr["IsPublic"]);
+					}
+					if (dr["Icon"] != null && dr["Icon"] != DBNull.Value)
+					{
+						objview_MenuFunctionAccount.Icon = Convert.ToString(dr["Icon"]);
+					}
+					if (dr["CssClass"] != null && dr["CssClass"] != DBNull.Value)
+					{
+						objview_MenuFunctionAccount.CssClass = Convert.ToString(dr["CssClass"]);
+					}
+					if (dr["Parrent"] != null && dr["Parrent"] != DBNull.Value)
+					{
+						objview_MenuFunctionAccount.Parrent = Convert.ToString(dr["Parrent"]);
+					}
+					if (dr["Status"] != null && dr["Status"] != DBNull.Value)
+					{
+						objview_MenuFunctionAccount.Status = Convert.ToInt32(dr["Status"]);
+					}
+					if (dr["CreateDate"] != null && dr["CreateDate"] != DBNull.Value)
+					{
+						objview_MenuFunctionAccount.CreateDate = Convert.ToDateTime(dr["CreateDate"]);
+					}
+					if (dr["SortIndex"] != null && dr["SortIndex"] != DBNull.Value)
+					{
+						objview_MenuFunctionAccount.SortIndex = Convert.ToInt32(dr["SortIndex"]);
+					}
+					if (dr["Note"] != null && dr["Note"] != DBNull.Value)
+					{
+						objview_MenuFunctionAccount.Note = Convert.ToString(dr["Note"]);
+					}
+					if (dr["ProjectUsed"] != null && dr["ProjectUsed"] != DBNull.Value)
+					{
+						objview_MenuFunctionAccount.ProjectUsed = Convert.ToInt32(dr["ProjectUsed"]);
+					}
+					if (dr["FK_MenuGroup"] != null && dr["FK_MenuGroup"] != DBNull.Value)
+					{
+						objview_MenuFunctionAccount.FK_MenuGroup = Convert.ToString(dr["FK_MenuGroup"]);
+					}
+					if (dr["MenuWidth"] != null && dr["MenuWidth"] != DBNull.Value)
+					{
+						objview_MenuFunctionAccount.MenuWidth = Convert.ToInt32(dr["MenuWidth"]);
+					}
+					if (dr["MenuImageName"] != null && dr["MenuImageName"] != DBNull.Value)
+					{
+						objview_MenuFunctionAccount.MenuImageName = Convert.ToString(dr["MenuImageName"]);
+					}
+					if (dr["FK_MenuImage"] != null && dr["FK_MenuImage"] != DBNull.Value)
+					{
+						objview_MenuFunctionAccount.FK_MenuImage = Convert.ToString(dr["FK_MenuImage"]);
+					}
+					if (dr["CreateUser"] != null && dr["CreateUser"] != DBNull.Value)
+					{
+						objview_MenuFunctionAccount.CreateUser = Convert.ToString(dr["CreateUser"]);
+					}
+					if (dr["UpdateUser"] != null && dr["UpdateUser"] != DBNull.Value)
+					{
+						objview_MenuFunctionAccount.UpdateUser = Convert.ToString(dr["UpdateUser"]);
+					}
+					if (dr["FormShowType"] != null && dr["FormShowType"] != DBNull.Value)
+					{
+						objview_MenuFunctionAccount.FormShowType = Convert.ToInt32(dr["FormShowType"]);
+					}
+					if (dr["PrivateIp"] != null && dr["PrivateIp"] != DBNull.Value)
+					{
+						objview_MenuFunctionAccount.PrivateIp = Convert.ToInt32(dr["PrivateIp"]);
+					}
+					if (dr["AccountId"] != null && dr["AccountId"] != DBNull.Value)
+					{
+						objview_MenuFunctionAccount.AccountId = Convert.ToString(dr["AccountId"]);
+					}
+					lstview_MenuFunctionAccount.Add(objview_MenuFunctionAccount);
+				}
+				return lstview_MenuFunctionAccount;
+			}
+			catch
+			{
+				throw;
+			}
+		}
+
+		public List<view_MenuFunctionAccount> GetListObjectLimit(string schema, string columns, string condition, int take, int skip, params object[] parameters)
+		{
+			try
+			{
+				DataTable dt;
+				if (take <= 0 || take == 0 && skip == 0)
+				{
+					dt = _dataContext.GetData("SELECT " + columns + " FROM " + schema + ".[view_MenuFunctionAccount] A " + condition, parameters);
+				}
+				else
+				{
+					dt = _dataContext.GetDataRows("SELECT " + columns + " FROM " + schema + ".[view_MenuFunctionAccount] A " + condition, skip, take, parameters);
+				}
+				return dt.ToList<view_MenuFunctionAccount>();
+			}
+			catch
+			{
+				throw;
+			}
+		}
+ 
+		public view_MenuFunctionAccount GetObject(string schema, string condition, params object[] parameters)
+		{
+			try
+			{
+				DataTable dt = _dataContext.GetData("SELECT A.* FROM " + schema + ".[view_MenuFunctionAccount] A " + condition, parameters);
+				if (dt.Rows.Count > 0)
+				{
+					view_MenuFunctionAccount objview_MenuFunctionAccount = new view_MenuFunctionAccount();
+					foreach (DataRow dr in dt.Rows)
+					{
+						if (dr["Id"] != null && dr["Id"] != DBNull.Value)
+						{
+							objview_MenuFunctionAccount.Id = Convert.ToString(dr["Id"]);
+						}
+						if (dr["Title"] != null && dr["Title"] != DBNull.Value)
+						{
+							objview_MenuFunctionAccount.Title = Convert.ToString(dr["Title"]);
+						}
+						if (dr["ControllerName"] != null && dr["ControllerName"] != DBNull.Value)
+						{
+							objview_MenuFunctionAccount.ControllerName = Convert.ToString(dr["ControllerName"]);
+						}
+						if (dr["AcctionName"] != null && dr["AcctionName"] != DBNull.Value)
+						{
+							objview_MenuFunctionAccount.AcctionName = Convert.ToString(dr["AcctionName"]);
+						}
+						if (dr["ControllerNameApi"] != null && dr["ControllerNameApi"] != DBNull.Value)
+						{
+							objview_MenuFunctionAccount.ControllerNameApi = Convert.ToString(dr["ControllerNameApi"]);
+						}
+						if (dr["AcctionNameApi"] != null && dr["AcctionNameApi"] != DBNull.Value)
+						{
+							objview_MenuFunctionAccount.AcctionNameApi = Convert.ToString(dr["AcctionNameApi"]);
+						}
+						if (dr["RouteId"] != null && dr["RouteId"] != DBNull.Value)
+						{
+							objview_MenuFunctionAccount.RouteId = Convert.ToString(dr["RouteId"]);
+						}
+						if (dr["IsMenu"] != null && dr["IsMenu"] != DBNull.Value)
+						{
+							objview_MenuFunctionAccount.IsMenu = Convert.ToBoolean(dr["IsMenu"]);
+						}
+						if (dr["IsPublic"] != null && dr["IsPublic"] != DBNull.Value)
+						{
+							objview_MenuFunctionAccount.IsPublic = Convert.ToBoolean(dr["IsPublic"]);
+						}
+						if (dr["Icon"] != null && dr["Icon"] != DBNull.Value)
+						{
+							objview_MenuFunctionAccount.Icon = Convert.ToString(dr["Icon"]);
+						}
+						if (dr["CssClass"] != null && dr["CssClass"] != DBNull.Value)
+						{
+							objview_MenuFunctionAccount.CssClass = Convert.ToString(dr["CssClass"]);
+						}
+						if (dr["Parrent"] != null && dr["Parrent"] != DBNull.Value)
+						{
+							objview_MenuFunctionAccount.Parrent = Convert.ToString(dr["Parrent"]);
+						}
+						if (dr["Status"] != null && dr["Status"] != DBNull.Value)
+						{
+							objview_MenuFunctionAccount.Status = Convert.ToInt32(dr["Status"]);
+						}
+						if (dr["CreateDate"] != null && dr["CreateDate"] != DBNull.Value)
+						{
+							objview_MenuFunctionAccount.CreateDate = Convert.ToDateTime(dr["CreateDate"]);
+						}
+						if (dr["SortIndex"] != null && dr["SortIndex"] != DBNull.Value)
+						{
+							objview_MenuFunctionAccount.SortIndex = Convert.ToInt32(dr["SortIndex"]);
+						}
+						if (dr["Note"] != null && dr["Note"] != DBNull.Value)
+						{
+							objview_MenuFunctionAccount.Note = Convert.ToString(dr["Note"]);
+						}
+						if (dr["ProjectUsed"] != null && dr["ProjectUsed"] != DBNull.Value)
+						{
+							objview_MenuFunctionAccount.ProjectUsed = Convert.ToInt32(dr["ProjectUsed"]);
+						}
+						if (dr["FK_MenuGroup"] != null && dr["FK_MenuGroup"] != DBNull.Value)
+						{
+							objview_MenuFunctionAccount.FK_MenuGroup = Convert.ToString(dr["FK_MenuGroup"]);
+						}
+						if (dr["MenuWidth"] != null && dr["MenuWidth"] != DBNull.Value)
+						{
+							objview_MenuFunctionAccount.MenuWidth = Convert.ToInt32(dr["MenuWidth"]);
+						}
+						if (dr["MenuImageName"] != null && dr["MenuImageName"] != DBNull.Value)
+						{
+							objview_MenuFunctionAccount.MenuImageName = Convert.ToString(dr["MenuImageName"]);
+						}
+						if (dr["FK_MenuImage"] != null && dr["FK_MenuImage"] != DBNull.Value)
+						{
+							objview_MenuFunctionAccount.FK_MenuImage = Convert.ToString(dr["FK_MenuImage"]);
+						}
+						if (dr["CreateUser"] != null && dr["CreateUser"] != DBNull.Value)
+						{
+							objview_MenuFunctionAccount.CreateUser = Convert.ToString(dr["CreateUser"]);
+						}
+						if (dr["UpdateUser"] != null && dr["UpdateUser"] != DBNull.Value)
+						{
+							objview_MenuFunctionAccount.UpdateUser = Convert.ToString(dr["UpdateUser"]);
+						}
+						if (dr["FormShowType"] != null && dr["FormShowType"] != DBNull.Value)
+						{
+							objview_MenuFunctionAccount.FormShowType = Convert.ToInt32(dr["FormShowType"]);
+						}
+						if (dr["PrivateIp"] != null && dr["PrivateIp"] != DBNull.Value)
+						{
+							objview_MenuFunctionAccount.PrivateIp = Convert.ToInt32(dr["PrivateIp"]);
+						}
+						if (dr["AccountId"] != null && dr["AccountId"] != DBNull.Value)
+						{
+							objview_MenuFunctionAccount.AccountId = Convert.ToString(dr["AccountId"]);
+						}
+						break;
+					}
+					return objview_MenuFunctionAccount;
+				}
+				return null;
+			}
+			catch
+			{
+				throw;
+			}
+		}
+
+		public view_MenuFunctionAccount GetObjectLimit(string schema, string columns, string condition, params object[] parameters)
+		{
+			try
+			{
+				DataTable dt = _dataContext.GetData("SELECT " + columns + " FROM " + schema + ".[view_MenuFunctionAccount] A " + condition, parameters);
+				if (dt.Rows.Count > 0)
+				{
+					return dt.ToObject<view_MenuFunctionAccount>();
+				}
+				return null;
+			}
+			catch
+			{
+				throw;
+			}
+		}
+ 
+		#endregion
+	}
+}
