@@ -2,17 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using QuaveRexUtils;
 using ElleDor;
-using QuaveRexDataBaseObject;
-using TalneTor.Interface;
-using TalneTor.MongoMappings;
 using MongoDB.Bson;
 using MongoDB.Driver;
 using ElleDor.Models;
 using MongoDB.Bson.Serialization.Attributes;
 using Newtonsoft.Json;
-using QuaveRexSharedModel;
 
 namespace TalneTor.Logic
 {

@@ -3,7 +3,6 @@ using MongoDB.Bson.IO;
 using MongoDB.Driver;
 using ElleDor;
 using ElleDor.Models;
-using TalneTor.Interface;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using ElleDor;
-using QuaveRexCommon;
 using ElleDor.Models;
 
 namespace TalneTor.Logic

@@ -1,5 +1,4 @@
 using ElleDor;
-using ElleDor.DefaultValue;
 using ElleDor.Models;
 using System;
 using System.Collections.Generic;

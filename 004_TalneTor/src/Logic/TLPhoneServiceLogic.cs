@@ -1,4 +1,3 @@
-using DatNenLogic;
 using ElleDor;
 using ElleDor.Models;
 using System;

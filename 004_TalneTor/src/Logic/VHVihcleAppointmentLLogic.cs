@@ -2,11 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using ADCore.DataContext;
-using ADCore.Handle;
 using ElleDor;
 using ElleDor.Models;
-using Syncfusion.XlsIO;
 
 namespace TalneTor.Logic
 {

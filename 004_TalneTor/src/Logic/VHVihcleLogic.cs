@@ -1,6 +1,5 @@
 using ElleDor;
 using ElleDor.Models;
-using Syncfusion.XlsIO;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,0 +1,11 @@
+namespace ElleDor.Models
+{
+    /// <summary>
+    /// SysServerTypeLogicInputDto
+    /// </summary>
+    public class SysServerTypeLogicInputDto
+    {
+        public string ServerTypeName { get; set; }
+
+    }
+}
