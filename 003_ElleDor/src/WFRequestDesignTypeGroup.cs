@@ -13,7 +13,7 @@ namespace ElleDor
         public string CreateUser { get; set; }
         public System.DateTime CreateDate { get; set; }
         public string ModifyUser { get; set; }
-        public Nullable<System.DateTime> ModifyDate { get; set; }
+        public System.DateTime ModifyDate { get; set; }
         public bool Inactive { get; set; }
     }
 }
