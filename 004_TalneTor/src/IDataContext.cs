@@ -2,10 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq.Expressions;
+using System.Threading.Tasks;
+using Dapper;
 using MongoDB.Bson;
 using MongoDB.Driver;
 using System.Data.SqlClient;
-using ElleDor.Entities;
 using static MongoDB.Driver.WriteConcern;
 using ElleDor;
 
@@ -95,6 +96,29 @@ namespace TalneTor
         /// null is decided by the implementation, not by this contract.
         /// </summary>
         string ConvertDateString(DateTime? datetime);
+        /// <summary>
+        /// Dapper reads on the context's own connection and transaction. param is a Dapper
+        /// parameter object (an anonymous type, a DynamicParameters or the dictionary that
+        /// SqlParamBuilder.Build returns). QuerySingle gives the default value when no row matches
+        /// and throws when more than one does.
+        /// </summary>
+        IEnumerable<T> Query<T>(string sql, object param = null);
+        T QuerySingle<T>(string sql, object param = null);
+        /// <summary>
+        /// Runs a statement through Dapper and returns the affected-row count.
+        /// </summary>
+        int Execute(string sql, object param = null);
+        /// <summary>
+        /// storeName is a procedure name. ExecuteSPWithOutput leaves the output values in the
+        /// DynamicParameters passed as param, where the caller reads them with Get.
+        /// </summary>
+        IEnumerable<T> ExecuteSP<T>(string storeName, object param = null);
+        int ExecuteSPWithOutput(string storeName, object param);
+        /// <summary>
+        /// Sends the batch once and hands the grid reader to read, which takes the result sets in
+        /// order (MultiQueryBuilder).
+        /// </summary>
+        Task<TResult> QueryMultipleAsync<TResult>(string sql, object param, Func<SqlMapper.GridReader, Task<TResult>> read);
 
         #region Code Generation         
         /// <summary>
@@ -104,6 +128,8 @@ namespace TalneTor
         /// side breaks every caller.
         /// </summary>
         IACcountobject ACcountobject { get; }
+        IAPp APp { get; }
+        IAPpversion APpversion { get; }
         IASpnetroleclaims ASpnetroleclaims { get; }
         IASpnetroles ASpnetroles { get; }
         IASpnetuserclaims ASpnetuserclaims { get; }
@@ -120,8 +146,12 @@ namespace TalneTor
         ICPcomplaintcategory CPcomplaintcategory { get; }
         ICPcomplainthistory CPcomplainthistory { get; }
         ICPcomplaintmethod CPcomplaintmethod { get; }
+        ICPcomplaintnote CPcomplaintnote { get; }
+        ICPcomplaintnoteattachment CPcomplaintnoteattachment { get; }
+        ICPcomplaintorder CPcomplaintorder { get; }
         ICPcomplaintpriority CPcomplaintpriority { get; }
         ICPcomplaintstatus CPcomplaintstatus { get; }
+        ICPrelateddeptuser CPrelateddeptuser { get; }
         ICRapiprovider CRapiprovider { get; }
         ICRapiprovidermapping CRapiprovidermapping { get; }
         ICRapiprovidertype CRapiprovidertype { get; }
@@ -141,6 +171,7 @@ namespace TalneTor
         ICRcustomermastersource CRcustomermastersource { get; }
         ICRcustomersale CRcustomersale { get; }
         ICRcustomersocialtype CRcustomersocialtype { get; }
+        ICRcustomersource CRcustomersource { get; }
         ICRcustomerstatus CRcustomerstatus { get; }
         ICRfactory CRfactory { get; }
         ICRfactoryvisit CRfactoryvisit { get; }
@@ -159,7 +190,21 @@ namespace TalneTor
         ICRproformadetail CRproformadetail { get; }
         ICRproformastatus CRproformastatus { get; }
         ICRproformatype CRproformatype { get; }
+        ICRrelateddepartment CRrelateddepartment { get; }
         ICRsalesteam CRsalesteam { get; }
+        ICRsampleapprovalconfig CRsampleapprovalconfig { get; }
+        ICRsamplerequest CRsamplerequest { get; }
+        ICRsamplerequestcomment CRsamplerequestcomment { get; }
+        ICRsamplerequestdelivery CRsamplerequestdelivery { get; }
+        ICRsamplerequestdetail CRsamplerequestdetail { get; }
+        ICRsamplerequestfeedbackstatus CRsamplerequestfeedbackstatus { get; }
+        ICRsamplerequestfile CRsamplerequestfile { get; }
+        ICRsamplerequesthistory CRsamplerequesthistory { get; }
+        ICRsamplerequesthistorydetail CRsamplerequesthistorydetail { get; }
+        ICRsamplerequestrdtype CRsamplerequestrdtype { get; }
+        ICRsamplerequeststatus CRsamplerequeststatus { get; }
+        ICRsamplerequesttype CRsamplerequesttype { get; }
+        ICRsendmail CRsendmail { get; }
         ICScameradevice CScameradevice { get; }
         ICScameramap CScameramap { get; }
         ICScameramapchanel CScameramapchanel { get; }
@@ -198,14 +243,28 @@ namespace TalneTor
         IGLgateway GLgateway { get; }
         IGLline GLline { get; }
         IGLorder GLorder { get; }
+        IGLorderbank GLorderbank { get; }
+        IGLorderextracharge GLorderextracharge { get; }
         IGLorderfileupload GLorderfileupload { get; }
         IGLorderhistory GLorderhistory { get; }
+        IGLordermaterialrequirement GLordermaterialrequirement { get; }
         IGLorderstatus GLorderstatus { get; }
         IGLordertype GLordertype { get; }
         IGLproductionlog GLproductionlog { get; }
         IGLproductionorder GLproductionorder { get; }
+        IGLproductionordercases GLproductionordercases { get; }
+        IGLproductionorderpackaging GLproductionorderpackaging { get; }
         IGLproductionorderpacking GLproductionorderpacking { get; }
+        IGLproductionorderpackingmaster GLproductionorderpackingmaster { get; }
+        IGLproductionorderportinfo GLproductionorderportinfo { get; }
+        IGLproductionorderquantityofcont GLproductionorderquantityofcont { get; }
+        IGLproductionorderspecifications GLproductionorderspecifications { get; }
         IGLproductionorderstatus GLproductionorderstatus { get; }
+        IGLproductionordervolume GLproductionordervolume { get; }
+        IGLproformainvoice GLproformainvoice { get; }
+        IGLproformainvoiceextracharge GLproformainvoiceextracharge { get; }
+        IGLproformainvoiceitem GLproformainvoiceitem { get; }
+        IGLproformainvoiceportinfo GLproformainvoiceportinfo { get; }
         IHRabsencelist HRabsencelist { get; }
         IHRannualleavebalance HRannualleavebalance { get; }
         IHRbank HRbank { get; }
@@ -300,6 +359,15 @@ namespace TalneTor
         IIVassemblydetail IVassemblydetail { get; }
         IIVassemblytype IVassemblytype { get; }
         IIVassettype IVassettype { get; }
+        IIVbompacking IVbompacking { get; }
+        IIVbompackingdetail IVbompackingdetail { get; }
+        IIVbtpreceipt IVbtpreceipt { get; }
+        IIVbtpreceiptdetail IVbtpreceiptdetail { get; }
+        IIVcurrency IVcurrency { get; }
+        IIVdgissue IVdgissue { get; }
+        IIVdgissuedetail IVdgissuedetail { get; }
+        IIVdgissuepo IVdgissuepo { get; }
+        IIVfutureinventory IVfutureinventory { get; }
         IIVinventorygroup IVinventorygroup { get; }
         IIVinventorygroupdetail IVinventorygroupdetail { get; }
         IIVinventoryitem IVinventoryitem { get; }
@@ -314,6 +382,9 @@ namespace TalneTor
         IIVinvoicereceiptitem IVinvoicereceiptitem { get; }
         IIVinvoicevendoritem IVinvoicevendoritem { get; }
         IIVitemtype IVitemtype { get; }
+        IIVnvlissue IVnvlissue { get; }
+        IIVnvlissuedetail IVnvlissuedetail { get; }
+        IIVnvlissuepo IVnvlissuepo { get; }
         IIVorder IVorder { get; }
         IIVorderdetail IVorderdetail { get; }
         IIVorderrequest IVorderrequest { get; }
@@ -333,7 +404,12 @@ namespace TalneTor
         IIVstocktransactionoutdetail IVstocktransactionoutdetail { get; }
         IIVstocktransactiontype IVstocktransactiontype { get; }
         IIVsupplierdebit IVsupplierdebit { get; }
+        IIVsupplierdebitledger IVsupplierdebitledger { get; }
+        IIVsupplierpay IVsupplierpay { get; }
+        IIVsupplierpaydetail IVsupplierpaydetail { get; }
         IIVsupplierpayment IVsupplierpayment { get; }
+        IIVtpreceipt IVtpreceipt { get; }
+        IIVtpreceiptdetail IVtpreceiptdetail { get; }
         IIVunit IVunit { get; }
         IKEygentable KEygentable { get; }
         ILOgdownloadfile LOgdownloadfile { get; }
@@ -373,6 +449,16 @@ namespace TalneTor
         IQRrequeststatus QRrequeststatus { get; }
         IQRrequesttype QRrequesttype { get; }
         IQUeuenumber QUeuenumber { get; }
+        IRCcandidate RCcandidate { get; }
+        IRCcandidatefile RCcandidatefile { get; }
+        IRCcandidatesource RCcandidatesource { get; }
+        IRCheadcountbudget RCheadcountbudget { get; }
+        IRCheadcountbudgetsubdept RCheadcountbudgetsubdept { get; }
+        IRCinterview RCinterview { get; }
+        IRCinterviewstatus RCinterviewstatus { get; }
+        IRCjobrequest RCjobrequest { get; }
+        IRCjobrequeststatus RCjobrequeststatus { get; }
+        IRCreviewstatus RCreviewstatus { get; }
         IRQequipmentbt RQequipmentbt { get; }
         IRQequipmentht RQequipmentht { get; }
         IRQequipmentit RQequipmentit { get; }
@@ -388,7 +474,9 @@ namespace TalneTor
         ISYsfunctiongroupmaster SYsfunctiongroupmaster { get; }
         ISYsgenerationtable SYsgenerationtable { get; }
         ISYsgenerationtool SYsgenerationtool { get; }
+        ISYsgridcolumnconfig SYsgridcolumnconfig { get; }
         ISYslistreport SYslistreport { get; }
+        ISYslogform SYslogform { get; }
         ISYslogin SYslogin { get; }
         ISYsnotify SYsnotify { get; }
         ISYsreportcommnonfield SYsreportcommnonfield { get; }
@@ -443,6 +531,8 @@ namespace TalneTor
         IVHvihclegroup VHvihclegroup { get; }
         IVHvihclestatus VHvihclestatus { get; }
         IVHvihcletype VHvihcletype { get; }
+        IVIdeoguide VIdeoguide { get; }
+        IVIdeoguidegroup VIdeoguidegroup { get; }
         /// <summary>
         /// From here the VIew-prefixed members have their own interface types, separate from the
         /// table repositories of the same stem. A table repository and its view counterpart cannot
@@ -450,6 +540,15 @@ namespace TalneTor
         /// </summary>
         IVIewaccountobject VIewaccountobject { get; }
         IVIewaccountobjectlistall VIewaccountobjectlistall { get; }
+        IVIewappversion VIewappversion { get; }
+        IVIewcpcomplaint VIewcpcomplaint { get; }
+        IVIewcpcomplaintattachment VIewcpcomplaintattachment { get; }
+        IVIewcpcomplaintnote VIewcpcomplaintnote { get; }
+        IVIewcpcomplaintnoteattachment VIewcpcomplaintnoteattachment { get; }
+        IVIewcpcomplaintorder VIewcpcomplaintorder { get; }
+        IVIewcpcomplaintreport VIewcpcomplaintreport { get; }
+        IVIewcpcomplainttiepnhan VIewcpcomplainttiepnhan { get; }
+        IVIewcprelateddeptuser VIewcprelateddeptuser { get; }
         IVIewcrapiprovider VIewcrapiprovider { get; }
         IVIewcrcompanymaster VIewcrcompanymaster { get; }
         IVIewcrcontactcustomer VIewcrcontactcustomer { get; }
@@ -460,6 +559,7 @@ namespace TalneTor
         IVIewcrcustomerfile VIewcrcustomerfile { get; }
         IVIewcrcustomergroupsource VIewcrcustomergroupsource { get; }
         IVIewcrcustomersale VIewcrcustomersale { get; }
+        IVIewcrcustomersource VIewcrcustomersource { get; }
         IVIewcrfactoryvisit VIewcrfactoryvisit { get; }
         IVIewcrhistorycontact VIewcrhistorycontact { get; }
         IVIewcrkhuvuc VIewcrkhuvuc { get; }
@@ -467,6 +567,16 @@ namespace TalneTor
         IVIewcrproductcategory VIewcrproductcategory { get; }
         IVIewcrproforma VIewcrproforma { get; }
         IVIewcrproformadetail VIewcrproformadetail { get; }
+        IVIewcrsalesteam VIewcrsalesteam { get; }
+        IVIewcrsampleapprovalconfig VIewcrsampleapprovalconfig { get; }
+        IVIewcrsampledailyschedule VIewcrsampledailyschedule { get; }
+        IVIewcrsamplerequest VIewcrsamplerequest { get; }
+        IVIewcrsamplerequestapproval VIewcrsamplerequestapproval { get; }
+        IVIewcrsamplerequestcomment VIewcrsamplerequestcomment { get; }
+        IVIewcrsamplerequestdashboard VIewcrsamplerequestdashboard { get; }
+        IVIewcrsamplerequestdetail VIewcrsamplerequestdetail { get; }
+        IVIewcrsamplerequestreport VIewcrsamplerequestreport { get; }
+        IVIewcrsendmail VIewcrsendmail { get; }
         IVIewcscameradevice VIewcscameradevice { get; }
         IVIewcscameramap VIewcscameramap { get; }
         IVIewcscameramapchanel VIewcscameramapchanel { get; }
@@ -497,11 +607,21 @@ namespace TalneTor
         IVIewglgateway VIewglgateway { get; }
         IVIewglline VIewglline { get; }
         IVIewglorder VIewglorder { get; }
+        IVIewglorderbank VIewglorderbank { get; }
         IVIewglorderfileupload VIewglorderfileupload { get; }
         IVIewglorderhistory VIewglorderhistory { get; }
         IVIewglordertype VIewglordertype { get; }
         IVIewglproductionorder VIewglproductionorder { get; }
+        IVIewglproductionordercases VIewglproductionordercases { get; }
+        IVIewglproductionorderpackaging VIewglproductionorderpackaging { get; }
         IVIewglproductionorderpacking VIewglproductionorderpacking { get; }
+        IVIewglproductionorderpackingmaster VIewglproductionorderpackingmaster { get; }
+        IVIewglproductionorderspecifications VIewglproductionorderspecifications { get; }
+        IVIewglproductionordervolume VIewglproductionordervolume { get; }
+        IVIewglproformainvoice VIewglproformainvoice { get; }
+        IVIewglproformainvoiceextracharge VIewglproformainvoiceextracharge { get; }
+        IVIewglproformainvoiceitem VIewglproformainvoiceitem { get; }
+        IVIewglproformainvoiceportinfo VIewglproformainvoiceportinfo { get; }
         IVIewhrabsencelist VIewhrabsencelist { get; }
         IVIewhrbank VIewhrbank { get; }
         IVIewhrbranch VIewhrbranch { get; }
@@ -510,6 +630,7 @@ namespace TalneTor
         IVIewhrcheckinout VIewhrcheckinout { get; }
         IVIewhrcheckinouthistory VIewhrcheckinouthistory { get; }
         IVIewhrcheckinoutnotemployee VIewhrcheckinoutnotemployee { get; }
+        IVIewhrcheckoriginaldatainout VIewhrcheckoriginaldatainout { get; }
         IVIewhrcongviec VIewhrcongviec { get; }
         IVIewhrcontract VIewhrcontract { get; }
         IVIewhrcontracttype VIewhrcontracttype { get; }
@@ -561,6 +682,10 @@ namespace TalneTor
         IVIewitassetreport VIewitassetreport { get; }
         IVIewivassembly VIewivassembly { get; }
         IVIewivassemblydetail VIewivassemblydetail { get; }
+        IVIewivbompackingdetail VIewivbompackingdetail { get; }
+        IVIewivbtpreceipt VIewivbtpreceipt { get; }
+        IVIewivdgissue VIewivdgissue { get; }
+        IVIewivdgissuedetailsummary VIewivdgissuedetailsummary { get; }
         IVIewivinventorygroup VIewivinventorygroup { get; }
         IVIewivinventorygroupdetail VIewivinventorygroupdetail { get; }
         IVIewivinventoryitem VIewivinventoryitem { get; }
@@ -571,6 +696,10 @@ namespace TalneTor
         IVIewivinventorysupplier VIewivinventorysupplier { get; }
         IVIewivinvoice VIewivinvoice { get; }
         IVIewivinvoiceitem VIewivinvoiceitem { get; }
+        IVIewivnvlissue VIewivnvlissue { get; }
+        IVIewivnvlissuedetail VIewivnvlissuedetail { get; }
+        IVIewivnvlissuedetailsummary VIewivnvlissuedetailsummary { get; }
+        IVIewivnvlissuepo VIewivnvlissuepo { get; }
         IVIewivorder VIewivorder { get; }
         IVIewivorderdetail VIewivorderdetail { get; }
         IVIewivorderrequest VIewivorderrequest { get; }
@@ -583,6 +712,11 @@ namespace TalneTor
         IVIewivstocktransactionout VIewivstocktransactionout { get; }
         IVIewivstocktransactionoutdetail VIewivstocktransactionoutdetail { get; }
         IVIewivstocktransactionreport VIewivstocktransactionreport { get; }
+        IVIewivsupplierdebit VIewivsupplierdebit { get; }
+        IVIewivsupplierdebitledger VIewivsupplierdebitledger { get; }
+        IVIewivsupplierpay VIewivsupplierpay { get; }
+        IVIewivsupplierpaydetail VIewivsupplierpaydetail { get; }
+        IVIewivtpreceipt VIewivtpreceipt { get; }
         IVIewivunit VIewivunit { get; }
         IVIewmdapp VIewmdapp { get; }
         IVIewmdappdistribution VIewmdappdistribution { get; }
@@ -612,11 +746,19 @@ namespace TalneTor
         IVIewoffileuser VIewoffileuser { get; }
         IVIewofsecuretype VIewofsecuretype { get; }
         IVIewproductlog1hour VIewproductlog1hour { get; }
+        IVIewrccandidate VIewrccandidate { get; }
+        IVIewrccandidatefile VIewrccandidatefile { get; }
+        IVIewrccandidatesource VIewrccandidatesource { get; }
+        IVIewrcheadcountbudget VIewrcheadcountbudget { get; }
+        IVIewrcheadcountbudgetsubdept VIewrcheadcountbudgetsubdept { get; }
+        IVIewrcinterview VIewrcinterview { get; }
+        IVIewrcjobrequest VIewrcjobrequest { get; }
         IVIewrqequipmentbt VIewrqequipmentbt { get; }
         IVIewrqequipmentht VIewrqequipmentht { get; }
         IVIewrqequipmentit VIewrqequipmentit { get; }
         IVIewsubmenugroup VIewsubmenugroup { get; }
         IVIewsysfunctiongroupaccount VIewsysfunctiongroupaccount { get; }
+        IVIewsyslogform VIewsyslogform { get; }
         IVIewsyslogin VIewsyslogin { get; }
         IVIewsysreportformula VIewsysreportformula { get; }
         IVIewsysserver VIewsysserver { get; }
@@ -646,6 +788,7 @@ namespace TalneTor
         IVIewvhvehiclefuelreport VIewvhvehiclefuelreport { get; }
         IVIewvhvihcle VIewvhvihcle { get; }
         IVIewvhvihcleappointment VIewvhvihcleappointment { get; }
+        IVIewvideoguide VIewvideoguide { get; }
         IVIewwkwikidocument VIewwkwikidocument { get; }
         IVIewwkwikifileattach VIewwkwikifileattach { get; }
         IVIewwkwikitype VIewwkwikitype { get; }

@@ -6,6 +6,8 @@ using System.Data;
 using System.Text;
 using System.Linq;
 using System.Globalization;
+using System.Threading.Tasks;
+using Dapper;
 
 namespace TalneTor
 {
@@ -570,8 +572,95 @@ namespace TalneTor
             return dateString.ToString();
         }
 
+        /// <summary>
+        /// Dapper runs the command on _connection inside _transaction, like CreateCommand does for
+        /// the DataTable members.
+        /// </summary>
+        public IEnumerable<T> Query<T>(string sql, object param = null)
+        {
+            try
+            {
+                return _connection.Query<T>(sql, param, _transaction);
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Null (or the default value) when no row matches; more than one row throws.
+        /// </summary>
+        public T QuerySingle<T>(string sql, object param = null)
+        {
+            try
+            {
+                return _connection.QuerySingleOrDefault<T>(sql, param, _transaction);
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        public int Execute(string sql, object param = null)
+        {
+            try
+            {
+                return _connection.Execute(sql, param, _transaction);
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        public IEnumerable<T> ExecuteSP<T>(string storeName, object param = null)
+        {
+            try
+            {
+                return _connection.Query<T>(storeName, param, _transaction, commandType: CommandType.StoredProcedure);
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// The output parameters are read back from the DynamicParameters given as param.
+        /// </summary>
+        public int ExecuteSPWithOutput(string storeName, object param)
+        {
+            try
+            {
+                return _connection.Execute(storeName, param, _transaction, commandType: CommandType.StoredProcedure);
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// The grid reader is disposed once read has taken the result sets it needs.
+        /// </summary>
+        public async Task<TResult> QueryMultipleAsync<TResult>(string sql, object param, Func<SqlMapper.GridReader, Task<TResult>> read)
+        {
+            using (var grid = await _connection.QueryMultipleAsync(sql, param, _transaction))
+            {
+                return await read(grid);
+            }
+        }
+
         public IACcountobject ACcountobject { get { return _ACcountobject; } }
         private IACcountobject _ACcountobject;
+
+        public IAPp APp { get { return _APp; } }
+        private IAPp _APp;
+
+        public IAPpversion APpversion { get { return _APpversion; } }
+        private IAPpversion _APpversion;
 
         public IASpnetroleclaims ASpnetroleclaims { get { return _ASpnetroleclaims; } }
         private IASpnetroleclaims _ASpnetroleclaims;
@@ -621,11 +710,23 @@ namespace TalneTor
         public ICPcomplaintmethod CPcomplaintmethod { get { return _CPcomplaintmethod; } }
         private ICPcomplaintmethod _CPcomplaintmethod;
 
+        public ICPcomplaintnote CPcomplaintnote { get { return _CPcomplaintnote; } }
+        private ICPcomplaintnote _CPcomplaintnote;
+
+        public ICPcomplaintnoteattachment CPcomplaintnoteattachment { get { return _CPcomplaintnoteattachment; } }
+        private ICPcomplaintnoteattachment _CPcomplaintnoteattachment;
+
+        public ICPcomplaintorder CPcomplaintorder { get { return _CPcomplaintorder; } }
+        private ICPcomplaintorder _CPcomplaintorder;
+
         public ICPcomplaintpriority CPcomplaintpriority { get { return _CPcomplaintpriority; } }
         private ICPcomplaintpriority _CPcomplaintpriority;
 
         public ICPcomplaintstatus CPcomplaintstatus { get { return _CPcomplaintstatus; } }
         private ICPcomplaintstatus _CPcomplaintstatus;
+
+        public ICPrelateddeptuser CPrelateddeptuser { get { return _CPrelateddeptuser; } }
+        private ICPrelateddeptuser _CPrelateddeptuser;
 
         public ICRapiprovider CRapiprovider { get { return _CRapiprovider; } }
         private ICRapiprovider _CRapiprovider;
@@ -684,6 +785,9 @@ namespace TalneTor
         public ICRcustomersocialtype CRcustomersocialtype { get { return _CRcustomersocialtype; } }
         private ICRcustomersocialtype _CRcustomersocialtype;
 
+        public ICRcustomersource CRcustomersource { get { return _CRcustomersource; } }
+        private ICRcustomersource _CRcustomersource;
+
         public ICRcustomerstatus CRcustomerstatus { get { return _CRcustomerstatus; } }
         private ICRcustomerstatus _CRcustomerstatus;
 
@@ -726,8 +830,50 @@ namespace TalneTor
         public ICRproformatype CRproformatype { get { return _CRproformatype; } }
         private ICRproformatype _CRproformatype;
 
+        public ICRrelateddepartment CRrelateddepartment { get { return _CRrelateddepartment; } }
+        private ICRrelateddepartment _CRrelateddepartment;
+
         public ICRsalesteam CRsalesteam { get { return _CRsalesteam; } }
         private ICRsalesteam _CRsalesteam;
+
+        public ICRsampleapprovalconfig CRsampleapprovalconfig { get { return _CRsampleapprovalconfig; } }
+        private ICRsampleapprovalconfig _CRsampleapprovalconfig;
+
+        public ICRsamplerequest CRsamplerequest { get { return _CRsamplerequest; } }
+        private ICRsamplerequest _CRsamplerequest;
+
+        public ICRsamplerequestcomment CRsamplerequestcomment { get { return _CRsamplerequestcomment; } }
+        private ICRsamplerequestcomment _CRsamplerequestcomment;
+
+        public ICRsamplerequestdelivery CRsamplerequestdelivery { get { return _CRsamplerequestdelivery; } }
+        private ICRsamplerequestdelivery _CRsamplerequestdelivery;
+
+        public ICRsamplerequestdetail CRsamplerequestdetail { get { return _CRsamplerequestdetail; } }
+        private ICRsamplerequestdetail _CRsamplerequestdetail;
+
+        public ICRsamplerequestfeedbackstatus CRsamplerequestfeedbackstatus { get { return _CRsamplerequestfeedbackstatus; } }
+        private ICRsamplerequestfeedbackstatus _CRsamplerequestfeedbackstatus;
+
+        public ICRsamplerequestfile CRsamplerequestfile { get { return _CRsamplerequestfile; } }
+        private ICRsamplerequestfile _CRsamplerequestfile;
+
+        public ICRsamplerequesthistory CRsamplerequesthistory { get { return _CRsamplerequesthistory; } }
+        private ICRsamplerequesthistory _CRsamplerequesthistory;
+
+        public ICRsamplerequesthistorydetail CRsamplerequesthistorydetail { get { return _CRsamplerequesthistorydetail; } }
+        private ICRsamplerequesthistorydetail _CRsamplerequesthistorydetail;
+
+        public ICRsamplerequestrdtype CRsamplerequestrdtype { get { return _CRsamplerequestrdtype; } }
+        private ICRsamplerequestrdtype _CRsamplerequestrdtype;
+
+        public ICRsamplerequeststatus CRsamplerequeststatus { get { return _CRsamplerequeststatus; } }
+        private ICRsamplerequeststatus _CRsamplerequeststatus;
+
+        public ICRsamplerequesttype CRsamplerequesttype { get { return _CRsamplerequesttype; } }
+        private ICRsamplerequesttype _CRsamplerequesttype;
+
+        public ICRsendmail CRsendmail { get { return _CRsendmail; } }
+        private ICRsendmail _CRsendmail;
 
         public ICScameradevice CScameradevice { get { return _CScameradevice; } }
         private ICScameradevice _CScameradevice;
@@ -843,11 +989,20 @@ namespace TalneTor
         public IGLorder GLorder { get { return _GLorder; } }
         private IGLorder _GLorder;
 
+        public IGLorderbank GLorderbank { get { return _GLorderbank; } }
+        private IGLorderbank _GLorderbank;
+
+        public IGLorderextracharge GLorderextracharge { get { return _GLorderextracharge; } }
+        private IGLorderextracharge _GLorderextracharge;
+
         public IGLorderfileupload GLorderfileupload { get { return _GLorderfileupload; } }
         private IGLorderfileupload _GLorderfileupload;
 
         public IGLorderhistory GLorderhistory { get { return _GLorderhistory; } }
         private IGLorderhistory _GLorderhistory;
+
+        public IGLordermaterialrequirement GLordermaterialrequirement { get { return _GLordermaterialrequirement; } }
+        private IGLordermaterialrequirement _GLordermaterialrequirement;
 
         public IGLorderstatus GLorderstatus { get { return _GLorderstatus; } }
         private IGLorderstatus _GLorderstatus;
@@ -861,11 +1016,44 @@ namespace TalneTor
         public IGLproductionorder GLproductionorder { get { return _GLproductionorder; } }
         private IGLproductionorder _GLproductionorder;
 
+        public IGLproductionordercases GLproductionordercases { get { return _GLproductionordercases; } }
+        private IGLproductionordercases _GLproductionordercases;
+
+        public IGLproductionorderpackaging GLproductionorderpackaging { get { return _GLproductionorderpackaging; } }
+        private IGLproductionorderpackaging _GLproductionorderpackaging;
+
         public IGLproductionorderpacking GLproductionorderpacking { get { return _GLproductionorderpacking; } }
         private IGLproductionorderpacking _GLproductionorderpacking;
 
+        public IGLproductionorderpackingmaster GLproductionorderpackingmaster { get { return _GLproductionorderpackingmaster; } }
+        private IGLproductionorderpackingmaster _GLproductionorderpackingmaster;
+
+        public IGLproductionorderportinfo GLproductionorderportinfo { get { return _GLproductionorderportinfo; } }
+        private IGLproductionorderportinfo _GLproductionorderportinfo;
+
+        public IGLproductionorderquantityofcont GLproductionorderquantityofcont { get { return _GLproductionorderquantityofcont; } }
+        private IGLproductionorderquantityofcont _GLproductionorderquantityofcont;
+
+        public IGLproductionorderspecifications GLproductionorderspecifications { get { return _GLproductionorderspecifications; } }
+        private IGLproductionorderspecifications _GLproductionorderspecifications;
+
         public IGLproductionorderstatus GLproductionorderstatus { get { return _GLproductionorderstatus; } }
         private IGLproductionorderstatus _GLproductionorderstatus;
+
+        public IGLproductionordervolume GLproductionordervolume { get { return _GLproductionordervolume; } }
+        private IGLproductionordervolume _GLproductionordervolume;
+
+        public IGLproformainvoice GLproformainvoice { get { return _GLproformainvoice; } }
+        private IGLproformainvoice _GLproformainvoice;
+
+        public IGLproformainvoiceextracharge GLproformainvoiceextracharge { get { return _GLproformainvoiceextracharge; } }
+        private IGLproformainvoiceextracharge _GLproformainvoiceextracharge;
+
+        public IGLproformainvoiceitem GLproformainvoiceitem { get { return _GLproformainvoiceitem; } }
+        private IGLproformainvoiceitem _GLproformainvoiceitem;
+
+        public IGLproformainvoiceportinfo GLproformainvoiceportinfo { get { return _GLproformainvoiceportinfo; } }
+        private IGLproformainvoiceportinfo _GLproformainvoiceportinfo;
 
         public IHRabsencelist HRabsencelist { get { return _HRabsencelist; } }
         private IHRabsencelist _HRabsencelist;
@@ -1140,6 +1328,33 @@ namespace TalneTor
         public IIVassettype IVassettype { get { return _IVassettype; } }
         private IIVassettype _IVassettype;
 
+        public IIVbompacking IVbompacking { get { return _IVbompacking; } }
+        private IIVbompacking _IVbompacking;
+
+        public IIVbompackingdetail IVbompackingdetail { get { return _IVbompackingdetail; } }
+        private IIVbompackingdetail _IVbompackingdetail;
+
+        public IIVbtpreceipt IVbtpreceipt { get { return _IVbtpreceipt; } }
+        private IIVbtpreceipt _IVbtpreceipt;
+
+        public IIVbtpreceiptdetail IVbtpreceiptdetail { get { return _IVbtpreceiptdetail; } }
+        private IIVbtpreceiptdetail _IVbtpreceiptdetail;
+
+        public IIVcurrency IVcurrency { get { return _IVcurrency; } }
+        private IIVcurrency _IVcurrency;
+
+        public IIVdgissue IVdgissue { get { return _IVdgissue; } }
+        private IIVdgissue _IVdgissue;
+
+        public IIVdgissuedetail IVdgissuedetail { get { return _IVdgissuedetail; } }
+        private IIVdgissuedetail _IVdgissuedetail;
+
+        public IIVdgissuepo IVdgissuepo { get { return _IVdgissuepo; } }
+        private IIVdgissuepo _IVdgissuepo;
+
+        public IIVfutureinventory IVfutureinventory { get { return _IVfutureinventory; } }
+        private IIVfutureinventory _IVfutureinventory;
+
         public IIVinventorygroup IVinventorygroup { get { return _IVinventorygroup; } }
         private IIVinventorygroup _IVinventorygroup;
 
@@ -1181,6 +1396,15 @@ namespace TalneTor
 
         public IIVitemtype IVitemtype { get { return _IVitemtype; } }
         private IIVitemtype _IVitemtype;
+
+        public IIVnvlissue IVnvlissue { get { return _IVnvlissue; } }
+        private IIVnvlissue _IVnvlissue;
+
+        public IIVnvlissuedetail IVnvlissuedetail { get { return _IVnvlissuedetail; } }
+        private IIVnvlissuedetail _IVnvlissuedetail;
+
+        public IIVnvlissuepo IVnvlissuepo { get { return _IVnvlissuepo; } }
+        private IIVnvlissuepo _IVnvlissuepo;
 
         public IIVorder IVorder { get { return _IVorder; } }
         private IIVorder _IVorder;
@@ -1239,8 +1463,23 @@ namespace TalneTor
         public IIVsupplierdebit IVsupplierdebit { get { return _IVsupplierdebit; } }
         private IIVsupplierdebit _IVsupplierdebit;
 
+        public IIVsupplierdebitledger IVsupplierdebitledger { get { return _IVsupplierdebitledger; } }
+        private IIVsupplierdebitledger _IVsupplierdebitledger;
+
+        public IIVsupplierpay IVsupplierpay { get { return _IVsupplierpay; } }
+        private IIVsupplierpay _IVsupplierpay;
+
+        public IIVsupplierpaydetail IVsupplierpaydetail { get { return _IVsupplierpaydetail; } }
+        private IIVsupplierpaydetail _IVsupplierpaydetail;
+
         public IIVsupplierpayment IVsupplierpayment { get { return _IVsupplierpayment; } }
         private IIVsupplierpayment _IVsupplierpayment;
+
+        public IIVtpreceipt IVtpreceipt { get { return _IVtpreceipt; } }
+        private IIVtpreceipt _IVtpreceipt;
+
+        public IIVtpreceiptdetail IVtpreceiptdetail { get { return _IVtpreceiptdetail; } }
+        private IIVtpreceiptdetail _IVtpreceiptdetail;
 
         public IIVunit IVunit { get { return _IVunit; } }
         private IIVunit _IVunit;
@@ -1359,6 +1598,36 @@ namespace TalneTor
         public IQUeuenumber QUeuenumber { get { return _QUeuenumber; } }
         private IQUeuenumber _QUeuenumber;
 
+        public IRCcandidate RCcandidate { get { return _RCcandidate; } }
+        private IRCcandidate _RCcandidate;
+
+        public IRCcandidatefile RCcandidatefile { get { return _RCcandidatefile; } }
+        private IRCcandidatefile _RCcandidatefile;
+
+        public IRCcandidatesource RCcandidatesource { get { return _RCcandidatesource; } }
+        private IRCcandidatesource _RCcandidatesource;
+
+        public IRCheadcountbudget RCheadcountbudget { get { return _RCheadcountbudget; } }
+        private IRCheadcountbudget _RCheadcountbudget;
+
+        public IRCheadcountbudgetsubdept RCheadcountbudgetsubdept { get { return _RCheadcountbudgetsubdept; } }
+        private IRCheadcountbudgetsubdept _RCheadcountbudgetsubdept;
+
+        public IRCinterview RCinterview { get { return _RCinterview; } }
+        private IRCinterview _RCinterview;
+
+        public IRCinterviewstatus RCinterviewstatus { get { return _RCinterviewstatus; } }
+        private IRCinterviewstatus _RCinterviewstatus;
+
+        public IRCjobrequest RCjobrequest { get { return _RCjobrequest; } }
+        private IRCjobrequest _RCjobrequest;
+
+        public IRCjobrequeststatus RCjobrequeststatus { get { return _RCjobrequeststatus; } }
+        private IRCjobrequeststatus _RCjobrequeststatus;
+
+        public IRCreviewstatus RCreviewstatus { get { return _RCreviewstatus; } }
+        private IRCreviewstatus _RCreviewstatus;
+
         public IRQequipmentbt RQequipmentbt { get { return _RQequipmentbt; } }
         private IRQequipmentbt _RQequipmentbt;
 
@@ -1395,8 +1664,14 @@ namespace TalneTor
         public ISYsgenerationtool SYsgenerationtool { get { return _SYsgenerationtool; } }
         private ISYsgenerationtool _SYsgenerationtool;
 
+        public ISYsgridcolumnconfig SYsgridcolumnconfig { get { return _SYsgridcolumnconfig; } }
+        private ISYsgridcolumnconfig _SYsgridcolumnconfig;
+
         public ISYslistreport SYslistreport { get { return _SYslistreport; } }
         private ISYslistreport _SYslistreport;
+
+        public ISYslogform SYslogform { get { return _SYslogform; } }
+        private ISYslogform _SYslogform;
 
         public ISYslogin SYslogin { get { return _SYslogin; } }
         private ISYslogin _SYslogin;
@@ -1548,11 +1823,44 @@ namespace TalneTor
         public IVHvihcletype VHvihcletype { get { return _VHvihcletype; } }
         private IVHvihcletype _VHvihcletype;
 
+        public IVIdeoguide VIdeoguide { get { return _VIdeoguide; } }
+        private IVIdeoguide _VIdeoguide;
+
+        public IVIdeoguidegroup VIdeoguidegroup { get { return _VIdeoguidegroup; } }
+        private IVIdeoguidegroup _VIdeoguidegroup;
+
         public IVIewaccountobject VIewaccountobject { get { return _VIewaccountobject; } }
         private IVIewaccountobject _VIewaccountobject;
 
         public IVIewaccountobjectlistall VIewaccountobjectlistall { get { return _VIewaccountobjectlistall; } }
         private IVIewaccountobjectlistall _VIewaccountobjectlistall;
+
+        public IVIewappversion VIewappversion { get { return _VIewappversion; } }
+        private IVIewappversion _VIewappversion;
+
+        public IVIewcpcomplaint VIewcpcomplaint { get { return _VIewcpcomplaint; } }
+        private IVIewcpcomplaint _VIewcpcomplaint;
+
+        public IVIewcpcomplaintattachment VIewcpcomplaintattachment { get { return _VIewcpcomplaintattachment; } }
+        private IVIewcpcomplaintattachment _VIewcpcomplaintattachment;
+
+        public IVIewcpcomplaintnote VIewcpcomplaintnote { get { return _VIewcpcomplaintnote; } }
+        private IVIewcpcomplaintnote _VIewcpcomplaintnote;
+
+        public IVIewcpcomplaintnoteattachment VIewcpcomplaintnoteattachment { get { return _VIewcpcomplaintnoteattachment; } }
+        private IVIewcpcomplaintnoteattachment _VIewcpcomplaintnoteattachment;
+
+        public IVIewcpcomplaintorder VIewcpcomplaintorder { get { return _VIewcpcomplaintorder; } }
+        private IVIewcpcomplaintorder _VIewcpcomplaintorder;
+
+        public IVIewcpcomplaintreport VIewcpcomplaintreport { get { return _VIewcpcomplaintreport; } }
+        private IVIewcpcomplaintreport _VIewcpcomplaintreport;
+
+        public IVIewcpcomplainttiepnhan VIewcpcomplainttiepnhan { get { return _VIewcpcomplainttiepnhan; } }
+        private IVIewcpcomplainttiepnhan _VIewcpcomplainttiepnhan;
+
+        public IVIewcprelateddeptuser VIewcprelateddeptuser { get { return _VIewcprelateddeptuser; } }
+        private IVIewcprelateddeptuser _VIewcprelateddeptuser;
 
         public IVIewcrapiprovider VIewcrapiprovider { get { return _VIewcrapiprovider; } }
         private IVIewcrapiprovider _VIewcrapiprovider;
@@ -1584,6 +1892,9 @@ namespace TalneTor
         public IVIewcrcustomersale VIewcrcustomersale { get { return _VIewcrcustomersale; } }
         private IVIewcrcustomersale _VIewcrcustomersale;
 
+        public IVIewcrcustomersource VIewcrcustomersource { get { return _VIewcrcustomersource; } }
+        private IVIewcrcustomersource _VIewcrcustomersource;
+
         public IVIewcrfactoryvisit VIewcrfactoryvisit { get { return _VIewcrfactoryvisit; } }
         private IVIewcrfactoryvisit _VIewcrfactoryvisit;
 
@@ -1604,6 +1915,36 @@ namespace TalneTor
 
         public IVIewcrproformadetail VIewcrproformadetail { get { return _VIewcrproformadetail; } }
         private IVIewcrproformadetail _VIewcrproformadetail;
+
+        public IVIewcrsalesteam VIewcrsalesteam { get { return _VIewcrsalesteam; } }
+        private IVIewcrsalesteam _VIewcrsalesteam;
+
+        public IVIewcrsampleapprovalconfig VIewcrsampleapprovalconfig { get { return _VIewcrsampleapprovalconfig; } }
+        private IVIewcrsampleapprovalconfig _VIewcrsampleapprovalconfig;
+
+        public IVIewcrsampledailyschedule VIewcrsampledailyschedule { get { return _VIewcrsampledailyschedule; } }
+        private IVIewcrsampledailyschedule _VIewcrsampledailyschedule;
+
+        public IVIewcrsamplerequest VIewcrsamplerequest { get { return _VIewcrsamplerequest; } }
+        private IVIewcrsamplerequest _VIewcrsamplerequest;
+
+        public IVIewcrsamplerequestapproval VIewcrsamplerequestapproval { get { return _VIewcrsamplerequestapproval; } }
+        private IVIewcrsamplerequestapproval _VIewcrsamplerequestapproval;
+
+        public IVIewcrsamplerequestcomment VIewcrsamplerequestcomment { get { return _VIewcrsamplerequestcomment; } }
+        private IVIewcrsamplerequestcomment _VIewcrsamplerequestcomment;
+
+        public IVIewcrsamplerequestdashboard VIewcrsamplerequestdashboard { get { return _VIewcrsamplerequestdashboard; } }
+        private IVIewcrsamplerequestdashboard _VIewcrsamplerequestdashboard;
+
+        public IVIewcrsamplerequestdetail VIewcrsamplerequestdetail { get { return _VIewcrsamplerequestdetail; } }
+        private IVIewcrsamplerequestdetail _VIewcrsamplerequestdetail;
+
+        public IVIewcrsamplerequestreport VIewcrsamplerequestreport { get { return _VIewcrsamplerequestreport; } }
+        private IVIewcrsamplerequestreport _VIewcrsamplerequestreport;
+
+        public IVIewcrsendmail VIewcrsendmail { get { return _VIewcrsendmail; } }
+        private IVIewcrsendmail _VIewcrsendmail;
 
         public IVIewcscameradevice VIewcscameradevice { get { return _VIewcscameradevice; } }
         private IVIewcscameradevice _VIewcscameradevice;
@@ -1683,6 +2024,9 @@ namespace TalneTor
         public IVIewglorder VIewglorder { get { return _VIewglorder; } }
         private IVIewglorder _VIewglorder;
 
+        public IVIewglorderbank VIewglorderbank { get { return _VIewglorderbank; } }
+        private IVIewglorderbank _VIewglorderbank;
+
         public IVIewglorderfileupload VIewglorderfileupload { get { return _VIewglorderfileupload; } }
         private IVIewglorderfileupload _VIewglorderfileupload;
 
@@ -1695,8 +2039,35 @@ namespace TalneTor
         public IVIewglproductionorder VIewglproductionorder { get { return _VIewglproductionorder; } }
         private IVIewglproductionorder _VIewglproductionorder;
 
+        public IVIewglproductionordercases VIewglproductionordercases { get { return _VIewglproductionordercases; } }
+        private IVIewglproductionordercases _VIewglproductionordercases;
+
+        public IVIewglproductionorderpackaging VIewglproductionorderpackaging { get { return _VIewglproductionorderpackaging; } }
+        private IVIewglproductionorderpackaging _VIewglproductionorderpackaging;
+
         public IVIewglproductionorderpacking VIewglproductionorderpacking { get { return _VIewglproductionorderpacking; } }
         private IVIewglproductionorderpacking _VIewglproductionorderpacking;
+
+        public IVIewglproductionorderpackingmaster VIewglproductionorderpackingmaster { get { return _VIewglproductionorderpackingmaster; } }
+        private IVIewglproductionorderpackingmaster _VIewglproductionorderpackingmaster;
+
+        public IVIewglproductionorderspecifications VIewglproductionorderspecifications { get { return _VIewglproductionorderspecifications; } }
+        private IVIewglproductionorderspecifications _VIewglproductionorderspecifications;
+
+        public IVIewglproductionordervolume VIewglproductionordervolume { get { return _VIewglproductionordervolume; } }
+        private IVIewglproductionordervolume _VIewglproductionordervolume;
+
+        public IVIewglproformainvoice VIewglproformainvoice { get { return _VIewglproformainvoice; } }
+        private IVIewglproformainvoice _VIewglproformainvoice;
+
+        public IVIewglproformainvoiceextracharge VIewglproformainvoiceextracharge { get { return _VIewglproformainvoiceextracharge; } }
+        private IVIewglproformainvoiceextracharge _VIewglproformainvoiceextracharge;
+
+        public IVIewglproformainvoiceitem VIewglproformainvoiceitem { get { return _VIewglproformainvoiceitem; } }
+        private IVIewglproformainvoiceitem _VIewglproformainvoiceitem;
+
+        public IVIewglproformainvoiceportinfo VIewglproformainvoiceportinfo { get { return _VIewglproformainvoiceportinfo; } }
+        private IVIewglproformainvoiceportinfo _VIewglproformainvoiceportinfo;
 
         public IVIewhrabsencelist VIewhrabsencelist { get { return _VIewhrabsencelist; } }
         private IVIewhrabsencelist _VIewhrabsencelist;
@@ -1721,6 +2092,9 @@ namespace TalneTor
 
         public IVIewhrcheckinoutnotemployee VIewhrcheckinoutnotemployee { get { return _VIewhrcheckinoutnotemployee; } }
         private IVIewhrcheckinoutnotemployee _VIewhrcheckinoutnotemployee;
+
+        public IVIewhrcheckoriginaldatainout VIewhrcheckoriginaldatainout { get { return _VIewhrcheckoriginaldatainout; } }
+        private IVIewhrcheckoriginaldatainout _VIewhrcheckoriginaldatainout;
 
         public IVIewhrcongviec VIewhrcongviec { get { return _VIewhrcongviec; } }
         private IVIewhrcongviec _VIewhrcongviec;
@@ -1875,6 +2249,18 @@ namespace TalneTor
         public IVIewivassemblydetail VIewivassemblydetail { get { return _VIewivassemblydetail; } }
         private IVIewivassemblydetail _VIewivassemblydetail;
 
+        public IVIewivbompackingdetail VIewivbompackingdetail { get { return _VIewivbompackingdetail; } }
+        private IVIewivbompackingdetail _VIewivbompackingdetail;
+
+        public IVIewivbtpreceipt VIewivbtpreceipt { get { return _VIewivbtpreceipt; } }
+        private IVIewivbtpreceipt _VIewivbtpreceipt;
+
+        public IVIewivdgissue VIewivdgissue { get { return _VIewivdgissue; } }
+        private IVIewivdgissue _VIewivdgissue;
+
+        public IVIewivdgissuedetailsummary VIewivdgissuedetailsummary { get { return _VIewivdgissuedetailsummary; } }
+        private IVIewivdgissuedetailsummary _VIewivdgissuedetailsummary;
+
         public IVIewivinventorygroup VIewivinventorygroup { get { return _VIewivinventorygroup; } }
         private IVIewivinventorygroup _VIewivinventorygroup;
 
@@ -1904,6 +2290,18 @@ namespace TalneTor
 
         public IVIewivinvoiceitem VIewivinvoiceitem { get { return _VIewivinvoiceitem; } }
         private IVIewivinvoiceitem _VIewivinvoiceitem;
+
+        public IVIewivnvlissue VIewivnvlissue { get { return _VIewivnvlissue; } }
+        private IVIewivnvlissue _VIewivnvlissue;
+
+        public IVIewivnvlissuedetail VIewivnvlissuedetail { get { return _VIewivnvlissuedetail; } }
+        private IVIewivnvlissuedetail _VIewivnvlissuedetail;
+
+        public IVIewivnvlissuedetailsummary VIewivnvlissuedetailsummary { get { return _VIewivnvlissuedetailsummary; } }
+        private IVIewivnvlissuedetailsummary _VIewivnvlissuedetailsummary;
+
+        public IVIewivnvlissuepo VIewivnvlissuepo { get { return _VIewivnvlissuepo; } }
+        private IVIewivnvlissuepo _VIewivnvlissuepo;
 
         public IVIewivorder VIewivorder { get { return _VIewivorder; } }
         private IVIewivorder _VIewivorder;
@@ -1940,6 +2338,21 @@ namespace TalneTor
 
         public IVIewivstocktransactionreport VIewivstocktransactionreport { get { return _VIewivstocktransactionreport; } }
         private IVIewivstocktransactionreport _VIewivstocktransactionreport;
+
+        public IVIewivsupplierdebit VIewivsupplierdebit { get { return _VIewivsupplierdebit; } }
+        private IVIewivsupplierdebit _VIewivsupplierdebit;
+
+        public IVIewivsupplierdebitledger VIewivsupplierdebitledger { get { return _VIewivsupplierdebitledger; } }
+        private IVIewivsupplierdebitledger _VIewivsupplierdebitledger;
+
+        public IVIewivsupplierpay VIewivsupplierpay { get { return _VIewivsupplierpay; } }
+        private IVIewivsupplierpay _VIewivsupplierpay;
+
+        public IVIewivsupplierpaydetail VIewivsupplierpaydetail { get { return _VIewivsupplierpaydetail; } }
+        private IVIewivsupplierpaydetail _VIewivsupplierpaydetail;
+
+        public IVIewivtpreceipt VIewivtpreceipt { get { return _VIewivtpreceipt; } }
+        private IVIewivtpreceipt _VIewivtpreceipt;
 
         public IVIewivunit VIewivunit { get { return _VIewivunit; } }
         private IVIewivunit _VIewivunit;
@@ -2016,6 +2429,27 @@ namespace TalneTor
         public IVIewproductlog1hour VIewproductlog1hour { get { return _VIewproductlog1hour; } }
         private IVIewproductlog1hour _VIewproductlog1hour;
 
+        public IVIewrccandidate VIewrccandidate { get { return _VIewrccandidate; } }
+        private IVIewrccandidate _VIewrccandidate;
+
+        public IVIewrccandidatefile VIewrccandidatefile { get { return _VIewrccandidatefile; } }
+        private IVIewrccandidatefile _VIewrccandidatefile;
+
+        public IVIewrccandidatesource VIewrccandidatesource { get { return _VIewrccandidatesource; } }
+        private IVIewrccandidatesource _VIewrccandidatesource;
+
+        public IVIewrcheadcountbudget VIewrcheadcountbudget { get { return _VIewrcheadcountbudget; } }
+        private IVIewrcheadcountbudget _VIewrcheadcountbudget;
+
+        public IVIewrcheadcountbudgetsubdept VIewrcheadcountbudgetsubdept { get { return _VIewrcheadcountbudgetsubdept; } }
+        private IVIewrcheadcountbudgetsubdept _VIewrcheadcountbudgetsubdept;
+
+        public IVIewrcinterview VIewrcinterview { get { return _VIewrcinterview; } }
+        private IVIewrcinterview _VIewrcinterview;
+
+        public IVIewrcjobrequest VIewrcjobrequest { get { return _VIewrcjobrequest; } }
+        private IVIewrcjobrequest _VIewrcjobrequest;
+
         public IVIewrqequipmentbt VIewrqequipmentbt { get { return _VIewrqequipmentbt; } }
         private IVIewrqequipmentbt _VIewrqequipmentbt;
 
@@ -2030,6 +2464,9 @@ namespace TalneTor
 
         public IVIewsysfunctiongroupaccount VIewsysfunctiongroupaccount { get { return _VIewsysfunctiongroupaccount; } }
         private IVIewsysfunctiongroupaccount _VIewsysfunctiongroupaccount;
+
+        public IVIewsyslogform VIewsyslogform { get { return _VIewsyslogform; } }
+        private IVIewsyslogform _VIewsyslogform;
 
         public IVIewsyslogin VIewsyslogin { get { return _VIewsyslogin; } }
         private IVIewsyslogin _VIewsyslogin;
@@ -2118,6 +2555,9 @@ namespace TalneTor
         public IVIewvhvihcleappointment VIewvhvihcleappointment { get { return _VIewvhvihcleappointment; } }
         private IVIewvhvihcleappointment _VIewvhvihcleappointment;
 
+        public IVIewvideoguide VIewvideoguide { get { return _VIewvideoguide; } }
+        private IVIewvideoguide _VIewvideoguide;
+
         public IVIewwkwikidocument VIewwkwikidocument { get { return _VIewwkwikidocument; } }
         private IVIewwkwikidocument _VIewwkwikidocument;
 
@@ -2161,6 +2601,8 @@ namespace TalneTor
         private void InitContext()
         {
             _ACcountobject = new MACcountobject(this);
+            _APp = new MAPp(this);
+            _APpversion = new MAPpversion(this);
             _ASpnetroleclaims = new MASpnetroleclaims(this);
             _ASpnetroles = new MASpnetroles(this);
             _ASpnetuserclaims = new MASpnetuserclaims(this);
@@ -2177,8 +2619,12 @@ namespace TalneTor
             _CPcomplaintcategory = new MCPcomplaintcategory(this);
             _CPcomplainthistory = new MCPcomplainthistory(this);
             _CPcomplaintmethod = new MCPcomplaintmethod(this);
+            _CPcomplaintnote = new MCPcomplaintnote(this);
+            _CPcomplaintnoteattachment = new MCPcomplaintnoteattachment(this);
+            _CPcomplaintorder = new MCPcomplaintorder(this);
             _CPcomplaintpriority = new MCPcomplaintpriority(this);
             _CPcomplaintstatus = new MCPcomplaintstatus(this);
+            _CPrelateddeptuser = new MCPrelateddeptuser(this);
             _CRapiprovider = new MCRapiprovider(this);
             _CRapiprovidermapping = new MCRapiprovidermapping(this);
             _CRapiprovidertype = new MCRapiprovidertype(this);
@@ -2198,6 +2644,7 @@ namespace TalneTor
             _CRcustomermastersource = new MCRcustomermastersource(this);
             _CRcustomersale = new MCRcustomersale(this);
             _CRcustomersocialtype = new MCRcustomersocialtype(this);
+            _CRcustomersource = new MCRcustomersource(this);
             _CRcustomerstatus = new MCRcustomerstatus(this);
             _CRfactory = new MCRfactory(this);
             _CRfactoryvisit = new MCRfactoryvisit(this);
@@ -2212,7 +2659,21 @@ namespace TalneTor
             _CRproformadetail = new MCRproformadetail(this);
             _CRproformastatus = new MCRproformastatus(this);
             _CRproformatype = new MCRproformatype(this);
+            _CRrelateddepartment = new MCRrelateddepartment(this);
             _CRsalesteam = new MCRsalesteam(this);
+            _CRsampleapprovalconfig = new MCRsampleapprovalconfig(this);
+            _CRsamplerequest = new MCRsamplerequest(this);
+            _CRsamplerequestcomment = new MCRsamplerequestcomment(this);
+            _CRsamplerequestdelivery = new MCRsamplerequestdelivery(this);
+            _CRsamplerequestdetail = new MCRsamplerequestdetail(this);
+            _CRsamplerequestfeedbackstatus = new MCRsamplerequestfeedbackstatus(this);
+            _CRsamplerequestfile = new MCRsamplerequestfile(this);
+            _CRsamplerequesthistory = new MCRsamplerequesthistory(this);
+            _CRsamplerequesthistorydetail = new MCRsamplerequesthistorydetail(this);
+            _CRsamplerequestrdtype = new MCRsamplerequestrdtype(this);
+            _CRsamplerequeststatus = new MCRsamplerequeststatus(this);
+            _CRsamplerequesttype = new MCRsamplerequesttype(this);
+            _CRsendmail = new MCRsendmail(this);
             _CScameradevice = new MCScameradevice(this);
             _CScameramap = new MCScameramap(this);
             _CScameramapchanel = new MCScameramapchanel(this);
@@ -2251,14 +2712,28 @@ namespace TalneTor
             _GLgateway = new MGLgateway(this);
             _GLline = new MGLline(this);
             _GLorder = new MGLorder(this);
+            _GLorderbank = new MGLorderbank(this);
+            _GLorderextracharge = new MGLorderextracharge(this);
             _GLorderfileupload = new MGLorderfileupload(this);
             _GLorderhistory = new MGLorderhistory(this);
+            _GLordermaterialrequirement = new MGLordermaterialrequirement(this);
             _GLorderstatus = new MGLorderstatus(this);
             _GLordertype = new MGLordertype(this);
             _GLproductionlog = new MGLproductionlog(this);
             _GLproductionorder = new MGLproductionorder(this);
+            _GLproductionordercases = new MGLproductionordercases(this);
+            _GLproductionorderpackaging = new MGLproductionorderpackaging(this);
             _GLproductionorderpacking = new MGLproductionorderpacking(this);
+            _GLproductionorderpackingmaster = new MGLproductionorderpackingmaster(this);
+            _GLproductionorderportinfo = new MGLproductionorderportinfo(this);
+            _GLproductionorderquantityofcont = new MGLproductionorderquantityofcont(this);
+            _GLproductionorderspecifications = new MGLproductionorderspecifications(this);
             _GLproductionorderstatus = new MGLproductionorderstatus(this);
+            _GLproductionordervolume = new MGLproductionordervolume(this);
+            _GLproformainvoice = new MGLproformainvoice(this);
+            _GLproformainvoiceextracharge = new MGLproformainvoiceextracharge(this);
+            _GLproformainvoiceitem = new MGLproformainvoiceitem(this);
+            _GLproformainvoiceportinfo = new MGLproformainvoiceportinfo(this);
             _HRabsencelist = new MHRabsencelist(this);
             _HRannualleavebalance = new MHRannualleavebalance(this);
             _HRbank = new MHRbank(this);
@@ -2350,6 +2825,15 @@ namespace TalneTor
             _IVassemblydetail = new MIVassemblydetail(this);
             _IVassemblytype = new MIVassemblytype(this);
             _IVassettype = new MIVassettype(this);
+            _IVbompacking = new MIVbompacking(this);
+            _IVbompackingdetail = new MIVbompackingdetail(this);
+            _IVbtpreceipt = new MIVbtpreceipt(this);
+            _IVbtpreceiptdetail = new MIVbtpreceiptdetail(this);
+            _IVcurrency = new MIVcurrency(this);
+            _IVdgissue = new MIVdgissue(this);
+            _IVdgissuedetail = new MIVdgissuedetail(this);
+            _IVdgissuepo = new MIVdgissuepo(this);
+            _IVfutureinventory = new MIVfutureinventory(this);
             _IVinventorygroup = new MIVinventorygroup(this);
             _IVinventorygroupdetail = new MIVinventorygroupdetail(this);
             _IVinventoryitem = new MIVinventoryitem(this);
@@ -2364,6 +2848,9 @@ namespace TalneTor
             _IVinvoicereceiptitem = new MIVinvoicereceiptitem(this);
             _IVinvoicevendoritem = new MIVinvoicevendoritem(this);
             _IVitemtype = new MIVitemtype(this);
+            _IVnvlissue = new MIVnvlissue(this);
+            _IVnvlissuedetail = new MIVnvlissuedetail(this);
+            _IVnvlissuepo = new MIVnvlissuepo(this);
             _IVorder = new MIVorder(this);
             _IVorderdetail = new MIVorderdetail(this);
             _IVorderrequest = new MIVorderrequest(this);
@@ -2383,7 +2870,12 @@ namespace TalneTor
             _IVstocktransactionoutdetail = new MIVstocktransactionoutdetail(this);
             _IVstocktransactiontype = new MIVstocktransactiontype(this);
             _IVsupplierdebit = new MIVsupplierdebit(this);
+            _IVsupplierdebitledger = new MIVsupplierdebitledger(this);
+            _IVsupplierpay = new MIVsupplierpay(this);
+            _IVsupplierpaydetail = new MIVsupplierpaydetail(this);
             _IVsupplierpayment = new MIVsupplierpayment(this);
+            _IVtpreceipt = new MIVtpreceipt(this);
+            _IVtpreceiptdetail = new MIVtpreceiptdetail(this);
             _IVunit = new MIVunit(this);
             _KEygentable = new MKEygentable(this);
             _LOgdownloadfile = new MLOgdownloadfile(this);
@@ -2423,6 +2915,16 @@ namespace TalneTor
             _QRrequeststatus = new MQRrequeststatus(this);
             _QRrequesttype = new MQRrequesttype(this);
             _QUeuenumber = new MQUeuenumber(this);
+            _RCcandidate = new MRCcandidate(this);
+            _RCcandidatefile = new MRCcandidatefile(this);
+            _RCcandidatesource = new MRCcandidatesource(this);
+            _RCheadcountbudget = new MRCheadcountbudget(this);
+            _RCheadcountbudgetsubdept = new MRCheadcountbudgetsubdept(this);
+            _RCinterview = new MRCinterview(this);
+            _RCinterviewstatus = new MRCinterviewstatus(this);
+            _RCjobrequest = new MRCjobrequest(this);
+            _RCjobrequeststatus = new MRCjobrequeststatus(this);
+            _RCreviewstatus = new MRCreviewstatus(this);
             _RQequipmentbt = new MRQequipmentbt(this);
             _RQequipmentht = new MRQequipmentht(this);
             _RQequipmentit = new MRQequipmentit(this);
@@ -2435,7 +2937,9 @@ namespace TalneTor
             _SYsfunctiongroupmaster = new MSYsfunctiongroupmaster(this);
             _SYsgenerationtable = new MSYsgenerationtable(this);
             _SYsgenerationtool = new MSYsgenerationtool(this);
+            _SYsgridcolumnconfig = new MSYsgridcolumnconfig(this);
             _SYslistreport = new MSYslistreport(this);
+            _SYslogform = new MSYslogform(this);
             _SYslogin = new MSYslogin(this);
             _SYsnotify = new MSYsnotify(this);
             _SYsreportcommnonfield = new MSYsreportcommnonfield(this);
@@ -2486,8 +2990,19 @@ namespace TalneTor
             _VHvihclegroup = new MVHvihclegroup(this);
             _VHvihclestatus = new MVHvihclestatus(this);
             _VHvihcletype = new MVHvihcletype(this);
+            _VIdeoguide = new MVIdeoguide(this);
+            _VIdeoguidegroup = new MVIdeoguidegroup(this);
             _VIewaccountobject = new MVIewaccountobject(this);
             _VIewaccountobjectlistall = new MVIewaccountobjectlistall(this);
+            _VIewappversion = new MVIewappversion(this);
+            _VIewcpcomplaint = new MVIewcpcomplaint(this);
+            _VIewcpcomplaintattachment = new MVIewcpcomplaintattachment(this);
+            _VIewcpcomplaintnote = new MVIewcpcomplaintnote(this);
+            _VIewcpcomplaintnoteattachment = new MVIewcpcomplaintnoteattachment(this);
+            _VIewcpcomplaintorder = new MVIewcpcomplaintorder(this);
+            _VIewcpcomplaintreport = new MVIewcpcomplaintreport(this);
+            _VIewcpcomplainttiepnhan = new MVIewcpcomplainttiepnhan(this);
+            _VIewcprelateddeptuser = new MVIewcprelateddeptuser(this);
             _VIewcrapiprovider = new MVIewcrapiprovider(this);
             _VIewcrcompanymaster = new MVIewcrcompanymaster(this);
             _VIewcrcontactcustomer = new MVIewcrcontactcustomer(this);
@@ -2498,6 +3013,7 @@ namespace TalneTor
             _VIewcrcustomerfile = new MVIewcrcustomerfile(this);
             _VIewcrcustomergroupsource = new MVIewcrcustomergroupsource(this);
             _VIewcrcustomersale = new MVIewcrcustomersale(this);
+            _VIewcrcustomersource = new MVIewcrcustomersource(this);
             _VIewcrfactoryvisit = new MVIewcrfactoryvisit(this);
             _VIewcrhistorycontact = new MVIewcrhistorycontact(this);
             _VIewcrkhuvuc = new MVIewcrkhuvuc(this);
@@ -2505,6 +3021,16 @@ namespace TalneTor
             _VIewcrproductcategory = new MVIewcrproductcategory(this);
             _VIewcrproforma = new MVIewcrproforma(this);
             _VIewcrproformadetail = new MVIewcrproformadetail(this);
+            _VIewcrsalesteam = new MVIewcrsalesteam(this);
+            _VIewcrsampleapprovalconfig = new MVIewcrsampleapprovalconfig(this);
+            _VIewcrsampledailyschedule = new MVIewcrsampledailyschedule(this);
+            _VIewcrsamplerequest = new MVIewcrsamplerequest(this);
+            _VIewcrsamplerequestapproval = new MVIewcrsamplerequestapproval(this);
+            _VIewcrsamplerequestcomment = new MVIewcrsamplerequestcomment(this);
+            _VIewcrsamplerequestdashboard = new MVIewcrsamplerequestdashboard(this);
+            _VIewcrsamplerequestdetail = new MVIewcrsamplerequestdetail(this);
+            _VIewcrsamplerequestreport = new MVIewcrsamplerequestreport(this);
+            _VIewcrsendmail = new MVIewcrsendmail(this);
             _VIewcscameradevice = new MVIewcscameradevice(this);
             _VIewcscameramap = new MVIewcscameramap(this);
             _VIewcscameramapchanel = new MVIewcscameramapchanel(this);
@@ -2531,11 +3057,21 @@ namespace TalneTor
             _VIewglgateway = new MVIewglgateway(this);
             _VIewglline = new MVIewglline(this);
             _VIewglorder = new MVIewglorder(this);
+            _VIewglorderbank = new MVIewglorderbank(this);
             _VIewglorderfileupload = new MVIewglorderfileupload(this);
             _VIewglorderhistory = new MVIewglorderhistory(this);
             _VIewglordertype = new MVIewglordertype(this);
             _VIewglproductionorder = new MVIewglproductionorder(this);
+            _VIewglproductionordercases = new MVIewglproductionordercases(this);
+            _VIewglproductionorderpackaging = new MVIewglproductionorderpackaging(this);
             _VIewglproductionorderpacking = new MVIewglproductionorderpacking(this);
+            _VIewglproductionorderpackingmaster = new MVIewglproductionorderpackingmaster(this);
+            _VIewglproductionorderspecifications = new MVIewglproductionorderspecifications(this);
+            _VIewglproductionordervolume = new MVIewglproductionordervolume(this);
+            _VIewglproformainvoice = new MVIewglproformainvoice(this);
+            _VIewglproformainvoiceextracharge = new MVIewglproformainvoiceextracharge(this);
+            _VIewglproformainvoiceitem = new MVIewglproformainvoiceitem(this);
+            _VIewglproformainvoiceportinfo = new MVIewglproformainvoiceportinfo(this);
             _VIewhrabsencelist = new MVIewhrabsencelist(this);
             _VIewhrbank = new MVIewhrbank(this);
             _VIewhrbranch = new MVIewhrbranch(this);
@@ -2544,6 +3080,7 @@ namespace TalneTor
             _VIewhrcheckinout = new MVIewhrcheckinout(this);
             _VIewhrcheckinouthistory = new MVIewhrcheckinouthistory(this);
             _VIewhrcheckinoutnotemployee = new MVIewhrcheckinoutnotemployee(this);
+            _VIewhrcheckoriginaldatainout = new MVIewhrcheckoriginaldatainout(this);
             _VIewhrcongviec = new MVIewhrcongviec(this);
             _VIewhrcontract = new MVIewhrcontract(this);
             _VIewhrcontracttype = new MVIewhrcontracttype(this);
@@ -2595,6 +3132,10 @@ namespace TalneTor
             _VIewitassetreport = new MVIewitassetreport(this);
             _VIewivassembly = new MVIewivassembly(this);
             _VIewivassemblydetail = new MVIewivassemblydetail(this);
+            _VIewivbompackingdetail = new MVIewivbompackingdetail(this);
+            _VIewivbtpreceipt = new MVIewivbtpreceipt(this);
+            _VIewivdgissue = new MVIewivdgissue(this);
+            _VIewivdgissuedetailsummary = new MVIewivdgissuedetailsummary(this);
             _VIewivinventorygroup = new MVIewivinventorygroup(this);
             _VIewivinventorygroupdetail = new MVIewivinventorygroupdetail(this);
             _VIewivinventoryitem = new MVIewivinventoryitem(this);
@@ -2605,6 +3146,10 @@ namespace TalneTor
             _VIewivinventorysupplier = new MVIewivinventorysupplier(this);
             _VIewivinvoice = new MVIewivinvoice(this);
             _VIewivinvoiceitem = new MVIewivinvoiceitem(this);
+            _VIewivnvlissue = new MVIewivnvlissue(this);
+            _VIewivnvlissuedetail = new MVIewivnvlissuedetail(this);
+            _VIewivnvlissuedetailsummary = new MVIewivnvlissuedetailsummary(this);
+            _VIewivnvlissuepo = new MVIewivnvlissuepo(this);
             _VIewivorder = new MVIewivorder(this);
             _VIewivorderdetail = new MVIewivorderdetail(this);
             _VIewivorderrequest = new MVIewivorderrequest(this);
@@ -2617,6 +3162,11 @@ namespace TalneTor
             _VIewivstocktransactionout = new MVIewivstocktransactionout(this);
             _VIewivstocktransactionoutdetail = new MVIewivstocktransactionoutdetail(this);
             _VIewivstocktransactionreport = new MVIewivstocktransactionreport(this);
+            _VIewivsupplierdebit = new MVIewivsupplierdebit(this);
+            _VIewivsupplierdebitledger = new MVIewivsupplierdebitledger(this);
+            _VIewivsupplierpay = new MVIewivsupplierpay(this);
+            _VIewivsupplierpaydetail = new MVIewivsupplierpaydetail(this);
+            _VIewivtpreceipt = new MVIewivtpreceipt(this);
             _VIewivunit = new MVIewivunit(this);
             _VIewmdapp = new MVIewmdapp(this);
             _VIewmdappdistribution = new MVIewmdappdistribution(this);
@@ -2642,11 +3192,19 @@ namespace TalneTor
             _VIewoffileuser = new MVIewoffileuser(this);
             _VIewofsecuretype = new MVIewofsecuretype(this);
             _VIewproductlog1hour = new MVIewproductlog1hour(this);
+            _VIewrccandidate = new MVIewrccandidate(this);
+            _VIewrccandidatefile = new MVIewrccandidatefile(this);
+            _VIewrccandidatesource = new MVIewrccandidatesource(this);
+            _VIewrcheadcountbudget = new MVIewrcheadcountbudget(this);
+            _VIewrcheadcountbudgetsubdept = new MVIewrcheadcountbudgetsubdept(this);
+            _VIewrcinterview = new MVIewrcinterview(this);
+            _VIewrcjobrequest = new MVIewrcjobrequest(this);
             _VIewrqequipmentbt = new MVIewrqequipmentbt(this);
             _VIewrqequipmentht = new MVIewrqequipmentht(this);
             _VIewrqequipmentit = new MVIewrqequipmentit(this);
             _VIewsubmenugroup = new MVIewsubmenugroup(this);
             _VIewsysfunctiongroupaccount = new MVIewsysfunctiongroupaccount(this);
+            _VIewsyslogform = new MVIewsyslogform(this);
             _VIewsyslogin = new MVIewsyslogin(this);
             _VIewsysreportformula = new MVIewsysreportformula(this);
             _VIewsysserver = new MVIewsysserver(this);
@@ -2676,6 +3234,7 @@ namespace TalneTor
             _VIewvhvehiclefuelreport = new MVIewvhvehiclefuelreport(this);
             _VIewvhvihcle = new MVIewvhvihcle(this);
             _VIewvhvihcleappointment = new MVIewvhvihcleappointment(this);
+            _VIewvideoguide = new MVIewvideoguide(this);
             _VIewwkwikidocument = new MVIewwkwikidocument(this);
             _VIewwkwikifileattach = new MVIewwkwikifileattach(this);
             _VIewwkwikitype = new MVIewwkwikitype(this);
