@@ -332,11 +332,14 @@ namespace TalneTor
         IHRsignname HRsignname { get; }
         IHRsignnameorganization HRsignnameorganization { get; }
         IHRsubdepartment HRsubdepartment { get; }
+        IHRsynfacehistory HRsynfacehistory { get; }
         IHRteam HRteam { get; }
         IHRtermpolicy HRtermpolicy { get; }
         IHRtimekeepingadjustmentrequest HRtimekeepingadjustmentrequest { get; }
         IHRtimekeepingmachine HRtimekeepingmachine { get; }
         IHRtimekeepingmachineemployee HRtimekeepingmachineemployee { get; }
+        IHRtimekeepingmachinegroup HRtimekeepingmachinegroup { get; }
+        IHRtimekeepingmachinepending HRtimekeepingmachinepending { get; }
         IHRtimekeepingmachinerelation HRtimekeepingmachinerelation { get; }
         IHRtimekeepingrecord HRtimekeepingrecord { get; }
         IHRwarehouse HRwarehouse { get; }

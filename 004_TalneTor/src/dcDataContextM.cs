@@ -1247,6 +1247,9 @@ namespace TalneTor
         public IHRsubdepartment HRsubdepartment { get { return _HRsubdepartment; } }
         private IHRsubdepartment _HRsubdepartment;
 
+        public IHRsynfacehistory HRsynfacehistory { get { return _HRsynfacehistory; } }
+        private IHRsynfacehistory _HRsynfacehistory;
+
         public IHRteam HRteam { get { return _HRteam; } }
         private IHRteam _HRteam;
 
@@ -1261,6 +1264,12 @@ namespace TalneTor
 
         public IHRtimekeepingmachineemployee HRtimekeepingmachineemployee { get { return _HRtimekeepingmachineemployee; } }
         private IHRtimekeepingmachineemployee _HRtimekeepingmachineemployee;
+
+        public IHRtimekeepingmachinegroup HRtimekeepingmachinegroup { get { return _HRtimekeepingmachinegroup; } }
+        private IHRtimekeepingmachinegroup _HRtimekeepingmachinegroup;
+
+        public IHRtimekeepingmachinepending HRtimekeepingmachinepending { get { return _HRtimekeepingmachinepending; } }
+        private IHRtimekeepingmachinepending _HRtimekeepingmachinepending;
 
         public IHRtimekeepingmachinerelation HRtimekeepingmachinerelation { get { return _HRtimekeepingmachinerelation; } }
         private IHRtimekeepingmachinerelation _HRtimekeepingmachinerelation;
@@ -2798,11 +2807,14 @@ namespace TalneTor
             _HRsignname = new MHRsignname(this);
             _HRsignnameorganization = new MHRsignnameorganization(this);
             _HRsubdepartment = new MHRsubdepartment(this);
+            _HRsynfacehistory = new MHRsynfacehistory(this);
             _HRteam = new MHRteam(this);
             _HRtermpolicy = new MHRtermpolicy(this);
             _HRtimekeepingadjustmentrequest = new MHRtimekeepingadjustmentrequest(this);
             _HRtimekeepingmachine = new MHRtimekeepingmachine(this);
             _HRtimekeepingmachineemployee = new MHRtimekeepingmachineemployee(this);
+            _HRtimekeepingmachinegroup = new MHRtimekeepingmachinegroup(this);
+            _HRtimekeepingmachinepending = new MHRtimekeepingmachinepending(this);
             _HRtimekeepingmachinerelation = new MHRtimekeepingmachinerelation(this);
             _HRtimekeepingrecord = new MHRtimekeepingrecord(this);
             _HRwarehouse = new MHRwarehouse(this);
