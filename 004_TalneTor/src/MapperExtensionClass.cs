@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Reflection;
 namespace TalneTor
 {
     public static class MapperExtensionClass
@@ -10,9 +11,7 @@ namespace TalneTor
             int rows = dataTable.Rows.Count;
             if (rows > 0)
             {
-                Type type = typeof(T);
-                Object[] args = new object[] { dataTable.Rows[0] };
-                return (T)Activator.CreateInstance(type, args);
+                return ToItem<T>(dataTable.Rows[0]);
             }
             else
             {
@@ -26,16 +25,35 @@ namespace TalneTor
             int rows = dataTable.Rows.Count;
             if (rows > 0)
             {
-                Type type = typeof(T);
                 foreach (DataRow row in dataTable.Rows)
                 {
-                    Object[] args = new object[] { row };
-                    var ojbect = (T)Activator.CreateInstance(type, args);
+                    var ojbect = ToItem<T>(row);
                     list.Add(ojbect);
                 }
             }
 
             return list;
+        }
+
+        /// <summary>
+        /// Fills the public property of the same name (any case) from each column of the row. A
+        /// NULL cell, or a column with no property, leaves the property at its default.
+        /// </summary>
+        private static T ToItem<T>(DataRow row)
+        {
+            T item = Activator.CreateInstance<T>();
+            foreach (DataColumn column in row.Table.Columns)
+            {
+                PropertyInfo prop = typeof(T).GetProperty(column.ColumnName, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
+                if (prop == null || !prop.CanWrite || row[column] == DBNull.Value)
+                    continue;
+                Type target = Nullable.GetUnderlyingType(prop.PropertyType) ?? prop.PropertyType;
+                object value = row[column];
+                if (!target.IsInstanceOfType(value))
+                    value = target.IsEnum ? Enum.ToObject(target, value) : Convert.ChangeType(value, target);
+                prop.SetValue(item, value, null);
+            }
+            return item;
         }
     }
 }
