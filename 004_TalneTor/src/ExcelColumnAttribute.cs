@@ -3,8 +3,8 @@ using System;
 namespace TalneTor.ExtEntities
 {
     /// <summary>
-    /// Names the sheet column (header text) a property is read from; ExcelImporter matches Name
-    /// after Trim.
+    /// Names the header of the Excel column that fills the property (ExcelImporter matches it
+    /// after Trim).
     /// </summary>
     [AttributeUsage(AttributeTargets.Property)]
     public class ExcelColumnAttribute : Attribute
