@@ -47,6 +47,7 @@ namespace ElleDor
         /// Null and 0 both occur here. Treat null as zero when incrementing, or the sum stays null.
         /// </summary>
         public Nullable<int> ContactCount { get; set; }
+        public Nullable<DateTime> InquiryDate { get; set; }
         /// <summary>
         /// Non-nullable int, so an unset status is 0. This must not be confused with a real status
         /// id of 0.

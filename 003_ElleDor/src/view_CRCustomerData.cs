@@ -66,6 +66,7 @@ namespace ElleDor
         public string FK_SaleContry { get; set; }
 
         public DateTime? LastContact { get; set; }
+        public DateTime? InquiryDate { get; set; }
         /// <summary>
         /// Nullable, so the absence of counted contacts stays distinct from zero.
         /// </summary>

@@ -15,6 +15,7 @@ namespace ElleDor
         /// A visit can be logged without a chosen contact person.
         /// </summary>
         public Nullable<System.Guid> FK_CustomerContact { get; set; }
+        public string ContactName { get; set; }
         public string FK_Sale { get; set; }
         public string FK_SaleAdmin { get; set; }
         public int FK_Factory { get; set; }

@@ -1,4 +1,3 @@
-using ElleDor.Base;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq.Expressions;

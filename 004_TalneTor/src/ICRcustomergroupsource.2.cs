@@ -6,7 +6,7 @@ namespace TalneTor {
 	/// <summary>
 	/// Interface thao tác dữ liệu với table CRCustomerGroupSource. 
 	/// </summary>
-	public interface ICRcustomergroupsource {
+	public partial interface ICRcustomergroupsource {
 		#region Lấy danh sách Datatable, List
 		/// <summary>
 		/// Lấy tất cả dữ liệu table CRCustomerGroupSource

@@ -5,7 +5,6 @@ using System.Dynamic;
 using System.Linq.Expressions;
 using System.Data;
 using Dapper;
-using Dapper.Contrib.Extensions;
 namespace TalneTor
 {
     /// <summary>

@@ -4,8 +4,6 @@ using ElleDor;
 using System.Linq.Expressions;
 using System.Data;
 using Dapper;
-using Dapper.Contrib.Extensions;
-using QuaveRexCommon;
 namespace TalneTor
 {
     /// <summary>

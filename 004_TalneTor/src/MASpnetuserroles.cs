@@ -267,6 +267,33 @@ namespace TalneTor
             }
         }
         
+        public int Update(string schema, ElleDor.AspNetUserRoles _AspNetUserRoles)
+        {
+            try
+            {
+                // Both columns are the key, so the key-based update only finds the link; it
+                // returns the affected row count, so 0 means the pair is not present.
+                return _dataContext.ExecuteNonQuery((("UPDATE " 
+                                + (schema + ".[AspNetUserRoles] SET UserId=@UserId, RoleId=@RoleId WHERE UserId=@UserId and RoleId=@RoleId"))), new object[] {
+                            "@UserId",
+                            _AspNetUserRoles.UserId,
+                            "@RoleId",
+                            _AspNetUserRoles.RoleId});
+            }
+            catch 
+            {
+                throw;
+            }
+        }
+        
+        public void UpdateAllSubmit(string schema, System.Collections.Generic.List<ElleDor.AspNetUserRoles> _AspNetUserRoless)
+        {
+            foreach (ElleDor.AspNetUserRoles _AspNetUserRoles in _AspNetUserRoless)
+            {
+                this.Update(schema, _AspNetUserRoles);
+            }
+        }
+        
         public int Update(string schema, ElleDor.AspNetUserRoles _AspNetUserRoles, string condition)
         {
             try

@@ -1,5 +1,3 @@
-using RalneRio.Common.Data.DataContext;
-using RalneRio.Common.Data.DataContext.Extends;
 using System;
 using System.Collections.Generic;
 using System.Data;

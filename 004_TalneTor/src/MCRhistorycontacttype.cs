@@ -1,10 +1,8 @@
 using Microsoft.Extensions.Configuration;
-using Microsoft.Extensions.DependencyInjection;
 using ElleDor;
 using System;
 using System.Data;
 using System.Collections.Generic;
-using Microsoft.Extensions.Hosting;
 using System.Data.SqlClient;
 
 namespace TalneTor

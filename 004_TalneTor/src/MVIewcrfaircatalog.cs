@@ -3,8 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
-using static QuaveRexCommon.DataConstants;
-using static QuaveRexCommon.CommonFunction;
 
 namespace TalneTor
 {

@@ -1,0 +1,25 @@
+using ElleDor;
+using System;
+using System.Collections.Generic;
+using System.Data;
+
+namespace TalneTor
+{
+    /// <summary>
+    /// Read-only contract for the view_CRProductCategory view. It has no key lookup, so single rows are
+    /// found by condition.
+    /// </summary>
+    public interface IVIewcrproductcategory
+    {
+        DataTable GetDataTable(string schema);
+        DataTable GetDataTable(string schema, string condition, params object[] parameters);
+        List<ElleDor.view_CRProductCategory> GetListObject(string schema);
+        List<ElleDor.view_CRProductCategory> GetListObject(string schema, string condition, params object[] parameters);
+        /// <summary>
+        /// Returns one page of the listed columns, with take as the size and skip as the offset.
+        /// </summary>
+        List<ElleDor.view_CRProductCategory> GetListObjectLimit(string schema, string columns, string condition, int take, int skip, params object[] parameters);
+        ElleDor.view_CRProductCategory GetObject(string schema, string condition, params object[] parameters);
+        ElleDor.view_CRProductCategory GetObjectLimit(string schema, string columns, string condition, params object[] parameters);
+    }
+}

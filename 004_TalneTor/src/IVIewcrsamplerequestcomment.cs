@@ -1,0 +1,25 @@
+using ElleDor;
+using System;
+using System.Collections.Generic;
+using System.Data;
+
+namespace TalneTor
+{
+    /// <summary>
+    /// Read-only contract for the view_CRSampleRequestComment view. It has no key lookup, so single rows are
+    /// found by condition.
+    /// </summary>
+    public interface IVIewcrsamplerequestcomment
+    {
+        DataTable GetDataTable(string schema);
+        DataTable GetDataTable(string schema, string condition, params object[] parameters);
+        List<view_CRSampleRequestComment> GetListObject(string schema);
+        List<view_CRSampleRequestComment> GetListObject(string schema, string condition, params object[] parameters);
+        /// <summary>
+        /// Returns one page of the listed columns, with take as the size and skip as the offset.
+        /// </summary>
+        List<view_CRSampleRequestComment> GetListObjectLimit(string schema, string columns, string condition, int take, int skip, params object[] parameters);
+        view_CRSampleRequestComment GetObject(string schema, string condition, params object[] parameters);
+        view_CRSampleRequestComment GetObjectLimit(string schema, string columns, string condition, params object[] parameters);
+    }
+}
