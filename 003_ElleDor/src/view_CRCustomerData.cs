@@ -147,6 +147,7 @@ namespace ElleDor
         public string TokenJson { get; set; }
         public string TokenRefresh { get; set; }
         public string TokenType { get; set; }
+        public Nullable<System.Guid> SubscriberGUID { get; set; }
         /// <summary>
         /// Nullable; the provider fields above are empty when it is missing.
         /// </summary>

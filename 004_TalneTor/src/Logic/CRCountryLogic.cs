@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using ElleDor.Models;
 using ElleDor;
-using System.Extensions;
 using System.Linq.Expressions;
-using System.Converters;
 namespace TalneTor.Logic
 {
     public partial class CRCountryLogic : BaseLogic

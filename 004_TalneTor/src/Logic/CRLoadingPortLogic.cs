@@ -4,9 +4,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using ElleDor.Models;
 using ElleDor;
-using System.Extensions;
 using System.Linq.Expressions;
-using System.Converters;
 namespace TalneTor.Logic
 {
     public partial class CRLoadingPortLogic : BaseLogic
