@@ -4,7 +4,7 @@ using System.Data;
 namespace TalneTor
 {
     /// <summary>
-    /// Contract for complaint records, scoped by schema. The single-row key is a long ComplaintID.
+    /// Contract for complaint records, scoped by schema. The single-row key is a Guid ComplaintId.
     /// </summary>
     public interface ICPcomplaint
     {
@@ -14,9 +14,9 @@ namespace TalneTor
         List<ElleDor.CPComplaint> GetListObject(string schema, string condition, params object[] parameters);
         List<ElleDor.CPComplaint> GetListObjectLimit(string schema, string columns, string condition, int take, int skip, params object[] parameters);
         /// <summary>
-        /// Takes a long key. An int literal also binds here through implicit widening.
+        /// Takes the Guid key.
         /// </summary>
-        ElleDor.CPComplaint GetObject(string schema, long ComplaintID);
+        ElleDor.CPComplaint GetObject(string schema, System.Guid ComplaintId);
         ElleDor.CPComplaint GetObject(string schema, string condition, params object[] parameters);
         ElleDor.CPComplaint GetObjectLimit(string schema, string columns, string condition, params object[] parameters);
         bool InsertOnSubmit(string schema, ElleDor.CPComplaint _CPComplaint);
@@ -27,7 +27,7 @@ namespace TalneTor
         /// Rows to change come from condition rather than from the object's ComplaintID.
         /// </summary>
         int Update(string schema, ElleDor.CPComplaint _CPComplaint, string condition);
-        int DeleteOnSubmit(string schema, long ComplaintID);
+        int DeleteOnSubmit(string schema, System.Guid ComplaintId);
         int DeleteOnSubmit(string schema, ElleDor.CPComplaint _CPComplaint);
         int DeleteOnSubmit(string schema, string condition, params object[] parameters);
         /// <summary>

@@ -4,7 +4,7 @@ using System.Data;
 namespace TalneTor
 {
     /// <summary>
-    /// Contract for complaint attachment records. Each row is keyed by its own long AttachmentID.
+    /// Contract for complaint attachment records. Each row is keyed by its own Guid AttachmentId.
     /// </summary>
     public interface ICPcomplaintattachment
     {
@@ -17,7 +17,7 @@ namespace TalneTor
         /// Looks up by AttachmentID. Listing the attachments of one complaint goes through
         /// GetListObject with a condition.
         /// </summary>
-        ElleDor.CPComplaintAttachment GetObject(string schema, long AttachmentID);
+        ElleDor.CPComplaintAttachment GetObject(string schema, System.Guid AttachmentId);
         ElleDor.CPComplaintAttachment GetObject(string schema, string condition, params object[] parameters);
         ElleDor.CPComplaintAttachment GetObjectLimit(string schema, string columns, string condition, params object[] parameters);
         bool InsertOnSubmit(string schema, ElleDor.CPComplaintAttachment _CPComplaintAttachment);
@@ -28,7 +28,7 @@ namespace TalneTor
         /// <summary>
         /// Deletes one attachment by its own id.
         /// </summary>
-        int DeleteOnSubmit(string schema, long AttachmentID);
+        int DeleteOnSubmit(string schema, System.Guid AttachmentId);
         int DeleteOnSubmit(string schema, ElleDor.CPComplaintAttachment _CPComplaintAttachment);
         /// <summary>
         /// Condition-based delete. This is the way to remove every attachment matching a filter,

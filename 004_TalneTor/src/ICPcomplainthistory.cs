@@ -4,7 +4,7 @@ using System.Data;
 namespace TalneTor
 {
     /// <summary>
-    /// Contract for complaint history records. Each row is keyed by its own long HistoryID.
+    /// Contract for complaint history records. Each row is keyed by its own Guid HistoryId.
     /// </summary>
     public interface ICPcomplainthistory
     {
@@ -17,7 +17,7 @@ namespace TalneTor
         /// Fetches one history row by id. A complaint's full history is read with GetListObject and
         /// a condition.
         /// </summary>
-        ElleDor.CPComplaintHistory GetObject(string schema, long HistoryID);
+        ElleDor.CPComplaintHistory GetObject(string schema, System.Guid HistoryId);
         ElleDor.CPComplaintHistory GetObject(string schema, string condition, params object[] parameters);
         ElleDor.CPComplaintHistory GetObjectLimit(string schema, string columns, string condition, params object[] parameters);
         bool InsertOnSubmit(string schema, ElleDor.CPComplaintHistory _CPComplaintHistory);
@@ -28,7 +28,7 @@ namespace TalneTor
         /// <summary>
         /// Deletes one history row by its own key.
         /// </summary>
-        int DeleteOnSubmit(string schema, long HistoryID);
+        int DeleteOnSubmit(string schema, System.Guid HistoryId);
         int DeleteOnSubmit(string schema, ElleDor.CPComplaintHistory _CPComplaintHistory);
         /// <summary>
         /// Condition-based delete, for clearing many history rows at once.
