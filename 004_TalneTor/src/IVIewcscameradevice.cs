@@ -6,7 +6,7 @@ using System.Data;
 namespace TalneTor
 {
     /// <summary>
-    /// Read-only contract for the None view. It has no key lookup, so single rows are
+    /// Read-only contract for the view_CSCameraDevice view. It has no key lookup, so single rows are
     /// found by condition.
     /// </summary>
     public interface IVIewcscameradevice

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using ElleDor;
 using ElleDor.Models;
-using static ElleDor.Utils;
 
 namespace TalneTor.Logic
 {
