@@ -66,6 +66,7 @@ namespace ElleDor
         public string FK_SaleContry { get; set; }
 
         public DateTime? LastContact { get; set; }
+        public DateTime? InquiryDate { get; set; }
         /// <summary>
         /// Nullable, so the absence of counted contacts stays distinct from zero.
         /// </summary>
@@ -146,6 +147,7 @@ namespace ElleDor
         public string TokenJson { get; set; }
         public string TokenRefresh { get; set; }
         public string TokenType { get; set; }
+        public Nullable<System.Guid> SubscriberGUID { get; set; }
         /// <summary>
         /// Nullable; the provider fields above are empty when it is missing.
         /// </summary>
