@@ -16,14 +16,14 @@ namespace SqlServerStandIn
     {
         readonly SqliteConnection _connection;
         readonly sqlite3 _db;
-        bool _inTransaction;
+        bool _inTransaction, _started;
 
         public Sql(string path)
         {
             _connection = new SqliteConnection("Data Source=" + path + ";Pooling=False");
             _connection.Open();
             _db = _connection.Handle;
-            raw.sqlite3_busy_timeout(_db, 10000);
+            raw.sqlite3_busy_timeout(_db, 25000); // below SqlClient's 30 s command timeout
             Exec("PRAGMA journal_mode=WAL");
             // T-SQL functions the project's SQL calls. GETDATE() gives the stored datetime text form.
             _connection.CreateFunction("getdate", () => DateTime.Now.ToString(DateFormat, CultureInfo.InvariantCulture), false);
@@ -69,12 +69,19 @@ namespace SqlServerStandIn
             if (raw.sqlite3_exec(_db, sql) != raw.SQLITE_OK) throw new SqlFailure(raw.sqlite3_errmsg(_db).utf8_to_string());
         }
 
-        public void Begin() { Exec("BEGIN"); _inTransaction = true; }
-        public void Commit() { Exec("COMMIT"); _inTransaction = false; }
+        // A client transaction takes SQLite's write lock at its first write (BEGIN IMMEDIATE); reads
+        // before that see the latest committed data, as under SQL Server's READ COMMITTED. So two
+        // units of work that read first never fail on a stale snapshot; writers wait for each other.
+        public void Begin() { Rollback(); _inTransaction = true; }
+        public void Commit()
+        {
+            if (_started) Exec("COMMIT");
+            _started = _inTransaction = false;
+        }
         public void Rollback()
         {
-            if (_inTransaction) raw.sqlite3_exec(_db, "ROLLBACK");
-            _inTransaction = false;
+            if (_started) raw.sqlite3_exec(_db, "ROLLBACK");
+            _started = _inTransaction = false;
         }
 
         public void Dispose()
@@ -184,6 +191,11 @@ namespace SqlServerStandIn
                     try
                     {
                         Bind(stmt, parameters);
+                        if (_inTransaction && !_started && raw.sqlite3_stmt_readonly(stmt) == 0)
+                        {
+                            Exec("BEGIN IMMEDIATE");
+                            _started = true;
+                        }
                         string verb = Regex.Match(raw.sqlite3_sql(stmt).utf8_to_string(), @"^\s*(\w+)").Groups[1].Value.ToUpperInvariant();
                         int columns = raw.sqlite3_column_count(stmt);
                         if (columns > 0)
