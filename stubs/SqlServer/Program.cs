@@ -34,6 +34,7 @@ namespace SqlServerStandIn
                 return 2;
             }
             db = Path.GetFullPath(db);
+            Directory.CreateDirectory(Path.GetDirectoryName(db));
             using (var sql = new Sql(db))
             {
                 if (schema != null && sql.IsEmpty())
@@ -319,13 +320,6 @@ namespace SqlServerStandIn
                 case 0x26: { U8(); int n = U8(); return n == 0 ? null : (object)Int(Bytes(n)); }
                 case 0x68: { U8(); int n = U8(); return n == 0 ? null : (object)(Bytes(n)[0] != 0); }
                 case 0x6D: { U8(); int n = U8(); var b = Bytes(n); return n == 0 ? null : n == 4 ? BitConverter.ToSingle(b, 0) : (object)BitConverter.ToDouble(b, 0); }
-                case 0x6E:
-                    {
-                        U8(); int n = U8(); var b = Bytes(n);
-                        if (n == 0) return null;
-                        long v = n == 4 ? BitConverter.ToInt32(b, 0) : ((long)BitConverter.ToInt32(b, 0) << 32) | BitConverter.ToUInt32(b, 4);
-                        return v / 10000m;
-                    }
                 case 0x6F:
                     {
                         U8(); int n = U8(); var b = Bytes(n);
@@ -345,9 +339,7 @@ namespace SqlServerStandIn
                         return sign == 0 ? -d : d;
                     }
                 case 0x28: { int n = U8(); return n == 0 ? null : (object)new DateTime(1, 1, 1).AddDays(Date3(Bytes(3))); }
-                case 0x29:
                 case 0x2A:
-                case 0x2B:
                     {
                         int scale = U8(); int n = U8();
                         if (n == 0) return null;
@@ -356,10 +348,7 @@ namespace SqlServerStandIn
                         long units = 0;
                         for (int i = timeLength - 1; i >= 0; i--) units = (units << 8) | t[i];
                         long ticks = units * (long)Math.Pow(10, 7 - scale);
-                        if (type == 0x29) return new DateTime(1900, 1, 1).AddTicks(ticks);
-                        var value = new DateTime(1, 1, 1).AddDays(Date3(Bytes(3))).AddTicks(ticks);
-                        if (type == 0x2B) value = value.AddMinutes(BitConverter.ToInt16(Bytes(2), 0));
-                        return value;
+                        return new DateTime(1, 1, 1).AddDays(Date3(Bytes(3))).AddTicks(ticks);
                     }
                 case 0xE7:
                 case 0xEF:
