@@ -239,13 +239,23 @@ namespace SqlServerStandIn
             string proc = nameLength == 0xFFFF ? "#" + r.U16() : r.Chars(nameLength);
             r.U16(); // option flags
             var values = new List<KeyValuePair<string, object>>();
-            while (r.Pos < msg.Length && msg[r.Pos] != 0x80 && msg[r.Pos] != 0xFF)
-            {
-                string name = r.Chars(r.U8());
-                r.U8(); // status (output parameters arrive with 0x01 and a NULL value)
-                values.Add(new KeyValuePair<string, object>(name, r.Value()));
-            }
             var w = new Tokens();
+            try
+            {
+                while (r.Pos < msg.Length && msg[r.Pos] != 0x80 && msg[r.Pos] != 0xFF)
+                {
+                    string name = r.Chars(r.U8());
+                    r.U8(); // status (output parameters arrive with 0x01 and a NULL value)
+                    values.Add(new KeyValuePair<string, object>(name, r.Value()));
+                }
+            }
+            catch (NotSupportedException ex)
+            {
+                w.Error(ex.Message, 50000);
+                w.Done(0xFE, 0x02, 0, 0);
+                Send(w.ToArray());
+                return;
+            }
             if ((proc == "#10" || proc.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase)) && values.Count >= 1)
             {
                 var parameters = new List<KeyValuePair<string, object>>();

@@ -227,7 +227,7 @@ namespace SqlServerStandIn
                     w.Done(0xFD, 0, 0, 0);
                 }
             }
-            catch (Exception ex) when (ex is SqlFailure || ex is FormatException || ex is InvalidCastException || ex is OverflowException || ex is SqliteException)
+            catch (Exception ex)
             {
                 w.Error(ex.Message, 50000);
                 w.Done(rpc ? 0xFE : 0xFD, 0x02, 0, 0);
