@@ -48,6 +48,12 @@ CREATE TABLE dbo.[HRTimekeepingMachinePending] (
     [ReplyToUser] nvarchar(128) NULL
 );
 
+CREATE TABLE dbo.[HRTimekeepingMachineGroup] (
+    [Id] nvarchar(100) NOT NULL PRIMARY KEY,
+    [GroupName] nvarchar(255) NULL,
+    [MachineList] nvarchar(max) NULL
+);
+
 CREATE TABLE dbo.[HRSynFaceHistory] (
     [Id] uniqueidentifier NOT NULL PRIMARY KEY,
     [CCCode] int NULL,
