@@ -1,0 +1,34 @@
+using System;
+
+namespace ElleDor
+{
+    /// <summary>
+    /// Bảng HROrganization
+    /// </summary>
+    [Serializable]
+    public class HROrganization
+    {
+        public Guid? OrganizationID { get; set; }
+        public string ShortCode { get; set; }
+        public Guid? FK_ParentOrganizationID { get; set; }
+        public string ShortName { get; set; }
+        public string OrganizationName { get; set; }
+        public string Address { get; set; }
+        public string TaxCode { get; set; }
+        public string Phone { get; set; }
+        public DateTime? CreatedDate { get; set; }
+        public string CreateUser { get; set; }
+        public DateTime? LastModifyDate { get; set; }
+        public string LastModifyUser { get; set; }
+        public bool Inactive { get; set; }
+        public byte[] RowVersion { get; set; }
+        public string OrganizationNameEN { get; set; }
+        public string Website { get; set; }
+        public string Logo { get; set; }
+        public string Manager { get; set; }
+        public string Fax { get; set; }
+        public string Hotline { get; set; }
+        public string Email { get; set; }
+        public string MitaCode { get; set; }
+    }
+}

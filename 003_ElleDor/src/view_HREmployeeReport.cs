@@ -1,0 +1,12 @@
+using System;
+
+namespace ElleDor
+{
+    /// <summary>
+    /// View view_HREmployeeReport
+    /// </summary>
+    [Serializable]
+    public class view_HREmployeeReport
+    {
+    }
+}

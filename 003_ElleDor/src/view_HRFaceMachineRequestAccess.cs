@@ -1,0 +1,27 @@
+using System;
+
+namespace ElleDor
+{
+    /// <summary>
+    /// View view_HRFaceMachineRequestAccess
+    /// </summary>
+    [Serializable]
+    public class view_HRFaceMachineRequestAccess
+    {
+        public Guid SessionId { get; set; }
+        public Guid FK_TimekeepingMachineId { get; set; }
+        public string ContentAccess { get; set; }
+        public int? TypeAccess { get; set; }
+        public string ComputerRequest { get; set; }
+        public DateTime CreateDate { get; set; }
+        public string CreateUser { get; set; }
+        public bool? IsProcess { get; set; }
+        public string ComputerProcess { get; set; }
+        public DateTime? ProcessDate { get; set; }
+        public string ResultMessage { get; set; }
+        public string IPAddress { get; set; }
+        public int? PortMachine { get; set; }
+        public string PasswordMachine { get; set; }
+        public int? MachineNumber { get; set; }
+    }
+}
