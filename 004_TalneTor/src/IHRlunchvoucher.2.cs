@@ -9,7 +9,7 @@ namespace TalneTor
 	/// Contract for lunch voucher records, keyed by a Guid. Every member takes the schema first, so
 	/// one implementation can serve several schemas.
 	/// </summary>
-	public interface IHRlunchvoucher
+	public partial interface IHRlunchvoucher
 	{
 		DataTable GetDataTable(string schema);
 		DataTable GetDataTable(string schema, string condition, params object[] parameters);

@@ -7,7 +7,7 @@ namespace TalneTor
 	/// <summary>
 	/// Contract for marital status records, keyed by a string StatusId.
 	/// </summary>
-	public interface IHRmaritalstatus
+	public partial interface IHRmaritalstatus
 	{
 		DataTable GetDataTable(string schema);
 		DataTable GetDataTable(string schema, string condition, params object[] parameters);

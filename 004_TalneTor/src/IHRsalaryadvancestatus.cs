@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using ElleDor;
-using QuaveRexData;
 using System.Data;
 
 namespace TalneTor

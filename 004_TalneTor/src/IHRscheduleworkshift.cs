@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using ElleDor;
-using QuaveRexData;
 using System.Data;
 
 namespace TalneTor

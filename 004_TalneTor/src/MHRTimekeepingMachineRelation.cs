@@ -257,6 +257,38 @@ namespace TalneTor
         }
 
         /// <summary>
+        /// Cập nhật 1 Record
+        /// </summary>
+        /// <param name="_HRTimekeepingMachineRelation">Đối tượng</param>
+        /// <returns></returns>
+        public int Update(string schema, HRTimekeepingMachineRelation _HRTimekeepingMachineRelation)
+        {
+            try
+            {  
+				return _dataContext.ExecuteNonQuery($"UPDATE {schema}.[HRTimekeepingMachineRelation] SET FK_InMachine=@FK_InMachine, FK_OutMachine=@FK_OutMachine WHERE FK_InMachine=@FK_InMachine and FK_OutMachine=@FK_OutMachine", 
+				                                      "@FK_InMachine", _HRTimekeepingMachineRelation.FK_InMachine, "@FK_OutMachine", _HRTimekeepingMachineRelation.FK_OutMachine);
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// Cập nhật 1 Danh sách
+        /// </summary>
+        /// <param name="schema"></param>
+        /// <param name="_HRTimekeepingMachineRelations"></param>
+        /// <returns></returns>
+        public void UpdateAllSubmit(string schema, List<HRTimekeepingMachineRelation> _HRTimekeepingMachineRelations)
+        {
+             foreach(HRTimekeepingMachineRelation _HRTimekeepingMachineRelation in _HRTimekeepingMachineRelations)
+            {
+                Update(schema, _HRTimekeepingMachineRelation);
+            }
+        }
+
+        /// <summary>
         /// Cập nhật 1 Record theo điều kiện
         /// </summary>
         /// <param name="_HRTimekeepingMachineRelation">Đối tượng</param>

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data;
 using ElleDor;
-using ElleDor.Params;
 namespace TalneTor
 {
     /// <summary>

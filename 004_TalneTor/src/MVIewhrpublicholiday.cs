@@ -1,5 +1,4 @@
 using ElleDor;
-using QuaveRexInterface;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,0 +1,19 @@
+using ElleDor;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+
+namespace TalneTor
+{
+    public interface IVIewhrcontracttype
+    {
+        DataTable GetDataTable(string schema);
+        DataTable GetDataTable(string schema, string condition, params object[] parameters);
+        List<ElleDor.view_HRContractType> GetListObject(string schema);
+        List<ElleDor.view_HRContractType> GetListObject(string schema, string condition, params object[] parameters);
+        List<ElleDor.view_HRContractType> GetListObjectLimit(string schema, string columns, string condition, Int32 take, Int32 skip, params object[] parameters);
+        ElleDor.view_HRContractType GetObject(string schema, string condition, params object[] parameters);
+        ElleDor.view_HRContractType GetObjectLimit(string schema, string columns, string condition, params object[] parameters);
+    }
+}
