@@ -246,7 +246,7 @@ namespace ElleDor
         /// <summary>
         /// Mã ca mặc định
         /// </summary>
-        public string MitaCode { get; set; }
+        public string CaldazaCode { get; set; }
 
     }
 }

@@ -9,6 +9,8 @@ namespace ElleDor
     public class view_HRScheduleWorkShiftOfWeek
     {
         public Guid EmployeeID { get; set; }
+        public string EmployeeCode { get; set; }
+        public string EmployeeName { get; set; }
         public Guid? T2 { get; set; }
         public Guid? T3 { get; set; }
         public Guid? T4 { get; set; }
