@@ -11,9 +11,9 @@ namespace ElleDor
         public Guid LeaveRequestID { get; set; }
         public Guid? FK_EmployeeID { get; set; }
         public Guid? FK_LeaveTypeID { get; set; }
-        public DateTime? StartDate { get; set; }
+        public DateTime StartDate { get; set; }
         public DateTime EndDate { get; set; }
-        public bool? HaftDate { get; set; }
+        public bool HaftDate { get; set; }
         public string Reason { get; set; }
         public int Status { get; set; }
         public string ApprovedBy { get; set; }

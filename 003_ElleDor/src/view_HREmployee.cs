@@ -15,7 +15,7 @@ namespace ElleDor
         public Guid? FK_BankID { get; set; }
         public Guid? FK_EmployeeTypeID { get; set; }
         public Guid? FK_ManagerID { get; set; }
-        public int CCCode { get; set; }
+        public int? CCCode { get; set; }
         public string EmployeeCode { get; set; }
         public string EmployeeName { get; set; }
         public string UnsignName { get; set; }
@@ -41,7 +41,7 @@ namespace ElleDor
         public decimal? PhuCap { get; set; }
         public decimal? TroCap { get; set; }
         public decimal? TrachNhiem { get; set; }
-        public decimal WorkingDays { get; set; }
+        public decimal? WorkingDays { get; set; }
         public decimal? OtherAllowances { get; set; }
         public bool? IsUnionMember { get; set; }
         public DateTime? UnionJoinDate { get; set; }

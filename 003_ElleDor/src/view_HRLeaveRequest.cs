@@ -11,7 +11,7 @@ namespace ElleDor
         public Guid LeaveRequestID { get; set; }
         public Guid? FK_EmployeeID { get; set; }
         public Guid? FK_LeaveTypeID { get; set; }
-        public DateTime? StartDate { get; set; }
+        public DateTime StartDate { get; set; }
         public DateTime EndDate { get; set; }
         public string Reason { get; set; }
         public int Status { get; set; }
@@ -23,7 +23,7 @@ namespace ElleDor
         public bool Inactive { get; set; }
         public string ApproveNote { get; set; }
         public Byte[] RowVersion { get; set; }
-        public bool? HaftDate { get; set; }
+        public bool HaftDate { get; set; }
         public string CreateUserFullName { get; set; }
         public string ApprovedByFullName { get; set; }
         public int? LeaveRequestStatusId { get; set; }
@@ -42,7 +42,7 @@ namespace ElleDor
         public string TT_EmployeeCode { get; set; }
         public Guid? TT_EmployeeId { get; set; }
         public decimal? DIFFDATE { get; set; }
-        public bool IsPaid { get; set; }
+        public bool? IsPaid { get; set; }
         public int? ProcessType { get; set; }
         public decimal? LeaveReminderDay { get; set; }
         public string BackColor { get; set; }

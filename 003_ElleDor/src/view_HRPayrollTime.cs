@@ -58,5 +58,6 @@ namespace ElleDor
         public DateTime? HireDate { get; set; }
         public int Level { get; set; }
         public string Thu { get; set; }
+        public bool? ManualEdit { get; set; }
     }
 }

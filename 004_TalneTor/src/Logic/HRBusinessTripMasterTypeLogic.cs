@@ -1,5 +1,4 @@
 using ElleDor;
-using ElleDor.Custom;
 using ElleDor.Models;
 using System;
 using System.Collections.Generic;

@@ -4,7 +4,6 @@ using ElleDor;
 using ElleDor.Models;
 using TalneTor;
 using TalneTor.Logic;
-using QuaveRexConst;
 using System.Threading.Tasks;
 using System.Linq;
 using MongoDB.Driver;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using dcData = ElleDor.dcDataContextM;
 using ElleDor;
 using ElleDor.Models;
 using System.Threading.Tasks;

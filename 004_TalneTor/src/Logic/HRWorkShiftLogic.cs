@@ -1,5 +1,3 @@
-using DomainModel.PagedList;
-using Nortavio.Domain.Base.Models;
 using ElleDor;
 using ElleDor.Models;
 using System;
