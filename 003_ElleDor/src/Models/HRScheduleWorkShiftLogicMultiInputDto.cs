@@ -12,10 +12,6 @@ namespace ElleDor.Models
 
         public Guid T2 { get; set; }
 
-        public string UpdateUser { get; set; }
-
-        public string CreateUser { get; set; }
-
         public Guid T3 { get; set; }
 
         public Guid T4 { get; set; }
@@ -27,6 +23,10 @@ namespace ElleDor.Models
         public Guid T7 { get; set; }
 
         public Guid CN { get; set; }
+
+        public string CreateUser { get; set; }
+
+        public string UpdateUser { get; set; }
 
     }
 }
