@@ -2,7 +2,6 @@ using System.Data;
 using System.Collections.Generic;
 using ElleDor;
 using Dapper;
-using Dapper.Contrib.Extensions;
 namespace TalneTor
 {
     /// <summary>

@@ -1,6 +1,5 @@
 using System.Data;
 using System.Collections.Generic;
-using Syncfusion.XlsIO;
 using ElleDor;
 namespace TalneTor
 {

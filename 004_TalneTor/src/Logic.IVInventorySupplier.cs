@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Collections.Generic;
-using Syncfusion.XlsIO;
 using ElleDor;
 namespace TalneTor
 {

@@ -266,6 +266,27 @@ namespace TalneTor
             }
         }
 
+        public int Update(string schema, IVTypeOfAction _IVTypeOfAction)
+        {
+            try
+            {
+                return _dataContext.ExecuteNonQuery("UPDATE " + schema + ".[IVTypeOfAction] SET FK_TransactionTypeId=@FK_TransactionTypeId, TypeName=@TypeName, Inactive=@Inactive, CreateUser=@CreateUser, CreateDate=@CreateDate, ModifyUser=@ModifyUser, ModifyDate=@ModifyDate WHERE TypeId=@TypeId",
+                       "@FK_TransactionTypeId", _IVTypeOfAction.FK_TransactionTypeId, "@TypeName", _IVTypeOfAction.TypeName, "@Inactive", _IVTypeOfAction.Inactive, "@CreateUser", _IVTypeOfAction.CreateUser, "@CreateDate", _dataContext.ConvertDateString(_IVTypeOfAction.CreateDate), "@ModifyUser", _IVTypeOfAction.ModifyUser, "@ModifyDate", _dataContext.ConvertDateString(_IVTypeOfAction.ModifyDate), "@TypeId", _IVTypeOfAction.TypeId);
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        public void UpdateAllSubmit(string schema, List<IVTypeOfAction> _IVTypeOfActions)
+        {
+            foreach (IVTypeOfAction _IVTypeOfAction in _IVTypeOfActions)
+            {
+                Update(schema, _IVTypeOfAction);
+            }
+        }
+
         public int Update(string schema, IVTypeOfAction _IVTypeOfAction, string condition)
         {
             try
@@ -276,6 +297,38 @@ namespace TalneTor
             catch
             {
                 throw;
+            }
+        }
+
+        public int DeleteOnSubmit(string schema, IVTypeOfAction _IVTypeOfAction)
+        {
+            try
+            {
+                return _dataContext.ExecuteNonQuery("DELETE FROM " + schema + ".[IVTypeOfAction] WHERE TypeId=@TypeId", "@TypeId", _IVTypeOfAction.TypeId);
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        public int DeleteOnSubmit(string schema, string condition, params object[] parameters)
+        {
+            try
+            {
+                return _dataContext.ExecuteNonQuery("DELETE FROM " + schema + ".[IVTypeOfAction] " + condition, parameters);
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        public void DeleteAllSubmit(string schema, List<IVTypeOfAction> _IVTypeOfActions)
+        {
+            foreach (IVTypeOfAction _IVTypeOfAction in _IVTypeOfActions)
+            {
+                DeleteOnSubmit(schema, _IVTypeOfAction);
             }
         }
     }

@@ -1,4 +1,3 @@
-using KetCau;
 using System;
 using System.Collections.Generic;
 using System.Data;

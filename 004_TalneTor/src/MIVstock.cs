@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using Syncfusion.XlsIO;
 using MongoDB.Driver;
 using ElleDor;
 using MongoDB.Bson;

@@ -4,7 +4,6 @@ namespace TalneTor
     using System.Linq;
     using System.Data;
     using System.Data.SqlClient;
-    using ShareModelView;
     using ElleDor;
     
     public class MVIewivtpreceipt: IVIewivtpreceipt

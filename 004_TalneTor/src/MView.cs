@@ -1,5 +1,5 @@
 using ElleDor;
-using TalneTor.Interfaces;
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -498,6 +498,44 @@ namespace TalneTor
                     return dt.ToObject<view_IVOrderDetail>();
                 }
                 return null;
+            }
+            catch
+            {
+                throw;
+            }
+        }
+    }
+
+    public class MVIewivstocktransactionoutdetail : IVIewivstocktransactionoutdetail
+    {
+        private IDataContext _dataContext;
+
+        public MVIewivstocktransactionoutdetail(IDataContext dataContext)
+        {
+            _dataContext = dataContext;
+        }
+
+        public List<view_IVStockTransactionOutDetail> GetListObject(string schema, string condition, params object[] parameters)
+        {
+            try
+            {
+                var query = "SELECT A.* FROM " + schema + ".[view_IVStockTransactionOutDetail] A " + condition;
+                var objects = _dataContext.Query<view_IVStockTransactionOutDetail>(query, SqlParamBuilder.Build(parameters));
+                return objects.ToList();
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        public view_IVStockTransactionOutDetail GetObject(string schema, string condition, params object[] parameters)
+        {
+            try
+            {
+                var query = "SELECT A.* FROM " + schema + ".[view_IVStockTransactionOutDetail] A " + condition;
+                var obj = _dataContext.QuerySingle<view_IVStockTransactionOutDetail>(query, SqlParamBuilder.Build(parameters));
+                return obj;
             }
             catch
             {
