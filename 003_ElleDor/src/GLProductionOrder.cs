@@ -31,6 +31,10 @@ namespace ElleDor
         public decimal? ContainerQuantity { get; set; }
         public decimal? Price { get; set; }
         public decimal? TotalPrice { get; set; }
+        public string Packaging { get; set; }
+        public string Volume { get; set; }
+        public decimal? Specifications { get; set; }
+        public string Cases { get; set; }
 
         public decimal? QuantityOfCont { get; set; }
 

@@ -16,7 +16,7 @@ namespace ElleDor
         /// Quantities are required. Closing balance = Init + In − Out, for example 10 + 5 − 3 = 12.
         /// The amounts are nullable.
         /// </summary>
-        public decimal InitQuantity { get; set; }
+        public decimal InitQUantity { get; set; }
         public decimal InQuantity { get; set; }
         public decimal OutQuantity { get; set; }
         public string DataPeriod { get; set; }

@@ -87,6 +87,22 @@ namespace ElleDor
 		/// </summary>
 		public string CatergoryName { get; set; }
 		/// <summary>
+		/// Packaging
+		/// </summary>
+		public string Packaging { get; set; }
+		/// <summary>
+		/// Volume
+		/// </summary>
+		public string Volume { get; set; }
+		/// <summary>
+		/// Specifications
+		/// </summary>
+		public System.Decimal? Specifications { get; set; }
+		/// <summary>
+		/// Cases
+		/// </summary>
+		public string Cases { get; set; }
+		/// <summary>
 		/// QuantityOfCont
 		/// </summary>
 		public System.Decimal? QuantityOfCont { get; set; }

@@ -72,7 +72,7 @@ namespace TalneTor
 				string sql = "SELECT A.* FROM " + schema + ".[GLOrderProcessStatus] A "+condition;
 				// Query takes SqlParameter objects, so the raw list is converted first. GetData
 				// and ExecuteNonQuery receive their lists unconverted.
-				SqlParameter[] parameters1= SqlParamBuilder.Build(parameters);
+				var parameters1= SqlParamBuilder.Build(parameters);
 				return _dataContext.Query<GLOrderProcessStatus>(sql,parameters1).ToList();
 			}
 			catch 
@@ -125,7 +125,7 @@ namespace TalneTor
 			try
 			{
 				string sql = "SELECT A.* FROM " + schema + ".[GLOrderProcessStatus] A "+condition;
-				SqlParameter[] parameters1= SqlParamBuilder.Build(parameters);
+				var parameters1= SqlParamBuilder.Build(parameters);
 				return _dataContext.QuerySingle<GLOrderProcessStatus>(sql,parameters1); ;
 			}
 			catch 

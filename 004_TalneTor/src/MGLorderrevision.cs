@@ -72,7 +72,7 @@ namespace TalneTor
 				string sql = "SELECT A.* FROM " + schema + ".[GLOrderRevision] A "+condition;
 				// Query needs SqlParameter objects, so the list is converted here. GetData below
 				// takes it unconverted.
-				SqlParameter[] parameters1= SqlParamBuilder.Build(parameters);
+				var parameters1= SqlParamBuilder.Build(parameters);
 				return _dataContext.Query<GLOrderRevision>(sql,parameters1).ToList();
 			}
 			catch 
@@ -126,7 +126,7 @@ namespace TalneTor
 			try
 			{
 				string sql = "SELECT A.* FROM " + schema + ".[GLOrderRevision] A "+condition;
-				SqlParameter[] parameters1= SqlParamBuilder.Build(parameters);
+				var parameters1= SqlParamBuilder.Build(parameters);
 				return _dataContext.QuerySingle<GLOrderRevision>(sql,parameters1); ;
 			}
 			catch 

@@ -74,7 +74,7 @@ namespace TalneTor
 		  try
 		  {                        
 			string query="SELECT A.* FROM " + schema + ".[GLProformaInvoice] A " + condition;
-			DataParameter[] mParameters = SqlParamBuilder.Build(parameters);
+			var mParameters = SqlParamBuilder.Build(parameters);
 			return _dataContext.Query<GLProformaInvoice>(query, mParameters).ToList();
 		  }
 		  catch
@@ -140,7 +140,7 @@ namespace TalneTor
 		  try
 		  {             
 			string query="SELECT A.* FROM " + schema + ".[GLProformaInvoice] A " + condition;
-			DataParameter[] mParameters = SqlParamBuilder.Build(parameters);			
+			var mParameters = SqlParamBuilder.Build(parameters);			
 			return _dataContext.QuerySingle<GLProformaInvoice>(query, mParameters);				
 		  }
 		  catch
