@@ -96,5 +96,31 @@ namespace ElleDor
         public string PaymentCondition { get; set; }
         public Nullable<int> FK_Country { get; set; }
         public string SoDH { get; set; }
+        public string InputUser { get; set; }
+        public string Brand { get; set; }
+        public Nullable<int> FK_ContainerType { get; set; }
+        public Nullable<int> FK_ContainerSize { get; set; }
+        public string CurrencyCode { get; set; }
+        public Nullable<decimal> ExchangeRate { get; set; }
+        public Nullable<System.Guid> FK_ProformaInvoice { get; set; }
+        public Nullable<decimal> DepositPercent { get; set; }
+        public Nullable<decimal> FixedDepositAmount { get; set; }
+        public Nullable<int> FK_Market { get; set; }
+        public Nullable<decimal> SubTotalAmount { get; set; }
+        public Nullable<decimal> ExtraChargesTotal { get; set; }
+        public Nullable<decimal> CommissionPercent { get; set; }
+        public Nullable<decimal> CommissionAmount { get; set; }
+        public Nullable<decimal> TotalAmount { get; set; }
+        public Nullable<decimal> ActualReceived { get; set; }
+        public Nullable<System.Guid> FK_BankAccount { get; set; }
+        public Nullable<decimal> FK_ProcessStatusId { get; set; }
+        public string ConsigneeType { get; set; }
+        public string ConsigneeName { get; set; }
+        public string ConsigneeAddress { get; set; }
+        public string NotifyPartyType { get; set; }
+        public string NotifyPartyName { get; set; }
+        public string NotifyPartyAddress { get; set; }
+        public string DeliveryTerm { get; set; }
+        public string CommisionNote { get; set; }
     }
 }

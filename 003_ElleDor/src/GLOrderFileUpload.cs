@@ -18,5 +18,7 @@ namespace ElleDor
         public string GroupFile { get; set; }
         public System.Guid Id { get; set; }
         public System.Guid FK_Order { get; set; }
+        public Nullable<int> FileType { get; set; }
+        public string Thumbnail { get; set; }
     }
 }
