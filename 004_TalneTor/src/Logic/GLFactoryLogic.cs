@@ -1,6 +1,3 @@
-using SOLDANEXSqlAccessCore;
-using SOLDANEXSqlAccessCore.DataClassesManager;
-using SOLDANEXSqlAccessCore.Utility;
 using ElleDor;
 using ElleDor.Models;
 using System;

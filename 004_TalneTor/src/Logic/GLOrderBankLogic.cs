@@ -5,7 +5,6 @@ using ElleDor.Models;
 using System.Threading.Tasks;
 using Dapper;
 using System.Linq;
-using ElleDor.ExportModels;
 using MongoDB.Driver;
 
 namespace TalneTor.Logic

@@ -4,7 +4,6 @@ using ElleDor;
 using ElleDor.Models;
 using System.ComponentModel;
 using Dapper;
-using ElleDor.ExportModels;
 using MongoDB.Driver;
 
 namespace TalneTor.Logic

@@ -4,7 +4,6 @@ using System.Data;
 using System.Threading.Tasks;
 using ElleDor;
 using ElleDor.Models;
-using TalneTor.Models;
 
 namespace TalneTor.Logic
 {

@@ -1,8 +1,5 @@
 using Dapper;
-using ElleDor.Entities;
-using ElleDor.Interfaces;
 using ElleDor.Models;
-using TalneTor.Infrastructure;
 using TalneTor.Logic;
 using System;
 using System.Collections.Generic;

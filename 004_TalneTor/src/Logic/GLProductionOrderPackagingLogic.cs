@@ -3,12 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using ElleDor;
-using ElleDor.Constant;
 using ElleDor.Enum;
 using Syncfusion.Drawing;
 using Syncfusion.XlsIO;
 using ElleDor.Models;
-using SemsslService;
 using Newtonsoft.Json.Linq;
 
 

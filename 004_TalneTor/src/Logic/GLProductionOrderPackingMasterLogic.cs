@@ -3,13 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using ElleDor;
-using ElleDor.Constant;
 using ElleDor.Enum;
 using Syncfusion.Drawing;
 using Syncfusion.XlsIO;
 using System.Data;
 using ElleDor.Models;
-using SemsslService;
 using Newtonsoft.Json.Linq;
 
 

@@ -1,16 +1,12 @@
 using ElleDor;
-using TalneTor.Infrastructure;
 using System;
 using System.Collections.Generic;
-using static ElleDor.Models.Definition;
 using System.Data.SqlClient;
 using Dapper;
 using System.Threading.Tasks;
 using System.Linq.Expressions;
 using ElleDor.Models;
 using System.Text.Encodings.Web;
-using TalneTor.Utils;
-using ElleDor.Models.Message;
 
 namespace TalneTor.Logic
 {

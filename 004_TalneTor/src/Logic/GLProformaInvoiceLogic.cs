@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using ElleDor;
-using ElleDor.AppCodes;
 using ElleDor.Models;
 
 namespace TalneTor.Logic

@@ -1,9 +1,6 @@
 using ElleDor;
 using TalneTor;
-using ElleDor.Result;
 using ElleDor.Models;
-using ElleDor.DTOs;
-using ElleDor.Parameters;
 using System;
 using System.Data;
 using System.Collections.Generic;

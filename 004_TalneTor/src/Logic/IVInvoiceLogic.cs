@@ -1,7 +1,6 @@
 using Newtonsoft.Json;
 using ElleDor;
 using ElleDor.Models;
-using ElleDor.ReportModel;
 using RestSharp;
 using RestSharp.Authenticators;
 using System;
