@@ -1,11 +1,13 @@
 using ElleDor;
+using System;
 using System.Collections.Generic;
 using System.Data;
 
 namespace TalneTor
 {
     /// <summary>
-    /// Read-only contract for the vw_RevisionFileChanges view, as MVWrevisionfilechanges implements it.
+    /// Read-only contract for the vw_RevisionFileChanges view (MVWrevisionfilechanges), in the
+    /// schema the caller names.
     /// </summary>
     public interface IVWrevisionfilechanges
     {

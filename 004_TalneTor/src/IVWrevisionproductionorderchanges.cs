@@ -1,11 +1,13 @@
 using ElleDor;
+using System;
 using System.Collections.Generic;
 using System.Data;
 
 namespace TalneTor
 {
     /// <summary>
-    /// Read-only contract for the vw_RevisionProductionOrderChanges view, as MVWrevisionproductionorderchanges implements it.
+    /// Read-only contract for the vw_RevisionProductionOrderChanges view
+    /// (MVWrevisionproductionorderchanges), in the schema the caller names.
     /// </summary>
     public interface IVWrevisionproductionorderchanges
     {
