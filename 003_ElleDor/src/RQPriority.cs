@@ -13,5 +13,15 @@ namespace ElleDor
         public int PriorityId { get; set; }
         public string PriorityName { get; set; }
         public string Color { get; set; }
+
+        /// <summary>
+        /// Column names, as the repository reads them from the DataRow.
+        /// </summary>
+        public static class Property
+        {
+            public const string PriorityId = "PriorityId";
+            public const string PriorityName = "PriorityName";
+            public const string Color = "Color";
+        }
     }
 }

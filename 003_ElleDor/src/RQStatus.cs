@@ -17,5 +17,16 @@ namespace ElleDor
         /// Marks a status that ends the request's flow.
         /// </summary>
         public bool EndStatus { get; set; }
+
+        /// <summary>
+        /// Column names, as the repository reads them from the DataRow.
+        /// </summary>
+        public static class Property
+        {
+            public const string StatusId = "StatusId";
+            public const string StatusName = "StatusName";
+            public const string Color = "Color";
+            public const string EndStatus = "EndStatus";
+        }
     }
 }
