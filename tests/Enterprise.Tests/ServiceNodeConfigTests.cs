@@ -6,7 +6,7 @@ using Xunit;
 namespace Enterprise.Tests
 {
     // ServiceNodeConfig reads and writes its file beside the running assembly, like the program does.
-    [Collection("ServiceNode.config.json")]
+    [Collection("Program")]
     public class ServiceNodeConfigTests : IDisposable
     {
         private readonly string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ServiceNodeConfig.FILE_NAME);
