@@ -64,6 +64,8 @@ namespace Enterprise.Tests
 
         private void OpenMain(params Guid[] managedMachines)
         {
+            // The test thread plays the UI thread, as Application.Run makes it in the program.
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             File.WriteAllText(nodeFile, JsonSerializer.Serialize(new ServiceNodeConfig { ManagedMachineIds = managedMachines.ToList() }));
             ServiceNodeConfig.Read();
             form = new frmMain();
@@ -100,6 +102,7 @@ namespace Enterprise.Tests
             Directory.CreateDirectory(Path.GetDirectoryName(path));
             byte[] photo = Guid.NewGuid().ToByteArray();
             File.WriteAllBytes(path, photo);
+            system.GiveToNasUser();
             return photo;
         }
 

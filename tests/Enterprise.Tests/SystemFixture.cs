@@ -53,16 +53,27 @@ namespace Enterprise.Tests
             return path;
         }
 
+        /// <summary>Files a test puts on the NAS's disk belong to the NAS user, as if uploaded.</summary>
+        public void GiveToNasUser()
+        {
+            Run("chown", "-R " + NAS_USER + " " + NasPath());
+        }
+
         private static void Nas(string arguments)
         {
-            var process = Process.Start(new ProcessStartInfo("bash", Path.Combine(StandIn.Root, "stubs", "Nas", "sftp-server.sh") + " " + arguments)
+            Run("bash", Path.Combine(StandIn.Root, "stubs", "Nas", "sftp-server.sh") + " " + arguments);
+        }
+
+        private static void Run(string file, string arguments)
+        {
+            var process = Process.Start(new ProcessStartInfo(file, arguments)
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
             });
             process.StandardOutput.ReadToEnd();
             process.WaitForExit();
-            if (process.ExitCode != 0) throw new InvalidOperationException("sftp-server.sh " + arguments + " failed");
+            if (process.ExitCode != 0) throw new InvalidOperationException(file + " " + arguments + " failed");
         }
 
         public void Dispose()
