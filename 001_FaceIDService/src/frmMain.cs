@@ -61,16 +61,17 @@ namespace FaceIDService
             await _signalR.StartAsync();
 
             _scheduler = await new StdSchedulerFactory().GetScheduler();
-            await Schedule<GetDataMachineJob>(SimpleScheduleBuilder.RepeatMinutelyForever(GET_DATA_MACHINE_MINUTES));
-            await Schedule<RetryPendingSyncJob>(SimpleScheduleBuilder.RepeatMinutelyForever(RETRY_PENDING_MINUTES));
-            await Schedule<RestartAppJob>(SimpleScheduleBuilder.RepeatHourlyForever(RESTART_APP_HOURS), DateTimeOffset.Now.AddHours(RESTART_APP_HOURS));
+            await Schedule<GetDataMachineJob>(TimeSpan.FromMinutes(GET_DATA_MACHINE_MINUTES));
+            await Schedule<RetryPendingSyncJob>(TimeSpan.FromMinutes(RETRY_PENDING_MINUTES));
+            await Schedule<RestartAppJob>(TimeSpan.FromHours(RESTART_APP_HOURS));
             await _scheduler.Start();
             WriteLog("Scheduler started: GetDataMachine " + GET_DATA_MACHINE_MINUTES + "', RetryPending " + RETRY_PENDING_MINUTES + "', Restart " + RESTART_APP_HOURS + "h");
         }
 
-        private Task Schedule<T>(SimpleScheduleBuilder schedule, DateTimeOffset? startAt = null) where T : IJob
+        /// <summary>Job chạy lặp mỗi interval, lần đầu sau interval kể từ lúc mở chương trình</summary>
+        private Task Schedule<T>(TimeSpan interval) where T : IJob
         {
-            ITrigger trigger = TriggerBuilder.Create().WithSchedule(schedule).StartAt(startAt ?? DateTimeOffset.Now).Build();
+            ITrigger trigger = TriggerBuilder.Create().WithSimpleSchedule(x => x.WithInterval(interval).RepeatForever()).StartAt(DateTimeOffset.Now.Add(interval)).Build();
             return _scheduler.ScheduleJob(JobBuilder.Create<T>().Build(), trigger);
         }
 

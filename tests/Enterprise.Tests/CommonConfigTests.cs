@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    [Collection("Database.ini")]
+    [Collection("Program")]
     public class CommonConfigTests : IDisposable
     {
         public CommonConfigTests() { File.Delete(DatabaseConfig.FilePath); }
@@ -22,6 +22,18 @@ namespace Enterprise.Tests
         [Fact]
         public void FirstRunDialog_WritesDatabaseIni_ThatDatabaseConfigReadsBack()
         {
+            UiThread.Invoke(FillAndSave);
+
+            var config = new DatabaseConfig();
+            Assert.Equal("127.0.0.1", config.ServerName);
+            Assert.Equal("14330", config.Port);
+            Assert.Equal("sa", config.User);
+            Assert.Equal("p=ss", config.Password);
+            Assert.Equal("HR", config.DatabaseName);
+        }
+
+        private static void FillAndSave()
+        {
             using (var form = new frmDatabase(1))
             {
                 form.Show();
@@ -34,17 +46,16 @@ namespace Enterprise.Tests
                 Find<Button>(form, "btnSave").PerformClick();
                 Assert.Equal(DialogResult.OK, form.DialogResult);
             }
-
-            var config = new DatabaseConfig();
-            Assert.Equal("127.0.0.1", config.ServerName);
-            Assert.Equal("14330", config.Port);
-            Assert.Equal("sa", config.User);
-            Assert.Equal("p=ss", config.Password);
-            Assert.Equal("HR", config.DatabaseName);
         }
 
         [Fact]
         public void Dialog_WithEmptyServer_WritesNothing()
+        {
+            UiThread.Invoke(SaveWithoutServer);
+            Assert.False(File.Exists(DatabaseConfig.FilePath));
+        }
+
+        private static void SaveWithoutServer()
         {
             using (var form = new frmDatabase(1))
             {
@@ -61,7 +72,6 @@ namespace Enterprise.Tests
                 timer.Stop();
                 Assert.NotEqual(DialogResult.OK, form.DialogResult);
             }
-            Assert.False(File.Exists(DatabaseConfig.FilePath));
         }
 
         [Fact]

@@ -17,7 +17,7 @@ using Xunit;
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// The program's jobs driven through frmMain as Program.Main runs it, with the SQL Server stand-in, the NAS,
+    /// The program's jobs driven through frmMain as Program.Main runs it (on a Windows Forms thread with its message loop), with the SQL Server stand-in, the NAS,
     /// the notify hub and face machine stand-ins running.
     /// </summary>
     [Collection("Program")]
@@ -34,42 +34,45 @@ namespace Enterprise.Tests
 
         public void Dispose()
         {
-            form?.Close();
-            form?.Dispose();
+            if (form != null) UiThread.Invoke(() => { form.Close(); form.Dispose(); });
             erp?.DisposeAsync().AsTask().Wait(5000);
             foreach (IDisposable item in owned) item.Dispose();
             File.Delete(nodeFile);
         }
 
-        /// <summary>Keeps the UI thread's queue running while waiting, as Application.Run would.</summary>
         private static bool Pump(Func<bool> condition, int seconds)
         {
             DateTime until = DateTime.UtcNow.AddSeconds(seconds);
             while (!condition())
             {
                 if (DateTime.UtcNow > until) return false;
-                Application.DoEvents();
                 Thread.Sleep(50);
             }
             return true;
         }
 
-        private static T Pump<T>(Task<T> task)
+        private List<string> Log
         {
-            Assert.True(Pump(() => task.IsCompleted, 60));
-            return task.Result;
+            get { return UiThread.Invoke(() => ((ListBox)form.Controls.Find("lstLog", true).Single()).Items.Cast<string>().ToList()); }
         }
 
-        private List<string> Log { get { return ((ListBox)form.Controls.Find("lstLog", true).Single()).Items.Cast<string>().ToList(); } }
+        /// <summary>Runs a frmMain method on its UI thread, as the Quartz job does, and waits for it.</summary>
+        private void OnUiThread(Func<Task> action)
+        {
+            Task task = UiThread.Invoke(action);
+            Assert.True(task.Wait(60000));
+        }
 
         private void OpenMain(params Guid[] managedMachines)
         {
-            // The test thread plays the UI thread, as Application.Run makes it in the program.
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             File.WriteAllText(nodeFile, JsonSerializer.Serialize(new ServiceNodeConfig { ManagedMachineIds = managedMachines.ToList() }));
             ServiceNodeConfig.Read();
-            form = new frmMain();
-            form.Show();
+            form = UiThread.Invoke(() =>
+            {
+                var main = new frmMain();
+                main.Show();
+                return main;
+            });
             Assert.True(Pump(() => Log.Any(l => l.Contains("Scheduler started")), 60), string.Join("\n", Log));
             Assert.Same(form, frmMain.Instance);
 
@@ -165,14 +168,14 @@ namespace Enterprise.Tests
             Assert.Equal("erp-user", queued.ReplyToUser);
             Assert.NotNull(queued.LastError);
 
-            Pump(form.RetryPendingSyncAsync().ContinueWith(t => t.Exception == null));
+            OnUiThread(form.RetryPendingSyncAsync);
             queued = Assert.Single(Rows(dc => dc.HRtimekeepingmachinepending.GetListObject(PBean.SCHEMA, "WHERE MachineID=@m", "@m", machine.MachineID)));
             Assert.Equal(1, queued.RetryCount);
             Assert.NotNull(queued.LastTryTime);
 
             string data = Path.Combine(system.Work, "device-retry");
             Device(data, port);
-            Assert.True(Pump(form.RetryPendingSyncAsync().ContinueWith(t => t.Exception == null)));
+            OnUiThread(form.RetryPendingSyncAsync);
 
             Assert.Empty(Rows(dc => dc.HRtimekeepingmachinepending.GetListObject(PBean.SCHEMA, "WHERE MachineID=@m", "@m", machine.MachineID)));
             Assert.True(File.Exists(Path.Combine(data, "users", "2001.jpg")));
