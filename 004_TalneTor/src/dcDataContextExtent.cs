@@ -9,7 +9,9 @@ using System.Text;
 
 namespace TalneTor
 {
-    public class dcDataContextExtent
+    namespace ExtData
+    {
+    public class dcDataContextExt
     {
         public SqlConnection Connection
         {
@@ -22,7 +24,7 @@ namespace TalneTor
         private SqlConnection _connection = null;
         List<HistorySqlContent> _sqlStatemnets;
 
-        public dcDataContextExtent(string connectionString)
+        public dcDataContextExt(string connectionString)
         {
             this._connection = new SqlConnection(connectionString);
             _sqlStatemnets = new List<HistorySqlContent>();
@@ -324,6 +326,7 @@ namespace TalneTor
             return result.ToString();
         }
 
+    }
     }
     public class HistorySqlContent
     {

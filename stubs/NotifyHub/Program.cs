@@ -2,6 +2,8 @@
 // at /notifyHub on 127.0.0.1:PORT that relays what one client sends to the other connected clients,
 // so that a test or a person can play the ERP's side. No users, no storage.
 // Usage: dotnet NotifyHub.dll --port 5000
+// A person sends as the ERP would: curl --data-binary @message.json http://127.0.0.1:5000/send
+// (the body reaches every connected client as ReceiveMessage).
 using System.Text.Json;
 using Microsoft.AspNetCore.SignalR;
 
@@ -15,6 +17,12 @@ builder.WebHost.UseUrls($"http://127.0.0.1:{port}");
 builder.Services.AddSignalR();
 var app = builder.Build();
 app.MapHub<NotifyHub>("/notifyHub");
+app.MapPost("/send", async (HttpRequest request, IHubContext<NotifyHub> hub) =>
+{
+    string message = await new StreamReader(request.Body).ReadToEndAsync();
+    Console.WriteLine("send: " + message);
+    await hub.Clients.All.SendAsync("ReceiveMessage", message);
+});
 app.Lifetime.ApplicationStarted.Register(() => Console.WriteLine($"listening on 127.0.0.1:{port}"));
 app.Run();
 

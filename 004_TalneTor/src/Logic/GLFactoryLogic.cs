@@ -239,7 +239,7 @@ namespace TalneTor.Logic
 #pragma warning restore CA1062 // 驗證公用方法的引數
 #pragma warning disable IDE0059 // 不必要的指派
 #pragma warning disable CA1062 // 驗證公用方法的引數
-                var ret = dc.SubmitChanges();
+                dc.SubmitChanges();
 #pragma warning restore CA1062 // 驗證公用方法的引數
 #pragma warning restore IDE0059 // 不必要的指派
 
@@ -289,7 +289,7 @@ namespace TalneTor.Logic
 #pragma warning restore CA1062 // 驗證公用方法的引數
 #pragma warning disable IDE0059 // 不必要的指派
 #pragma warning disable CA1062 // 驗證公用方法的引數
-                    var ret = dc.SubmitChanges();
+                    dc.SubmitChanges();
 #pragma warning restore CA1062 // 驗證公用方法的引數
 #pragma warning restore IDE0059 // 不必要的指派
 
@@ -325,7 +325,7 @@ namespace TalneTor.Logic
 #pragma warning restore CA1062 // 驗證公用方法的引數
 #pragma warning disable IDE0059 // 不必要的指派
 #pragma warning disable CA1062 // 驗證公用方法的引數
-                    var ret = dc.SubmitChanges();
+                    dc.SubmitChanges();
 #pragma warning restore CA1062 // 驗證公用方法的引數
 #pragma warning restore IDE0059 // 不必要的指派
 
@@ -400,7 +400,7 @@ namespace TalneTor.Logic
 #pragma warning restore CA1062 // 驗證公用方法的引數
 #pragma warning disable IDE0059 // 不必要的指派
 #pragma warning disable CA1062 // 驗證公用方法的引數
-                var ret = dc.SubmitChanges();
+                dc.SubmitChanges();
 #pragma warning restore CA1062 // 驗證公用方法的引數
 #pragma warning restore IDE0059 // 不必要的指派
 

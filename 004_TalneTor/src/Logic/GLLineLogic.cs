@@ -212,7 +212,7 @@ namespace TalneTor.Logic
 #pragma warning restore CA1062 // 驗證公用方法的引數
 #pragma warning disable IDE0059 // 不必要的指派
 #pragma warning disable CA1062 // 驗證公用方法的引數
-                var ret = dc.SubmitChanges();
+                dc.SubmitChanges();
 #pragma warning restore CA1062 // 驗證公用方法的引數
 #pragma warning restore IDE0059 // 不必要的指派
 
@@ -256,7 +256,7 @@ namespace TalneTor.Logic
 #pragma warning restore CA1062 // 驗證公用方法的引數
 #pragma warning disable IDE0059 // 不必要的指派
 #pragma warning disable CA1062 // 驗證公用方法的引數
-                    var ret = dc.SubmitChanges();
+                    dc.SubmitChanges();
 #pragma warning restore CA1062 // 驗證公用方法的引數
 #pragma warning restore IDE0059 // 不必要的指派
 
@@ -291,7 +291,7 @@ namespace TalneTor.Logic
 #pragma warning restore CA1062 // 驗證公用方法的引數
 #pragma warning disable IDE0059 // 不必要的指派
 #pragma warning disable CA1062 // 驗證公用方法的引數
-                    var ret = dc.SubmitChanges();
+                    dc.SubmitChanges();
 #pragma warning restore CA1062 // 驗證公用方法的引數
 #pragma warning restore IDE0059 // 不必要的指派
 
@@ -358,7 +358,7 @@ namespace TalneTor.Logic
 #pragma warning restore CA1062 // 驗證公用方法的引數
 #pragma warning disable IDE0059 // 不必要的指派
 #pragma warning disable CA1062 // 驗證公用方法的引數
-                var ret = dc.SubmitChanges();
+                dc.SubmitChanges();
 #pragma warning restore CA1062 // 驗證公用方法的引數
 #pragma warning restore IDE0059 // 不必要的指派
 

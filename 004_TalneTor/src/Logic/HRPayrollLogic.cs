@@ -23,7 +23,7 @@ namespace TalneTor.Logic {
         /// </summary>
         /// <returns>return all payroll view records</returns>
         public async Task<List<view_HRPayroll>> GetList() {
-            IDataContext dc = new ElleDor.dcDataContextM(ConnectionData.ConnectionString);
+            IDataContext dc = new dcDataContextM(ConnectionData.ConnectionString);
             try {
                 dc.Open();
                 return dc.VIewhrpayroll.GetListObject(ConnectionData.Schema);
@@ -38,7 +38,7 @@ namespace TalneTor.Logic {
 
         public async Task<List<view_HRPayroll>> GetList(string keyword) {
 
-            IDataContext dc = new ElleDor.dcDataContextM(ConnectionData.ConnectionString);
+            IDataContext dc = new dcDataContextM(ConnectionData.ConnectionString);
             try {
                 dc.Open();
                 // The "&" and "|" are placeholder joiners. They are trimmed off the end and then
@@ -104,7 +104,7 @@ namespace TalneTor.Logic {
         /// </summary>
         public async Task<List<view_HRPayroll>> GetPage(string keyword, int Take, int Skip) {
 
-            IDataContext dc = new ElleDor.dcDataContextM(ConnectionData.ConnectionString);
+            IDataContext dc = new dcDataContextM(ConnectionData.ConnectionString);
             try {
                 dc.Open();
                 string condition = string.Empty;
@@ -134,7 +134,7 @@ namespace TalneTor.Logic {
         /// </summary>
         public async Task<Tuple<List<view_HRPayroll>, int>> GetTuplePage(string keyword, int Take, int Skip)
         {
-            IDataContext dc = new ElleDor.dcDataContextM(ConnectionData.ConnectionString);
+            IDataContext dc = new dcDataContextM(ConnectionData.ConnectionString);
             try
             {
                 dc.Open();
@@ -160,7 +160,7 @@ namespace TalneTor.Logic {
         /// </summary>
         public async Task<List<view_HRPayroll>> GetSameList(Guid PayrollID) {
 
-            IDataContext dc = new ElleDor.dcDataContextM(ConnectionData.ConnectionString);
+            IDataContext dc = new dcDataContextM(ConnectionData.ConnectionString);
             try {
                 dc.Open();
                 int take = 10;
@@ -175,7 +175,7 @@ namespace TalneTor.Logic {
         }
 
         public async Task<view_HRPayroll> GetDetails(Guid PayrollID) {
-            IDataContext dc = new ElleDor.dcDataContextM(ConnectionData.ConnectionString);
+            IDataContext dc = new dcDataContextM(ConnectionData.ConnectionString);
             try {
                 dc.Open();
                 // Returns a single record or whatever GetObject yields when none matches. Callers
@@ -198,7 +198,7 @@ namespace TalneTor.Logic {
         {
             // Inserts a new payslip with a fresh PayrollID. All amounts are copied as given;
             // nothing is recalculated here.
-            IDataContext dc = new ElleDor.dcDataContextM(ConnectionData.ConnectionString);
+            IDataContext dc = new dcDataContextM(ConnectionData.ConnectionString);
             try
             {
                 dc.Open();
@@ -277,7 +277,7 @@ namespace TalneTor.Logic {
         {
             // Overwrites every editable field of an existing payslip. Returns false without
             // writing when the PayrollID is not found.
-            IDataContext dc = new ElleDor.dcDataContextM(ConnectionData.ConnectionString);
+            IDataContext dc = new dcDataContextM(ConnectionData.ConnectionString);
             try
             {
                 dc.Open();
@@ -356,7 +356,7 @@ namespace TalneTor.Logic {
         public async Task<bool> Delete(Guid PayrollID) {
             // Deletes the row only after confirming that it exists, so an unknown id returns false
             // rather than issuing a delete.
-            IDataContext dc = new ElleDor.dcDataContextM(ConnectionData.ConnectionString);
+            IDataContext dc = new dcDataContextM(ConnectionData.ConnectionString);
             try {
                 dc.Open();
                 var item = dc.HRpayroll.GetObject(ConnectionData.Schema, PayrollID);
@@ -380,7 +380,7 @@ namespace TalneTor.Logic {
         {
             // Upsert keyed on PayrollID. When no row matches, the new row gets a freshly generated
             // id, not the PayrollID passed in.
-            IDataContext dc = new ElleDor.dcDataContextM(ConnectionData.ConnectionString);
+            IDataContext dc = new dcDataContextM(ConnectionData.ConnectionString);
             try
             {
                 dc.Open();
@@ -480,7 +480,7 @@ namespace TalneTor.Logic {
         public async Task<List<HRPayrollPeriod>> GetMasterFK_PayrollPeriodIDList()
         {
             var ls = new List<HRPayrollPeriod>();
-            IDataContext dc = new ElleDor.dcDataContextM(ConnectionData.ConnectionString);
+            IDataContext dc = new dcDataContextM(ConnectionData.ConnectionString);
             try
             {
                 dc.Open();
@@ -500,7 +500,7 @@ namespace TalneTor.Logic {
         public async Task<List<HREmployee>> GetMasterFK_EmployeeIDList()
         {
             var ls = new List<HREmployee>();
-            IDataContext dc = new ElleDor.dcDataContextM(ConnectionData.ConnectionString);
+            IDataContext dc = new dcDataContextM(ConnectionData.ConnectionString);
             try
             {
                 dc.Open();
@@ -523,7 +523,7 @@ namespace TalneTor.Logic {
         public async Task<List<HREmployee>> GetMasterFK_ApprovedByIDList()
         {
             var ls = new List<HREmployee>();
-            IDataContext dc = new ElleDor.dcDataContextM(ConnectionData.ConnectionString);
+            IDataContext dc = new dcDataContextM(ConnectionData.ConnectionString);
             try
             {
                 dc.Open();

@@ -1002,7 +1002,7 @@ namespace TalneTor.Logic
                 // A new line starts at quantity 0, so its diff equals the whole input quantity,
                 // e.g. 6 new units give a diff of 6.
                 decimal oldQuantity = itemChild.Quantity;
-                decimal oldTotalPrice = itemChild.TotalPrice.GetValueOrDefault();
+                decimal oldTotalPrice = itemChild.TotalPrice;
                 itemChild.FK_TransactionOutId = input.FK_TransactionOutId;
                 itemChild.FK_InventoryItem = input.FK_InventoryItem;
                 itemChild.Quantity = input.Quantity;

@@ -53,10 +53,10 @@ namespace TalneTor.Logic
                 // None.
                 var file = dc.OFfile.GetObject(ConnectionData.Schema, Guid.Parse(fileId));
                 if (file == null)
-                    return ElleDor.Enum.AccessLevel.None;
+                    return ElleDor.Enum.AccessLevel.NoAccess;
                 // The owner always gets Full, and no grant rows are consulted for them.
                 if (file.Owner == userId)
-                    return ElleDor.Enum.AccessLevel.Full;
+                    return ElleDor.Enum.AccessLevel.FullAccess;
 
 
                 //Kiểm tra xem file có cấu hình hay ko
@@ -70,11 +70,11 @@ namespace TalneTor.Logic
                     if (listUsers.RoleFile == 1)
                         return (AccessLevel)listUsers.LevelPermission;
                     else
-                        return ElleDor.Enum.AccessLevel.None;
+                        return ElleDor.Enum.AccessLevel.NoAccess;
 
                 }
 
-                return ElleDor.Enum.AccessLevel.None;
+                return ElleDor.Enum.AccessLevel.NoAccess;
             }
             catch (Exception ex)
             {

@@ -1,0 +1,34 @@
+using System;
+using System.Linq;
+using System.Threading.Tasks;
+using Common;
+using ElleDor;
+using TalneTor;
+using TalneTor.Logic;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>A business class of TalneTor on the program's data, against the SQL Server stand-in.</summary>
+    [Collection("Program")]
+    public class BusinessLogicTests
+    {
+        [Fact]
+        public async Task GetListTimekeepingMachine_ListsOnlyActiveMachines()
+        {
+            var active = new HRTimekeepingMachine { MachineID = Guid.NewGuid(), MachineCode = "ACTIVE", IPAddress = "127.0.0.1", CreatedDate = DateTime.Now };
+            var retired = new HRTimekeepingMachine { MachineID = Guid.NewGuid(), MachineCode = "RETIRED", IPAddress = "127.0.0.1", CreatedDate = DateTime.Now, Inactive = true };
+            var dc = new dcDataContextM(PBean.CONNECTION_STRING);
+            dc.Open();
+            dc.HRtimekeepingmachine.InsertOnSubmit(PBean.SCHEMA, active);
+            dc.HRtimekeepingmachine.InsertOnSubmit(PBean.SCHEMA, retired);
+            dc.SubmitChanges();
+            dc.Close();
+
+            var machines = await new HREmployeeLogic(PBean.ConnectionBase).GetListTimekeepingMachine();
+
+            Assert.Contains(machines, m => m.MachineID == active.MachineID);
+            Assert.DoesNotContain(machines, m => m.MachineID == retired.MachineID);
+        }
+    }
+}
