@@ -27,9 +27,7 @@ namespace SqlServerStandIn
             Exec("PRAGMA journal_mode=WAL");
             // T-SQL functions the project's SQL calls. GETDATE() gives the stored datetime text form.
             _connection.CreateFunction("getdate", () => DateTime.Now.ToString(DateFormat, CultureInfo.InvariantCulture), false);
-            _connection.CreateFunction("getutcdate", () => DateTime.UtcNow.ToString(DateFormat, CultureInfo.InvariantCulture), false);
             _connection.CreateFunction("newid", () => Guid.NewGuid().ToString(), false);
-            _connection.CreateFunction("scope_identity", () => raw.sqlite3_last_insert_rowid(_db), false);
             _connection.CreateFunction("len", (string s) => s?.TrimEnd(' ').Length, true);
             _connection.CreateFunction("format", (object value, string pattern) => Format(value, pattern), true);
         }
@@ -99,8 +97,8 @@ namespace SqlServerStandIn
         /// T-SQL to SQLite, only for what this project sends: the dbo schema dropped, N'' literals,
         /// TOP n and OFFSET/FETCH to LIMIT, ISNULL to ifnull, WITH (NOLOCK) dropped; in CREATE TABLE,
         /// text and uniqueidentifier columns compare without case (as SQL Server's default collation)
-        /// and rowversion gets a value. [brackets] and the functions GETDATE, GETUTCDATE, NEWID, FORMAT,
-        /// LEN, SCOPE_IDENTITY work as they are (the functions are registered on the connection).
+        /// and rowversion gets a value. [brackets] and the functions GETDATE, NEWID, FORMAT and
+        /// LEN work as they are (the functions are registered on the connection).
         /// String literals, [names] and comments are left alone.
         /// </summary>
         public static string Translate(string sql)
@@ -165,7 +163,6 @@ namespace SqlServerStandIn
                 s = Regex.Replace(s, @"\(\s*max\s*\)", "(2147483647)", RegexOptions.IgnoreCase); // (max) is no SQLite type size
                 s = Regex.Replace(s, @"\b(uniqueidentifier|n?varchar\s*\(\s*\d+\s*\)|n?char\s*\(\s*\d+\s*\))", "$1 COLLATE NOCASE", RegexOptions.IgnoreCase);
                 s = Regex.Replace(s, @"\b(rowversion|timestamp)\b", "$1 DEFAULT (randomblob(8))", RegexOptions.IgnoreCase);
-                s = Regex.Replace(s, @"\b(int|bigint)\s+IDENTITY\s*\(\s*\d+\s*,\s*\d+\s*\)\s+(NOT\s+NULL\s+)?PRIMARY\s+KEY", "integer PRIMARY KEY AUTOINCREMENT", RegexOptions.IgnoreCase);
             }
             return Regex.Replace(s, "\u0001(\\d+)\u0002", m => literals[int.Parse(m.Groups[1].Value)]);
         }

@@ -33,19 +33,6 @@ namespace Rebex.Net
         public FileTransferSettings Settings { get; } = new FileTransferSettings();
 
         /// <summary>
-        /// The callers never close a client, they drop it: the SSH session of a dropped client is
-        /// closed when the client is collected (off the finalizer thread, which must not wait on the network).
-        /// </summary>
-        ~FileTransferClient()
-        {
-            var sftp = _sftp;
-            if (sftp != null)
-            {
-                Task.Run(() => sftp.Dispose());
-            }
-        }
-
-        /// <summary>
         /// Checks that the server takes a connection at serverName:serverPort; the SSH session itself
         /// is opened by LoginAsync, which SSH.NET does together with the authentication.
         /// </summary>
