@@ -83,7 +83,7 @@ namespace FaceIDService
                 await _signalR.StopAsync();
                 _signalR.Dispose();
             }
-            Instance = null;
+            if (Instance == this) Instance = null;
         }
 
         /// <summary>Ghi log4net và hiện lên cửa sổ</summary>
