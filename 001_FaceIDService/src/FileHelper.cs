@@ -409,7 +409,7 @@ namespace FaceIDService
             try
             {
                 await _client.DownloadAsync(RemoteFilePath, directoryTemp.TrimEnd('/') + "/", TraversalMode.Recursive,
-                    TransferMethod.Copy, ActionOnExistingFiles.ThrowException);
+                    TransferMethod.Copy, ActionOnExistingFiles.OverwriteAll);
                 output.IsSuccess = true;
             }
             catch (Exception ex)
