@@ -144,6 +144,12 @@ namespace TalneTor.API.CRM
             {
                 request = new RestRequest($"/api/contacts?search=phone:{Uri.EscapeDataString(contactData.Phone)}", Method.Get);
             }
+            if (request == null)
+            {
+                rs.IsSuccess = false;
+                rs.Error = "No contact lookup criteria.";
+                return rs;
+            }
             request.AddHeader("Authorization", $"Bearer {provider.AccessToken}");
             var response = await client.ExecuteAsync(request);
 
@@ -162,7 +168,7 @@ namespace TalneTor.API.CRM
                         // as an array. Only the first entry is used. When it is empty,
                         // FirstOrDefault returns a default property whose Value kind is Undefined,
                         // and no parse is done.
-                        var firstContactProp = contactsElement.EnumerateObject().FirstOrDefault();
+                        var firstContactProp = contactsElement.ValueKind == JsonValueKind.Object ? contactsElement.EnumerateObject().FirstOrDefault() : default;
                         if (firstContactProp.Value.ValueKind != JsonValueKind.Undefined)
                             ParseContact(firstContactProp.Value, rs);
                     }
@@ -302,7 +308,7 @@ namespace TalneTor.API.CRM
                         }
                         else if (jsonDoc.RootElement.TryGetProperty("contacts", out System.Text.Json.JsonElement contactsElement))
                         {
-                            var firstContactProp = contactsElement.EnumerateObject().FirstOrDefault();
+                            var firstContactProp = contactsElement.ValueKind == System.Text.Json.JsonValueKind.Object ? contactsElement.EnumerateObject().FirstOrDefault() : default;
                             if (firstContactProp.Value.ValueKind != System.Text.Json.JsonValueKind.Undefined)
                                 ParseContact(firstContactProp.Value, rs);
                         }
@@ -427,7 +433,7 @@ namespace TalneTor.API.CRM
                         }
                         else if (jsonDoc.RootElement.TryGetProperty("contacts", out JsonElement contactsElement))
                         {
-                            var firstContactProp = contactsElement.EnumerateObject().FirstOrDefault();
+                            var firstContactProp = contactsElement.ValueKind == JsonValueKind.Object ? contactsElement.EnumerateObject().FirstOrDefault() : default;
                             if (firstContactProp.Value.ValueKind != JsonValueKind.Undefined)
                                 ParseContact(firstContactProp.Value, rs);
                         }
