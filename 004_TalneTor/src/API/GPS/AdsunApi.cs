@@ -72,7 +72,7 @@ namespace TalneTor.API.GPS
             // Keeps only ASCII letters and digits, e.g. "51C-123.45" becomes "51C12345".
             bienSo = Regex.Replace ( bienSo, "[^a-zA-Z0-9]", "" );
             // Date drops the time of day, so the window starts at the beginning of the begin day.
-            var beginTimeStr = beginTime.Date.ToString ( "yyyy-MM-dd%20HH:mm:ss" );
+            var beginTimeStr = beginTime.Date.ToString ( "yyyy-MM-dd'%20'HH:mm:ss" );
             var endTimeStr   = endTime.Date.ToString ( "yyyy-MM-dd" );
             var result = new AdsunGetPointOutPut();
             // The end date is followed by 23:59:59, so the whole end day is included. A begin at
@@ -114,7 +114,7 @@ namespace TalneTor.API.GPS
         public AdsunGetFuelOuput GetGpsFuelEvent ( ApiIputParam paramInput, string bienSo, DateTime beginTime, DateTime endTime )
         {
             bienSo = Regex.Replace ( bienSo, "[^a-zA-Z0-9]", "" );
-            var beginTimeStr = beginTime.Date.ToString ( "yyyy-MM-dd%20HH:mm:ss" );
+            var beginTimeStr = beginTime.Date.ToString ( "yyyy-MM-dd'%20'HH:mm:ss" );
             var endTimeStr   = endTime.Date.ToString ( "yyyy-MM-dd" );
             var result = new AdsunGetFuelOuput();
             var client = new RestClient ( $"{paramInput.URL.TrimEnd('/')}/Vehicle/FuelReportV2?licensePlate={bienSo}&beginTime={beginTimeStr}&endTime={endTimeStr}%2023:59:59&username={paramInput.UserName}&pwd={paramInput.Password}");
