@@ -13,6 +13,8 @@ namespace TalneTor
     {
         public static byte[] ExportWithTemplate(DataTable data, string templatePath, Dictionary<string, object> globalPlaceholders)
         {
+            if (data == null && !File.Exists(templatePath))
+                data = new DataTable();
             using (ExcelEngine excelEngine = new ExcelEngine())
             {
                 IApplication application = excelEngine.Excel;
@@ -231,6 +233,8 @@ namespace TalneTor
 
         public static byte[] ExportWithTemplateViewColor(DataTable data, string templatePath, Dictionary<string, object> globalPlaceholders)
         {
+            if (data == null && !File.Exists(templatePath))
+                data = new DataTable();
             using (ExcelEngine excelEngine = new ExcelEngine())
             {
                 IApplication application = excelEngine.Excel;
