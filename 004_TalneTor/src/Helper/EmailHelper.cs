@@ -99,11 +99,14 @@ namespace TalneTor.Helper
         {
             using (var ms = new MemoryStream())
             {
-                // The image is saved in its own raw format so the bytes match the MIME type chosen
-                // below.
-                image.Save(ms, image.RawFormat);
+                // The image is saved in its own raw format when it is JPEG, GIF or BMP and as PNG
+                // otherwise, so the bytes match the MIME type chosen below.
+                var format = image.RawFormat;
+                if (!format.Equals(ImageFormat.Jpeg) && !format.Equals(ImageFormat.Gif) && !format.Equals(ImageFormat.Bmp))
+                    format = ImageFormat.Png;
+                image.Save(ms, format);
                 string base64 = Convert.ToBase64String(ms.ToArray());
-                string mimeType = GetMimeType(image.RawFormat);
+                string mimeType = GetMimeType(format);
                 return $"<img src=\"data:{mimeType};base64,{base64}\" />";
             }
         }
