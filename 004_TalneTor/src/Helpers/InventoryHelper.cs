@@ -274,8 +274,8 @@ namespace TalneTor.Helpers
                   AND FK_InventoryItemId  = @ItemId
                   AND DataPeriod          = @Period";
 
-            // A null lotNo reads the item header, and any other value, even an empty string, is
-            // matched literally against lot.Lot. In the lot query, a null supplierId matches lots
+            // A null lotNo reads the item header. A blank lotNo is matched as "*", and any other
+            // value literally against lot.Lot. In the lot query, a null supplierId matches lots
             // of every supplier, and FirstOrDefault then takes whichever row comes first.
             var result = lotNo != null
                 ? dc.Query<StockInfo>(sqlByLot, new
@@ -283,7 +283,7 @@ namespace TalneTor.Helpers
                     StockId = stockId,
                     ItemId = itemId,
                     Period = dataPeriod,
-                    LotNo = lotNo,
+                    LotNo = string.IsNullOrWhiteSpace(lotNo) ? NoLotPlaceholder : lotNo,
                     SupplierId = supplierId
                 }).FirstOrDefault()
                 : dc.Query<StockInfo>(sqlNoLot, new
