@@ -250,6 +250,10 @@ namespace TalneTor.ImportHandle
                 // method does not set IsSuccess or ErrorMessage.
                 return false;
             }
+            finally
+            {
+                dc.Close();
+            }
         }
 
     }
