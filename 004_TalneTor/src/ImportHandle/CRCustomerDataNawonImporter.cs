@@ -262,6 +262,10 @@ namespace TalneTor.ImportHandle
                 // Every exception is reported only as false, with no message set on the row.
                 return false;
             }
+            finally
+            {
+                dc.Close();
+            }
         }
     }
 }
