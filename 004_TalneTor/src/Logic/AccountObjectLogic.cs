@@ -44,7 +44,7 @@ namespace TalneTor.Logic
                 object[] parameters = Array.Empty<object>();
                 if (!string.IsNullOrEmpty(keyword))
                 {
-                    condition += $" FullName like @Keyword | UserName like @Keyword | ";
+                    condition += $" (FullName like @Keyword | UserName like @Keyword) ";
                     parameters = new object[] { "@Keyword", $"%{keyword}%" };
                 }
 
@@ -126,7 +126,9 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                var list = dc.VIewaccountobject.GetListObject(this.ConnectionData.Schema);
+                string condition = string.IsNullOrEmpty(keyword) ? string.Empty : "WHERE FullName like @Keyword OR UserName like @Keyword";
+                object[] parameters = string.IsNullOrEmpty(keyword) ? Array.Empty<object>() : new object[] { "@Keyword", $"%{keyword}%" };
+                var list = dc.VIewaccountobject.GetListObject(this.ConnectionData.Schema, condition, parameters);
 
                 var data = await GetPage(keyword, Take, Skip);
 
