@@ -152,7 +152,7 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                var allList = dc.VIewcpcomplaintorder.GetListObject(ConnectionData.Schema);
+                var allList = await GetList(keyword);
                 return new Tuple<List<view_CPComplaintOrder>, int>(await GetPage(keyword, Take, Skip), allList.Count);
             }
             catch (Exception ex)
