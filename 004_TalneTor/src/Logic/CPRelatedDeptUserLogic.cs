@@ -42,8 +42,15 @@ namespace TalneTor.Logic
                 dc.Open();
 
                 var extraQuery = "order by SortIndex asc";
+                var parameters = new List<object>();
+                if (!string.IsNullOrEmpty(keyword))
+                {
+                    extraQuery = " WHERE DepartmentName like @Keyword OR UserFullName like @Keyword " + extraQuery;
+                    parameters.Add("@Keyword");
+                    parameters.Add("%" + keyword + "%");
+                }
 
-                return dc.VIewcprelateddeptuser.GetListObject(ConnectionData.Schema, extraQuery);
+                return dc.VIewcprelateddeptuser.GetListObject(ConnectionData.Schema, extraQuery, parameters.ToArray());
             }
             catch (Exception ex)
             {
@@ -119,7 +126,7 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                var allList = dc.VIewcprelateddeptuser.GetListObject(ConnectionData.Schema);
+                var allList = await GetList(keyword);
                 return new Tuple<List<view_CPRelatedDeptUser>, int>(await GetPage(keyword, Take, Skip), allList.Count);
             }
             catch (Exception ex)
