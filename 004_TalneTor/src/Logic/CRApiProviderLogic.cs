@@ -126,7 +126,7 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                var list = dc.VIewcrapiprovider.GetListObject(this.ConnectionData.Schema);
+                var list = string.IsNullOrEmpty(keyword) ? dc.VIewcrapiprovider.GetListObject(this.ConnectionData.Schema) : dc.VIewcrapiprovider.GetListObject(this.ConnectionData.Schema, " WHERE ProviderName like @Keyword ", "@Keyword", $"%{keyword}%");
 
                 var data = await GetPage(keyword, Take, Skip);
 
