@@ -149,9 +149,9 @@ namespace TalneTor.Logic
 			try
 			{
 				dc.Open();
-				// The count comes from the unfiltered view, so it is the total of all companies,
-				// not of those matching the keyword.
-				List<view_CRCompanyMaster> list = dc.VIewcrcompanymaster.GetListObject(ConnectionData.Schema);
+				// The count comes from the keyword-filtered list, so it is the total of the
+				// companies matching the keyword.
+				List<view_CRCompanyMaster> list = await GetList(keyword);
 				// GetPage opens its own data context, separate from the one opened here.
 				List<view_CRCompanyMaster> data = await GetPage(keyword, Take, Skip);
 
