@@ -161,9 +161,8 @@ namespace TalneTor.Logic
 			try
 			{
 				dc.Open();
-				// The total counts every contact and ignores the keyword, so it can exceed the
-				// number of matches.
-				List<view_CRContactCustomer> list = dc.VIewcrcontactcustomer.GetListObject(ConnectionData.Schema);
+				// The total counts the contacts that match the keyword.
+				List<view_CRContactCustomer> list = await GetList(keyword);
 				List<view_CRContactCustomer> data = await GetPage(keyword, Take, Skip);
 
 				return new Tuple<List<view_CRContactCustomer>, int>(data, list.Count);
