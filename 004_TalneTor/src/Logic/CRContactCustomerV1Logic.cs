@@ -162,7 +162,7 @@ namespace TalneTor.Logic
         }
 
         /// <summary>
-        /// The second item is the count of every row in the view. It takes neither the keyword nor
+        /// The second item is the count of the view rows that match the keyword. It takes no
         /// paging into account.
         /// </summary>
         public async Task<Tuple<List<view_CRContactCustomer>, int>> GetTuplePage(string keyword, int Take, int Skip)
@@ -171,7 +171,9 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                List<view_CRContactCustomer> list = dc.VIewcrcontactcustomer.GetListObject(ConnectionData.Schema);
+                List<view_CRContactCustomer> list = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewcrcontactcustomer.GetListObject(ConnectionData.Schema)
+                    : dc.VIewcrcontactcustomer.GetListObject(ConnectionData.Schema, "WHERE ContactName like N'%' + @keyword + '%'", "@keyword", keyword);
                 // The page is loaded through GetPage, which opens its own data context. The
                 // context opened here is used only for the count.
                 List<view_CRContactCustomer> data = await GetPage(keyword, Take, Skip);
@@ -290,7 +292,6 @@ namespace TalneTor.Logic
 
                 if (item != null)
                 {
-                    item.FK_CustomerId = new Guid();
                     item.ContactName = input.ContactName;
                     item.ContactPosition = input.ContactPosition;
                     item.ContactEmail = input.ContactEmail;
@@ -383,7 +384,6 @@ namespace TalneTor.Logic
                     item.CreateDate = currentTime;
                     item.ModifyDate = currentTime;
                 }
-                item.FK_CustomerId = new Guid();
                 item.ContactName = input.ContactName;
                 item.ContactPosition = input.ContactPosition;
                 item.ContactEmail = input.ContactEmail;
