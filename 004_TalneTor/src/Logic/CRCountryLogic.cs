@@ -167,9 +167,9 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                // The total counts every row of the view, read without the keyword, so it can be
-                // larger than the number of matches.
-                List<view_CRCountry> recordlist = dc.VIewcrcountry.GetListObject(ConnectionData.Schema);//lay ra tong so record
+                // The total counts the rows of the view that match the keyword, the same rows that
+                // GetPage pages through.
+                List<view_CRCountry> recordlist = string.IsNullOrEmpty(keyword) ? dc.VIewcrcountry.GetListObject(ConnectionData.Schema) : dc.VIewcrcountry.GetListObject(ConnectionData.Schema, " WHERE CountryName like N'%' + @keyword + '%' ", new object[] { "@keyword", keyword });//lay ra tong so record
                 int _totalRecord = recordlist.Count;
                 // GetPage opens a second context while this one is still open.
                 List<view_CRCountry> _list = await GetPage(keyword, Take, Skip);
