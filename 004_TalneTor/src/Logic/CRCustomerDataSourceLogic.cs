@@ -205,14 +205,16 @@ namespace TalneTor.Logic
         /// <returns></returns>
         public async Task<Tuple<List<view_CRCustomerDataSource>, int>> GetTuplePage(string keyword, int Take, int Skip)
         {
-            // Returns one page of rows together with a count. The count comes from the unfiltered
-            // view list, which is read on this method's own context.
+            // Returns one page of rows together with a count. The count comes from the view list
+            // filtered by the same keyword, which is read on this method's own context.
             IDataContext dc = new dcDataContextM(ConnectionData.ConnectionString);
             try
             {
                 dc.Open();
 
-                List<view_CRCustomerDataSource> list = dc.VIewcrcustomerdatasource.GetListObject(ConnectionData.Schema);
+                List<view_CRCustomerDataSource> list = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewcrcustomerdatasource.GetListObject(ConnectionData.Schema)
+                    : dc.VIewcrcustomerdatasource.GetListObject(ConnectionData.Schema, " WHERE MasterSourceName like @keyword ", "@keyword", "%" + keyword + "%");
 
 
                 // GetPage opens and closes its own context, so this call does not depend on the
