@@ -157,14 +157,16 @@ namespace TalneTor.Logic
         /// <returns></returns>
         public async Task<Tuple<List<view_CRCustomerGroupSource>, int>> GetTuplePage(string keyword, int Take, int Skip)
         {
-            // Returns one page together with a count. The count comes from the full view list,
-            // which is read on a separate context from the one GetPage opens.
+            // Returns one page together with a count. The count comes from the view list filtered
+            // by the same keyword, which is read on a separate context from the one GetPage opens.
             IDataContext dc = new dcDataContextM(ConnectionData.ConnectionString);
             try
             {
                 dc.Open();
 
-                List<view_CRCustomerGroupSource> list = dc.VIewcrcustomergroupsource.GetListObject(ConnectionData.Schema);
+                List<view_CRCustomerGroupSource> list = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewcrcustomergroupsource.GetListObject(ConnectionData.Schema)
+                    : dc.VIewcrcustomergroupsource.GetListObject(ConnectionData.Schema, " WHERE GroupSourceName like @keyword ", "@keyword", "%" + keyword + "%");
 
 
                 List<view_CRCustomerGroupSource> data = await GetPage(keyword, Take, Skip);
