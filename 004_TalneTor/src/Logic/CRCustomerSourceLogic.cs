@@ -132,9 +132,10 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                // The total is the count of every row in the view, unfiltered by keyword, so it
-                // can exceed what the keyword search would page through.
-                List<view_CRCustomerSource> list = dc.VIewcrcustomersource.GetListObject(ConnectionData.Schema);
+                // The total is the count of rows matching the same keyword filter as the page.
+                List<view_CRCustomerSource> list = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewcrcustomersource.GetListObject(ConnectionData.Schema)
+                    : dc.VIewcrcustomersource.GetListObject(ConnectionData.Schema, " WHERE CustomerSourceName like @keyword ", new object[] { "@keyword", "%" + keyword + "%" });
                 // GetPage opens its own data context, so this call runs on a second connection
                 // while the outer one is still open.
                 List<view_CRCustomerSource> data = await GetPage(keyword, Take, Skip);
@@ -310,13 +311,13 @@ namespace TalneTor.Logic
                     item = new CRCustomerSource();
                     item.CustomerSourceId = Guid.NewGuid();
                     item.CreateDate = currentTime;
-                    item.ModifyDate = currentTime;
                 }
                 item.CustomerSourceName = input.CustomerSourceName;
                 // CreateUser is overwritten on update as well as insert, unlike Update. ModifyDate
-                // is only set on insert, and inactive is never set here.
+                // is set on both, and inactive is never set here.
                 item.CreateUser = input.CreateUser;
                 item.ModifyUser = input.ModifyUser;
+                item.ModifyDate = currentTime;
                 item.TextColor = input.TextColor;
                 item.BackColor = input.BackColor;
 
