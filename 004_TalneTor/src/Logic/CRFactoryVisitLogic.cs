@@ -141,9 +141,11 @@ namespace TalneTor.Logic
             {
                 dc.Open();
 
-                // The total count comes from the whole view. It does not depend on the keyword,
+                // The total count uses the same keyword filter as the page. It does not depend on
                 // Take or Skip.
-                List<view_CRFactoryVisit> list = dc.VIewcrfactoryvisit.GetListObject(ConnectionData.Schema);
+                List<view_CRFactoryVisit> list = String.IsNullOrEmpty(keyword)
+                    ? dc.VIewcrfactoryvisit.GetListObject(ConnectionData.Schema)
+                    : dc.VIewcrfactoryvisit.GetListObject(ConnectionData.Schema, "WHERE CustomerName like @Keyword", "@Keyword", "%" + keyword + "%");
 
                 List<view_CRFactoryVisit> data = await GetPage(keyword, Take, Skip);
 
