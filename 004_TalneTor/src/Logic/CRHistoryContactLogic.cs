@@ -174,8 +174,8 @@ namespace TalneTor.Logic
             }
         }
         /// <summary>
-        /// Returns the requested page together with a count. The count is the size of the full,
-        /// unfiltered view list, taken in this context, while the page itself is read through
+        /// Returns the requested page together with a count. The count is the number of rows
+        /// matching the keyword, read through GetList, while the page itself is read through
         /// GetPage on its own context.
         /// </summary>
         public async Task<Tuple<List<view_CRHistoryContact>, int>> GetTuplePage(string keyword, int Take, int Skip)
@@ -184,7 +184,7 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                List<view_CRHistoryContact> list = dc.VIewcrhistorycontact.GetListObject(ConnectionData.Schema);
+                List<view_CRHistoryContact> list = await GetList(keyword);
                 var data = await GetPage(keyword, Take, Skip);
                 return Tuple.Create<List<view_CRHistoryContact>, int>(data, list.Count);
             }
