@@ -159,9 +159,10 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                // The total counts every row of the view without the keyword, so it can be larger
-                // than the number of matches.
-                List<view_CRKhuVuc> recordlist = dc.VIewcrkhuvuc.GetListObject(ConnectionData.Schema);//lay ra tong so record
+                // The total counts the rows of the view that match the keyword, as GetPage does.
+                List<view_CRKhuVuc> recordlist = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewcrkhuvuc.GetListObject(ConnectionData.Schema)
+                    : dc.VIewcrkhuvuc.GetListObject(ConnectionData.Schema, " WHERE TenKhuVuc like N'%' + @keyword + '%' ", new object[] { "@keyword", keyword });//lay ra tong so record
                 int _totalRecord = recordlist.Count;
                 // GetPage opens its own context while this one is still open.
                 List<view_CRKhuVuc> _list = await GetPage(keyword, Take, Skip);
