@@ -162,9 +162,11 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                // The total counts every row of the view without the keyword, so it can be larger
-                // than the number of matches.
-                List<view_CRLoadingPort> recordlist = dc.VIewcrloadingport.GetListObject(ConnectionData.Schema);//lay ra tong so record
+                // The total counts the rows of the view that match the keyword, the same filter
+                // GetPage applies.
+                List<view_CRLoadingPort> recordlist = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewcrloadingport.GetListObject(ConnectionData.Schema)
+                    : dc.VIewcrloadingport.GetListObject(ConnectionData.Schema, " WHERE LoadingPortName like N'%' + @keyword + '%' ", new object[] { "@keyword", keyword });//lay ra tong so record
                 int _totalRecord = recordlist.Count;
                 List<view_CRLoadingPort> _list = await GetPage(keyword, Take, Skip);
                 return new Tuple<List<view_CRLoadingPort>, int>(_list, _totalRecord);
