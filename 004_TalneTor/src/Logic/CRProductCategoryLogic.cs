@@ -72,10 +72,10 @@ namespace TalneTor.Logic
                 {
 
                     // Code and name matches are joined by OR after the replacement. With a keyword
-                    // the result reads "WHERE Inactive=0 AND CategoryCode like ... OR
-                    // CatergoryName like ...". Because AND binds tighter than OR, the Inactive
-                    // check applies only to the code match.
-                    condition += " CategoryCode like N'%' + @Keyword + '%' | CatergoryName like N'%' + @Keyword + '%' | ";
+                    // the result reads "WHERE Inactive=0 AND (CategoryCode like ... OR
+                    // CatergoryName like ...)". The parentheses make the Inactive
+                    // check apply to both matches.
+                    condition += " (CategoryCode like N'%' + @Keyword + '%' | CatergoryName like N'%' + @Keyword + '%') ";
                     args = new object[] { "@Keyword", keyword };
 
                 }
@@ -161,7 +161,7 @@ namespace TalneTor.Logic
             }
         }
         /// <summary>
-        /// The count is the size of the full view list, regardless of keyword, read on a separate
+        /// The count is the size of the view list matching the keyword, read on a separate
         /// context from the page.
         /// </summary>
         public async Task<Tuple<List<view_CRProductCategory>, int>> GetTuplePage(string keyword, int Take, int Skip)
@@ -170,7 +170,9 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                List<view_CRProductCategory> list = dc.VIewcrproductcategory.GetListObject(ConnectionData.Schema);
+                List<view_CRProductCategory> list = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewcrproductcategory.GetListObject(ConnectionData.Schema)
+                    : dc.VIewcrproductcategory.GetListObject(ConnectionData.Schema, "WHERE CategoryCode like N'%' + @Keyword + '%' OR CatergoryName like N'%' + @Keyword + '%'", "@Keyword", keyword);
                 var data = await GetPage(keyword, Take, Skip);
                 return Tuple.Create<List<view_CRProductCategory>, int>(data, list.Count);
             }
