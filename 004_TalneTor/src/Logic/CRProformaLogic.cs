@@ -61,7 +61,7 @@ namespace TalneTor.Logic
                     // The keyword is passed as the @keyword parameter, and the wildcards are
                     // joined to it inside SQL. The text of the keyword is never concatenated into
                     // the statement.
-                    condition += " ProformaTypeName like N'%' + @keyword + N'%' | ProformaCode like N'%' + @keyword + N'%' | LoadingPortName like N'%' + @keyword + N'%' | ";              }
+                    condition += " (ProformaTypeName like N'%' + @keyword + N'%' | ProformaCode like N'%' + @keyword + N'%' | LoadingPortName like N'%' + @keyword + N'%') ";              }
                 condition = condition.Trim();
                 // The string is trimmed first so that the final '|' is the last character. Without
                 // that, TrimEnd('|') would stop at the trailing space and leave an extra OR. For
@@ -147,9 +147,11 @@ namespace TalneTor.Logic
             try
              {
                 dc.Open();
-                // The count is taken from the whole view with no keyword or Inactive filter. It is
-                // not the number of rows that match the keyword.
-                List<ElleDor.view_CRProforma> list= dc.VIewcrproforma.GetListObject(ConnectionData.Schema);
+                // The count uses GetPage's keyword filter and no Inactive filter. It is
+                // the number of rows that match the keyword.
+                List<ElleDor.view_CRProforma> list= string.IsNullOrEmpty(keyword)
+                    ? dc.VIewcrproforma.GetListObject(ConnectionData.Schema)
+                    : dc.VIewcrproforma.GetListObject(ConnectionData.Schema, "WHERE ProformaTypeName like N'%' + @keyword + N'%' OR ProformaCode like N'%' + @keyword + N'%' OR LoadingPortName like N'%' + @keyword + N'%'", "@keyword", keyword);
                 // GetPage opens its own data context, so this call uses a second connection while
                 // this one is still open.
                 List<ElleDor.view_CRProforma> data = await GetPage(keyword, Take, Skip);
@@ -589,9 +591,9 @@ namespace TalneTor.Logic
                    }
                    );
 
-                // The lookup uses the passed ProformaDetailId, not item.ProformaDetailId. After an
+                // The lookup uses item.ProformaDetailId, not the passed ProformaDetailId. After an
                 // insert these two ids differ.
-                ElleDor.view_CRProformaDetail returnItem = dc.VIewcrproformadetail.GetObject(ConnectionData.Schema, "WHERE ProformaDetailId=@ProformaDetailId","@ProformaDetailId", ProformaDetailId);
+                ElleDor.view_CRProformaDetail returnItem = dc.VIewcrproformadetail.GetObject(ConnectionData.Schema, "WHERE ProformaDetailId=@ProformaDetailId","@ProformaDetailId", item.ProformaDetailId);
                 dc.SubmitChanges();
 
                 // Line changes are logged only on edit. Inserts write no audit entry, and the
