@@ -51,11 +51,11 @@ namespace TalneTor.Logic
                 string strWhere = "WHERE Inactive=0 &";
                 if (!string.IsNullOrEmpty(keyword))
                 {
-                    strWhere += " TeamId like @Keyword | TeamName like @Keyword | KhuVucPhuTrach like @Keyword | ";
+                    strWhere += " (TeamId like @Keyword | TeamName like @Keyword | KhuVucPhuTrach like @Keyword) ";
                 }
                 // Trim must run first so the trailing marker sits at the very end for TrimEnd.
-                // With keyword: "WHERE Inactive=0 AND TeamId like @Keyword OR TeamName like
-                // @Keyword OR KhuVucPhuTrach like @Keyword". Without: "WHERE Inactive=0".
+                // With keyword: "WHERE Inactive=0 AND (TeamId like @Keyword OR TeamName like
+                // @Keyword OR KhuVucPhuTrach like @Keyword)". Without: "WHERE Inactive=0".
                 strWhere = strWhere.Trim();
                 strWhere = strWhere.TrimEnd('|');
                 strWhere = strWhere.Replace("|", "OR") ;
@@ -131,8 +131,8 @@ namespace TalneTor.Logic
             }
         }
         /// <summary>
-        /// The count is taken over every row of the view with no keyword filter. It is the table
-        /// total, not the number of keyword matches.
+        /// The count is taken over the rows of the view with the keyword filter. It is the
+        /// number of keyword matches.
         /// </summary>
         public async Task<Tuple<List<view_CRSalesTeam>, int>> GetTuplePage(string keyword, int Take, int Skip)
         {
@@ -140,7 +140,9 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                var listCount = dc.VIewcrsalesteam.GetListObject(this.ConnectionData.Schema);
+                var listCount = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewcrsalesteam.GetListObject(this.ConnectionData.Schema)
+                    : dc.VIewcrsalesteam.GetListObject(this.ConnectionData.Schema, "WHERE TeamId like @Keyword OR TeamName like @Keyword OR KhuVucPhuTrach like @Keyword", "@Keyword", "%" + keyword + "%");
                 int count = listCount.Count;
                 List<view_CRSalesTeam> list = await GetPage(keyword, Take, Skip);
                 Tuple<List<view_CRSalesTeam>, int> tupleList = new Tuple<List<view_CRSalesTeam>, int>(list, count);
