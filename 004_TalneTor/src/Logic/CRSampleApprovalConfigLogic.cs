@@ -87,12 +87,12 @@ namespace TalneTor.Logic
             {
                 dc.Open();
                 // The same marker scheme as the sales team search. With keyword: "WHERE Inactive=0
-                // AND SaleFullName like @Keyword OR ApproverFullName like @Keyword"; without:
+                // AND (SaleFullName like @Keyword OR ApproverFullName like @Keyword)"; without:
                 // "WHERE Inactive=0".
                 string strWhere = "WHERE Inactive=0 &";
                 if (!string.IsNullOrEmpty(keyword))
                 {
-                    strWhere += " SaleFullName like @Keyword | ApproverFullName like @Keyword | ";
+                    strWhere += " (SaleFullName like @Keyword | ApproverFullName like @Keyword) ";
                 }
                 strWhere = strWhere.Trim();
                 strWhere = strWhere.TrimEnd('|');
@@ -167,7 +167,7 @@ namespace TalneTor.Logic
             }
         }
         /// <summary>
-        /// The count covers every row of the view and ignores the keyword.
+        /// The count covers the rows of the view that match the keyword.
         /// </summary>
         public async Task<Tuple<List<view_CRSampleApprovalConfig>, int>> GetTuplePage(string keyword, int Take, int Skip)
         {
@@ -175,7 +175,9 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                var listCount = dc.VIewcrsampleapprovalconfig.GetListObject(this.ConnectionData.Schema);
+                var listCount = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewcrsampleapprovalconfig.GetListObject(this.ConnectionData.Schema)
+                    : dc.VIewcrsampleapprovalconfig.GetListObject(this.ConnectionData.Schema, "WHERE SaleFullName like @Keyword OR ApproverFullName like @Keyword", "@Keyword", "%" + keyword + "%");
                 int count = listCount.Count;
                 List<view_CRSampleApprovalConfig> list = await GetPage(keyword, Take, Skip);
                 Tuple<List<view_CRSampleApprovalConfig>, int> tupleList = new Tuple<List<view_CRSampleApprovalConfig>, int>(list, count);
