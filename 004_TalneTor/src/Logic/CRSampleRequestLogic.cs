@@ -180,8 +180,8 @@ namespace TalneTor.Logic
         }
 
         /// <summary>
-        /// The page comes from GetPage, which opens its own context. This context only supplies the
-        /// second tuple item, all.Count, which is the row count of a full read of the view.
+        /// The page comes from GetPage, which opens its own context. The second tuple item,
+        /// all.Count, is the row count of GetList(keyword), the same rows GetPage pages through.
         /// </summary>
         public async Task<Tuple<List<view_CRSampleRequest>, int>> GetTuplePage(string keyword, int Take, int Skip)
         {
@@ -190,7 +190,7 @@ namespace TalneTor.Logic
             {
                 dc.Open();
 
-                var all = dc.VIewcrsamplerequest.GetListObject(ConnectionData.Schema);
+                var all = await this.GetList(keyword);
 
                 var list = await this.GetPage(keyword, Take, Skip);
                 return new Tuple<List<view_CRSampleRequest>, int>(list, all.Count);
@@ -254,7 +254,7 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                return dc.VIewcrsamplerequestdetail.GetListObject(ConnectionData.Schema, "WHERE ");
+                return dc.VIewcrsamplerequestdetail.GetListObject(ConnectionData.Schema, "WHERE FK_SampleRequestId=@FK_SampleRequestId", "@FK_SampleRequestId", SampleRequestId);
             }
             catch (Exception ex)
             {
@@ -878,7 +878,7 @@ namespace TalneTor.Logic
                     dc.CRsamplerequestdetail.Update(ConnectionData.Schema, item);
                 }
 
-                view_CRSampleRequestDetail ret = dc.VIewcrsamplerequestdetail.GetObject(ConnectionData.Schema, "WHERE ");
+                view_CRSampleRequestDetail ret = dc.VIewcrsamplerequestdetail.GetObject(ConnectionData.Schema, " WHERE Id=@Id", "@Id", item.Id);
                 dc.SubmitChanges();
                 return ret;
 
@@ -3252,8 +3252,8 @@ namespace TalneTor.Logic
                         if (sampleDetails != null)
                         {
                             // The master moves to 5 only when the line list loaded at the top has
-                            // no line without EndProcess.
-                            var ischeckItem = sampleDetails.Where(x => x.EndProcess == null).ToList();
+                            // no other line without EndProcess.
+                            var ischeckItem = sampleDetails.Where(x => x.EndProcess == null && x.Id != DetailId).ToList();
                             if (ischeckItem.Count == 0)
                             {
                                 item.FK_SampleStatus = statusId;
@@ -3402,7 +3402,7 @@ namespace TalneTor.Logic
 
                 if (from != DateTime.MinValue && to != DateTime.MinValue)
                 {
-                    whereClause += " and ProcessPlan is null or ((ProcessPlan >= '" + from.ToString("yyyy-MM-dd") + " 00:00:00' and ProcessPlan <= '" + to.ToString("yyyy-MM-dd") + " 23:59:59'))";
+                    whereClause += " and (ProcessPlan is null or ((ProcessPlan >= '" + from.ToString("yyyy-MM-dd") + " 00:00:00' and ProcessPlan <= '" + to.ToString("yyyy-MM-dd") + " 23:59:59')))";
                 }
 
                 return dc.VIewcrsampledailyschedule.GetListObject(ConnectionData.Schema, whereClause);
@@ -3604,7 +3604,7 @@ namespace TalneTor.Logic
                 var sampleDetails = dc.CRsamplerequestdetail.GetListObject(ConnectionData.Schema, "WHERE FK_SampleRequestId=@FK_SampleRequestId", "@FK_SampleRequestId", sourceSample.SampleRequestId);
                 foreach (var sampleDetail in sampleDetails)
                 {
-                    var query = $"SELECT COALESCE(MAX(SttOffSampleRequest), 0) FROM {ConnectionData.Schema}.[CRSampleRequestDetail] WHERE FK_SampleRequestId='{sourceSample.SampleRequestId}';";
+                    var query = $"SELECT COALESCE(MAX(SttOffSampleRequest), 0) FROM {ConnectionData.Schema}.[CRSampleRequestDetail] WHERE FK_SampleRequestId='{master.SampleRequestId}';";
                     var maxValue = dc.GetData(query).Rows[0][0].ToString();
                     maxValue = (int.Parse(maxValue) + 1).ToString();
 
