@@ -167,7 +167,7 @@ namespace TalneTor.Logic
         #region GetTuplePage (Tuple<List<view_CRSendMail>, int>)
 
         /// <summary>
-        /// The count is taken from the whole view with no keyword applied, while the list is the
+        /// The count is taken with the same keyword filter as GetList, and the list is the
         /// filtered page. The page itself is read through the separate data context that GetPage
         /// opens.
         /// </summary>
@@ -178,7 +178,7 @@ namespace TalneTor.Logic
             {
                 dc.Open();
 
-                var list = dc.VIewcrsendmail.GetListObject(ConnectionData.Schema);
+                var list = await GetList(keyword);
 
                 return new Tuple<List<view_CRSendMail>, int>(await GetPage(keyword, Take, Skip), list.Count);
             }
