@@ -167,9 +167,11 @@ namespace TalneTor.Logic
                 // Kết nối CSDL
                 dc.Open();
 
-                // The total is the count of every row in the view, with no keyword filter, so it
-                // can be larger than the number of rows that match the search.
-                var list = dc.VIewcschanel.GetListObject(ConnectionData.Schema);
+                // The total is the count of rows in the view that match the keyword, if one is
+                // given.
+                var list = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewcschanel.GetListObject(ConnectionData.Schema)
+                    : dc.VIewcschanel.GetListObject(ConnectionData.Schema, " WHERE ChanelName like @Keyword ", "@Keyword", "%" + keyword + "%");
                 // This opens its own second connection, while this one stays open only to read the
                 // total.
                 var data = await GetPage(keyword, Take, Skip);
