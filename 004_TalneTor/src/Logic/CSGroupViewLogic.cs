@@ -184,9 +184,9 @@ namespace TalneTor.Logic
                 // Kết nối CSDL
                 dc.Open();
 
-                // The total counts every group, with no keyword filter, so it may exceed the
-                // number of matching rows.
-                var list = dc.VIewcsgroupview.GetListObject(ConnectionData.Schema);
+                // The total counts the groups matching the keyword, the same rows GetPage pages
+                // through.
+                var list = string.IsNullOrEmpty(keyword) ? dc.VIewcsgroupview.GetListObject(ConnectionData.Schema) : dc.VIewcsgroupview.GetListObject(ConnectionData.Schema, " WHERE GroupName like @Keyword ", "@Keyword", "%" + keyword + "%");
                 // This opens its own second connection while this one stays open only to read the
                 // total.
                 var data = await GetPage(keyword, Take, Skip);
