@@ -147,9 +147,10 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                // The total comes from the unfiltered view list, so the keyword does not change
-                // it.
-                var list = dc.VIewdsdesigngroup.GetListObject(ConnectionData.Schema);
+                // The total comes from the view list filtered by the same keyword as the page.
+                var list = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewdsdesigngroup.GetListObject(ConnectionData.Schema)
+                    : dc.VIewdsdesigngroup.GetListObject(ConnectionData.Schema, " WHERE GroupName like N'%' + @Keyword + N'%' ", new object[] { "@Keyword", keyword });
                 // This call opens its own context, separate from the one opened here.
                 var data = await GetPage(keyword, Take, Skip);
                 return new Tuple<List<view_DSDesignGroup>, int>(data, list.Count());
@@ -321,10 +322,11 @@ namespace TalneTor.Logic
                     item.GroupId = Guid.NewGuid();
                     item.CreateDate = currentTime;
                     item.ModifyDate = currentTime;
+                    item.CreateUser = input.CreateUser;
                 }
                 item.GroupName = input.GroupName;
-                item.CreateUser = input.CreateUser;
                 item.ModifyUser = input.ModifyUser;
+                item.ModifyDate = currentTime;
                 if (insert)
                 {
                     dc.DSdesigngroup.InsertOnSubmit(ConnectionData.Schema, item);
