@@ -145,8 +145,8 @@ namespace TalneTor.Logic
             }
         }
         /// <summary>
-        /// Returns the requested page together with a count. The count is taken from an unfiltered
-        /// read of the whole view, not from the keyword search.
+        /// Returns the requested page together with a count. The count is taken from the same
+        /// keyword search as the page.
         /// </summary>
         public async Task<Tuple<List<view_DSDesignType>, int>> GetTuplePage(string keyword, int Take, int Skip)
         {
@@ -154,7 +154,9 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                List<view_DSDesignType> list = dc.VIewdsdesigntype.GetListObject(ConnectionData.Schema);
+                List<view_DSDesignType> list = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewdsdesigntype.GetListObject(ConnectionData.Schema)
+                    : dc.VIewdsdesigntype.GetListObject(ConnectionData.Schema, "WHERE TypeName like @keyword", "@keyword", $"%{keyword}%");
                 // GetPage opens its own data context, so this call does not use dc.
                 List<view_DSDesignType> data = await GetPage(keyword, Take, Skip);
                 return new Tuple<List<view_DSDesignType>, int>(data, list.Count);
@@ -338,12 +340,15 @@ namespace TalneTor.Logic
                     item.Id = Guid.NewGuid();
                     item.CreateDate = currentTime;
                     item.ModifyDate = currentTime;
+                    item.FK_HROrganizationId = input.FK_HROrganizationId;
                 }
                 item.TypeName = input.TypeName;
                 item.CreateUser = input.CreateUser;
                 item.ModifyUser = input.ModifyUser;
+                item.ModifyDate = currentTime;
                 item.Color = input.Color;
                 item.PointValue = input.PointValue;
+                item.SortIndex = input.SortIndex;
                 if (insert)
                 {
                     dc.DSdesigntype.InsertOnSubmit(ConnectionData.Schema, item);
