@@ -183,7 +183,9 @@ namespace TalneTor.Logic
             {
                 dc.Open();
 
-                var listAll = dc.VIewememailemployee.GetListObject(ConnectionData.Schema);
+                var listAll = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewememailemployee.GetListObject(ConnectionData.Schema)
+                    : dc.VIewememailemployee.GetListObject(ConnectionData.Schema, "WHERE Email like @Keyword", "@Keyword", "%" + keyword + "%");
                 var data = await GetPage(keyword, Take, Skip);
 
                 return new Tuple<List<view_EMEmailEmployee>, int>(data, listAll.Count);
@@ -289,7 +291,7 @@ namespace TalneTor.Logic
                 dc.Open();
                 var currentTime = dc.CurrentTime();
 
-                var check = dc.VIewememailemployee.GetObject(ConnectionData.Schema, "WHERE Email=@Email AND FK_AccountObject<>@FK_AccountObject", "@Email", input.Email.ToLower().Trim(), "@FK_AccountObject", input.FK_AccountObject);
+                var check = dc.VIewememailemployee.GetObject(ConnectionData.Schema, "WHERE Email=@Email AND FK_AccountObject<>@FK_AccountObject AND Id<>@Id", "@Email", input.Email.ToLower().Trim(), "@FK_AccountObject", input.FK_AccountObject, "@Id", Id);
                 if (check != null)
                 {
                     throw new Exception("Email [" + check.Email + "] đã được sử dụng cho tài khoản [" + check.EmployeeCode + check.FullName + "] (" + check.SubDepartmentName + ")");
@@ -565,7 +567,7 @@ namespace TalneTor.Logic
                     {
                         var checkContact = dc.CRcontactcustomer.GetObject(ConnectionData.Schema, "WHERE ContactEmail = @ContactEmail", "@ContactEmail", checkMail);
                         if (checkContact == null)
-                            return;
+                            continue;
 
                         customerId = checkContact.FK_CustomerId.Value;
                     }
