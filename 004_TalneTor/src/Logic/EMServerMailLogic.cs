@@ -148,8 +148,8 @@ namespace TalneTor.Logic
         }
 
         /// <summary>
-        /// Returns a page together with a total. The total counts every row in the view, not only
-        /// the keyword matches.
+        /// Returns a page together with a total. The total counts the rows that match the keyword,
+        /// or every row in the view when there is no keyword.
         /// </summary>
         public async Task<Tuple<List<view_EMServerMail>, int>> GetTuplePage(string keyword, int Take, int Skip)
         {
@@ -157,7 +157,9 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                List<view_EMServerMail> list = dc.VIewemservermail.GetListObject(ConnectionData.Schema);
+                List<view_EMServerMail> list = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewemservermail.GetListObject(ConnectionData.Schema)
+                    : dc.VIewemservermail.GetListObject(ConnectionData.Schema, " WHERE ServerMailName like @keyword ", "@keyword", "%" + keyword + "%");
                 // GetPage opens its own data context. This outer context is used only for the
                 // count.
                 List<view_EMServerMail> data = await GetPage(keyword, Take, Skip);
@@ -385,8 +387,8 @@ namespace TalneTor.Logic
                 }
                 else
                 {
-                    // On update, CreateUser is overwritten, while CreateDate and ModifyDate are
-                    // kept. IPServer and the folders are not changed.
+                    // On update, CreateUser and CreateDate are kept and ModifyDate is set. IPServer
+                    // and the folders are not changed.
                     item.ServerMailName = input.ServerMailName;
                     item.SmtpUrl = input.SmtpUrl;
                     item.SmtpPort = input.SmtpPort;
@@ -397,7 +399,7 @@ namespace TalneTor.Logic
                     item.ImapUrl = input.ImapUrl;
                     item.ImapPort = input.ImapPort;
                     item.ImapSSL = input.ImapSSL;
-                    item.CreateUser = input.CreateUser;
+                    item.ModifyDate = currentTime;
                     item.ModifyUser = input.ModifyUser;
                 }
 
