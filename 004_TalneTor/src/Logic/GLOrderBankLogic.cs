@@ -160,7 +160,7 @@ namespace TalneTor.Logic
         #region GetTuplePage (Tuple<List<view_GLOrderBank>, int>)
 
         /// <summary>
-        /// The total counts the whole view, ignoring both keyword and Inactive, while the list is
+        /// The total counts the view rows matching the keyword, ignoring Inactive, while the list is
         /// the filtered page.
         /// </summary>
         public async Task<Tuple<List<view_GLOrderBank>, int>> GetTuplePage(string keyword, int Take, int Skip)
@@ -170,7 +170,9 @@ namespace TalneTor.Logic
             {
                 dc.Open();
 
-                var list = dc.VIewglorderbank.GetListObject(ConnectionData.Schema);
+                var list = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewglorderbank.GetListObject(ConnectionData.Schema)
+                    : dc.VIewglorderbank.GetListObject(ConnectionData.Schema, "WHERE AccountName like @Keyword OR AccountNo like @Keyword", "@Keyword", "%" + keyword + "%");
 
                 return new Tuple<List<view_GLOrderBank>, int>(await GetPage(keyword, Take, Skip), list.Count);
             }
@@ -409,6 +411,7 @@ namespace TalneTor.Logic
                 upsertRecord.BranchName = input.BranchName;
                 upsertRecord.SwiftCode = input.SwiftCode;
                 upsertRecord.CurrencyCode = input.CurrencyCode;
+                upsertRecord.Note = input.Note;
                 upsertRecord.IsDefault = input.IsDefault;
                 upsertRecord.SortOrder = input.SortOrder;
                 
