@@ -168,10 +168,12 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                // The total comes from every row in the view and does not use the keyword filter.
-                // It is the total that goes with the page, and it is read on a separate connection
-                // from the one GetPage opens.
-                var countAll = dc.VIewglorderfileupload.GetListObject(ConnectionData.Schema);
+                // The total counts the rows that match the keyword filter, or every row when no
+                // keyword is given. It is the total that goes with the page, and it is read on a
+                // separate connection from the one GetPage opens.
+                var countAll = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewglorderfileupload.GetListObject(ConnectionData.Schema)
+                    : dc.VIewglorderfileupload.GetListObject(ConnectionData.Schema, "WHERE Id like @keyword", "@keyword", "%" + keyword + "%");
                 var data = await GetPage(keyword, Take, Skip);
                 return new Tuple<List<view_GLOrderFileUpload>, int>(data, countAll.Count);
             }
