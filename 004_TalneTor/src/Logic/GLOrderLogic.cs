@@ -472,10 +472,9 @@ namespace TalneTor.Logic
             {
                 dc.Open();
                 var parameters = new List<object> { "@Keyword", $"%{keyword}%", "@LineId", LineId ?? string.Empty, "@UserId", userId ?? string.Empty };
-                // ROW_NUMBER gives a running number in SoPi order. Because each row gets its own
-                // number, DISTINCT no longer removes duplicates from the status split, so an order
-                // matching two selected statuses shows twice.
-                string condition = $"SELECT DISTINCT ROW_NUMBER() OVER (ORDER BY O.SoPi ASC) AS STT, O.* FROM {ConnectionData.Schema}.[view_GLOrder] O ";
+                // DENSE_RANK gives a running number in SoPi order. Rows of the same order share a
+                // number, so DISTINCT still removes duplicates from the status split.
+                string condition = $"SELECT DISTINCT DENSE_RANK() OVER (ORDER BY O.SoPi ASC) AS STT, O.* FROM {ConnectionData.Schema}.[view_GLOrder] O ";
 
                 if (!string.IsNullOrEmpty(statusList))
                 {
@@ -629,9 +628,9 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                // The total count is taken from every row in the view, without the keyword, so it
-                // does not match a filtered page.
-                var list = dc.VIewglorder.GetListObject(ConnectionData.Schema);
+                // The total counts the rows that match the keyword, the same rows the page is
+                // taken from.
+                var list = string.IsNullOrEmpty(keyword) ? dc.VIewglorder.GetListObject(ConnectionData.Schema) : dc.VIewglorder.GetListObject(ConnectionData.Schema, " WHERE SoPi like @Keyword ", "@Keyword", $"%{keyword}%");
 
                 var data = await GetPage(keyword, Take, Skip);
                 return Tuple.Create(data, list.Count);
@@ -1370,8 +1369,13 @@ namespace TalneTor.Logic
                         valueupdates = $"{valueupdates}{item.TMPhuKienDongGoiNote} => {input.TMPhuKienDongGoiNote}|";
                     }
 
-                    // These checks read item before the input is copied in below, so status codes
-                    // 4-8 follow the previously saved flags, not the values saved by this call.
+                    // The done flags are copied in first, so status codes 4-8 follow the values
+                    // saved by this call.
+                    item.TMLonChaiIsTinhTrang = input.TMLonChaiIsTinhTrang;
+                    item.TMNapIsTinhTrang = input.TMNapIsTinhTrang;
+                    item.TMNhanIsTinhTrang = input.TMNhanIsTinhTrang;
+                    item.TMThungKhayIsTinhTrang = input.TMThungKhayIsTinhTrang;
+                    item.TMPhuKienDongGoiIsTinhTrang = input.TMPhuKienDongGoiIsTinhTrang;
                     if (item.TMLonChaiIsTinhTrang.GetValueOrDefault(false))
                     {
                         item.StatusOrder = AddStatus(item.StatusOrder, "4");
@@ -1550,9 +1554,14 @@ namespace TalneTor.Logic
                         keyupdates = $"{keyupdates}Ghi chú phụ kiện ĐG DP|";
                         valueupdates = $"{valueupdates}{item.TMPhuKienDongGoiNoteDP} => {input.TMPhuKienDongGoiNoteDP}|";
                     }
-                    // These checks also run before the input is copied in, so codes 9-13 follow
-                    // the old arrival dates. The same codes are set by UpdateSX, UpdateDG and
+                    // The arrival dates are copied in first, so codes 9-13 follow this call's
+                    // dates. The same codes are set by UpdateSX, UpdateDG and
                     // UpdateXK for other steps, so one step can add or remove another step's code.
+                    item.TMLonChaiNgayVe = input.TMLonChaiNgayVe;
+                    item.TMNapNgayVe = input.TMNapNgayVe;
+                    item.TMNhanNgayVe = input.TMNhanNgayVe;
+                    item.TMThungKhayNgayVe = input.TMThungKhayNgayVe;
+                    item.TMPhuKienDongGoiNgayVe = input.TMPhuKienDongGoiNgayVe;
                     if (CheckDateVal(item.TMLonChaiNgayVe))
                     {
                         item.StatusOrder = AddStatus(item.StatusOrder, "9");
@@ -1756,8 +1765,10 @@ namespace TalneTor.Logic
                         keyupdates = $"{keyupdates}Lý do chưa có lịch SX|";
                         valueupdates = $"{valueupdates}{item.SXLichSXLyDoChuaCoLich} => {input.SXLichSXLyDoChuaCoLich}|";
                     }
-                    // Codes 9 and 10 are also read from item before the new values are assigned,
-                    // so they follow the stored start date and confirmation flag.
+                    // The start date and confirmation flag are copied in first, so codes 9 and 10
+                    // follow this call's values.
+                    item.SXLichSXNgayXNIsSanXuat = input.SXLichSXNgayXNIsSanXuat;
+                    item.SXLichSXNgayBDSanXuat = input.SXLichSXNgayBDSanXuat;
                     if (CheckDateVal(item.SXLichSXNgayBDSanXuat))
                     {
                         item.StatusOrder = AddStatus(item.StatusOrder, "9");
@@ -1862,8 +1873,8 @@ namespace TalneTor.Logic
                     item.SXLichDGNgay = input.SXLichDGNgay;
                     item.SXLichDGLyDoChuaCoLich = input.SXLichDGLyDoChuaCoLich;
 
-                    // Unlike most department updates, this runs after the new packing values are
-                    // assigned, so code 11 follows this call's input.
+                    // This runs after the new packing values are assigned, so code 11 follows
+                    // this call's input.
                     if (CheckDateVal(item.SXLichDGNgay))
                     {
                         item.StatusOrder = AddStatus(item.StatusOrder, "11");
