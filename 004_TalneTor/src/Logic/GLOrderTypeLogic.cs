@@ -145,7 +145,15 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                List<view_GLOrderType> list = dc.VIewglordertype.GetListObject(ConnectionData.Schema);
+                string condition = string.Empty;
+                object[] parameters = System.Array.Empty<object>();
+                if (!string.IsNullOrEmpty(keyword))
+                {
+                    condition = "WHERE OrderTypeCode like @keyword OR OrderTypeName like @keyword";
+                    parameters = new object[] { "@keyword", "%" + keyword + "%" };
+                }
+                condition += " ORDER BY OrderTypeCode asc";
+                List<view_GLOrderType> list = dc.VIewglordertype.GetListObject(ConnectionData.Schema, condition, parameters);
                 List<view_GLOrderType> data = await GetPage(keyword, Take, Skip);
                 return new Tuple<List<view_GLOrderType>, int>(data, list.Count);
             }
