@@ -117,7 +117,9 @@ namespace TalneTor.Logic
 				{
 					dc.Open();
 
-					List<view_GLProductionOrderPackaging> items = dc.VIewglproductionorderpackaging.GetListObject(ConnectionData.Schema);
+					List<view_GLProductionOrderPackaging> items = string.IsNullOrEmpty(keyword)
+						? dc.VIewglproductionorderpackaging.GetListObject(ConnectionData.Schema)
+						: dc.VIewglproductionorderpackaging.GetListObject(ConnectionData.Schema, " WHERE PackagingName like @keyword ", new object[] { "@keyword", "%" + keyword + "%" });
 					return new Tuple<List<view_GLProductionOrderPackaging>, int>( await  this.GetPage(keyword, Take, Skip),items.Count); ;
 				}
 				catch (Exception ex)
