@@ -44,7 +44,7 @@ namespace TalneTor.Logic
 					string whcSearch = " WHERE Inactive=0 &";
 					if (!string.IsNullOrEmpty(keyword))
 					{
-						whcSearch += " CreateFullName like @keyword | PackagingName like @keyword | VolumeName like @keyword | Specification like @keyword | CaseName like @keyword | QuantityOfCont like @keyword | ";
+						whcSearch += " (CreateFullName like @keyword | PackagingName like @keyword | VolumeName like @keyword | Specification like @keyword | CaseName like @keyword | QuantityOfCont like @keyword) ";
 					}
 					whcSearch = whcSearch.Trim();
 					whcSearch = whcSearch.TrimEnd('|');
@@ -118,7 +118,7 @@ namespace TalneTor.Logic
 				{
 					dc.Open();
 
-					List<view_GLProductionOrderPackingMaster> items = dc.VIewglproductionorderpackingmaster.GetListObject(ConnectionData.Schema);
+					List<view_GLProductionOrderPackingMaster> items = string.IsNullOrEmpty(keyword) ? dc.VIewglproductionorderpackingmaster.GetListObject(ConnectionData.Schema) : dc.VIewglproductionorderpackingmaster.GetListObject(ConnectionData.Schema, " WHERE CreateFullName like @keyword OR PackagingName like @keyword OR VolumeName like @keyword OR Specification like @keyword OR CaseName like @keyword OR QuantityOfCont like @keyword ", new object[] { "@keyword", "%" + keyword + "%" });
 					return new Tuple<List<view_GLProductionOrderPackingMaster>, int>( await  this.GetPage(keyword, Take, Skip),items.Count); ;
 				}
 				catch (Exception ex)
@@ -447,7 +447,7 @@ namespace TalneTor.Logic
 					{
 						dc.ACcountobject.Update(ConnectionData.Schema, orAccountObject);
 					}
-					view_AccountObject rt = dc.VIewaccountobject.GetObject(ConnectionData.Schema, "WHERE ");
+					view_AccountObject rt = dc.VIewaccountobject.GetObject(ConnectionData.Schema, " WHERE Id=@Id", new object[] { "@Id", orAccountObject.Id });
 					dc.SubmitChanges();
 					return rt;
 				}
