@@ -184,10 +184,9 @@ namespace TalneTor.Logic
             {
                 dc.Open();
 
-                // The count is the row count of the whole view, read with no clause, so the
-                // keyword does not narrow it. The page itself comes from GetPage, which opens its
-                // own separate context.
-                var List = dc.VIewglproductionordervolume.GetListObject(ConnectionData.Schema);
+                // The count is the row count of the rows the keyword selects, as in GetPage. The
+                // page itself comes from GetPage, which opens its own separate context.
+                var List = string.IsNullOrEmpty(keyword) ? dc.VIewglproductionordervolume.GetListObject(ConnectionData.Schema) : dc.VIewglproductionordervolume.GetListObject(ConnectionData.Schema, " WHERE VolumeName like N'%' + @keyword + N'%' ", "@keyword", keyword);
                 var ListPage = await GetPage(keyword, Take, Skip);
 
                 return new Tuple<List<view_GLProductionOrderVolume>, int>(ListPage, List.Count);
