@@ -90,11 +90,11 @@ namespace TalneTor.Logic
                     conds.Add("Status IN (" + string.Join(",", list) + ")");
                 }
                 if (customerId.HasValue) { conds.Add("FK_CustomerData = @CustomerId"); parms.Add("@CustomerId"); parms.Add(customerId.Value); }
-                if (companyId != Guid.Empty) { conds.Add("FK_HROrganization = @FK_HROrganization"); parms.Add("@FK_HROrganization"); parms.Add(companyId); }
+                if (companyId.HasValue && companyId.Value != Guid.Empty) { conds.Add("FK_HROrganization = @FK_HROrganization"); parms.Add("@FK_HROrganization"); parms.Add(companyId.Value); }
                 if (!string.IsNullOrEmpty(saleId))
                 {
                     var saleAdminIds = "";
-                    var ids = dc.CRsampleapprovalconfig.GetListObject(ConnectionData.Schema, "WHERE IsActive=0 AND FK_Approver=@FK_Approver", "@FK_Approver", saleId);
+                    var ids = dc.CRsampleapprovalconfig.GetListObject(ConnectionData.Schema, "WHERE IsActive=1 AND FK_Approver=@FK_Approver", "@FK_Approver", saleId);
                     // A null result adds no approvals, and only the sale's own PIs are matched.
                     if(ids != null)
                     {
