@@ -142,7 +142,9 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                List<view_HRAbsenceList> list = dc.VIewhrabsencelist.GetListObject(ConnectionData.Schema);
+                List<view_HRAbsenceList> list = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewhrabsencelist.GetListObject(ConnectionData.Schema)
+                    : dc.VIewhrabsencelist.GetListObject(ConnectionData.Schema, "WHERE EmployeeCode like @keyword", "@keyword", "%" + keyword + "%");
                 List<view_HRAbsenceList> data = await GetPage(keyword, Take, Skip);
                 return new Tuple<List<view_HRAbsenceList>, int>(data, list.Count);
             }
