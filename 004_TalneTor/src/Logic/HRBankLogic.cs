@@ -137,7 +137,7 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                List<view_HRBank> list = dc.VIewhrbank.GetListObject(ConnectionData.Schema);
+                List<view_HRBank> list = await GetList(keyword);
                 List<view_HRBank> data = await GetPage(keyword, Take, Skip);
                 return new Tuple<List<view_HRBank>, int>(data, list.Count);
             }
