@@ -45,10 +45,10 @@ namespace TalneTor.Logic
 				string condition = "WHERE Inactive=0 &";
 				if (!string.IsNullOrEmpty(keyword))
 				{
-					   // With a keyword: "WHERE Inactive=0 AND ShortCode like @keyword OR
-					   // BranchName like @keyword". AND binds tighter than OR, so a BranchName
-					   // match is returned even when Inactive is 1.
-					   condition += " ShortCode like @keyword | BranchName like @keyword | ";
+					   // With a keyword: "WHERE Inactive=0 AND (ShortCode like @keyword OR
+					   // BranchName like @keyword)". The parentheses keep the Inactive filter on
+					   // both matches.
+					   condition += " (ShortCode like @keyword | BranchName like @keyword) ";
 				}
 				condition = condition.Trim();
 				condition = condition.TrimEnd('|');
@@ -123,8 +123,7 @@ namespace TalneTor.Logic
 	    }
 
 		/// <summary>
-		/// The count comes from the full unfiltered view, not from the keyword match, so it can
-		/// exceed the number of rows the keyword allows.
+		/// The count comes from the rows matching the keyword, as used by GetPage.
 		/// </summary>
 		public async Task<Tuple<List<view_HRBranch>, int>> GetTuplePage(string keyword, int Take, int Skip) 
 		{
@@ -132,7 +131,8 @@ namespace TalneTor.Logic
 			try
 			{
 				dc.Open();
-				var list = dc.VIewhrbranch.GetListObject(this.ConnectionData.Schema);
+				string condition = string.IsNullOrEmpty(keyword) ? string.Empty : "WHERE ShortCode like @keyword OR BranchName like @keyword";
+				var list = dc.VIewhrbranch.GetListObject(this.ConnectionData.Schema, condition + " ORDER BY BranchId asc", "@keyword", "%" + keyword + "%");
 				// GetPage opens its own connection; this one is only used for the count.
 				var data = await this.GetPage(keyword, Take, Skip);
 				return new Tuple<List<view_HRBranch>, int>(data, list.Count);
