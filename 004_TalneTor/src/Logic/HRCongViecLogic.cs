@@ -55,17 +55,16 @@ namespace TalneTor.Logic
 
                 if (!string.IsNullOrEmpty(keyword))
                 {
-                    condition += " TenCongViec like @Keyword | " +
-                    "MaCongViec like @Keyword | " +
+                    condition += " (TenCongViec like @Keyword | " +
+                    "MaCongViec like @Keyword)" +
                     ""; ;
                 }
 
-                // The clauses end in a space after '|'. The Trim must run first, or TrimEnd('|')
-                // would stop at that space and leave a dangling OR.
+                // The Trim runs first, so TrimEnd does not stop at a trailing space.
                 condition = condition.Trim();
-                // With a keyword, "WHERE Inactive=0 & TenCongViec like @Keyword | MaCongViec like
-                // @Keyword |" becomes "WHERE Inactive=0 AND TenCongViec like @Keyword OR
-                // MaCongViec like @Keyword".
+                // With a keyword, "WHERE Inactive=0 & (TenCongViec like @Keyword | MaCongViec like
+                // @Keyword)" becomes "WHERE Inactive=0 AND (TenCongViec like @Keyword OR
+                // MaCongViec like @Keyword)".
                 condition = condition.TrimEnd(new char[] { '|' });
                 condition = condition.Replace("|", "OR");
 
@@ -162,9 +161,11 @@ namespace TalneTor.Logic
             {
                 dc.Open();
 
-                // The total is the row count of the whole view. It ignores the keyword and the
+                // The total is the row count of the view rows matching the keyword. It ignores the
                 // Take/Skip values.
-                var list = dc.VIewhrcongviec.GetListObject(ConnectionData.Schema);
+                var list = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewhrcongviec.GetListObject(ConnectionData.Schema)
+                    : dc.VIewhrcongviec.GetListObject(ConnectionData.Schema, "WHERE TenCongViec like @Keyword OR MaCongViec like @Keyword", "@Keyword", "%" + keyword + "%");
                 var data = await GetPage(keyword, Take, Skip);
                 return new Tuple<List<view_HRCongViec>, int>(data, list.Count());
             }
