@@ -178,8 +178,8 @@ namespace TalneTor.Logic
             {
                 dc.Open();
 
-                // The total counts every row in the view, regardless of keyword or paging.
-                var list = dc.VIewhrcontract.GetListObject(ConnectionData.Schema);
+                // The total counts the rows matching the keyword, regardless of paging.
+                var list = await GetList(keyword);
                 var data = await GetPage(keyword, Take, Skip);
                 return new Tuple<List<view_HRContract>, int>(data, list.Count);
             }
@@ -696,7 +696,8 @@ namespace TalneTor.Logic
                 {
                     // Without a specific organisation, the result is limited to the ids listed in
                     // CompanyWorking.
-                    param += "OrganizationID IN (" + ToOrganizationIdList(CompanyWorking) + ") | ";
+                    var organizationIds = ToOrganizationIdList(CompanyWorking);
+                    param += organizationIds.Length > 0 ? "OrganizationID IN (" + organizationIds + ") | " : "1 = 0 | ";
                 }
 
                 // The trailing "| " is trimmed before the replacement. For example, " WHERE 1 = 1
