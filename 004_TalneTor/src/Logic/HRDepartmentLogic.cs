@@ -161,8 +161,9 @@ namespace TalneTor.Logic
         }
 
         /// <summary>
-        /// Returns the page together with the row count of the whole department view. The count is
-        /// read on this context, while the page is read through GetPage on its own context.
+        /// Returns the page together with the row count of the department view rows matching the
+        /// keyword. The count is read on this context, while the page is read through GetPage on
+        /// its own context.
         /// </summary>
         public async Task<Tuple<List<view_HRDepartment>, int>> GetTuplePage(string keyword, int Take, int Skip)
         {
@@ -172,7 +173,9 @@ namespace TalneTor.Logic
             {
                 dc.Open();
 
-                var list = dc.VIewhrdepartment.GetListObject(this.ConnectionData.Schema);
+                var list = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewhrdepartment.GetListObject(this.ConnectionData.Schema)
+                    : dc.VIewhrdepartment.GetListObject(this.ConnectionData.Schema, "WHERE ShortCode like @Keyword OR DepartmentName like @Keyword", "@Keyword", "%" + keyword + "%");
                 var data = await GetPage(keyword, Take, Skip);
 
                 return new Tuple<List<view_HRDepartment>, int>(data, list.Count);
