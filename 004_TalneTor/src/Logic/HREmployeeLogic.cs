@@ -330,7 +330,12 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                List<view_HREmployee> list = dc.VIewhremployee.GetListObject(ConnectionData.Schema);
+                string countCondition = string.Empty;
+                if (!String.IsNullOrEmpty(keyword))
+                {
+                    countCondition = "WHERE ShortCode like @Keyword OR EmployeeName like @Keyword OR UnsignName like @Keyword";
+                }
+                List<view_HREmployee> list = dc.VIewhremployee.GetListObject(ConnectionData.Schema, countCondition, "@Keyword", "%" + keyword + "%");
                 List<view_HREmployee> data = await GetPage(keyword, Take, Skip);
                 return new Tuple<List<view_HREmployee>, int>(data, list.Count);
             }
@@ -620,7 +625,7 @@ namespace TalneTor.Logic
                 }
 
                 string tmp = item.CCCode.ToString();
-                tmp = tmp.Substring(2);
+                tmp = tmp.Length > 2 ? tmp.Substring(2) : string.Empty;
                 if (capMaNV)
                 {
                     if (branch != null)
@@ -1483,7 +1488,7 @@ namespace TalneTor.Logic
                             var tmp = item.CCCode.ToString();
                             if (!string.IsNullOrEmpty(tmp))
                             {
-                                tmp = tmp.Substring(2);
+                                tmp = tmp.Length > 2 ? tmp.Substring(2) : string.Empty;
                                 item.EmployeeCode = bophan.EmpCode+tmp;
                                 item.EmpCodeType = item.EmpCodeType.GetValueOrDefault() + 1;
                                 dc.HRemployee.Update(ConnectionData.Schema, item);
@@ -1674,6 +1679,7 @@ namespace TalneTor.Logic
                     emps.CCImage = facePath;
                     dc.HRemployee.Update(ConnectionData.Schema, emps);
                     dc.SubmitChanges();
+                    rs = true;
                 }
             }
             catch (Exception ex)
@@ -2038,6 +2044,7 @@ namespace TalneTor.Logic
                     emps.CCImage = string.Empty;
                     dc.HRemployee.Update(ConnectionData.Schema, emps);
                     dc.SubmitChanges();
+                    rs = true;
                 }
             }
             catch (Exception ex)
@@ -2369,10 +2376,7 @@ namespace TalneTor.Logic
                 {
                     condition += (" FK_SubDepartmentID ='" + subDepartmentId.ToString() + "' &");
                 }
-                else
-                {
-                    condition += (" FK_EmployeeTypeID != '00000000-0000-0000-0000-000000000009' &");
-                }
+                condition += (" FK_EmployeeTypeID != '00000000-0000-0000-0000-000000000009' &");
 
                 condition = condition.Trim();
                 condition = condition.TrimEnd('|');
