@@ -50,7 +50,7 @@ namespace TalneTor.Logic
                 string condition = "WHERE Inactive=0 &";
                 if (!String.IsNullOrEmpty(keyword))
                 {
-                    condition += " ShortCode like '%' + @keyword + '%' | Reason like '%' + @keyword + '%' | CreateFullName like '%' + @keyword + '%' | ModifyFullName like '%' + @keyword + '%'  | KTFullName like '%' + @keyword + '%' | NSFullName like '%' + @keyword + '%' | TPFullName like '%' + @keyword + '%' | ";
+                    condition += " (ShortCode like '%' + @keyword + '%' | Reason like '%' + @keyword + '%' | CreateFullName like '%' + @keyword + '%' | ModifyFullName like '%' + @keyword + '%'  | KTFullName like '%' + @keyword + '%' | NSFullName like '%' + @keyword + '%' | TPFullName like '%' + @keyword + '%') &";
                 }
 
                 condition = condition.Trim();
@@ -81,7 +81,7 @@ namespace TalneTor.Logic
                 string condition = "WHERE Inactive=0  AND (CreateUser=@CreateUser OR CreateUser IN (" + GetAccountObjectByManager(deparmentWorking) + ")) &";
                 if (!String.IsNullOrEmpty(keyword))
                 {
-                    condition += " ShortCode like '%' + @keyword + '%' | Reason like '%' + @keyword + '%' | ";
+                    condition += " (ShortCode like '%' + @keyword + '%' | Reason like '%' + @keyword + '%') &";
                 }
 
                 condition = condition.Trim();
@@ -170,7 +170,9 @@ namespace TalneTor.Logic
             {
                 dc.Open();
 
-                List<view_HRLeaveJobObject> list = dc.VIewhrleavejobobject.GetListObject(ConnectionData.Schema);
+                List<view_HRLeaveJobObject> list = String.IsNullOrEmpty(keyword)
+                    ? dc.VIewhrleavejobobject.GetListObject(ConnectionData.Schema)
+                    : dc.VIewhrleavejobobject.GetListObject(ConnectionData.Schema, "WHERE ShortCode like '%' + @keyword + '%' OR Reason like '%' + @keyword + '%' OR CreateFullName like '%' + @keyword + '%' OR ModifyFullName like '%' + @keyword + '%' OR EmailEmployee like '%' + @keyword + '%' OR ITFullName like '%' + @keyword + '%' OR KTFullName like '%' + @keyword + '%' OR NSFullName like '%' + @keyword + '%' OR TPFullName like '%' + @keyword + '%'", "@keyword", keyword);
 
                 List<view_HRLeaveJobObject> data = await GetPage(keyword, Take, Skip);
 
@@ -622,7 +624,7 @@ namespace TalneTor.Logic
 
                 if (!String.IsNullOrEmpty(keyword))
                 {
-                    condition += " ShortCode like '%' + @keyword + '%' | Reason like '%' + @keyword + '%' | CreateFullName like '%' + @keyword + '%' | ModifyFullName like '%' + @keyword + '%' | EmailEmployee like '%' + @keyword + '%' | ITFullName like '%' + @keyword + '%' | KTFullName like '%' + @keyword + '%' | NSFullName like '%' + @keyword + '%' | TPFullName like '%' + @keyword + '%' | ";
+                    condition += " (ShortCode like '%' + @keyword + '%' | Reason like '%' + @keyword + '%' | CreateFullName like '%' + @keyword + '%' | ModifyFullName like '%' + @keyword + '%' | EmailEmployee like '%' + @keyword + '%' | ITFullName like '%' + @keyword + '%' | KTFullName like '%' + @keyword + '%' | NSFullName like '%' + @keyword + '%' | TPFullName like '%' + @keyword + '%') &";
                 }
 
                 if (organizationId != Guid.Empty)
@@ -683,7 +685,7 @@ namespace TalneTor.Logic
                 string condition = "WHERE Inactive=0 AND (CreateUser=@CreateUser OR CreateUser IN ("+ companyWorking + ")) &";
                 if (!String.IsNullOrEmpty(keyword))
                 {
-                    condition += " LeaveRequestName like '%' + @keyword + '%' | Reason like '%' + @keyword + '%' | DayOff like '%' + @keyword + '%' | ";
+                    condition += " (LeaveRequestName like '%' + @keyword + '%' | Reason like '%' + @keyword + '%' | DayOff like '%' + @keyword + '%') &";
                 }
 
                 condition = condition.Trim();
@@ -718,7 +720,7 @@ namespace TalneTor.Logic
                 string condition = "WHERE Inactive=0  AND (CreateUser=@CreateUser OR CreateUser IN (" + GetAccountObjectByManager(deparmentWorking) + ")) &";
                 if (!String.IsNullOrEmpty(keyword))
                 {
-                    condition += " LeaveRequestName like '%' + @keyword + '%' | Reason like '%' + @keyword + '%' | DayOff like '%' + @keyword + '%' | ";
+                    condition += " (LeaveRequestName like '%' + @keyword + '%' | Reason like '%' + @keyword + '%' | DayOff like '%' + @keyword + '%') &";
                 }
 
                 condition = condition.Trim();
@@ -751,7 +753,7 @@ namespace TalneTor.Logic
                 string condition = "WHERE Inactive=0 &";
                 if (!String.IsNullOrEmpty(keyword))
                 {
-                    condition += " ShortCode like '%' + @keyword + '%' | Reason like '%' + @keyword + '%' | CreateFullName like '%' + @keyword + '%'  | ";
+                    condition += " (ShortCode like '%' + @keyword + '%' | Reason like '%' + @keyword + '%' | CreateFullName like '%' + @keyword + '%') &";
                 }
 
                 condition = condition.Trim();
@@ -924,7 +926,7 @@ namespace TalneTor.Logic
                 string condition = "WHERE Inactive=0 & FK_Status = '3' & ";
                 if (!String.IsNullOrEmpty(keyword))
                 {
-                    condition += " PhoneNumber like '%' + @keyword + '%' | TenGoiCuoc like '%' + @keyword + '%' | USEDName like '%' + @keyword + '%' | ";
+                    condition += " (PhoneNumber like '%' + @keyword + '%' | TenGoiCuoc like '%' + @keyword + '%' | USEDName like '%' + @keyword + '%') &";
                 }
 
                 condition = condition.Trim();
@@ -955,7 +957,7 @@ namespace TalneTor.Logic
                 string condition = "WHERE Inactive=0 & FK_Status = '3' & ";
                 if (!String.IsNullOrEmpty(keyword))
                 {
-                    condition += " PhoneNumber like '%' + @keyword + '%' | TenGoiCuoc like '%' + @keyword + '%' | USEDName like '%' + @keyword + '%' | ";
+                    condition += " (PhoneNumber like '%' + @keyword + '%' | TenGoiCuoc like '%' + @keyword + '%' | USEDName like '%' + @keyword + '%') &";
                 }
 
                 condition = condition.Trim();
