@@ -77,8 +77,8 @@ namespace TalneTor.Logic
 				dc.Open();
 
 				return dc.VIewhrleaverequestbalance.GetListObject(this.ConnectionData.Schema, 
-					"where FK_EmployeeId = @FK_EmployeeId and CreateDate >= @FromDate and CreateDate <= @ToDate order by CreateDate desc", "@FK_EmployeeId", 
-					empId, "@FromDate", fromDate, "@ToDate", toDate.AddHours(1));
+					"where FK_EmployeeId = @FK_EmployeeId and CreateDate >= @FromDate and CreateDate < @ToDate order by CreateDate desc", "@FK_EmployeeId", 
+					empId, "@FromDate", fromDate, "@ToDate", toDate.Date.AddDays(1));
 			}
 			catch (Exception ex)
 			{
@@ -140,7 +140,7 @@ namespace TalneTor.Logic
 		}
 
 		/// <summary>
-		/// The total is the count of the whole unfiltered view, whatever the keyword is.
+		/// The total is the count of the rows matching the keyword, as in the page.
 		/// </summary>
 		public async Task<Tuple<List<view_HRLeaveRequestBalance>, int>> GetTuplePage(string keyword, int Take, int Skip)
 		{
@@ -148,7 +148,7 @@ namespace TalneTor.Logic
 			try
 			{
 				dc.Open();
-				List<view_HRLeaveRequestBalance> list = dc.VIewhrleaverequestbalance.GetListObject(this.ConnectionData.Schema);
+				List<view_HRLeaveRequestBalance> list = await this.GetList(keyword);
 				List<view_HRLeaveRequestBalance> data = await this.GetPage(keyword, Take, Skip);
 				return new Tuple<List<view_HRLeaveRequestBalance>, int>(data, list.Count);
 
@@ -375,6 +375,8 @@ namespace TalneTor.Logic
 			{
 				dc.Open();
 				var emp = dc.HRemployee.GetObject(this.ConnectionData.Schema, employeeId);
+				if (emp is null)
+					return rs;
 				HRLeaveRequest requestItem = dc.HRleaverequest.GetObject(this.ConnectionData.Schema, refId);
 				HRLeaveRequestBalance item = new HRLeaveRequestBalance
 				{
@@ -382,8 +384,8 @@ namespace TalneTor.Logic
 					RefId = refId,
 					FK_EmployeeId = emp.EmployeeID,
 					LeaveDay = leaveDays,
-					BeforeDay = emp.LeaveReminderDay.Value,
-					AfterDay = emp.LeaveReminderDay.Value - leaveDays,
+					BeforeDay = emp.LeaveReminderDay ?? 0m,
+					AfterDay = (emp.LeaveReminderDay ?? 0m) - leaveDays,
 					IsPay = requestItem != null ? false : true,
 					CreateDate = requestItem != null ? requestItem.CreatedDate.Value : DateTime.Now,
 					Note =  note
