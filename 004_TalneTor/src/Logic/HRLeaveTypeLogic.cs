@@ -170,10 +170,16 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                // The total is the count of the whole view, with no keyword or Inactive filter. It
-                // can therefore be larger than the number of rows the keyword search could ever
-                // page through.
-                List<view_HRLeaveType> list = dc.VIewhrleavetype.GetListObject(ConnectionData.Schema);
+                // The total uses the same keyword filter as GetPage, so it matches the rows the
+                // keyword search can page through.
+                string condition = string.Empty;
+                object[] parameters = new object[0];
+                if (!string.IsNullOrEmpty(keyword))
+                {
+                    condition = " WHERE ShortCode like @keyword ";
+                    parameters = new object[] { "@keyword", "%" + keyword + "%" };
+                }
+                List<view_HRLeaveType> list = dc.VIewhrleavetype.GetListObject(ConnectionData.Schema, condition, parameters);
                 // The page is loaded through GetPage, which opens its own data context, while this
                 // method keeps a second one open.
                 List<view_HRLeaveType> data = await this.GetPage(keyword, Take, Skip);
