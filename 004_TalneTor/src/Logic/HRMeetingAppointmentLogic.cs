@@ -342,9 +342,11 @@ namespace TalneTor.Logic
             {
 
                 dc.Open();
-                // The count covers every appointment in the view, with no keyword or Inactive
-                // filter, not only the rows the keyword matches.
-                List<view_HRMeetingAppointment> list = dc.VIewhrmeetingappointment.GetListObject(ConnectionData.Schema);
+                // The count covers only the appointments the keyword matches, as the page does,
+                // with no Inactive filter.
+                List<view_HRMeetingAppointment> list = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewhrmeetingappointment.GetListObject(ConnectionData.Schema)
+                    : dc.VIewhrmeetingappointment.GetListObject(ConnectionData.Schema, "WHERE Subject like @keyword", "@keyword", "%" + keyword + "%");
                 List<view_HRMeetingAppointment> data = await this.GetPage(keyword, Take, Skip);
                 return new Tuple<List<view_HRMeetingAppointment>, int>(data, list.Count());
             }
@@ -488,10 +490,10 @@ namespace TalneTor.Logic
 
                 dc.Open();
                 // For an all-day booking, only the date part of startDate is used; endDate is
-                // ignored. The date string is compared against StartTime as midnight of that day.
+                // ignored. The date string is compared against the date part of StartTime.
                 if (IsAllDay)
                 {
-                    HRMeetingAppointment objcheck = dc.HRmeetingappointment.GetObject(ConnectionData.Schema, "WHERE Inactive=0 AND FK_MeetingRoom=@FK_MeetingRoom" + " AND CAST(StartTime AS DATETIME)='" + string.Format("{0:yyyy-MM-dd}", startDate) + "'", new object[] { "@FK_MeetingRoom", roomId });
+                    HRMeetingAppointment objcheck = dc.HRmeetingappointment.GetObject(ConnectionData.Schema, "WHERE Inactive=0 AND FK_MeetingRoom=@FK_MeetingRoom" + " AND CAST(StartTime AS DATE)='" + string.Format("{0:yyyy-MM-dd}", startDate) + "'", new object[] { "@FK_MeetingRoom", roomId });
                     if (objcheck != null)
                     {
                         return objcheck;
