@@ -126,8 +126,8 @@ namespace TalneTor.Logic
         }
 
         /// <summary>
-        /// The total counts every group, active or not, and ignores the keyword, so it need not
-        /// match the paged filter.
+        /// The total counts every group matching the keyword, active or not, as the paged
+        /// filter does.
         /// </summary>
         public async Task<Tuple<List<view_HRMeetingRoomGroup>, int>> GetTuplePage(string keyword, int Take, int Skip)
         {
@@ -135,7 +135,9 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                var list = dc.VIewhrmeetingroomgroup.GetListObject(ConnectionData.Schema);
+                var list = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewhrmeetingroomgroup.GetListObject(ConnectionData.Schema)
+                    : dc.VIewhrmeetingroomgroup.GetListObject(ConnectionData.Schema, " WHERE GroupName like N'%' + @keyword + '%' ", "@keyword", keyword);
                 // Runs on a separate connection opened inside GetPage.
                 var data = await GetPage(keyword, Take, Skip);
                 return new Tuple<List<view_HRMeetingRoomGroup>, int>(data, list.Count);
