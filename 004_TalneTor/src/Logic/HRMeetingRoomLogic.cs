@@ -120,8 +120,8 @@ namespace TalneTor.Logic
         }
 
         /// <summary>
-        /// The total is every room regardless of keyword or Inactive, so it is not the count of
-        /// matching rows.
+        /// The total is the count of rooms matching the keyword regardless of Inactive, as in the
+        /// page.
         /// </summary>
         public async Task<Tuple<List<view_HRMeetingRoom>, int>> GetTuplePage(string keyword, int Take, int Skip)
         {
@@ -129,7 +129,9 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                var list = dc.VIewhrmeetingroom.GetListObject(ConnectionData.Schema);
+                var list = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewhrmeetingroom.GetListObject(ConnectionData.Schema)
+                    : dc.VIewhrmeetingroom.GetListObject(ConnectionData.Schema, " WHERE MeetinRoomName like N'%' + @keyword + '%' ", "@keyword", keyword);
                 var data = await GetPage(keyword, Take, Skip);
                 return new Tuple<List<view_HRMeetingRoom>, int>(data, list.Count);
 
