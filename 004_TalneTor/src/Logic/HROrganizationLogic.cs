@@ -167,9 +167,10 @@ namespace TalneTor.Logic
                 dc.Open();
 
 
-                // The count in the tuple is every row of the view, fetched with no filter. It does
-                // not depend on keyword, Take or Skip.
-                System.Collections.Generic.List<view_HROrganization> list = dc.VIewhrorganization.GetListObject(ConnectionData.Schema);
+                // The count in the tuple is every row of the view matching the keyword filter. It
+                // does not depend on Take or Skip.
+                string countCondition = string.IsNullOrEmpty(keyword) ? string.Empty : " WHERE ShortCode like @Keyword OR ShortName like @Keyword";
+                System.Collections.Generic.List<view_HROrganization> list = dc.VIewhrorganization.GetListObject(ConnectionData.Schema, countCondition, "@Keyword", "%" + keyword + "%");
                 // GetPage opens and closes its own data context; it does not use the dc opened
                 // here.
                 System.Collections.Generic.List<view_HROrganization> data = await GetPage(keyword, Take, Skip);
