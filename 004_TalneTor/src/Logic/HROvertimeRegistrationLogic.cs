@@ -364,9 +364,9 @@ namespace TalneTor.Logic
                 dc.Open();
 
 
-                // The count covers every row of the view with no filter. It is independent of
-                // keyword and paging.
-                List<view_HROvertimeRegistration> list = dc.VIewhrovertimeregistration.GetListObject(ConnectionData.Schema);
+                // The count uses the same keyword filter as GetPage. It is independent of paging.
+                string countCondition = string.IsNullOrEmpty(keyword) ? string.Empty : "WHERE EmployeeName like @Keyword";
+                List<view_HROvertimeRegistration> list = dc.VIewhrovertimeregistration.GetListObject(ConnectionData.Schema, countCondition, "@Keyword", "%" + keyword + "%");
                 List<view_HROvertimeRegistration> data = await GetPage(keyword, Take, Skip);
 
                 return new Tuple<List<view_HROvertimeRegistration>, int>(data, list.Count);
@@ -724,10 +724,10 @@ namespace TalneTor.Logic
                 condition = condition.TrimEnd('&');
                 condition = condition.Replace("&", "AND");
 
-                // This is appended after the ANDs are built. AND binds tighter than OR, so the
-                // clause reads (Inactive=0 AND …) OR TT_EmployeeId = @CurrentEmployeeId, and
-                // matching rows come back whatever the other filters say.
-                condition += " OR TT_EmployeeId = @CurrentEmployeeId ";
+                // This is appended after the ANDs are built. The filters and the OR are wrapped in
+                // parentheses and Inactive=0 is applied to the whole, so soft-deleted rows never
+                // come back.
+                condition = "WHERE (" + condition.Substring("WHERE ".Length) + " OR TT_EmployeeId = @CurrentEmployeeId) AND Inactive=0 ";
 
                 condition += " ORDER BY CreatedDate asc";
 
