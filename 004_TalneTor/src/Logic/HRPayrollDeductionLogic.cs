@@ -48,8 +48,8 @@ namespace TalneTor.Logic
                 dc.Open();
                 // The same placeholder scheme as the allowance list: '&' becomes AND and '|'
                 // becomes OR after the trailing joiner is trimmed. With a keyword this gives
-                // "WHERE Inactive=0 AND IsAddition=0 AND EmployeeName like @keyword OR
-                // EmployeeCode like @keyword".
+                // "WHERE Inactive=0 AND IsAddition=0 AND (EmployeeName like @keyword OR
+                // EmployeeCode like @keyword)".
                 string condition = "WHERE Inactive=0 &";
                 List<object> parameters = new List<object>();
 
@@ -63,11 +63,11 @@ namespace TalneTor.Logic
                     condition += " IsAddition=0 &";
                 }
 
-                // The OR terms are not parenthesised. Under SQL precedence, a row matching
-                // EmployeeCode is returned regardless of the Inactive and IsAddition terms.
+                // The OR terms are parenthesised so the Inactive and IsAddition terms apply to
+                // both keyword matches.
                 if (!string.IsNullOrEmpty(keyword))
                 {
-                    condition += " EmployeeName like @keyword | EmployeeCode like @keyword | ";
+                    condition += " (EmployeeName like @keyword OR EmployeeCode like @keyword) &";
                     parameters.Add("@keyword");
                     parameters.Add("%" + keyword + "%");
                 }
@@ -162,9 +162,10 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                // The count covers every row in the view, unfiltered, rather than the rows
-                // matching the keyword.
-                List<view_HRPayrollDeduction> list = dc.VIewhrpayrolldeduction.GetListObject(ConnectionData.Schema);
+                // The count covers the rows matching the keyword, or every row when none is given.
+                List<view_HRPayrollDeduction> list = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewhrpayrolldeduction.GetListObject(ConnectionData.Schema)
+                    : dc.VIewhrpayrolldeduction.GetListObject(ConnectionData.Schema, " WHERE EmployeeName like @keyword OR EmployeeCode like @keyword ", "@keyword", "%" + keyword + "%");
 
                 List<view_HRPayrollDeduction> data = await GetPage(keyword, Take, Skip);
                 return new Tuple<List<view_HRPayrollDeduction>, int>(data, list.Count);
@@ -358,15 +359,16 @@ namespace TalneTor.Logic
 
                     item.DeductionID = Guid.NewGuid();
                     item.CreatedDate = currentTime;
+                    item.CreateUser = input.CreateUser;
                     item.LastModifyDate = currentTime;
                 }
 
                 item.FK_DeductionTypeID = input.FK_DeductionTypeID;
                 item.Amount = input.Amount;
                 item.Note = input.Note;
-                // CreateUser is overwritten on updates too. LastModifyDate is set only on insert,
-                // so an update keeps the old modify time.
-                item.CreateUser = input.CreateUser;
+                // CreateUser is set only on insert. LastModifyDate takes the current time on
+                // both insert and update.
+                item.LastModifyDate = currentTime;
                 item.LastModifyUser = input.LastModifyUser;
                 item.RowVersion = input.RowVersion;
                 item.FK_EmployeeId = input.FK_EmployeeId;
