@@ -46,7 +46,7 @@ namespace TalneTor.Logic {
                 // leaving a dangling keyword.
                 string condition = "WHERE Inactive = 0 &";
                 if (!string.IsNullOrEmpty(keyword)) {
-                    condition += " PayrollID LIKE @keyword | EmployeeName LIKE @keyword OR EmployeeCode LIKE @keyword OR CCCode LIKE @keyword OR BHXHCode LIKE @keyword OR BankAccountNumber LIKE @keyword OR SubDepartmentName LIKE @keyword OR DepartmentName LIKE @keyword OR OrganizationName LIKE @keyword |";
+                    condition += " (PayrollID LIKE @keyword | EmployeeName LIKE @keyword OR EmployeeCode LIKE @keyword OR CCCode LIKE @keyword OR BHXHCode LIKE @keyword OR BankAccountNumber LIKE @keyword OR SubDepartmentName LIKE @keyword OR DepartmentName LIKE @keyword OR OrganizationName LIKE @keyword) |";
                 }
                 // The order of these steps matters. The trailing "|" and "&" must be stripped
                 // before Replace runs, or they would become a trailing OR or AND. With no keyword
@@ -129,8 +129,8 @@ namespace TalneTor.Logic {
         }
 
         /// <summary>
-        /// Returns one page together with a total count. The count covers every row of the view,
-        /// whatever the keyword, so it only matches the page filter when the keyword is empty.
+        /// Returns one page together with a total count. The count covers the rows of the view
+        /// that match the keyword, with the same filter as the page.
         /// </summary>
         public async Task<Tuple<List<view_HRPayroll>, int>> GetTuplePage(string keyword, int Take, int Skip)
         {
@@ -138,7 +138,9 @@ namespace TalneTor.Logic {
             try
             {
                 dc.Open();
-                var list = dc.VIewhrpayroll.GetListObject(ConnectionData.Schema);
+                var list = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewhrpayroll.GetListObject(ConnectionData.Schema)
+                    : dc.VIewhrpayroll.GetListObject(ConnectionData.Schema, "WHERE PayrollID like @keyword", "@keyword", "%" + keyword + "%");
                 // GetPage opens its own data context. The context opened here is used only for the
                 // count.
                 var data = await GetPage(keyword, Take, Skip);
@@ -791,18 +793,22 @@ namespace TalneTor.Logic {
                     }
                 }
                 // Adding the stored value and then subtracting it leaves this run's total, so each
-                // period figure is replaced, not accumulated. A null stored value stays null,
-                // because null plus a number is null.
-                itemPeriod.SoLaoDong = (itemPeriod.SoLaoDong + (countSoLaoDong - itemPeriod.SoLaoDong.GetValueOrDefault()));
-                itemPeriod.NgayCong = (itemPeriod.NgayCong + (countNgayCong - itemPeriod.NgayCong.GetValueOrDefault()));
-                itemPeriod.GioTangCa = (itemPeriod.GioTangCa + (countGioTangCa - itemPeriod.GioTangCa.GetValueOrDefault()));
-                itemPeriod.TongThuNhap = (itemPeriod.TongThuNhap + (countTongThuNhap - itemPeriod.TongThuNhap.GetValueOrDefault()));
+                // period figure is replaced, not accumulated. A null stored value is read as
+                // zero.
+                itemPeriod.SoLaoDong = (itemPeriod.SoLaoDong.GetValueOrDefault() + (countSoLaoDong - itemPeriod.SoLaoDong.GetValueOrDefault()));
+                itemPeriod.NgayCong = (itemPeriod.NgayCong.GetValueOrDefault() + (countNgayCong - itemPeriod.NgayCong.GetValueOrDefault()));
+                itemPeriod.GioTangCa = (itemPeriod.GioTangCa.GetValueOrDefault() + (countGioTangCa - itemPeriod.GioTangCa.GetValueOrDefault()));
+                itemPeriod.TongThuNhap = (itemPeriod.TongThuNhap.GetValueOrDefault() + (countTongThuNhap - itemPeriod.TongThuNhap.GetValueOrDefault()));
                 dc.HRpayrollperiod.Update(ConnectionData.Schema, itemPeriod);
                 dc.SubmitChanges();
             }
             finally
             {
                 dc.Close();
+            }
+            if (strWhere.Length == 0)
+            {
+                return new List<view_HRPayroll>();
             }
             // Runs after the context is closed. The strWhere.Remove call cuts the final "','" so
             // that the quoted id list is closed correctly.
