@@ -138,8 +138,7 @@ namespace TalneTor.Logic
         }
 
         /// <summary>
-        /// The count is the size of the whole view, not filtered by keyword, while the page itself
-        /// is filtered.
+        /// The count covers the rows matching the keyword, the same rows the page is taken from.
         /// </summary>
         public async Task<Tuple<List<view_HRPayrollTime>, int>> GetTuplePage(string keyword, int Take, int Skip)
         {
@@ -147,7 +146,9 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                var list = dc.VIewhrpayrolltime.GetListObject(this.ConnectionData.Schema);
+                var list = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewhrpayrolltime.GetListObject(this.ConnectionData.Schema)
+                    : dc.VIewhrpayrolltime.GetListObject(this.ConnectionData.Schema, " WHERE EmployeeName like N'%' + @keyword + N'%' ", "@keyword", keyword);
                 var data = await this.GetPage(keyword, Take, Skip);
                 return new Tuple<List<view_HRPayrollTime>, int>(data, list.Count);
             }
@@ -615,7 +616,7 @@ namespace TalneTor.Logic
                     while (beforeDateRecord <= afterDateRecord)
                     {
                         // Whole months are filled even beyond fromDate and toDate. The walk steps
-                        // one month at a time from fromDate.
+                        // to the first day of each next month, so toDate's month is always reached.
                         var firstMonth = new DateTime(beforeDateRecord.Year, beforeDateRecord.Month, 1).Date;
                         // Subtracting one second from the next month's first day and then taking
                         // .Date gives the month's last day. For example, the result is day 30 for
@@ -658,16 +659,17 @@ namespace TalneTor.Logic
 
                             firstMonth = firstMonth.AddDays(1);
                         }
-                        beforeDateRecord = beforeDateRecord.AddMonths(1);
+                        beforeDateRecord = new DateTime(beforeDateRecord.Year, beforeDateRecord.Month, 1).AddMonths(1);
                     }
                 }
 
 
-                // Employees with an absence record stop here, and the rows queued above are saved
-                // only when SubmitChanges runs in the later path. The method returns an empty
+                // Employees with an absence record stop here, after the rows queued above are
+                // saved. The method returns an empty
                 // list.
                 if (absence != null) // nếu là nhân viên miễn chấm công thì không cần phải chạy tiếp theo
                 {
+                    dc.SubmitChanges();
                     return new List<view_HRPayrollTime>();
                 }
 
@@ -728,10 +730,10 @@ namespace TalneTor.Logic
 
                     var firstMonth = new DateTime(beforeDateRecord.Year, beforeDateRecord.Month, 1).Date;
                     var lastMonth = firstMonth.AddMonths(1).AddSeconds(-1).Date;
-                    var recordsInMonth = records.Where(r => r.CheckDateTime >= firstMonth && r.CheckDateTime <= lastMonth).ToList();
+                    var recordsInMonth = records.Where(r => r.CheckDateTime >= firstMonth && r.CheckDateTime < firstMonth.AddMonths(1)).ToList();
                     if (recordsInMonth.Count <= 0)
                     {
-                        beforeDateRecord = beforeDateRecord.AddMonths(1);
+                        beforeDateRecord = firstMonth.AddMonths(1);
                     }
                     else
                     {
@@ -740,8 +742,7 @@ namespace TalneTor.Logic
 
                         decimal workingDays = 0;
                         string strNote = string.Empty;
-                        // rowStatus is set to 2 for a holiday and is not reset for later gap days
-                        // in the same month, so a later non-holiday gap day can inherit 2.
+                        // rowStatus is set to 2 for a holiday and is reset for each gap day.
                         int rowStatus = 0;
                         // kiem tra nhung ngay du lieu bi thieu vao thang do
                         if (firstDate > firstMonth.Date)
@@ -756,6 +757,8 @@ namespace TalneTor.Logic
                                                                                      "WHERE FORMAT(StartDate, 'MM-dd')=@StartDate ORDER BY StartDate",
                                                                                      "@StartDate", firstMonth.ToString("MM-dd"));
                                     strNote = string.Empty;
+                                    workingDays = 0;
+                                    rowStatus = 0;
                                     // In gap filling, Sunday takes precedence over holiday, which
                                     // is the opposite order from the absence block above.
                                     if (firstMonth.DayOfWeek == DayOfWeek.Sunday)
@@ -803,6 +806,8 @@ namespace TalneTor.Logic
                                                                                      "WHERE FORMAT(StartDate, 'MM-dd')=@StartDate ORDER BY StartDate",
                                                                                      "@StartDate", lastMonth.ToString("MM-dd"));
                                     strNote = string.Empty;
+                                    workingDays = 0;
+                                    rowStatus = 0;
                                     if (lastMonth.DayOfWeek == DayOfWeek.Sunday)
                                     {
                                         workingDays = 0;
@@ -833,7 +838,7 @@ namespace TalneTor.Logic
                                 lastMonth = lastMonth.AddDays(-1);
                             }
                         }
-                        beforeDateRecord = beforeDateRecord.AddMonths(1);
+                        beforeDateRecord = new DateTime(beforeDateRecord.Year, beforeDateRecord.Month, 1).AddMonths(1);
                     }
                 }
 
@@ -869,8 +874,8 @@ namespace TalneTor.Logic
                                         }
                                         else
                                         {
-                                            item.WorkingDays = itemRequest.IsPaid.GetValueOrDefault() ? Decimal.Parse("0.5") : 0;
-                                            item.AdditionalDays = Decimal.Parse("0.5");
+                                            item.WorkingDays = itemRequest.IsPaid.GetValueOrDefault() ? 0.5m : 0;
+                                            item.AdditionalDays = 0.5m;
                                             strNote = itemRequest.LeaveTypeName + " nửa ngày đã phê duyệt" + (itemRequest.IsPaid.GetValueOrDefault() ? "" : "-không lương");
                                         }
                                         item.Note = strNote;
@@ -898,8 +903,8 @@ namespace TalneTor.Logic
                                                     // A half day adds 0.5 to the existing WorkingDays.
                                                     // For example, a row worth 0.5 from punches becomes
                                                     // 1 with paid half-day leave.
-                                                    item.WorkingDays += itemRequest.IsPaid.GetValueOrDefault() ? Decimal.Parse("0.5") : Decimal.Zero;
-                                                    item.AdditionalDays = Decimal.Parse("0.5");
+                                                    item.WorkingDays += itemRequest.IsPaid.GetValueOrDefault() ? 0.5m : Decimal.Zero;
+                                                    item.AdditionalDays = 0.5m;
                                                     item.Note = itemRequest.LeaveTypeName + " nửa ngày đã phê duyệt" + (itemRequest.IsPaid.GetValueOrDefault() ? "" : "-không lương");
                                                     item.RowStatus = 1;
                                                 }
@@ -913,10 +918,10 @@ namespace TalneTor.Logic
                                 }
                                 else
                                 {
-                                    // This covers (EndDate - StartDate).Days rows starting from
-                                    // StartDate. For example, a start at 08:00 on day D and an end
-                                    // at 17:00 on D+2 gives rows for D and D+1.
-                                    var countDate = (itemRequest.EndDate - itemRequest.StartDate).Days;
+                                    // This covers every calendar day from StartDate to EndDate.
+                                    // For example, a start at 08:00 on day D and an end
+                                    // at 17:00 on D+2 gives rows for D, D+1 and D+2.
+                                    var countDate = (itemRequest.EndDate.Date - itemRequest.StartDate.Date).Days + 1;
                                     for (var i = 0; i < countDate; i++)
                                     {
                                         var checkItem = dc.VIewhrpayrolltime.GetObject(this.ConnectionData.Schema, "WHERE FK_EmployeeID=@EmployeeID AND WorkDate=@WorkDate", "@EmployeeID", employee.EmployeeID, "@WorkDate", itemRequest.StartDate.Date.AddDays(i).Date);
@@ -932,8 +937,8 @@ namespace TalneTor.Logic
                                             }
                                             else
                                             {
-                                                item.WorkingDays = itemRequest.IsPaid.GetValueOrDefault() ? Decimal.Parse("0.5") : 0;
-                                                item.AdditionalDays = Decimal.Parse("0.5");
+                                                item.WorkingDays = itemRequest.IsPaid.GetValueOrDefault() ? 0.5m : 0;
+                                                item.AdditionalDays = 0.5m;
                                                 strNote = itemRequest.LeaveTypeName + " nửa ngày đã phê duyệt" + (itemRequest.IsPaid.GetValueOrDefault() ? "" : "-không lương");
                                             }
 
@@ -955,8 +960,8 @@ namespace TalneTor.Logic
                                                     }
                                                     else
                                                     {
-                                                        item.WorkingDays += itemRequest.IsPaid.GetValueOrDefault() ? Decimal.Parse("0.5") : Decimal.Zero;
-                                                        item.AdditionalDays = Decimal.Parse("0.5");
+                                                        item.WorkingDays += itemRequest.IsPaid.GetValueOrDefault() ? 0.5m : Decimal.Zero;
+                                                        item.AdditionalDays = 0.5m;
                                                         item.Note = itemRequest.LeaveTypeName + " nửa ngày đã phê duyệt" + (itemRequest.IsPaid.GetValueOrDefault() ? "" : "-không lương");
                                                     }
                                                     item.LastModifyUser = userId;
@@ -1014,10 +1019,10 @@ namespace TalneTor.Logic
                     var overtimeDate = dc.VIewhrovertimeregistration.GetObject(this.ConnectionData.Schema,
                                                                                "WHERE IsApproved=1 AND FK_EmployeeID=@EmployeeID AND OvertimeDate=@OvertimeDate",
                                                                                "@EmployeeID", employee.EmployeeID, "@OvertimeDate", calFromDate);
+                    isOvertime = false;
                     if (overtimeDate != null)
                     {
-                        // isOvertime is never reset inside this loop, so once an approved overtime
-                        // is found, every later day in this call is treated as overtime.
+                        // isOvertime is set per day, only for a day with an approved overtime.
                         isOvertime = true;
                     }
                     if (workShiftMaster != null)
@@ -1128,7 +1133,7 @@ namespace TalneTor.Logic
                             else
                             {
                                 calculateWorkingTime(mainIn, mainOut, matchedShift, out tre, out som, out tongGio, out ca);
-                                determineWorkingDays((double)matchedShift.TongGioTrongCaLamViec, (double)tongGio, matchedShift.GioKetThucLamViec, calFromDate, mainOut, isOvertime, holidayDate, employee, out strNote, out status, out workingDays, out holiday300Hour, out cn200Hour, out tangca150Hour);
+                                determineWorkingDays((double)matchedShift.TongGioTrongCaLamViec, (double)tongGio, matchedShift.GioKetThucLamViec, calFromDate, mainOut, isOvertime, (holidayDate != null && (holidayDate.IsLoop || calFromDate == holidayDate.StartDate)) ? holidayDate : null, employee, out strNote, out status, out workingDays, out holiday300Hour, out cn200Hour, out tangca150Hour);
 
                                 // Only the first pair drives the calculation. Extra pairs are
                                 // stored in the W2 and W3 columns and noted.
