@@ -151,9 +151,9 @@ namespace TalneTor.Logic
                             }
                             firstMonth = firstMonth.AddDays(1);
                         }
-                        // Steps by month from the original day of month. AddMonths clamps to
-                        // shorter months, so day 31 becomes day 30 in a 30-day month.
-                        beforeDateRecord = beforeDateRecord.AddMonths(1);
+                        // Steps to the first day of the next month, so every touched month is
+                        // visited.
+                        beforeDateRecord = new DateTime(beforeDateRecord.Year, beforeDateRecord.Month, 1).AddMonths(1);
                     }
                 }
                 #endregion
@@ -162,6 +162,7 @@ namespace TalneTor.Logic
                 // for them.
                 if (absenceInfo != null)
                 {
+                    dc.SubmitChanges();
                     return new List<view_HRPayrollTime>();
                 }
 
@@ -262,11 +263,11 @@ namespace TalneTor.Logic
                     DateTime firstMonth = new DateTime(beforeDateRecord.Year, beforeDateRecord.Month, 1).Date;
                     DateTime lastMonth = firstMonth.AddMonths(1).AddSeconds(-1).Date;
                     int addingDate;
-                    List<view_HRCheckInOut> listCheckInOut = checkInOuts.Where(r => r.CheckDateTime >= firstMonth && r.CheckDateTime <= lastMonth).ToList();
+                    List<view_HRCheckInOut> listCheckInOut = checkInOuts.Where(r => r.CheckDateTime >= firstMonth && r.CheckDateTime < firstMonth.AddMonths(1)).ToList();
 
                     if (listCheckInOut.Count <= 0)
                     {
-                        beforeDateRecord = beforeDateRecord.AddMonths(1);
+                        beforeDateRecord = new DateTime(beforeDateRecord.Year, beforeDateRecord.Month, 1).AddMonths(1);
                         continue;
                     }
                     // These are the dates of the first and last punch within this month.
@@ -378,8 +379,8 @@ namespace TalneTor.Logic
                     {
                         #region Thêm đi họp cuối tháng
                         // Walks back from the month's last day while still after the last punch
-                        // date. A leave starting on the cursor day moves it back by the leave's
-                        // length.
+                        // date. A leave starting on the cursor day is applied, and the cursor
+                        // moves back one day.
                         while (to < lastMonth)
                         {
                             view_HRPayrollTime itemPayrollTime = dc.VIewhrpayrolltime.GetObject(ConnectionData.Schema,
@@ -463,7 +464,7 @@ namespace TalneTor.Logic
                                 addingDate = (itemLeaveRequest[0].EndDate.Date - itemLeaveRequest[0].StartDate.Date).Days + 1;
                             }
 
-                            lastMonth = lastMonth.AddDays(-addingDate);
+                            lastMonth = lastMonth.AddDays(-1);
                             if (addingDate != 1)
                             {
                                 addingDate = 1;
@@ -471,7 +472,7 @@ namespace TalneTor.Logic
                         }//chấm công cho những cuối tháng
                         #endregion
                     }
-                    beforeDateRecord = beforeDateRecord.AddMonths(1);
+                    beforeDateRecord = new DateTime(beforeDateRecord.Year, beforeDateRecord.Month, 1).AddMonths(1);
                 }//end chấm công trong khoảng ngày lớn hơn tháng đầu tiên của dữ liệu và nhỏ hơn tháng cuối cùng của dữ liệu
                 #endregion
                 #region Duyệt từ ngày đầu tiên xuống máy đến ngày cuối cùng xuống máy trong từng ngày chấm công
@@ -709,7 +710,7 @@ namespace TalneTor.Logic
                                 // TongGioTrongCaLamViec must have a value, because .Value throws
                                 // on null.
                                 determineWorkingDays((double)foundShift.TongGioTrongCaLamViec.Value, (double)tongGio, foundShift.GioKetThucLamViec, calFromDate,
-                                    outTime, hasOvertimeRegistration, holidayDate, employee, out strNote, out status,
+                                    outTime, hasOvertimeRegistration, (holidayDate != null && (holidayDate.IsLoop || calFromDate == holidayDate.StartDate)) ? holidayDate : null, employee, out strNote, out status,
                                     out workingDays, out holiday300Hour, out cn200Hour, out tangca150Hour);
                                 int validPairCount = outTimes.Count(p => p.Item1 != null && p.Item2 != null);
                                 if (validPairCount > 1)
@@ -1939,7 +1940,7 @@ namespace TalneTor.Logic
                                 }
                                 else
                                 {
-                                    itemPayrollTime.AdditionalDays = item.IsPaid.GetValueOrDefault() ? Decimal.Parse("0.5") : 0;
+                                    itemPayrollTime.AdditionalDays = item.IsPaid.GetValueOrDefault() ? 0.5m : 0;
                                 }
                                 itemPayrollTime.WorkingDays = 0;
                                 if ((int)item.StartDate.Date.DayOfWeek != 0)
@@ -1967,7 +1968,7 @@ namespace TalneTor.Logic
                                     }
                                     else
                                     {
-                                        toUpdate.AdditionalDays = item.IsPaid.GetValueOrDefault() ? Decimal.Parse("0.5") : 0;
+                                        toUpdate.AdditionalDays = item.IsPaid.GetValueOrDefault() ? 0.5m : 0;
                                     }
                                     toUpdate.WorkingDays = 0;
                                     toUpdate.RowStatus = 1;
@@ -2005,7 +2006,7 @@ namespace TalneTor.Logic
                                     }
                                     else
                                     {
-                                        itemPayrollTime.AdditionalDays = item.IsPaid.GetValueOrDefault() ? Decimal.Parse("0.5") : 0;
+                                        itemPayrollTime.AdditionalDays = item.IsPaid.GetValueOrDefault() ? 0.5m : 0;
                                     }
                                     itemPayrollTime.WorkingDays = 0;
                                     if ((int)startDate.Date.DayOfWeek != 0)
@@ -2031,7 +2032,7 @@ namespace TalneTor.Logic
                                         }
                                         else
                                         {
-                                            toUpdate.AdditionalDays = item.IsPaid.GetValueOrDefault() ? Decimal.Parse("0.5") : 0;
+                                            toUpdate.AdditionalDays = item.IsPaid.GetValueOrDefault() ? 0.5m : 0;
                                         }
                                         toUpdate.WorkingDays = 0;
                                         toUpdate.CreateUser = userId;
