@@ -166,12 +166,13 @@ namespace TalneTor.Logic
                             }
                         }
 
-                        beforeDateRecord = beforeDateRecord.AddMonths(1);
+                        beforeDateRecord = new DateTime(beforeDateRecord.Year, beforeDateRecord.Month, 1).AddMonths(1);
                     }
                 }
 
                 if (absenceInsteadOfTimekeeping != null)
                 {
+                    dc.SubmitChanges();
                     return new List<view_HRPayrollTime>();
                 }
                 else if (lstRecord == null || lstRecord.Count <= 0)
@@ -240,10 +241,10 @@ namespace TalneTor.Logic
                     {
                         firstDateOfMonth = new DateTime(beforeDateRecord.Year, beforeDateRecord.Month, 1).Date;
                         lastDayOfMonth = firstDateOfMonth.AddMonths(1).AddSeconds(-1).Date;
-                        var listCheckinOutInMonth = lstRecord.Where(r => r.CheckDateTime >= firstDateOfMonth && r.CheckDateTime <= lastDayOfMonth).ToList();
+                        var listCheckinOutInMonth = lstRecord.Where(r => r.CheckDateTime >= firstDateOfMonth && r.CheckDateTime < lastDayOfMonth.AddDays(1)).ToList();
                         if (listCheckinOutInMonth.Count <= 0)
                         {
-                            beforeDateRecord = beforeDateRecord.AddMonths(1);
+                            beforeDateRecord = new DateTime(beforeDateRecord.Year, beforeDateRecord.Month, 1).AddMonths(1);
                             continue;
                         }
 
@@ -275,17 +276,17 @@ namespace TalneTor.Logic
                             {
                                 FillEmptyDay(dc, employee, lastDayOfMonth, userId, absenceInsteadOfTimekeeping);
                                 var skipDaysFromEnd = 1;
-                                var leaveAtEnd = lstLeaveRequest.Where(u => u.StartDate.Date == lastDayOfMonth.Date).ToList();
+                                var leaveAtEnd = lstLeaveRequest.Where(u => u.StartDate.Date <= lastDayOfMonth.Date && u.EndDate.Date >= lastDayOfMonth.Date && u.StartDate.Date > maxDateTime).ToList();
                                 if (leaveAtEnd.Count > 0)
                                 {
                                     ProcessLeaveRequest(dc, leaveAtEnd, employee, userId);
-                                    skipDaysFromEnd = (leaveAtEnd[0].EndDate.Date - leaveAtEnd[0].StartDate.Date).Days + 1;
+                                    skipDaysFromEnd = (lastDayOfMonth.Date - leaveAtEnd[0].StartDate.Date).Days + 1;
                                 }
                                 lastDayOfMonth = lastDayOfMonth.AddDays(-skipDaysFromEnd);
                             }
                         }
 
-                        beforeDateRecord = beforeDateRecord.AddMonths(1);
+                        beforeDateRecord = new DateTime(beforeDateRecord.Year, beforeDateRecord.Month, 1).AddMonths(1);
                     }
 
                     // Tính công từng ngày từ ngày chấm đầu tiên đến ngày chấm cuối cùng
@@ -490,7 +491,8 @@ namespace TalneTor.Logic
                                     CalculateWorkingTimeProxy(dateIn, dateOut, caLam, out tre, out som, out tongGio, out ca);
                                     // Tính ngày vắng mặt xài bao nhiêu công => Cái hàm thần nè!
                                     DetermineWorkingDaysProxy((double)caLam.TongGioTrongCaLamViec.Value, (double)tongGio,
-                                         caLam.GioKetThucLamViec, calFromDateToLast, dateOut, isHaftLeaveDate, holidayDate, employee,
+                                         caLam.GioKetThucLamViec, calFromDateToLast, dateOut, isHaftLeaveDate,
+                                         (holidayDate != null && (holidayDate.IsLoop || calFromDateToLast == holidayDate.StartDate)) ? holidayDate : null, employee,
                                          out strNote, out status, out decimal dtemp, out holiday300Hour, out cn200Hour, out tangca150Hour);
 
                                     payrollTimeEntity.RowStatus = status;
@@ -1141,7 +1143,7 @@ namespace TalneTor.Logic
                                 // A paid whole day gives 1, a paid half day 0.5 and an unpaid day
                                 // 0, stored as AdditionalDays. WorkingDays is always 0 on a leave
                                 // row.
-                                actAbsence.AdditionalDays = !item.HaftDate ? (item.IsPaid.GetValueOrDefault() ? 1 : 0) : (item.IsPaid.GetValueOrDefault() ? decimal.Parse("0.5") : decimal.Zero);
+                                actAbsence.AdditionalDays = !item.HaftDate ? (item.IsPaid.GetValueOrDefault() ? 1 : 0) : (item.IsPaid.GetValueOrDefault() ? 0.5m : decimal.Zero);
                                 actAbsence.WorkingDays = decimal.Zero;
 
                                 if (fromDate.Date.DayOfWeek != DayOfWeek.Sunday)
@@ -1168,7 +1170,7 @@ namespace TalneTor.Logic
 
                                 if (updateRecord != null)
                                 {
-                                    updateRecord.AdditionalDays = !item.HaftDate ? (item.IsPaid.GetValueOrDefault() ? 1 : 0) : (item.IsPaid.GetValueOrDefault() ? decimal.Parse("0.5") : decimal.Zero);
+                                    updateRecord.AdditionalDays = !item.HaftDate ? (item.IsPaid.GetValueOrDefault() ? 1 : 0) : (item.IsPaid.GetValueOrDefault() ? 0.5m : decimal.Zero);
                                     updateRecord.WorkingDays = decimal.Zero;
 
                                     if (fromDate.Date.DayOfWeek != DayOfWeek.Sunday)
