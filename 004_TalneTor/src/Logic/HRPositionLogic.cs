@@ -57,7 +57,7 @@ namespace TalneTor.Logic
                     // The keyword goes in as the @keyword parameter, never spliced into the text.
                     // The name and value are added as a pair, so their order in the parameter list
                     // matters.
-                    condition += " ShortCode like @keyword | PositionName like @keyword | ";
+                    condition += " (ShortCode like @keyword | PositionName like @keyword) | ";
                     parameters.Add("@keyword");
                     // Wrapping the keyword in % makes LIKE match it anywhere, so "mgr" finds
                     // "Senior mgr".
@@ -158,8 +158,8 @@ namespace TalneTor.Logic
         }
 
         /// <summary>
-        /// The count in the tuple is the number of rows in the whole view, not the number matching
-        /// the keyword. The page itself is fetched through GetPage, which opens its own context.
+        /// The count in the tuple is the number of rows matching the keyword, with the same filter
+        /// as the page. The page itself is fetched through GetPage, which opens its own context.
         /// </summary>
         public async Task<Tuple<List<view_HRPosition>, int>> GetTuplePage(string keyword, int Take, int Skip)
         {
@@ -167,7 +167,9 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                var list = dc.VIewhrposition.GetListObject(ConnectionData.Schema);
+                var list = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewhrposition.GetListObject(ConnectionData.Schema)
+                    : dc.VIewhrposition.GetListObject(ConnectionData.Schema, "WHERE ShortCode like @keyword OR PositionName like @keyword", "@keyword", "%" + keyword + "%");
                 var data = await GetPage(keyword, Take, Skip);
                 return new Tuple<List<view_HRPosition>, int>(data, list.Count);
             }
