@@ -56,7 +56,7 @@ namespace TalneTor.Logic
                 string condition = "WHERE Inactive=0 and LeaveReminderDay >= 0 &";
                 if (!string.IsNullOrEmpty(keyword))
                 {
-                    condition += " ShortCode like @Keyword | EmployeeName like @Keyword | UnsignName like @Keyword | ";
+                    condition += " (ShortCode like @Keyword | EmployeeName like @Keyword | UnsignName like @Keyword) &";
                 }
 
                 if (OrganizationId != Guid.Empty)
@@ -365,7 +365,7 @@ namespace TalneTor.Logic
                 string condition = "WHERE Inactive=0 AND OrganizationID IN (" + ToSqlIdList(companyWorking) + ") &";
                 if (!string.IsNullOrEmpty(keyword))
                 {
-                    condition += " NickName like @Keyword | ShortCode like @Keyword | EmployeeName like @Keyword | EmployeeCode like @Keyword | UnsignName like @Keyword | CCCode LIKE @Keyword | AccountUserName LIKE @Keyword";
+                    condition += " (NickName like @Keyword | ShortCode like @Keyword | EmployeeName like @Keyword | EmployeeCode like @Keyword | UnsignName like @Keyword | CCCode LIKE @Keyword | AccountUserName LIKE @Keyword) &";
                 }
 
                 condition = condition.Trim();
@@ -445,8 +445,8 @@ namespace TalneTor.Logic
         }
 
         /// <summary>
-        /// The returned count is the total row count of the whole view, with no keyword filter and
-        /// no paging applied. It is not the number of keyword matches.
+        /// The returned count is the row count of the view with the page's keyword filter and
+        /// no paging applied. It is the number of keyword matches.
         /// </summary>
         public async Task<Tuple<List<view_HREmployee>, int>> GetTuplePage(string keyword, int Take, int Skip)
         {
@@ -454,7 +454,9 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                List<view_HREmployee> list = dc.VIewhremployee.GetListObject(this.ConnectionData.Schema);
+                List<view_HREmployee> list = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewhremployee.GetListObject(this.ConnectionData.Schema)
+                    : dc.VIewhremployee.GetListObject(this.ConnectionData.Schema, "WHERE ShortCode like @Keyword OR EmployeeName like @Keyword OR UnsignName like @Keyword", "@Keyword", "%" + keyword + "%");
                 List<view_HREmployee> data = await this.GetPage(keyword, Take, Skip);
                 return new Tuple<List<view_HREmployee>, int>(data, list.Count);
             }
@@ -753,6 +755,7 @@ namespace TalneTor.Logic
                 item.DanToc = input.DanToc;
                 item.HonNhan = input.HonNhan;
                 item.TrinhDo = input.TrinhDo;
+                item.Sex = input.Sex;
                 dc.HRemployee.InsertOnSubmit(this.ConnectionData.Schema, item);
                 dc.SubmitChanges();
                 return item;
@@ -1733,8 +1736,8 @@ namespace TalneTor.Logic
         }
 
         /// <summary>
-        /// The result is never set to true, so callers always receive false, even when the image
-        /// path was saved.
+        /// Returns true when the employee exists and the image path was saved, otherwise
+        /// false.
         /// </summary>
         public async Task<bool> UpdateFaceImage(Guid employeeId, string facePath)
         {
@@ -1749,6 +1752,7 @@ namespace TalneTor.Logic
                     item.CCImage = facePath;
                     dc.HRemployee.Update(this.ConnectionData.Schema, item);
                     dc.SubmitChanges();
+                    rs = true;
                 }
             }
             catch (Exception ex)
@@ -2134,8 +2138,8 @@ namespace TalneTor.Logic
         }
 
         /// <summary>
-        /// Clears the face image path. The return value is always false, just as in
-        /// UpdateFaceImage.
+        /// Clears the face image path. Returns true when the employee exists and the path was
+        /// cleared, just as in UpdateFaceImage.
         /// </summary>
         public async Task<bool> UnUpdateFaceImage(Guid employeeId)
         {
@@ -2150,6 +2154,7 @@ namespace TalneTor.Logic
                     item.CCImage = string.Empty;
                     dc.HRemployee.Update(this.ConnectionData.Schema, item);
                     dc.SubmitChanges();
+                    rs = true;
                 }
             }
             catch (Exception ex)
