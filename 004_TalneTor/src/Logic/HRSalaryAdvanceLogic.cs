@@ -71,7 +71,7 @@ namespace TalneTor.Logic
                 condition = "WHERE Inactive=0  AND CreateUser=@CreateUser &";
                 if (!string.IsNullOrEmpty(keyword))
                 {
-                    condition += " EmployeeName like N'%' + @Keyword + N'%' | EmployeeCode like N'%' + @Keyword + N'%' | ";
+                    condition += " (EmployeeName like N'%' + @Keyword + N'%' | EmployeeCode like N'%' + @Keyword + N'%') | ";
                 }
                 // '&' and '|' are placeholders that stand for AND and OR. The order matters: Trim
                 // removes the trailing space first, otherwise TrimEnd('|') would stop at the
@@ -107,7 +107,7 @@ namespace TalneTor.Logic
                 string condition = "WHERE Inactive=0   AND CreateUser=@CreateUser &";
                 if (!string.IsNullOrEmpty(keyword))
                 {
-                    condition += " EmployeeName like N'%' + @Keyword + N'%' | EmployeeCode like N'%' + @Keyword + N'%' | ";
+                    condition += " (EmployeeName like N'%' + @Keyword + N'%' | EmployeeCode like N'%' + @Keyword + N'%') | ";
                 }
                 condition = condition.Trim();
                 condition = condition.TrimEnd('|');
@@ -194,9 +194,11 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                // The total is the count of every row in the view, taken through this context. The
+                // The total counts the rows the keyword matches, taken through this context. The
                 // page itself is read by GetPage, which opens and closes its own context.
-                List<view_HRSalaryAdvance> list = dc.VIewhrsalaryadvance.GetListObject(ConnectionData.Schema);
+                List<view_HRSalaryAdvance> list = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewhrsalaryadvance.GetListObject(ConnectionData.Schema)
+                    : dc.VIewhrsalaryadvance.GetListObject(ConnectionData.Schema, "WHERE EmployeeName like N'%' + @Keyword + N'%' OR EmployeeCode like N'%' + @Keyword + N'%'", "@Keyword", keyword);
                 List<view_HRSalaryAdvance> data = await GetPage(keyword, Take, Skip);
                 return new Tuple<List<view_HRSalaryAdvance>, int>(data, list.Count);
             }
@@ -615,7 +617,7 @@ namespace TalneTor.Logic
 
                 if (!string.IsNullOrEmpty(keyword))
                 {
-                    condition += " EmployeeName like N'%' + @Keyword + N'%' | EmployeeCode like N'%' + @Keyword + N'%' | ";
+                    condition += " (EmployeeName like N'%' + @Keyword + N'%' | EmployeeCode like N'%' + @Keyword + N'%') | ";
 
                 }
                 condition = condition.Trim();
@@ -654,7 +656,7 @@ namespace TalneTor.Logic
 
                 if (!string.IsNullOrEmpty(keyword))
                 {
-                    condition += " EmployeeName like N'%' + @Keyword + N'%' | EmployeeCode like N'%' + @Keyword + N'%' | ";
+                    condition += " (EmployeeName like N'%' + @Keyword + N'%' | EmployeeCode like N'%' + @Keyword + N'%') | ";
 
                 }
                 condition = condition.Trim();
@@ -692,7 +694,7 @@ namespace TalneTor.Logic
 
                 if (!string.IsNullOrEmpty(keyword))
                 {
-                    condition += " EmployeeName like N'%' + @Keyword + N'%' | EmployeeCode like N'%' + @Keyword + N'%' | ";
+                    condition += " (EmployeeName like N'%' + @Keyword + N'%' | EmployeeCode like N'%' + @Keyword + N'%') | ";
 
                 }
                 condition = condition.Trim();
