@@ -214,11 +214,9 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                // The total is the count of all rows in the view, loaded in full and ignoring the
-                // keyword, so it can be larger than the number of rows matching the filter.
-                var totalCount = dc.VIewhrscheduleworkshift.GetListObject(ConnectionData.Schema);
-                // The page is read through GetPage, which opens its own context, so this method's
-                // own context is used only for the count.
+                // The total is the count of the rows matching the same keyword filter as the page.
+                var totalCount = await this.GetList(keyword);
+                // The page is read through GetPage, which opens its own context.
                 var data = await this.GetPage(keyword, Take, Skip);
                 return new Tuple<List<view_HRScheduleWorkShift>, int>(data, totalCount.Count);
             }
