@@ -117,7 +117,7 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                var list = dc.VIewhrsignname.GetListObject(ConnectionData.Schema);
+                var list = string.IsNullOrEmpty(keyword) ? dc.VIewhrsignname.GetListObject(ConnectionData.Schema) : dc.VIewhrsignname.GetListObject(ConnectionData.Schema, " WHERE SigName like N'%' + @keyword + N'%' ", "@keyword", keyword);
                 var data = await this.GetPage(keyword, Take, Skip);
                 return new Tuple<List<view_HRSignName>, int>(data, list.Count);
             }
