@@ -44,7 +44,7 @@ namespace TalneTor.Logic
                 object[] parameters = Array.Empty<object>();
                 if (!string.IsNullOrEmpty(keyword))
                 {
-                    condition += " ShortName like N'%' + @keyword + N'%' | PositionName like N'%' + @keyword + N'%' | ";
+                    condition += " (ShortName like N'%' + @keyword + N'%' | PositionName like N'%' + @keyword + N'%') ";
                     parameters = new object[] { "@keyword", keyword };
                 }
                 condition = condition.Trim();
@@ -117,7 +117,9 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                var list = dc.VIewhrsignnameorganization.GetListObject(ConnectionData.Schema);
+                var list = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewhrsignnameorganization.GetListObject(ConnectionData.Schema)
+                    : dc.VIewhrsignnameorganization.GetListObject(ConnectionData.Schema, "WHERE ShortName like N'%' + @keyword + N'%' OR PositionName like N'%' + @keyword + N'%'", new object[] { "@keyword", keyword });
                 var data = await this.GetPage(keyword, Take, Skip);
                 return new Tuple<List<view_HRSignNameOrganization>, int>(data, list.Count);
             }
