@@ -20,7 +20,7 @@ namespace TalneTor.Logic
 
         /// <summary>
         /// Parses each token as a GUID and emits a quoted literal, so only GUID text enters the IN
-        /// list. A bad token throws FormatException, and null or empty input gives an empty string.
+        /// list. A bad token throws FormatException, and null or empty input gives NULL.
         /// </summary>
         private static string ToGuidList(string values)
         {
@@ -28,12 +28,12 @@ namespace TalneTor.Logic
                 .Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries)
                 .Select(v => v.Trim().Trim('\'').Trim())
                 .Where(v => v.Length > 0)
-                .Select(v => "'" + Guid.Parse(v).ToString() + "'"));
+                .Select(v => "'" + Guid.Parse(v).ToString() + "'").DefaultIfEmpty("NULL"));
         }
 
         /// <summary>
         /// Parses each token as an invariant-culture int and re-prints it. Example: " '4',5 " gives
-        /// "4,5".
+        /// "4,5", and null or empty input gives NULL.
         /// </summary>
         private static string ToIntList(string values)
         {
@@ -41,7 +41,7 @@ namespace TalneTor.Logic
                 .Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries)
                 .Select(v => v.Trim().Trim('\'').Trim())
                 .Where(v => v.Length > 0)
-                .Select(v => int.Parse(v, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture)));
+                .Select(v => int.Parse(v, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture)).DefaultIfEmpty("NULL"));
         }
 
         /// <summary>
@@ -77,9 +77,8 @@ namespace TalneTor.Logic
                 var condition = $"WHERE Inactive=0 &";
                 if (!String.IsNullOrEmpty(keyword))
                 {
-                    // These ORs are not parenthesised, and SQL gives AND precedence over OR. So
-                    // after the rewrite, Inactive=0 binds only to the TeamName term.
-                    condition += $" TeamName like N'%' + @Keyword + N'%' | ShortCode like N'%' + @Keyword + N'%' | ShortName like N'%' + @Keyword + N'%' | ";
+                    // The parentheses keep the three keyword ORs inside the surrounding AND chain.
+                    condition += $" (TeamName like N'%' + @Keyword + N'%' | ShortCode like N'%' + @Keyword + N'%' | ShortName like N'%' + @Keyword + N'%') &";
                 }
                 // Trim order: whitespace, then a trailing '|', then a trailing '&', then the
                 // markers become OR and AND. Example: "… A | B | C |" becomes "… A OR B OR C".
@@ -157,7 +156,7 @@ namespace TalneTor.Logic
         }
 
         /// <summary>
-        /// The total is every team row and ignores the keyword. The page data comes from a second
+        /// The total counts the rows the keyword matches. The page data comes from a second
         /// context opened inside GetPage.
         /// </summary>
         public async Task<Tuple<List<view_HRTeam>, int>> GetTuplePage(string keyword, int Take, int Skip)
@@ -166,7 +165,7 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                var list = dc.VIewhrteam.GetListObject(ConnectionData.Schema);
+                var list = string.IsNullOrEmpty(keyword) ? dc.VIewhrteam.GetListObject(ConnectionData.Schema) : dc.VIewhrteam.GetListObject(ConnectionData.Schema, " WHERE TeamName like N'%' + @Keyword + N'%' OR ShortCode like N'%' + @Keyword + N'%' OR ShortName like N'%' + @Keyword + N'%' ", "@Keyword", keyword);
                 var data = await GetPage(keyword, Take, Skip);
                 return new Tuple<List<view_HRTeam>, int>(data, list.Count);
             }
