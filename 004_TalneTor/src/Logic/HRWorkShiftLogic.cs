@@ -148,8 +148,8 @@ namespace TalneTor.Logic
         }
 
         /// <summary>
-        /// The count is taken from the full, unfiltered list, not from rows matching the keyword. A
-        /// keyword search therefore reports the total number of shifts.
+        /// The count is taken from the rows matching the keyword, or from all shifts when no keyword
+        /// is given.
         /// </summary>
         public async Task<Tuple<List<view_HRWorkShift>, int>> GetTuplePage(string keyword, int Take, int Skip)
         {
@@ -157,7 +157,7 @@ namespace TalneTor.Logic
 			try
 			{
                 dc.Open();
-				List<view_HRWorkShift> list = dc.VIewhrworkshift.GetListObject(ConnectionData.Schema);
+				List<view_HRWorkShift> list = await GetList(keyword);
                 // GetPage opens and closes its own data context, so two connections are open
                 // during this call.
                 List<view_HRWorkShift> data = await GetPage(keyword, Take, Skip);
