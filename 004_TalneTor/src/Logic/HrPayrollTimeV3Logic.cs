@@ -191,13 +191,14 @@ namespace TalneTor.Logic
                                 dc.HRpayrolltime.InsertOnSubmit(ConnectionData.Schema, insItem);
                             }
                         }
-                        beforeDateRecord = beforeDateRecord.AddMonths(1);
+                        beforeDateRecord = new DateTime(beforeDateRecord.Year, beforeDateRecord.Month, 1).AddMonths(1);
                     }
                 }
 
                 // Exempt employees always get an empty list back, not the rows just built.
                 if (isAbsence != null)
                 {
+                    dc.SubmitChanges();
                     return new List<view_HRPayrollTime>();
                 }
 
@@ -294,10 +295,10 @@ namespace TalneTor.Logic
                         // Only this month's punches. A month with none is skipped entirely, and
                         // its days get no rows from this block.
                         var listCheInOutMonth = listCheckInOutAll.Where(r => r.CheckDateTime >= firstMonth
-                                                                            && r.CheckDateTime <= lastMonth).ToList();
+                                                                            && r.CheckDateTime.Date <= lastMonth).ToList();
                         if (listCheInOutMonth.Count <= 0)
                         {
-                            beforeDateRecord = beforeDateRecord.AddMonths(1);
+                            beforeDateRecord = new DateTime(beforeDateRecord.Year, beforeDateRecord.Month, 1).AddMonths(1);
                             continue;
                         }
                         #endregion
@@ -490,10 +491,9 @@ namespace TalneTor.Logic
                                     ProcessLeaveRequest(dc, checkLeaveRequerst, employee, userId);
                                     pAddDate = (checkLeaveRequerst[0].EndDate.Date - checkLeaveRequerst[0].StartDate.Date).Days + 1; //Add so days nghi phep
                                 }
-                                // Walking backwards, a leave starting on this day moves the cursor
-                                // back by its length. Example: a 2-day leave starting on the 30th
-                                // moves it to the 28th.
-                                lastMonth = lastMonth.AddDays(-pAddDate);
+                                // Walking backwards, a leave starting on this day is applied, and
+                                // the cursor moves back one day.
+                                lastMonth = lastMonth.AddDays(-1);
                                 if (pAddDate != 1) //Nghi 1 ngay thi chi trừ 1 lần para
                                 {
                                     pAddDate = 1;
@@ -502,7 +502,7 @@ namespace TalneTor.Logic
                         } // End check time After DefaultCalow
 
                         #endregion
-                        beforeDateRecord = beforeDateRecord.AddMonths(1);
+                        beforeDateRecord = new DateTime(beforeDateRecord.Year, beforeDateRecord.Month, 1).AddMonths(1);
                     }
                 #endregion
 
@@ -576,10 +576,7 @@ namespace TalneTor.Logic
                     {
                         "@EmployeeID", employee.EmployeeID, "@OvertimeDate", calFromDate
                     });
-                    if (overtime != null)
-                    {
-                        isOverTime = true;
-                    }
+                    isOverTime = overtime != null;
 
                     if (hrworkShiftMaster != null)
                     {
@@ -759,7 +756,7 @@ namespace TalneTor.Logic
 
                                 // TongGioTrongCaLamViec of the chosen shift is the full-day hours.
                                 // It must have a value, or .Value throws.
-                                determineWorkingDays((double)itemWorkShift.TongGioTrongCaLamViec.Value, (double)tongGio, itemWorkShift.GioKetThucLamViec, calFromDate, outTime, isOverTime, holidayDate, employee, out strNote, out status, out workingDays, out holiday300Hour, out cn200Hour, out tangca150Hour);
+                                determineWorkingDays((double)itemWorkShift.TongGioTrongCaLamViec.Value, (double)tongGio, itemWorkShift.GioKetThucLamViec, calFromDate, outTime, isOverTime, (holidayDate != null && (holidayDate.IsLoop || calFromDate == holidayDate.StartDate)) ? holidayDate : null, employee, out strNote, out status, out workingDays, out holiday300Hour, out cn200Hour, out tangca150Hour);
 
                                 // More than one complete pair adds a note with the pair count,
                                 // joined to any earlier note with ". ".
@@ -1970,7 +1967,7 @@ namespace TalneTor.Logic
                                 }
                                 else
                                 {
-                                    insItem.AdditionalDays = item.IsPaid == true ? decimal.Parse("0.5") : decimal.Zero;
+                                    insItem.AdditionalDays = item.IsPaid == true ? 0.5m : decimal.Zero;
                                 }
                                 insItem.WorkingDays = 0;
 
@@ -2003,7 +2000,7 @@ namespace TalneTor.Logic
                                     }
                                     else
                                     {
-                                        c.AdditionalDays = item.IsPaid == true ? decimal.Parse("0.5") : decimal.Zero;
+                                        c.AdditionalDays = item.IsPaid == true ? 0.5m : decimal.Zero;
                                     }
                                     c.WorkingDays = 0;
                                     c.RowStatus = 1;
@@ -2044,7 +2041,7 @@ namespace TalneTor.Logic
                                     }
                                     else
                                     {
-                                        insItem.AdditionalDays = item.IsPaid == true ? decimal.Parse("0.5") : decimal.Zero;
+                                        insItem.AdditionalDays = item.IsPaid == true ? 0.5m : decimal.Zero;
                                     }
                                     insItem.WorkingDays = 0;
 
@@ -2072,7 +2069,7 @@ namespace TalneTor.Logic
                                         }
                                         else
                                         {
-                                            c.AdditionalDays = item.IsPaid == true ? decimal.Parse("0.5") : decimal.Zero;
+                                            c.AdditionalDays = item.IsPaid == true ? 0.5m : decimal.Zero;
                                         }
                                         c.WorkingDays = 0;
                                         c.CreateUser = userId;
