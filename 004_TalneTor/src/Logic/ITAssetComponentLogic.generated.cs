@@ -139,9 +139,9 @@ namespace TalneTor.Logic
 			try
 			{
 				dc.Open();
-				// The total is counted over all rows with no keyword filter, so with a keyword it
-				// can exceed the number of matching rows.
-				System.Collections.Generic.List<ElleDor.view_ITAssetComponent> list = dc.VIewitassetcomponent.GetListObject(this.ConnectionData.Schema);
+				// The total is counted over the rows that match the keyword, the same filter the
+				// page uses.
+				System.Collections.Generic.List<ElleDor.view_ITAssetComponent> list = await GetList(keyword);
 				// GetPage opens its own context, so this call holds two connections at once.
 				System.Collections.Generic.List<ElleDor.view_ITAssetComponent> data = await GetPage(keyword, Take, Skip);
 				return new Tuple<System.Collections.Generic.List<ElleDor.view_ITAssetComponent>, int>(data, list.Count);
@@ -406,9 +406,8 @@ namespace TalneTor.Logic
 			{
 				dc.Open();
 
-				// assetId is not used in the query, so this returns components for all assets.
-				// GetComponentList is the call that filters by asset.
-				return dc.VIewitassetcomponent.GetListObject(ConnectionData.Schema);
+				// Returns the components recorded against the given asset.
+				return dc.VIewitassetcomponent.GetListObject(ConnectionData.Schema, "where FK_AssetId = @FK_AssetId", "@FK_AssetId", assetId);
 			}
 			catch (System.Exception ex)
 			{
