@@ -132,8 +132,10 @@ namespace TalneTor.Logic
 			try
 			{
 				dc.Open();
-				// The total is over every group, active or not, and ignores the keyword.
-				System.Collections.Generic.List<ElleDor.view_ITAssetGroup> list = dc.VIewitassetgroup.GetListObject(this.ConnectionData.Schema);
+				// The total is over every group, active or not, that matches the keyword as the page does.
+				System.Collections.Generic.List<ElleDor.view_ITAssetGroup> list = string.IsNullOrEmpty(keyword)
+					? dc.VIewitassetgroup.GetListObject(this.ConnectionData.Schema)
+					: dc.VIewitassetgroup.GetListObject(this.ConnectionData.Schema, "WHERE GroupName like @keyword", "@keyword", "%" + keyword + "%");
 				System.Collections.Generic.List<ElleDor.view_ITAssetGroup> data = await GetPage(keyword, Take, Skip);
 				return new Tuple<System.Collections.Generic.List<ElleDor.view_ITAssetGroup>, int>(data, list.Count);
 			}
