@@ -127,8 +127,8 @@ namespace TalneTor.Logic
 			try
 			{
 				dc.Open();
-				// The total counts every category, with no keyword or Inactive filter.
-				System.Collections.Generic.List<ElleDor.view_ITAssetGroupMaster> list = dc.VIewitassetgroupmaster.GetListObject(this.ConnectionData.Schema);
+				// The total counts the categories that match the keyword, as GetPage pages them.
+				System.Collections.Generic.List<ElleDor.view_ITAssetGroupMaster> list = string.IsNullOrEmpty(keyword) ? dc.VIewitassetgroupmaster.GetListObject(this.ConnectionData.Schema) : dc.VIewitassetgroupmaster.GetListObject(this.ConnectionData.Schema, " WHERE MasterName like @keyword ", "@keyword", "%" + keyword + "%");
 				System.Collections.Generic.List<ElleDor.view_ITAssetGroupMaster> data = await GetPage(keyword, Take, Skip);
 				return new Tuple<System.Collections.Generic.List<ElleDor.view_ITAssetGroupMaster>, int>(data, list.Count);
 			}
