@@ -133,8 +133,8 @@ namespace TalneTor.Logic
             }
         }
         /// <summary>
-        /// The count is taken from the whole view with no keyword filter. It is the total number of
-        /// assets, not the number matching the keyword, while the list is the filtered page.
+        /// The count is taken with the same keyword filter as GetList. It is the number of
+        /// assets matching the keyword, while the list is the filtered page.
         /// </summary>
         public async Task<Tuple<List<view_ITAsset>, int>> GetTuplePage(string keyword, int Take, int Skip)
         {
@@ -142,7 +142,7 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                var list = dc.VIewitasset.GetListObject(ConnectionData.Schema);
+                var list = await this.GetList(keyword);
                 var data = await this.GetPage(keyword, Take, Skip);
                 return new Tuple<List<view_ITAsset>, int>(data, list.Count);
 
@@ -350,10 +350,13 @@ namespace TalneTor.Logic
                 item.FK_InventoryItemId = input.FK_InventoryItemId;
                 item.SerialNumber = input.SerialNumber;
                 item.ItemType = input.ItemType;
-                // Status is set to 0 on the update path as well, so an existing asset's status is
-                // reset by this method.
-                item.Fk_Status = 0;
-                item.CreateUser = input.CreateUser;
+                // Status and creator are set only on the insert path, so an existing asset keeps
+                // its status and creator.
+                if (insert)
+                {
+                    item.Fk_Status = 0;
+                    item.CreateUser = input.CreateUser;
+                }
                 item.RefNo = input.FK_AssemblyId;              
                 item.FK_GroupId = input.FK_GroupId;
                 if (insert)
@@ -736,9 +739,9 @@ namespace TalneTor.Logic
 
         
         /// <summary>
-        /// Closes an assignment for the asset with status 1 and the server time. The lookup does
-        /// not filter on ReturnedDate, so it can match an assignment that was already closed.
-        /// Returns false when the asset has no assignment.
+        /// Closes an assignment for the asset with status 1 and the server time. The lookup
+        /// filters on ReturnedDate IS NULL, so only an open assignment is matched.
+        /// Returns false when the asset has no open assignment.
         /// </summary>
         public async Task<bool> updateTH_ITAssetAssignment(Guid itAssetID, string returnUser)
         {
@@ -748,7 +751,7 @@ namespace TalneTor.Logic
                 dc.Open();
                 var currentTime = dc.CurrentTime();
 
-                var item =dc.ITassetassignment.GetObject(ConnectionData.Schema, " WHERE FK_AssetId=@FK_AssetId ","@FK_AssetId",itAssetID);
+                var item =dc.ITassetassignment.GetObject(ConnectionData.Schema, " WHERE ReturnedDate IS NULL AND FK_AssetId=@FK_AssetId ","@FK_AssetId",itAssetID);
 
                 if (item != null)
                 {
@@ -957,7 +960,7 @@ namespace TalneTor.Logic
                 }
                 else
                 {
-                    condition += " FK_Stock IN (" + lsStock + ") &";
+                    condition += " FK_Stock IN (" + (string.IsNullOrEmpty(lsStock) ? "'" + Guid.Empty + "'" : lsStock) + ") &";
                 }
 
                 // The order of these steps matters. Stray '|' is trimmed before '|' becomes OR,
@@ -1045,7 +1048,7 @@ namespace TalneTor.Logic
                 }
                 else
                 {
-                    condition += " FK_Stock IN (" + lsStock + ") &";
+                    condition += " FK_Stock IN (" + (string.IsNullOrEmpty(lsStock) ? "'" + Guid.Empty + "'" : lsStock) + ") &";
                 }
 
                 // The same trim-then-replace order as in GetListFilter, for the same reason.
@@ -1235,7 +1238,7 @@ namespace TalneTor.Logic
                 }
                 else
                 {
-                    condition += " StockId IN (" + lsStock + ") &";
+                    condition += " StockId IN (" + (string.IsNullOrEmpty(lsStock) ? "'" + Guid.Empty + "'" : lsStock) + ") &";
                 }
 
                 condition = condition.Trim();
