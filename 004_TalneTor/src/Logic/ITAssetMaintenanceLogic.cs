@@ -132,9 +132,8 @@ namespace TalneTor.Logic
             {
                 dc.Open();
 
-                // The count comes from the whole view with no keyword filter. With a keyword, the
-                // count can be larger than the number of matching rows.
-                List<view_ITAssetMaintenance> list = dc.VIewitassetmaintenance.GetListObject(this.ConnectionData.Schema);
+                // The count comes from the rows that match the same keyword filter as the page.
+                List<view_ITAssetMaintenance> list = await this.GetList(keyword);
                 // GetPage opens and closes its own context, separate from the one opened here.
                 List<view_ITAssetMaintenance> data = await this.GetPage(keyword, Take, Skip);
                 return new Tuple<List<view_ITAssetMaintenance>, int>(data, list.Count);
@@ -415,7 +414,7 @@ namespace TalneTor.Logic
                         // Each stock id is quoted and comma-joined into an IN list. For example,
                         // two stocks give "'a', 'b'".
                         var strStock = string.Join(", ", lsStock.Select(x => string.Format("'{0}'", x.FK_StockId)));
-                        condition += " FK_StockId IN (" + strStock + ") &";
+                        condition += " FK_StockId IN (" + (lsStock.Count > 0 ? strStock : "NULL") + ") &";
                     }
                 }
 
