@@ -167,9 +167,11 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                // The total count comes from a separate unfiltered read of the whole view, while
+                // The total count comes from a separate read with the same keyword filter, while
                 // the page itself comes from GetPage with the keyword.
-                List<view_IVAssembly> list = dc.VIewivassembly.GetListObject(this.ConnectionData.Schema);
+                List<view_IVAssembly> list = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewivassembly.GetListObject(this.ConnectionData.Schema)
+                    : dc.VIewivassembly.GetListObject(this.ConnectionData.Schema, "WHERE AssemblyType like @Keyword OR AssemblyNo like @Keyword OR InventoryItemName like @Keyword", "@Keyword", $"%{keyword}%");
                 var data = await GetPage(keyword, Take, Skip);
                 return new Tuple<List<view_IVAssembly>, int>(data, list.Count);
             }
@@ -1143,7 +1145,7 @@ namespace TalneTor.Logic
                                                 newInvItem.FK_StockId = itemIn.FK_Stock;
                                                 newInvItem.FK_InventoryItemId = inDetail.FK_InventoryItem.GetValueOrDefault();
                                                 newInvItem.InitQUantity = 0;
-                                                newInvItem.InQuantity = inDetail.Quantity;
+                                                newInvItem.InQuantity = inDetail.Quantity * -1;
                                                 newInvItem.OutQuantity = 0;
                                                 newInvItem.DataPeriod = dataPeriod;
                                                 newInvItem.FK_StockInventoryStatusId = 1;
@@ -1171,7 +1173,7 @@ namespace TalneTor.Logic
                                                 Lot = inDetail.LotNo,
                                                 LotDate = inDetail.ExpiryDate,
                                                 InitQuantity = 0,
-                                                InQuantity = inDetail.Quantity,
+                                                InQuantity = inDetail.Quantity * -1,
                                                 OutQuantity = 0,
                                                 DataPeriod = dataPeriod,
                                                 FK_StockInventoryStatusId = 1
@@ -1257,7 +1259,7 @@ namespace TalneTor.Logic
                                             newInvItem.FK_StockId = itemInMaster.FK_Stock;
                                             newInvItem.FK_InventoryItemId = inDetailMaster.FK_InventoryItem;
                                             newInvItem.InitQUantity = 0;
-                                            newInvItem.InQuantity = inDetailMaster.Quantity;
+                                            newInvItem.InQuantity = inDetailMaster.Quantity * -1;
                                             newInvItem.OutQuantity = 0;
                                             newInvItem.DataPeriod = dataPeriod;
                                             newInvItem.FK_StockInventoryStatusId = 1;
@@ -1286,7 +1288,7 @@ namespace TalneTor.Logic
                                             Lot = inDetailMaster.LotNo,
                                             LotDate = inDetailMaster.ExpiryDate,
                                             InitQuantity = 0,
-                                            InQuantity = inDetailMaster.Quantity,
+                                            InQuantity = inDetailMaster.Quantity * -1,
                                             OutQuantity = 0,
                                             DataPeriod = dataPeriod,
                                             FK_StockInventoryStatusId = 1,
@@ -1333,11 +1335,11 @@ namespace TalneTor.Logic
                                     };
                                     dc.IVinventoryledgerlot.InsertOnSubmit(this.ConnectionData.Schema, ledgerLot);
                                 }
+                                itemInMaster.Inactive = true;
+                                // The receipt header is kept and only marked inactive, like the
+                                // issue headers in the other branches.
+                                dc.IVstocktransactionin.Update(this.ConnectionData.Schema, itemInMaster);
                             }
-                            itemInMaster.Inactive = true;
-                            // The receipt header is deleted, while the issue headers in the other
-                            // branches are only marked inactive.
-                            dc.IVstocktransactionin.DeleteOnSubmit(this.ConnectionData.Schema, itemInMaster.Id);
                             break;
 
                         case (int)EnumCommon.AssemblyType.DisAssembly:
@@ -1416,9 +1418,9 @@ namespace TalneTor.Logic
                                     };
                                     dc.IVinventoryledgerlot.InsertOnSubmit(this.ConnectionData.Schema, InvLedgerLot);
                                 }
+                                itemOutMaster.Inactive = true;
+                                dc.IVstocktransactionout.Update(this.ConnectionData.Schema, itemOutMaster);
                             }
-                            itemOutMaster.Inactive = true;
-                            dc.IVstocktransactionout.Update(this.ConnectionData.Schema, itemOutMaster);
                             break;
                     }
 
@@ -1832,6 +1834,8 @@ namespace TalneTor.Logic
                 // Assembly receipts use their own code as the lot number, so a code carried by an
                 // assembly receipt matches the issue of that lot.
                 var outDetail = dc.IVstocktransactionoutdetail.GetObject(this.ConnectionData.Schema, "WHERE LotNo=@LotNo", "@LotNo", shortCode);
+                if (outDetail == null)
+                    return null;
                 // The asset is found by matching its RefNo against the issue header id of that
                 // line.
                 return dc.ITasset.GetObject(this.ConnectionData.Schema, "WHERE RefNo=@RefNo", "@RefNo", outDetail.FK_TransactionOutId);
