@@ -45,13 +45,13 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                // Example with a keyword: "WHERE Inactive=0 & CategoryCode like @keyword |
-                // CategoryName like @keyword |" loses the last '|'. The inner '|' becomes OR and
+                // Example with a keyword: "WHERE Inactive=0 & (CategoryCode like @keyword |
+                // CategoryName like @keyword)" keeps both tests in one group. The inner '|' becomes OR and
                 // '&' becomes AND. The same @keyword parameter feeds both LIKE tests.
                 var condition = "WHERE Inactive=0 &";
                 if (!String.IsNullOrEmpty(keyword))
                 {
-                    condition += " CategoryCode like @keyword | CategoryName like @keyword | ";
+                    condition += " (CategoryCode like @keyword | CategoryName like @keyword) ";
                 }
                 condition = condition.Trim();
                 condition = condition.TrimEnd('|');
@@ -131,8 +131,8 @@ namespace TalneTor.Logic
         }
 
         /// <summary>
-        /// The count comes from an unfiltered read of the whole view, not from the keyword-filtered
-        /// set. GetPage opens a separate context for the data.
+        /// The count comes from a read with the same keyword filter as the page, not the whole
+        /// view. GetPage opens a separate context for the data.
         /// </summary>
         public async Task<Tuple<List<view_IVInventoryItemCategory>, int>> GetTuplePage(string keyword, int Take, int Skip)
         {
@@ -140,7 +140,9 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                var list = dc.VIewivinventoryitemcategory.GetListObject(ConnectionData.Schema);
+                var list = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewivinventoryitemcategory.GetListObject(ConnectionData.Schema)
+                    : dc.VIewivinventoryitemcategory.GetListObject(ConnectionData.Schema, "WHERE CategoryCode like @keyword OR CategoryName like @keyword", "@keyword", $"%{keyword}%");
                 var data = await GetPage(keyword, Take, Skip);
                 var tuple = new Tuple<List<view_IVInventoryItemCategory>, int>(data, list.Count);
                 return tuple;
