@@ -43,11 +43,9 @@ namespace TalneTor.Logic
                 var condition = "WHERE Inactive=0 &";
                 if (!string.IsNullOrEmpty(keyword))
                 {
-                    // The three alternatives are joined by OR and sit after AND without
-                    // parentheses, so SQL precedence reads this as (Inactive=0 AND Barcode match)
-                    // OR code match OR name match, and an inactive item whose code or name matches
-                    // is still returned.
-                    condition += " Barcode like N'%' + @keyword + N'%' | InventoryItemCode like N'%' + @keyword + N'%' | InventoryItemName like N'%' + @keyword + N'%' | ";
+                    // The three alternatives are joined by OR inside parentheses, so Inactive=0
+                    // applies to every match.
+                    condition += " (Barcode like N'%' + @keyword + N'%' | InventoryItemCode like N'%' + @keyword + N'%' | InventoryItemName like N'%' + @keyword + N'%') ";
                 }
                 condition = condition.Trim();
                 // The OR placeholder must be trimmed before it is replaced, or a trailing "OR"
@@ -84,11 +82,9 @@ namespace TalneTor.Logic
                 var condition = "WHERE Inactive = 0 & ";
                 if (!string.IsNullOrEmpty(keyword))
                 {
-                    // The keyword alternatives are joined by OR without parentheses, and the
-                    // following filters attach with AND, so precedence binds Inactive=0 only to
-                    // the barcode match and the category, group and detail filters only to the
-                    // name match.
-                    condition += " Barcode like N'%' + @keyword + N'%' | InventoryItemCode like N'%' + @keyword + N'%' | InventoryItemName like N'%' + @keyword + N'%' & ";
+                    // The keyword alternatives are joined by OR inside parentheses, so Inactive=0
+                    // and the category, group and detail filters apply to every match.
+                    condition += " (Barcode like N'%' + @keyword + N'%' | InventoryItemCode like N'%' + @keyword + N'%' | InventoryItemName like N'%' + @keyword + N'%') & ";
                 }
                 if (!string.IsNullOrEmpty(listCategoryId))
                 {
@@ -203,9 +199,9 @@ namespace TalneTor.Logic
             }
         }
         /// <summary>
-        /// Returns one page together with a total count. The count is taken from the whole view,
-        /// with neither the keyword nor the Inactive filter applied, so it is not the number of
-        /// rows that match the keyword.
+        /// Returns one page together with a total count. The count uses the same keyword match
+        /// as the page, with no Inactive filter applied, so it is the number of rows that match
+        /// the keyword.
         /// </summary>
         public async Task<Tuple<List<view_IVInventoryItem>,int>> GetTuplePage(string keyword, int Take, int Skip)
         {
@@ -213,7 +209,8 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                var ls1 = dc.VIewivinventoryitem.GetListObject(this.ConnectionData.Schema);
+                var ls1 = string.IsNullOrEmpty(keyword) ? dc.VIewivinventoryitem.GetListObject(this.ConnectionData.Schema)
+                    : dc.VIewivinventoryitem.GetListObject(this.ConnectionData.Schema, "WHERE Barcode like N'%' + @keyword + N'%' OR InventoryItemCode like N'%' + @keyword + N'%' OR InventoryItemName like N'%' + @keyword + N'%'", "@keyword", keyword);
                 // GetPage opens and closes its own data context; the one opened here serves only
                 // the count query.
                 var ls2 = await GetPage(keyword, Take, Skip);
