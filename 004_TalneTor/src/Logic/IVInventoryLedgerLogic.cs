@@ -20,7 +20,7 @@ namespace TalneTor.Logic
         #region "Service" 
 
         /// <summary>
-        /// Returns every row of the ledger view for the configured schema.
+        /// Returns the ledger view rows for the given stock, or every row when no stock id is passed.
         /// </summary>
         public async Task<List<view_IVInventoryLedger>> GetList(Guid? fK_StockId)
         {
@@ -29,6 +29,8 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
+                if (fK_StockId.HasValue)
+                    return dc.VIewivinventoryledger.GetListObject(ConnectionData.Schema, "where FK_StockId = @FK_StockId", new object[] { "@FK_StockId", fK_StockId.Value });
                 return dc.VIewivinventoryledger.GetListObject(ConnectionData.Schema);
             }
             catch (Exception ex)
@@ -181,7 +183,7 @@ namespace TalneTor.Logic
         }
 
         /// <summary>
-        /// Item2 is the count of every view row, read without the keyword filter. Item1 is the
+        /// Item2 is the count of the view rows matching the keyword, read through GetList. Item1 is the
         /// filtered page. The page comes from GetPage, which opens its own context.
         /// </summary>
         public async Task<Tuple<List<view_IVInventoryLedger>, int>> GetTuplePage(string keyword, int Take, int Skip)
@@ -191,7 +193,7 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                List<view_IVInventoryLedger> list = dc.VIewivinventoryledger.GetListObject(ConnectionData.Schema);
+                List<view_IVInventoryLedger> list = await GetList(keyword);
 
                 List<view_IVInventoryLedger> data = await GetPage(keyword, Take, Skip);
                 var tupleobj = new Tuple<List<view_IVInventoryLedger>, int>(data, list.Count);
