@@ -128,7 +128,7 @@ namespace TalneTor.Logic
         }
 
         /// <summary>
-        /// The count covers every row of the view, regardless of keyword or Inactive. It is read
+        /// The count covers the rows matching the keyword, regardless of Inactive. It is read
         /// before the page is fetched.
         /// </summary>
         public async Task<Tuple<List<view_IVInventorySupplier>, int>> GetTuplePage(string keyword, int Take, int Skip)
@@ -137,7 +137,9 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                var list = dc.VIewivinventorysupplier.GetListObject(ConnectionData.Schema);
+                var list = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewivinventorysupplier.GetListObject(ConnectionData.Schema)
+                    : dc.VIewivinventorysupplier.GetListObject(ConnectionData.Schema, "WHERE SupplierName like N'%' + @keyword + N'%' OR ContactName like N'%' + @keyword + N'%'", "@keyword", keyword);
                 // The page is fetched on its own connection, separate from the one opened above.
                 var data = await GetPage(keyword, Take, Skip);
                 return new Tuple<List<view_IVInventorySupplier>, int>(data, list.Count);
@@ -345,6 +347,7 @@ namespace TalneTor.Logic
                 item.Email = input.Email;
                 item.Address = input.Address;
                 item.TaxCode = input.TaxCode;
+                item.BankName = input.BankName;
                 item.BankAccount = input.BankAccount;
                 item.PaymentTerms = input.PaymentTerms;
                 // CreateUser is taken from the input on both paths, including updates.
