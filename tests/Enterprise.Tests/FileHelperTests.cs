@@ -41,6 +41,8 @@ namespace Enterprise.Tests
             Assert.Equal(data, File.ReadAllBytes(saved.LocalFilePath));
             SftpDownloadOutput viewed = await helper.Download(fromFile.FilePath + "/" + fromFile.FileWithExt, true);
             Assert.Equal("tệp", File.ReadAllText(viewed.LocalFilePath));
+            SftpDownloadOutput again = await helper.Download(fromFile.FilePath + "/" + fromFile.FileWithExt, true);
+            Assert.True(again.IsSuccess, again.Message);
 
             byte[] shorter = Encoding.UTF8.GetBytes("mới");
             Assert.Equal(string.Empty, await helper.UpdateGeneralFile(shorter, upload.FilePath, upload.FileWithExt));
