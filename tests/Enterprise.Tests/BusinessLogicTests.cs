@@ -30,5 +30,23 @@ namespace Enterprise.Tests
             Assert.Contains(machines, m => m.MachineID == active.MachineID);
             Assert.DoesNotContain(machines, m => m.MachineID == retired.MachineID);
         }
+
+        [Fact]
+        public async Task UpdateFaceImage_ReportsTheSavedPath()
+        {
+            var employee = new HREmployee { EmployeeID = Guid.NewGuid(), CCCode = 1002, EmployeeName = "Trần Thị Bình", CreatedDate = DateTime.Now };
+            var dc = new dcDataContextM(PBean.CONNECTION_STRING);
+            dc.Open();
+            dc.HRemployee.InsertOnSubmit(PBean.SCHEMA, employee);
+            dc.SubmitChanges();
+            dc.Close();
+
+            Assert.True(await new HREmployeeLogic(PBean.ConnectionBase).UpdateFaceImage(employee.EmployeeID, "NAS/FaceImages/1002.jpg"));
+
+            dc = new dcDataContextM(PBean.CONNECTION_STRING);
+            dc.Open();
+            Assert.Equal("NAS/FaceImages/1002.jpg", dc.HRemployee.GetObject(PBean.SCHEMA, employee.EmployeeID).CCImage);
+            dc.Close();
+        }
     }
 }
