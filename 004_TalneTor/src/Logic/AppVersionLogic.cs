@@ -126,9 +126,9 @@ namespace TalneTor.Logic
             try
             {
                 DC.Open();
-                // The count covers every version, without the keyword filter. The page itself is
+                // The count covers the versions matching the keyword, like the page. The page itself is
                 // read through a separate context that GetPage opens and closes.
-                List<view_AppVersion> ListDb = DC.VIewappversion.GetListObject(ConnectionData.Schema);
+                List<view_AppVersion> ListDb = await GetList(keyword);
                 List<view_AppVersion> List = await GetPage(keyword, Take, Skip);
                 return new Tuple<List<view_AppVersion>, int>(List, ListDb.Count);
             }

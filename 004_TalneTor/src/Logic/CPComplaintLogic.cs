@@ -195,10 +195,12 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                // The total counts every row of the view with no keyword or Inactive filter, so it
-                // can differ from the number of rows the keyword search pages through. GetPage
+                // The total counts the rows of the view that match the keyword, with no Inactive
+                // filter, the same rows the keyword search pages through. GetPage
                 // opens its own connection while this one is still open.
-                var list = dc.VIewcpcomplaint.GetListObject(ConnectionData.Schema);
+                var list = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewcpcomplaint.GetListObject(ConnectionData.Schema)
+                    : dc.VIewcpcomplaint.GetListObject(ConnectionData.Schema, "WHERE CustomerName like @Keyword OR CustomerDataCode like @Keyword OR CustomerCode like @Keyword OR SoPi like @Keyword", "@Keyword", "%" + keyword + "%");
                 return Tuple.Create(await this.GetPage(keyword, Take, Skip), list.Count);
             }
             catch (Exception ex)

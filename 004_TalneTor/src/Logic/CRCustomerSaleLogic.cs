@@ -145,7 +145,7 @@ namespace TalneTor.Logic
         }
 
         /// <summary>
-        /// The count comes from the unfiltered view, so it is the total of all links, not of rows
+        /// The count comes from GetList(keyword), so it is the total of the rows
         /// matching keyword. The page is fetched through GetPage, which opens a second data context
         /// of its own.
         /// </summary>
@@ -155,7 +155,7 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                var data1 = dc.VIewcrcustomersale.GetListObject(this.ConnectionData.Schema);
+                var data1 = await GetList(keyword);
                 var data = await GetPage(keyword, Take, Skip);
                 return new Tuple<List<view_CRCustomerSale>, int>(data, data1.Count);
             }

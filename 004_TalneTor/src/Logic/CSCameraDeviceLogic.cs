@@ -242,8 +242,8 @@ namespace TalneTor.Logic
         }
 
         /// <summary>
-        /// Returns one page plus a count. The count is the number of all rows in the view, not the
-        /// number matching the keyword.
+        /// Returns one page plus a count. The count is the number of rows in the view
+        /// matching the keyword.
         /// </summary>
         public async Task<Tuple<List<view_CSCameraDevice>, int>> GetTuplePage(string keyword, int Take, int Skip)
         {
@@ -253,7 +253,9 @@ namespace TalneTor.Logic
             {
 
                 dc.Open();
-                List<view_CSCameraDevice> list = dc.VIewcscameradevice.GetListObject(ConnectionData.Schema);
+                List<view_CSCameraDevice> list = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewcscameradevice.GetListObject(ConnectionData.Schema)
+                    : dc.VIewcscameradevice.GetListObject(ConnectionData.Schema, "WHERE DeviceName like @Keyword", new object[] { "@Keyword", "%" + keyword + "%" });
 
                 // GetPage opens its own separate context, so this context is used only for the
                 // count query.

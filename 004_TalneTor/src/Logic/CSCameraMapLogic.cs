@@ -327,7 +327,7 @@ namespace TalneTor.Logic
         }
 
         /// <summary>
-        /// The count covers every map in the view, not just those matching the keyword. GetPage
+        /// The count covers the maps in the view that match the keyword. GetPage
         /// uses its own context.
         /// </summary>
         public async Task<Tuple<List<view_CSCameraMap>, int>> GetTuplePage(string keyword, int Take, int Skip)
@@ -338,7 +338,9 @@ namespace TalneTor.Logic
             {
 
                 dc.Open();
-                List<view_CSCameraMap> list = dc.VIewcscameramap.GetListObject(ConnectionData.Schema);
+                List<view_CSCameraMap> list = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewcscameramap.GetListObject(ConnectionData.Schema)
+                    : dc.VIewcscameramap.GetListObject(ConnectionData.Schema, "WHERE MapName like @Keyword", new object[] { "@Keyword", "%" + keyword + "%" });
 
                 var data = await GetPage(keyword, Take, Skip);
 

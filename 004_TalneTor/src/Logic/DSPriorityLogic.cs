@@ -138,7 +138,7 @@ namespace TalneTor.Logic
             }
         }
         /// <summary>
-        /// The int is the row count of the whole unfiltered view, regardless of keyword, Take or
+        /// The int is the row count of the view rows matching the keyword, regardless of Take or
         /// Skip.
         /// </summary>
         public async Task<Tuple<List<view_DSPriority>, int>> GetTuplePage(string keyword, int Take, int Skip)
@@ -147,7 +147,9 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                List<view_DSPriority> list = dc.VIewdspriority.GetListObject(ConnectionData.Schema);
+                List<view_DSPriority> list = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewdspriority.GetListObject(ConnectionData.Schema)
+                    : dc.VIewdspriority.GetListObject(ConnectionData.Schema, "WHERE PriorityName like @keyword", "@keyword", $"%{keyword}%");
                 // The page is read through a separate data context opened by GetPage.
                 List<view_DSPriority> data = await GetPage(keyword, Take, Skip);
                 return new Tuple<List<view_DSPriority>, int>(data, list.Count);

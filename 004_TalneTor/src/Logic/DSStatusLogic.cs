@@ -139,8 +139,8 @@ namespace TalneTor.Logic
             }
         }
         /// <summary>
-        /// Pairs one page with the size of the entire unfiltered view. The keyword does not affect
-        /// the count.
+        /// Pairs one page with the number of view rows matching the keyword. The keyword filters
+        /// the count as it does the page.
         /// </summary>
         public async Task<Tuple<List<view_DSStatus>, int>> GetTuplePage(string keyword, int Take, int Skip)
         {
@@ -148,7 +148,9 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                List<view_DSStatus> list = dc.VIewdsstatus.GetListObject(ConnectionData.Schema);
+                List<view_DSStatus> list = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewdsstatus.GetListObject(ConnectionData.Schema)
+                    : dc.VIewdsstatus.GetListObject(ConnectionData.Schema, "WHERE StatusName like @keyword", "@keyword", $"%{keyword}%");
                 // GetPage manages its own connection, separate from dc.
                 List<view_DSStatus> data = await GetPage(keyword, Take, Skip);
                 return new Tuple<List<view_DSStatus>, int>(data, list.Count);

@@ -139,8 +139,8 @@ namespace TalneTor.Logic
         }
 
         /// <summary>
-        /// The total is the count of every device row, unfiltered by keyword or Inactive, so it can
-        /// differ from the number of matches.
+        /// The total is the count of the device rows matching the keyword, unfiltered by Inactive, as
+        /// the page is.
         /// </summary>
         public async Task<Tuple<List<view_GLDevice>, int>> GetTuplePage(string keyword, int Take, int Skip)
         {
@@ -148,7 +148,9 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                List<view_GLDevice> list = dc.VIewgldevice.GetListObject(ConnectionData.Schema);
+                List<view_GLDevice> list = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewgldevice.GetListObject(ConnectionData.Schema)
+                    : dc.VIewgldevice.GetListObject(ConnectionData.Schema, "WHERE DeviceName like @keyword", "@keyword", "%" + keyword + "%");
                 // This call opens and closes its own data context, separate from dc.
                 List<view_GLDevice> data = await GetPage(keyword, Take, Skip);
                 return new Tuple<List<view_GLDevice>, int>(data, list.Count);

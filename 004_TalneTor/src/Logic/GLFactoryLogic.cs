@@ -138,8 +138,8 @@ namespace TalneTor.Logic
         }
 
         /// <summary>
-        /// Returns one page plus a total. The total counts every row in the view, ignoring both the
-        /// keyword and Inactive, so it can be larger than the number of matching rows.
+        /// Returns one page plus a total. The total counts the rows in the view matching the
+        /// keyword, ignoring Inactive, as the page does.
         /// </summary>
         public async Task<Tuple<List<view_GLFactory>, int>> GetTuplePage(string keyword, int Take, int Skip)
         {
@@ -149,7 +149,9 @@ namespace TalneTor.Logic
             {
                 dc.Open();
 #pragma warning disable CA1062 // 驗證公用方法的引數
-                List<view_GLFactory> list = dc.VIewglfactory.GetListObject(ConnectionData.Schema);
+                List<view_GLFactory> list = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewglfactory.GetListObject(ConnectionData.Schema)
+                    : dc.VIewglfactory.GetListObject(ConnectionData.Schema, "WHERE FactoryName like N'%' + @keyword + '%'", "@keyword", keyword);
 #pragma warning restore CA1062 // 驗證公用方法的引數
                 // The page is read through a second data context opened by GetPage, while this one
                 // stays open for the count.

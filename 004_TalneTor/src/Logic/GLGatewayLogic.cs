@@ -134,8 +134,8 @@ namespace TalneTor.Logic
         }
 
         /// <summary>
-        /// Returns a page and a count. The count is the size of the whole view, regardless of the
-        /// keyword or Inactive state.
+        /// Returns a page and a count. The count is the number of view rows matching the
+        /// keyword, regardless of Inactive state.
         /// </summary>
         public async Task<Tuple<List<view_GLGateway>, int>> GetTuplePage(string keyword, int Take, int Skip)
         {
@@ -145,7 +145,9 @@ namespace TalneTor.Logic
             {
                 dc.Open();
 #pragma warning disable CA1062 // 驗證公用方法的引數
-                List<view_GLGateway> list = dc.VIewglgateway.GetListObject(ConnectionData.Schema);
+                List<view_GLGateway> list = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewglgateway.GetListObject(ConnectionData.Schema)
+                    : dc.VIewglgateway.GetListObject(ConnectionData.Schema, "WHERE GateWayName like N'%' + @keyword + '%'", "@keyword", keyword);
 #pragma warning restore CA1062 // 驗證公用方法的引數
                 // GetPage opens its own data context for the page, separate from the one used for
                 // the count.

@@ -126,7 +126,7 @@ namespace TalneTor.Logic
         }
 
         /// <summary>
-        /// The count is the whole view size, independent of the keyword and Inactive.
+        /// The count is the number of view rows matching the keyword, independent of Inactive.
         /// </summary>
         public async Task<Tuple<List<view_GLLine>, int>> GetTuplePage(string keyword, int Take, int Skip)
         {
@@ -136,7 +136,9 @@ namespace TalneTor.Logic
             {
                 dc.Open();
 #pragma warning disable CA1062 // 驗證公用方法的引數
-                List<view_GLLine> list = dc.VIewglline.GetListObject(ConnectionData.Schema);
+                List<view_GLLine> list = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewglline.GetListObject(ConnectionData.Schema)
+                    : dc.VIewglline.GetListObject(ConnectionData.Schema, "WHERE LineName like N'%' + @keyword + '%'", "@keyword", keyword);
 #pragma warning restore CA1062 // 驗證公用方法的引數
                 List<view_GLLine> data = await GetPage(keyword, Take, Skip);
 

@@ -158,7 +158,7 @@ namespace TalneTor.Logic
         #region GetTuplePage (Tuple<List<view_GLProductionOrderCases>, int>)
 
         /// <summary>
-        /// The count covers the whole view, not just the keyword matches.
+        /// The count covers the keyword matches in the view, as the page does.
         /// </summary>
         public async Task<Tuple<List<view_GLProductionOrderCases>, int>> GetTuplePage(string keyword, int Take, int Skip)
         {
@@ -167,7 +167,9 @@ namespace TalneTor.Logic
             {
                 dc.Open();
 
-                var list = dc.VIewglproductionordercases.GetListObject(ConnectionData.Schema);
+                var list = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewglproductionordercases.GetListObject(ConnectionData.Schema)
+                    : dc.VIewglproductionordercases.GetListObject(ConnectionData.Schema, "WHERE CaseName like @Keyword", "@Keyword", "%" + keyword + "%");
 
                 return new Tuple<List<view_GLProductionOrderCases>, int>(await GetPage(keyword, Take, Skip), list.Count);
             }

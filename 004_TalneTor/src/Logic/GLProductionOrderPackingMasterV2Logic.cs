@@ -137,7 +137,7 @@ namespace TalneTor.Logic
             }
         }
         /// <summary>
-        /// The count comes from a separate unfiltered read of the whole view. GetPage opens a
+        /// The count comes from a separate keyword-filtered read of the view. GetPage opens a
         /// second context of its own for the page while this one is still open.
         /// </summary>
         public async Task<Tuple<List<view_GLProductionOrderPackingMaster>, int>> GetTuplePage(string keyword, int Take, int Skip)
@@ -146,7 +146,9 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                var lstAll = dc.VIewglproductionorderpackingmaster.GetListObject(ConnectionData.Schema);
+                var lstAll = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewglproductionorderpackingmaster.GetListObject(ConnectionData.Schema)
+                    : dc.VIewglproductionorderpackingmaster.GetListObject(ConnectionData.Schema, "WHERE PackagingName like @Keyword OR VolumeName like @Keyword OR Specification like @Keyword OR CaseName like @Keyword", "@Keyword", "%" + keyword + "%");
                 return new Tuple<List<view_GLProductionOrderPackingMaster>, int>(await GetPage(keyword, Take, Skip), lstAll.Count);
             }
             catch (Exception ex)

@@ -123,7 +123,7 @@ namespace TalneTor.Logic
             }
         }
         /// <summary>
-        /// The total counts the whole view, read separately from the page, which GetPage fetches
+        /// The total counts the keyword matches, read separately from the page, which GetPage fetches
         /// through a context of its own.
         /// </summary>
         public async Task<Tuple<List<view_GLProductionOrderSpecifications>, int>> GetTuplePage(string keyword, int Take, int Skip)
@@ -132,7 +132,9 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                var lstAll = dc.VIewglproductionorderspecifications.GetListObject(ConnectionData.Schema);
+                var lstAll = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewglproductionorderspecifications.GetListObject(ConnectionData.Schema)
+                    : dc.VIewglproductionorderspecifications.GetListObject(ConnectionData.Schema, "WHERE Specification like @Keyword", "@Keyword", "%" + keyword + "%");
                 return new Tuple<List<view_GLProductionOrderSpecifications>, int>(await GetPage(keyword, Take, Skip), lstAll.Count);
             }
             catch (Exception ex)

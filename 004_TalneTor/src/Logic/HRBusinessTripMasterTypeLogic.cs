@@ -119,7 +119,7 @@ namespace TalneTor.Logic
 	    }
 
 		/// <summary>
-		/// The count is of every row in the view, ignoring the keyword.
+		/// The count is of the rows in the view matching the keyword.
 		/// </summary>
 		public async Task<Tuple<List<view_HRBusinessTripMasterType>, int>> GetTuplePage(string keyword, int Take, int Skip) 
 		{
@@ -127,7 +127,9 @@ namespace TalneTor.Logic
 			try
 			{
 				dc.Open();
-				var list = dc.VIewhrbusinesstripmastertype.GetListObject(this.ConnectionData.Schema);
+				var list = string.IsNullOrEmpty(keyword)
+					? dc.VIewhrbusinesstripmastertype.GetListObject(this.ConnectionData.Schema)
+					: dc.VIewhrbusinesstripmastertype.GetListObject(this.ConnectionData.Schema, "WHERE BusinessMasterName like @keyword", "@keyword", "%" + keyword + "%");
 				var data = await this.GetPage(keyword, Take, Skip);
 				return new Tuple<List<view_HRBusinessTripMasterType>, int>(data, list.Count);
 			}

@@ -117,7 +117,7 @@ namespace TalneTor.Logic
 	    }
 
 		/// <summary>
-		/// The total counts the whole view, not the keyword matches.
+		/// The total counts the keyword matches in the view.
 		/// </summary>
 		public async Task<Tuple<List<view_HRBusinessTripType>, int>> GetTuplePage(string keyword, int Take, int Skip) 
 		{
@@ -125,7 +125,9 @@ namespace TalneTor.Logic
 			try
 			{
 				dc.Open();
-				var list = dc.VIewhrbusinesstriptype.GetListObject(this.ConnectionData.Schema);
+				var list = string.IsNullOrEmpty(keyword)
+					? dc.VIewhrbusinesstriptype.GetListObject(this.ConnectionData.Schema)
+					: dc.VIewhrbusinesstriptype.GetListObject(this.ConnectionData.Schema, "WHERE BusineesTypeName like @keyword", "@keyword", "%" + keyword + "%");
 				var data = await this.GetPage(keyword, Take, Skip);
 				return new Tuple<List<view_HRBusinessTripType>, int>(data, list.Count);
 			}
