@@ -148,8 +148,8 @@ namespace TalneTor.Logic
             }
         }
         /// <summary>
-        /// The count comes from the whole view with no keyword or Inactive filter, so it can be
-        /// larger than the number of rows that match the keyword. The page itself is read through
+        /// The count uses the keyword filter of GetPage with no Inactive filter, so it is the
+        /// number of rows that match the keyword. The page itself is read through
         /// GetPage, which opens its own separate context.
         /// </summary>
         public async Task<Tuple<List<view_HRContractType>, int>> GetTuplePage(string keyword, int Take, int Skip)
@@ -159,7 +159,9 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                var list = dc.VIewhrcontracttype.GetListObject(ConnectionData.Schema);
+                var list = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewhrcontracttype.GetListObject(ConnectionData.Schema)
+                    : dc.VIewhrcontracttype.GetListObject(ConnectionData.Schema, "WHERE ContractTypeName like N'%' + @keyword + N'%'", "@keyword", keyword);
                 var data = await GetPage(keyword, Take, Skip);
                 return new Tuple<List<view_HRContractType>, int>(data, list.Count);
 

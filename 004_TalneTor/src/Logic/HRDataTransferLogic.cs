@@ -144,7 +144,7 @@ namespace TalneTor.Logic
             }
         }
         /// <summary>
-        /// The count covers every row in the view and ignores both the keyword and Inactive.
+        /// The count covers the rows matching the keyword, as GetPage does, and ignores Inactive.
         /// </summary>
         public async Task<Tuple<List<view_HRDataTransfer>, int>> GetTuplePage(string keyword, int Take, int Skip)
         {
@@ -153,7 +153,9 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                var list = dc.VIewhrdatatransfer.GetListObject(ConnectionData.Schema);
+                var list = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewhrdatatransfer.GetListObject(ConnectionData.Schema)
+                    : dc.VIewhrdatatransfer.GetListObject(ConnectionData.Schema, "WHERE DataName like N'%' + @keyword + N'%'", "@keyword", keyword);
                 var data = await GetPage(keyword, Take, Skip);
                 return new Tuple<List<view_HRDataTransfer>, int>(data, list.Count);
 

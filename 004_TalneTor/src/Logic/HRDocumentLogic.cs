@@ -163,8 +163,8 @@ namespace TalneTor.Logic
         }
 
         /// <summary>
-        /// Returns the page together with the row count of the whole document view. The count is
-        /// read on this context, while the page is read through GetPage on its own context.
+        /// Returns the page together with the row count of the document view rows matching the
+        /// keyword, read through GetList, while the page is read through GetPage on its own context.
         /// </summary>
         public async Task<Tuple<List<view_HRDocument>, int>> GetTuplePage(string keyword, int Take, int Skip)
         {
@@ -173,7 +173,7 @@ namespace TalneTor.Logic
             {
                 dc.Open();
 
-                var list = dc.VIewhrdocument.GetListObject(this.ConnectionData.Schema);
+                var list = await GetList(keyword);
                 var data = await GetPage(keyword, Take, Skip);
 
                 return new Tuple<List<view_HRDocument>, int>(data, list.Count);

@@ -139,9 +139,11 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                // The count comes from the unfiltered view list and does not apply the keyword. It
+                // The count comes from the view rows matching the keyword, as in GetPage. It
                 // is returned as the second item next to the requested page.
-                List<view_HREquipmentStatus> list = dc.VIewhrequipmentstatus.GetListObject(this.ConnectionData.Schema);
+                List<view_HREquipmentStatus> list = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewhrequipmentstatus.GetListObject(this.ConnectionData.Schema)
+                    : dc.VIewhrequipmentstatus.GetListObject(this.ConnectionData.Schema, "WHERE StatusName like @Keyword", "@Keyword", "%" + keyword + "%");
                 List<view_HREquipmentStatus> data = await GetPage(keyword, Take, Skip);
                 return new Tuple<List<view_HREquipmentStatus>, int>(data, list.Count);
             }

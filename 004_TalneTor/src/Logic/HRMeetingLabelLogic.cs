@@ -134,8 +134,8 @@ namespace TalneTor.Logic
         }
 
         /// <summary>
-        /// Returns the requested page together with a count of all labels; the count ignores the
-        /// keyword, so it can exceed the number of matches.
+        /// Returns the requested page together with a count of the labels matching the
+        /// keyword, read through GetList(keyword).
         /// </summary>
         public async Task<Tuple<List<view_HRMeetingLabel>, int>> GetTuplePage(string keyword, int Take, int Skip)
         {
@@ -143,7 +143,7 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                var list = dc.VIewhrmeetinglabel.GetListObject(ConnectionData.Schema);
+                var list = await GetList(keyword);
                 // GetPage opens its own second connection while this one is still open.
                 var data = await GetPage(keyword, Take, Skip);
                 return new Tuple<List<view_HRMeetingLabel>, int>(data, list.Count);

@@ -158,9 +158,11 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                // The total is the count of every row in the view, with no keyword or Inactive
-                // filter, so it can be larger than the number of rows the keyword search matches.
-                List<view_HRPayrollAllowanceType> list = dc.VIewhrpayrollallowancetype.GetListObject(ConnectionData.Schema);
+                // The total is the count of the rows the keyword matches, with no Inactive
+                // filter, the same rows GetPage pages through.
+                List<view_HRPayrollAllowanceType> list = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewhrpayrollallowancetype.GetListObject(ConnectionData.Schema)
+                    : dc.VIewhrpayrollallowancetype.GetListObject(ConnectionData.Schema, "WHERE AllowanceName like @keyword", "@keyword", "%" + keyword + "%");
 
                 // The page is read through a second context opened inside GetPage, not through dc.
                 List<view_HRPayrollAllowanceType> data = await GetPage(keyword, Take, Skip);

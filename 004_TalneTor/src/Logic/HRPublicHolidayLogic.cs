@@ -148,8 +148,8 @@ namespace TalneTor.Logic
         }
 
         /// <summary>
-        /// The total is the count of every row in the view, regardless of keyword or Inactive, so
-        /// it can exceed the number of matching rows.
+        /// The total is the count of the rows matching the keyword, regardless of Inactive, as in
+        /// the page.
         /// </summary>
         public async Task<Tuple<List<view_HRPublicHoliday>, int>> GetTuplePage(string keyword, int Take, int Skip)
         {
@@ -157,7 +157,9 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                var list = dc.VIewhrpublicholiday.GetListObject(ConnectionData.Schema);
+                var list = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewhrpublicholiday.GetListObject(ConnectionData.Schema)
+                    : dc.VIewhrpublicholiday.GetListObject(ConnectionData.Schema, "WHERE HolidayName like @keyword", "@keyword", "%" + keyword + "%");
                 var data = await GetPage(keyword, Take, Skip);
                 return new Tuple<List<view_HRPublicHoliday>, int>(data, list.Count);
             }

@@ -136,7 +136,7 @@ namespace TalneTor.Logic
         }
 
         /// <summary>
-        /// Pairs one page of rows with a count taken from an unfiltered read of the whole view. The
+        /// Pairs one page of rows with a count of the rows matching the keyword, as in the page. The
         /// page itself is fetched through GetPage, which opens its own context.
         /// </summary>
         public async Task<Tuple<List<view_IVInventoryGroupDetail>, int>> GetTuplePage(string keyword, int Take, int Skip)
@@ -145,7 +145,9 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                var list = dc.VIewivinventorygroupdetail.GetListObject(ConnectionData.Schema);
+                var list = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewivinventorygroupdetail.GetListObject(ConnectionData.Schema)
+                    : dc.VIewivinventorygroupdetail.GetListObject(ConnectionData.Schema, "WHERE GroupDetailName like @keyword", "@keyword", $"%{keyword}%");
                 var data = await GetPage(keyword, Take, Skip);
                 var tuple = new Tuple<List<view_IVInventoryGroupDetail>, int>(data, list.Count);
                 return tuple;

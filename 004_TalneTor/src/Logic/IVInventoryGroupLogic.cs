@@ -151,8 +151,8 @@ namespace TalneTor.Logic
         }
 
         /// <summary>
-        /// The count comes from an unfiltered read of the whole view, not from the keyword-filtered
-        /// set. The page is fetched through GetPage, which uses its own context.
+        /// The count comes from a read with the same keyword filter as the page, not the whole
+        /// view. The page is fetched through GetPage, which uses its own context.
         /// </summary>
         public async Task<Tuple<List<view_IVInventoryGroup>, int>> GetTuplePage(string keyword, int Take, int Skip)
         {
@@ -160,7 +160,9 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                var list = dc.VIewivinventorygroup.GetListObject(ConnectionData.Schema);
+                var list = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewivinventorygroup.GetListObject(ConnectionData.Schema)
+                    : dc.VIewivinventorygroup.GetListObject(ConnectionData.Schema, "WHERE GroupName like @keyword", "@keyword", $"%{keyword}%");
                 var data = await GetPage(keyword, Take, Skip);
                 var tuple = new Tuple<List<view_IVInventoryGroup>, int>(data, list.Count);
                 return tuple;

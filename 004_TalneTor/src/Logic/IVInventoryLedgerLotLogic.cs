@@ -177,8 +177,8 @@ namespace TalneTor.Logic
         }
 
         /// <summary>
-        /// Item2 counts all lot rows without the keyword, while Item1 is the filtered page. Item2
-        /// is read on this context, and the page on the one GetPage opens.
+        /// Item2 counts the lot rows matching the keyword, while Item1 is the filtered page. Item2
+        /// is read through GetList, and the page on the context GetPage opens.
         /// </summary>
         public async Task<Tuple<List<view_IVInventoryLedgerLot>, int>> GetTuplePage(string keyword, int Take, int Skip)
         {
@@ -187,7 +187,7 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                List<view_IVInventoryLedgerLot> list = dc.VIewivinventoryledgerlot.GetListObject(ConnectionData.Schema);
+                List<view_IVInventoryLedgerLot> list = await GetList(keyword);
 
                 List<view_IVInventoryLedgerLot> data = await GetPage(keyword, Take, Skip);
                 var tupleobj = new Tuple<List<view_IVInventoryLedgerLot>, int>(data, list.Count);

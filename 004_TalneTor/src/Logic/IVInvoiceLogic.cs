@@ -142,11 +142,10 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                // The count is taken over all invoices and ignores the keyword. It is the
-                // unfiltered total, not the number of matching rows.
-                List<view_IVInvoice> list = dc.VIewivinvoice.GetListObject(ConnectionData.Schema);
-                // The page is loaded through GetPage, which opens its own second context. The
-                // context opened here is used only for the count.
+                // The count is taken over the invoices matching the keyword. It is the
+                // number of matching rows, read through GetList.
+                List<view_IVInvoice> list = await GetList(keyword);
+                // The page is loaded through GetPage, which opens its own second context.
                 List<view_IVInvoice> data = await GetPage(keyword, Take, Skip);
 
                 return new Tuple<List<view_IVInvoice>, int>(data, list.Count);

@@ -294,7 +294,7 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                var list = dc.VIewivstockinventoryitem.GetListObject(this.ConnectionData.Schema);
+                var list = await this.GetList(keyword);
                 var data = await this.GetPage(keyword, Take, Skip);
                 return new Tuple<List<view_IVStockInventoryItem>, int>(data, list.Count);
             }

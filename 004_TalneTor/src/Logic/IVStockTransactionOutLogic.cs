@@ -157,9 +157,11 @@ namespace TalneTor.Logic
             {
                 dc.Open();
 
-                // The count is taken over all rows without the keyword filter, so it is the total
-                // of every slip, not of the matches.
-                var list = dc.VIewivstocktransactionout.GetListObject(ConnectionData.Schema);
+                // The count is taken over the rows the keyword filter matches, as in the page, so
+                // it is the total of the matches.
+                var list = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewivstocktransactionout.GetListObject(ConnectionData.Schema)
+                    : dc.VIewivstocktransactionout.GetListObject(ConnectionData.Schema, "WHERE ShortCode like N'%' + @Keyword + '%'", "@Keyword", keyword);
                 // The page is loaded through GetPage on its own connection. The connection opened
                 // here is used only for the count.
                 var data = await GetPage(keyword, Take, Skip);

@@ -147,7 +147,7 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                List<ElleDor.view_IVSupplierPay> totalCount = dc.VIewivsupplierpay.GetListObject(ConnectionData.Schema);
+                List<ElleDor.view_IVSupplierPay> totalCount = await GetList(keyword);
                 var result = await GetPage(keyword, Take, Skip);
                 return Tuple.Create(result, totalCount.Count);
             }

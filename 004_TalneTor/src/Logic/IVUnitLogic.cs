@@ -130,9 +130,11 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                // The total is counted from GetListObject called without the keyword. The int in
-                // the tuple is therefore not limited by the keyword filter.
-                var list = dc.VIewivunit.GetListObject(ConnectionData.Schema);
+                // The total is counted from GetListObject called with the keyword. The int in
+                // the tuple is therefore limited by the keyword filter, as the page is.
+                var list = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewivunit.GetListObject(ConnectionData.Schema)
+                    : dc.VIewivunit.GetListObject(ConnectionData.Schema, "WHERE UnitName like @keyword", "@keyword", "%" + keyword + "%");
                 // The page is read through a separate data context opened by GetPage, not through
                 // dc.
                 var data = await GetPage(keyword, Take, Skip);

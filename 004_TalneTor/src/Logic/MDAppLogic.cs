@@ -139,8 +139,10 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                // The total counts every row in the view, with no keyword or Inactive filter.
-                List<ElleDor.view_MDApp> list = dc.VIewmdapp.GetListObject(ConnectionData.Schema);
+                // The total counts the rows the keyword matches, with no Inactive filter.
+                List<ElleDor.view_MDApp> list = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewmdapp.GetListObject(ConnectionData.Schema)
+                    : dc.VIewmdapp.GetListObject(ConnectionData.Schema, "WHERE AppName like N'%' + @keyword + '%'", "@keyword", keyword);
                 // GetPage opens its own data context, so two are open while this runs.
                 List<ElleDor.view_MDApp> data = await this.GetPage(keyword, Take, Skip);
                 // Item1 is the page and Item2 is that total.

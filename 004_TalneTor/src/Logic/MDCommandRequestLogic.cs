@@ -136,7 +136,7 @@ namespace TalneTor.Logic
         //----------------------------
         public async Task<Tuple<List<view_MDCommandRequest>, int>> GetTuplePage(string keyword, int Take, int Skip)
         {
-            // The count comes from the unfiltered view list, while the page rows come from GetPage
+            // The count comes from GetList with the keyword, while the page rows come from GetPage
             // with the keyword. The two are read through separate contexts.
             IDataContext dc = new dcDataContextM(ConnectionData.ConnectionString);
             try
@@ -144,7 +144,7 @@ namespace TalneTor.Logic
                 dc.Open();
               
 //<Getpage>
-                var list = dc.VIewmdcommandrequest.GetListObject(ConnectionData.Schema);
+                var list = await GetList(keyword);
 //</Getpage>
 
 

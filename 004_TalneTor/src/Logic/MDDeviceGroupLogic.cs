@@ -129,12 +129,14 @@ namespace TalneTor.Logic
             IDataContext dc = new dcDataContextM(ConnectionData.ConnectionString);
             try
             {
-                // The total comes from the whole view with no keyword or Inactive filter, while
+                // The total comes from the rows the keyword matches, with no Inactive filter, while
                 // the rows come from GetPage.
                 dc.Open();
               
 //<Getpage>
-                var list = dc.VIewmddevicegroup.GetListObject(ConnectionData.Schema);
+                var list = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewmddevicegroup.GetListObject(ConnectionData.Schema)
+                    : dc.VIewmddevicegroup.GetListObject(ConnectionData.Schema, "WHERE GroupName like @Keyword", "@Keyword", "%" + keyword + "%");
 //</Getpage>
 
 
