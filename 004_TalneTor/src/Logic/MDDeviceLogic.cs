@@ -165,9 +165,8 @@ namespace TalneTor.Logic
         }
 
         /// <summary>
-        /// The count is taken from the whole view with no keyword filter, so it is the total of all
-        /// rows, not of the matches, and a pager built on it can show pages beyond the filtered
-        /// results.
+        /// The count is taken with the same keyword filter as the page, so it is the total of the
+        /// matching rows.
         /// </summary>
         public async Task<Tuple<List<view_MDDevice>, int>> GetTuplePage(string keyword, int Take, int Skip)
         {
@@ -175,7 +174,9 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                var list = dc.VIewmddevice.GetListObject(ConnectionData.Schema);
+                var list = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewmddevice.GetListObject(ConnectionData.Schema)
+                    : dc.VIewmddevice.GetListObject(ConnectionData.Schema, "WHERE DeviceName like N'%' + @Keyword + N'%'", new object[] { "@Keyword", keyword });
                 // GetPage opens its own data context; the one opened here is used only for the
                 // count.
                 List<view_MDDevice> data = await GetPage(keyword, Take, Skip);

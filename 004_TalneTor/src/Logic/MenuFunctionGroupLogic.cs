@@ -131,8 +131,8 @@ namespace TalneTor.Logic
         }
 
         /// <summary>
-        /// The count is of all groups, ignoring the keyword, so it may exceed the matches. GetPage
-        /// uses its own connection.
+        /// The count is of the groups matching the keyword, as in the page. GetPage uses its own
+        /// connection.
         /// </summary>
         public async Task<Tuple<List<view_MenuFunctionGroup>, int>> GetTuplePage(string keyword, int Take, int Skip)
         {
@@ -140,7 +140,7 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                var list = dc.VIewmenufunctiongroup.GetListObject(ConnectionData.Schema);
+                var list = await GetList(keyword);
                 List<view_MenuFunctionGroup> data = await GetPage(keyword, Take, Skip);
                 return new Tuple<List<view_MenuFunctionGroup>, int>(data, list.Count);
             }

@@ -134,8 +134,8 @@ namespace TalneTor.Logic
         }
 
         /// <summary>
-        /// Returns one page plus a count. The count is taken from all rows of the view, without the
-        /// keyword filter.
+        /// Returns one page plus a count. The count is taken from the rows matching the keyword,
+        /// like the page.
         /// </summary>
         public async Task<Tuple<List<view_MenuFunction>, int>> GetTuplePage(string keyword, int Take, int Skip)
         {
@@ -143,7 +143,7 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                List<view_MenuFunction> list = dc.VIewmenufunction.GetListObject(ConnectionData.Schema);
+                List<view_MenuFunction> list = await GetList(keyword);
                 List<view_MenuFunction> data = await GetPage(keyword, Take, Skip);
 
                 return new Tuple<List<view_MenuFunction>, int>(data, list.Count);

@@ -140,8 +140,8 @@ namespace TalneTor.Logic
         }
 
         /// <summary>
-        /// The count comes from the unfiltered view, so it is the total of all roles and not the
-        /// number matching the keyword; the page itself is read through a second, separate
+        /// The count uses the same keyword filter as the page, so it is the number of roles
+        /// matching the keyword; the page itself is read through a second, separate
         /// connection opened by GetPage.
         /// </summary>
         public async Task<Tuple<List<view_MenuRole>, int>> GetTuplePage(string keyword, int Take, int Skip)
@@ -150,7 +150,9 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                List<view_MenuRole> list = dc.VIewmenurole.GetListObject(ConnectionData.Schema);
+                List<view_MenuRole> list = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewmenurole.GetListObject(ConnectionData.Schema)
+                    : dc.VIewmenurole.GetListObject(ConnectionData.Schema, @"WHERE RoleName like N'%' + @Keyword + '%' OR Code like N'%' + @Keyword + '%'", new object[] { "@Keyword", keyword });
                 List<view_MenuRole> data = await GetPage(keyword, Take, Skip);
                 return Tuple.Create(data, list.Count);
             }

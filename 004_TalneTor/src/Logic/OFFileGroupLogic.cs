@@ -130,8 +130,8 @@ namespace TalneTor.Logic
         }
 
         /// <summary>
-        /// The second item is the count of every link in the view, not of those matching the
-        /// keyword; the page is read through a separate connection.
+        /// The second item is the count of the links matching the keyword, as in the page; the
+        /// page is read through a separate connection.
         /// </summary>
         public async Task<Tuple<List<view_OFFileGroup>, int>> GetTuplePage(string keyword, int Take, int Skip)
         {
@@ -139,7 +139,7 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                List<view_OFFileGroup> list = dc.VIewoffilegroup.GetListObject(ConnectionData.Schema);
+                List<view_OFFileGroup> list = await GetList(keyword);
                 List<view_OFFileGroup> data = await GetPage(keyword, Take, Skip);
                 return Tuple.Create(data, list.Count);
             }

@@ -149,13 +149,13 @@ namespace TalneTor.Logic
         /// </summary>
         public async Task<Tuple<List<view_OFFileTypeDenySubDepAccount>, int>> GetTuplePage(string keyword, int Take, int Skip)
         {
-            // The item count comes from an unfiltered read of the whole view. The page itself
+            // The item count comes from GetList with the page's keyword filter. The page itself
             // comes from GetPage with its own connection.
             IDataContext dc = new dcDataContextM(ConnectionData.ConnectionString);
             try
             {
                 dc.Open();
-                var list = dc.VIewoffiletypedenysubdepaccount.GetListObject(ConnectionData.Schema);
+                var list = await GetList(keyword);
                 var data = await GetPage(keyword, Take, Skip);
                 return new Tuple<List<view_OFFileTypeDenySubDepAccount>, int>(data, list.Count);
             }

@@ -180,9 +180,9 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                // The total counts every row in the view, regardless of keyword, and comes from
-                // this context. The page rows come from GetPage on a separate connection.
-                var list = dc.VIewoffileuser.GetListObject(ConnectionData.Schema);
+                // The total counts the rows matching the keyword, as the page does, read through
+                // GetList. The page rows come from GetPage on a separate connection.
+                var list = await GetList(keyword);
                 var data = await GetPage(keyword, Take, Skip);
                 return new Tuple<List<view_OFFileUser>, int>(data, list.Count);
             }

@@ -151,8 +151,8 @@ namespace TalneTor.Logic
         }
 
         /// <summary>
-        /// Returns the page and a count. The count is the row total of the whole view, taken apart
-        /// from the keyword. The page comes from GetPage, which opens its own connection.
+        /// Returns the page and a count. The count is the row total matching the keyword, as in the
+        /// page. The page comes from GetPage, which opens its own connection.
         /// </summary>
         public async Task<Tuple<List<view_RCCandidate>, int>> GetTuplePage(string keyword, int Take, int Skip)
         {
@@ -160,7 +160,9 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                List<view_RCCandidate> list = dc.VIewrccandidate.GetListObject(ConnectionData.Schema);
+                List<view_RCCandidate> list = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewrccandidate.GetListObject(ConnectionData.Schema)
+                    : dc.VIewrccandidate.GetListObject(ConnectionData.Schema, "WHERE FullName like @Keyword OR Phone like @Keyword OR Email like @Keyword", new object[] { "@Keyword", "%" + keyword + "%" });
                 return new Tuple<List<view_RCCandidate>, int>(await this.GetPage(keyword, Take, Skip), list.Count);
             }
             catch (Exception ex)

@@ -137,7 +137,7 @@ namespace TalneTor.Logic
         }
 
         /// <summary>
-        /// The count covers every row of the view, whatever the keyword. The page is read through
+        /// The count covers the rows matching the keyword, like the page. The page is read through
         /// GetPage on its own connection.
         /// </summary>
         public async Task<Tuple<List<view_RCCandidateSource>, int>> GetTuplePage(string keyword, int Take, int Skip)
@@ -146,7 +146,9 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                List<view_RCCandidateSource> list = dc.VIewrccandidatesource.GetListObject(ConnectionData.Schema);
+                List<view_RCCandidateSource> list = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewrccandidatesource.GetListObject(ConnectionData.Schema)
+                    : dc.VIewrccandidatesource.GetListObject(ConnectionData.Schema, "WHERE SourceName like @Keyword", new object[] { "@Keyword", "%" + keyword + "%" });
                 return new Tuple<List<view_RCCandidateSource>, int>(await this.GetPage(keyword, Take, Skip), list.Count);
             }
             catch (Exception ex)

@@ -159,8 +159,8 @@ namespace TalneTor.Logic
         }
         
 		/// <summary>
-		/// Returns the requested page together with a total. The total counts every row of the
-		/// view, with no keyword or Inactive filter.
+		/// Returns the requested page together with a total. The total counts the rows matching
+		/// the keyword, with no Inactive filter, as the page does.
 		/// </summary>
 		public async Task<Tuple<List<view_RCInterview>, int>> GetTuplePage(string keyword, int Take,int Skip)
         {
@@ -168,8 +168,9 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                List<view_RCInterview> setAll = dc.VIewrcinterview.GetListObject(
-                     ConnectionData.Schema);
+                List<view_RCInterview> setAll = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewrcinterview.GetListObject(ConnectionData.Schema)
+                    : dc.VIewrcinterview.GetListObject(ConnectionData.Schema, "WHERE CandidateName like @Keyword", "@Keyword", "%" + keyword + "%");
                 // The page query opens a second context of its own while this one is still open.
                 return new Tuple<List<view_RCInterview>, int>(await GetPage(keyword, Take, Skip), setAll.Count);
             }

@@ -149,7 +149,7 @@ namespace TalneTor.Logic
         }
         
 		/// <summary>
-		/// The total counts every row of the view, with no keyword, branch or Inactive filter.
+		/// The total counts the rows matching the keyword, with no branch or Inactive filter.
 		/// </summary>
 		public async Task<Tuple<List<view_RCJobRequest>, int>> GetTuplePage(string keyword, int Take,int Skip)
         {
@@ -157,8 +157,9 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                List<view_RCJobRequest> setAll = dc.VIewrcjobrequest.GetListObject(
-                     ConnectionData.Schema);
+                List<view_RCJobRequest> setAll = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewrcjobrequest.GetListObject(ConnectionData.Schema)
+                    : dc.VIewrcjobrequest.GetListObject(ConnectionData.Schema, "WHERE RequestCode like @Keyword OR JobDescription like @Keyword OR RequestFullName like @Keyword", "@Keyword", "%" + keyword + "%");
                 return new Tuple<List<view_RCJobRequest>, int>(await GetPage(keyword, Take, Skip), setAll.Count);
             }
             catch (Exception ex)

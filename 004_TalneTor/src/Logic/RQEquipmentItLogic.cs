@@ -237,8 +237,8 @@ namespace TalneTor.Logic
         }
 
         /// <summary>
-        /// The count comes from the whole view with no condition. It includes inactive rows and
-        /// ignores the keyword, so it can exceed the number of rows matching the page query.
+        /// The count uses the page query's keyword condition. It includes inactive rows, as the
+        /// page query does.
         /// </summary>
         public async Task<Tuple<List<view_RQEquipmentIt>, int>> GetTuplePage(string keyword, int Take, int Skip)
         {
@@ -246,7 +246,9 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                var list = dc.VIewrqequipmentit.GetListObject(ConnectionData.Schema);
+                var list = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewrqequipmentit.GetListObject(ConnectionData.Schema)
+                    : dc.VIewrqequipmentit.GetListObject(ConnectionData.Schema, "WHERE Subject like @Keyword OR Content like @Keyword", new object[] { "@Keyword", "%" + keyword + "%" });
                 // GetPage opens its own data context. This one is used only for the count.
                 var data = await GetPage(keyword, Take, Skip);
                 return new Tuple<List<view_RQEquipmentIt>, int>(data, list.Count);

@@ -138,7 +138,7 @@ namespace TalneTor.Logic
             }
         }
         /// <summary>
-        /// Returns one page plus a count. The count is taken from the whole view with no keyword
+        /// Returns one page plus a count. The count is taken from GetList with the page's keyword
         /// filter. GetPage opens its own context, so two connections are open while this runs.
         /// </summary>
         public async Task<Tuple<List<view_SysLogForm>, int>> GetTuplePage(string keyword, int Take, int Skip)
@@ -147,7 +147,7 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                var list = dc.VIewsyslogform.GetListObject(base.ConnectionData.Schema);
+                var list = await GetList(keyword);
                 var items = await GetPage(keyword, Take, Skip);
                 return new Tuple<List<view_SysLogForm>, int>(items, list.Count);
             }

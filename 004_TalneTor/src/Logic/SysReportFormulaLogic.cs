@@ -113,7 +113,9 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                List<view_SysReportFormula> list = dc.VIewsysreportformula.GetListObject(ConnectionData.Schema);
+                List<view_SysReportFormula> list = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewsysreportformula.GetListObject(ConnectionData.Schema)
+                    : dc.VIewsysreportformula.GetListObject(ConnectionData.Schema, "WHERE CommonField like @Keyword", new object[] { "@Keyword", "%" + keyword + "%" });
                 List<view_SysReportFormula> data = await GetPage(keyword, Take, Skip);
                 return new Tuple<List<view_SysReportFormula>, int>(data, list.Count);
             }

@@ -113,7 +113,9 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                List<view_SysServer> list = dc.VIewsysserver.GetListObject(ConnectionData.Schema);
+                List<view_SysServer> list = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewsysserver.GetListObject(ConnectionData.Schema)
+                    : dc.VIewsysserver.GetListObject(ConnectionData.Schema, "WHERE ServerName like @Keyword", new object[] { "@Keyword", "%" + keyword + "%" });
                 List<view_SysServer> data = await GetPage(keyword, Take, Skip);
                 return new Tuple<List<view_SysServer>, int>(data, list.Count);
             }

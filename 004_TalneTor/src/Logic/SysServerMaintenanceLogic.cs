@@ -113,7 +113,7 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                List<view_SysServerMaintenance> list = dc.VIewsysservermaintenance.GetListObject(ConnectionData.Schema);
+                List<view_SysServerMaintenance> list = await GetList(keyword);
                 List<view_SysServerMaintenance> data = await GetPage(keyword, Take, Skip);
                 return new Tuple<List<view_SysServerMaintenance>, int>(data, list.Count);
             }

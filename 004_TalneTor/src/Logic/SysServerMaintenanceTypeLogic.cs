@@ -133,8 +133,8 @@ namespace TalneTor.Logic
         }
 
         /// <summary>
-        /// Returns the requested page together with a total. The total is the count of the whole
-        /// view, without the keyword filter or the Inactive filter.
+        /// Returns the requested page together with a total. The total is the count of the rows
+        /// matching the keyword, without the Inactive filter, as in the page.
         /// </summary>
         public async Task<Tuple<List<view_SysServerMaintenanceType>, int>> GetTuplePage(string keyword, int Take, int Skip )
         {
@@ -142,7 +142,9 @@ namespace TalneTor.Logic
 	        try
 	        {
 	            dc.Open();
-	            List<view_SysServerMaintenanceType> list= dc.VIewsysservermaintenancetype.GetListObject(ConnectionData.Schema);
+	            List<view_SysServerMaintenanceType> list= string.IsNullOrEmpty(keyword)
+	                ? dc.VIewsysservermaintenancetype.GetListObject(ConnectionData.Schema)
+	                : dc.VIewsysservermaintenancetype.GetListObject(ConnectionData.Schema, "WHERE TypeName like N'%' + @keyword + '%'", "@keyword", keyword);
 	            // GetPage opens and closes its own data context, separate from the one opened
 	            // here.
 	            List<view_SysServerMaintenanceType> data= await GetPage(keyword, Take, Skip);

@@ -121,7 +121,7 @@ namespace TalneTor.Logic
         }
 
         /// <summary>
-        /// The total counts every operation, regardless of the keyword used for the page.
+        /// The total counts the operations matching the keyword used for the page.
         /// </summary>
         public async Task<Tuple<List<view_SysServerOperation>, int>> GetTuplePage(string keyword, int Take, int Skip )
         {
@@ -129,7 +129,7 @@ namespace TalneTor.Logic
 	        try
 	        {
 	            dc.Open();
-	            List<view_SysServerOperation> list= dc.VIewsysserveroperation.GetListObject(ConnectionData.Schema);
+	            List<view_SysServerOperation> list= await GetList(keyword);
 	            List<view_SysServerOperation> data= await GetPage(keyword, Take, Skip);
 	            return new Tuple<List<view_SysServerOperation>, int>(data, list.Count);
 	        }

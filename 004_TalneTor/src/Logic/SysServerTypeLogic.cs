@@ -121,7 +121,7 @@ namespace TalneTor.Logic
         }
 
         /// <summary>
-        /// The total is the count of the whole view, active and inactive, ignoring the keyword.
+        /// The total is the count of the rows matching the keyword, active and inactive.
         /// </summary>
         public async Task<Tuple<List<view_SysServerType>, int>> GetTuplePage(string keyword, int Take, int Skip )
         {
@@ -129,7 +129,9 @@ namespace TalneTor.Logic
 	        try
 	        {
 	            dc.Open();
-	            List<view_SysServerType> list= dc.VIewsysservertype.GetListObject(ConnectionData.Schema);
+	            List<view_SysServerType> list= string.IsNullOrEmpty(keyword)
+	                ? dc.VIewsysservertype.GetListObject(ConnectionData.Schema)
+	                : dc.VIewsysservertype.GetListObject(ConnectionData.Schema, "WHERE ServerTypeName like N'%' + @keyword + '%'", "@keyword", keyword);
 	            List<view_SysServerType> data= await GetPage(keyword, Take, Skip);
 	            return new Tuple<List<view_SysServerType>, int>(data, list.Count);
 	        }

@@ -138,9 +138,8 @@ namespace TalneTor.Logic
         }
 
         /// <summary>
-        /// Returns the requested page together with a count. The count comes from the full
-        /// unfiltered view, not from the keyword match, so it stays the same whatever keyword is
-        /// given.
+        /// Returns the requested page together with a count. The count comes from the keyword
+        /// match of the page, without an Inactive filter.
         /// </summary>
         public async Task<Tuple<List<view_SysUsbToken>, int>> GetTuplePage(string keyword, int Take, int Skip)
         {
@@ -148,7 +147,9 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                List<view_SysUsbToken> list = dc.VIewsysusbtoken.GetListObject(ConnectionData.Schema);
+                List<view_SysUsbToken> list = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewsysusbtoken.GetListObject(ConnectionData.Schema)
+                    : dc.VIewsysusbtoken.GetListObject(ConnectionData.Schema, "WHERE UsingCode like N'%' + @keyword + '%'", new object[] { "@keyword", keyword });
                 // GetPage opens its own data context. The one opened here is only used for the
                 // count.
                 List<view_SysUsbToken> data = await GetPage(keyword, Take, Skip);

@@ -127,7 +127,7 @@ namespace TalneTor.Logic
         }
 
         /// <summary>
-        /// The count is over every config and ignores the keyword. GetPage uses a separate data
+        /// The count is over the configs matching the keyword. GetPage uses a separate data
         /// context.
         /// </summary>
         public async Task<Tuple<List<view_SysZaloConfig>, int>> GetTuplePage(string keyword, int Take, int Skip)
@@ -136,7 +136,7 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                List<view_SysZaloConfig> list = dc.VIewsyszaloconfig.GetListObject(ConnectionData.Schema);
+                List<view_SysZaloConfig> list = await GetList(keyword);
                 List<view_SysZaloConfig> data = await GetPage(keyword, Take, Skip);
 
                 return new Tuple<List<view_SysZaloConfig>, int>(data, list.Count);

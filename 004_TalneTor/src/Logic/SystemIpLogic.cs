@@ -136,8 +136,8 @@ namespace TalneTor.Logic
 													
 													/// <summary>
 													/// Returns one page together with a total count. The
-													/// count covers every row of the view, ignoring the
-													/// keyword.
+													/// count covers the rows matching the keyword, as the
+													/// page does.
 													/// </summary>
 													public async Task<Tuple<List<view_SystemIp>,int>> GetTuplePage(string keyword, int Take, int Skip)	
 													{
@@ -145,7 +145,9 @@ namespace TalneTor.Logic
 														try
 														{
 																dc.Open();
-																var listAll = dc.VIewsystemip.GetListObject(this.ConnectionData.Schema);
+																var listAll = string.IsNullOrEmpty(keyword)
+																	? dc.VIewsystemip.GetListObject(this.ConnectionData.Schema)
+																	: dc.VIewsystemip.GetListObject(this.ConnectionData.Schema," WHERE IpAddress like N'%"+keyword.Replace("'","''")+"%'");
 																// GetPage opens and closes its own context; the one
 																// opened here serves only the count query.
 																var data = await this.GetPage(keyword,Take,Skip);

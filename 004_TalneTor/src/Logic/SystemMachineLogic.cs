@@ -128,8 +128,8 @@ namespace TalneTor.Logic
 													
 													
 													/// <summary>
-													/// The count covers the whole view, regardless of the
-													/// keyword. GetPage opens its own separate context.
+													/// The count covers the rows matching the keyword, as
+													/// the page does. GetPage opens its own separate context.
 													/// </summary>
 													public async Task<Tuple<List<view_SystemMachine>,int>> GetTuplePage(string keyword, int Take, int Skip)	
 													{
@@ -137,7 +137,7 @@ namespace TalneTor.Logic
 														try
 														{
 																dc.Open();
-																var listAll = dc.VIewsystemmachine.GetListObject(this.ConnectionData.Schema);
+																var listAll = await this.GetList(keyword);
 																var data = await this.GetPage(keyword,Take,Skip);
 																return new Tuple<List<view_SystemMachine>,int>(data, listAll.Count);
 																

@@ -126,9 +126,9 @@ namespace TalneTor.Logic
 													
 													
 													/// <summary>
-													/// The total comes from view_SystemMachine, while the
-													/// page rows come from the account-login view. The
-													/// two counts can therefore differ.
+													/// The total counts the account-login rows matching
+													/// the keyword, the same rows the page is taken
+													/// from.
 													/// </summary>
 													public async Task<Tuple<List<view_SystemMachineAccountLogin>,int>> GetTuplePage(string keyword, int Take, int Skip)	
 													{
@@ -136,7 +136,7 @@ namespace TalneTor.Logic
 														try
 														{
 																dc.Open();
-																var listAll = dc.VIewsystemmachine.GetListObject(this.ConnectionData.Schema);
+																var listAll = await this.GetList(keyword);
 																var data = await this.GetPage(keyword,Take,Skip);
 																return new Tuple<List<view_SystemMachineAccountLogin>,int>(data, listAll.Count);
 																

@@ -129,7 +129,7 @@ namespace TalneTor.Logic
         }
 
         /// <summary>
-        /// The count covers all priorities, ignoring both the keyword and the Inactive flag.
+        /// The count covers the priorities matching the keyword, ignoring the Inactive flag.
         /// </summary>
         public async Task<Tuple<List<view_TKTicketPriority>, int>> GetTuplePage(string keyword, int Take, int Skip)
         {
@@ -137,7 +137,9 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                List<view_TKTicketPriority> list = dc.VIewtkticketpriority.GetListObject(ConnectionData.Schema);
+                List<view_TKTicketPriority> list = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewtkticketpriority.GetListObject(ConnectionData.Schema)
+                    : dc.VIewtkticketpriority.GetListObject(ConnectionData.Schema, "WHERE PriorityName like N'%' + @keyword + '%'", new object[] { "@keyword", keyword });
                 List<view_TKTicketPriority> data = await GetPage(keyword, Take, Skip);
 
                 return new Tuple<List<view_TKTicketPriority>, int>(data, list.Count);

@@ -135,8 +135,8 @@ namespace TalneTor.Logic
             }
         }
         /// <summary>
-        /// The count is taken from every row in the view, without the keyword. The list holds only
-        /// the requested page of matches.
+        /// The count is taken from the rows matching the keyword. The list holds only the requested
+        /// page of matches.
         /// </summary>
         public async Task<Tuple<List<view_TKTicketStatus>, int>> GetTuplePage(string keyword, int Take, int Skip)
         {
@@ -144,7 +144,9 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                List<view_TKTicketStatus> list = dc.VIewtkticketstatus.GetListObject(ConnectionData.Schema);
+                List<view_TKTicketStatus> list = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewtkticketstatus.GetListObject(ConnectionData.Schema)
+                    : dc.VIewtkticketstatus.GetListObject(ConnectionData.Schema, "WHERE StatusName like @Keyword", new object[] { "@Keyword", "%" + keyword + "%" });
                 // GetPage opens and closes its own data context. It does not use dc.
                 List<view_TKTicketStatus> data = await GetPage(keyword, Take, Skip);
                 return new Tuple<List<view_TKTicketStatus>, int>(data, list.Count);

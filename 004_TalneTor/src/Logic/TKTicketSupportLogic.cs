@@ -318,7 +318,9 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                var all = dc.VIewtkticketsupport.GetListObject(ConnectionData.Schema);
+                var all = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewtkticketsupport.GetListObject(ConnectionData.Schema)
+                    : dc.VIewtkticketsupport.GetListObject(ConnectionData.Schema, "WHERE Subject like @Keyword", new object[] { "@Keyword", "%" + keyword + "%" });
                 List<view_TKTicketSupport> data = await this.GetPage(keyword, Take, Skip);
                 return new Tuple<List<view_TKTicketSupport>, int>(data, all.Count);
             }

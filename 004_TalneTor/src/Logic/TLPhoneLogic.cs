@@ -177,9 +177,11 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                // The total is taken from the whole view, without the keyword filter. With a
-                // keyword, the count can be larger than the number of matching rows.
-                var list = dc.VIewtlphone.GetListObject(ConnectionData.Schema);
+                // The total is taken with the page's keyword filter, so it is the number of
+                // matching rows.
+                var list = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewtlphone.GetListObject(ConnectionData.Schema)
+                    : dc.VIewtlphone.GetListObject(ConnectionData.Schema, "WHERE PhoneNumber like @keyword OR TenGoiCuoc like @keyword OR USEDName like @keyword", "@keyword", $"%{keyword}%");
                 // GetPage opens its own data context. The one opened here is used only for the
                 // total count.
                 var data = await GetPage(keyword, Take, Skip);

@@ -172,8 +172,8 @@ namespace TalneTor.Logic
         }
 
         /// <summary>
-        /// The count comes from the whole view with no keyword filter, so it is the total number of
-        /// rows, not the number of matches.
+        /// The count comes from the view with the page's keyword filter, so it is the number of
+        /// matches.
         /// </summary>
         public async Task<Tuple<List<view_VHCoupon>, int>> GetTuplePage(string keyword, int Take, int Skip)
         {
@@ -181,7 +181,9 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                List<view_VHCoupon> list = dc.VIewvhcoupon.GetListObject(ConnectionData.Schema);
+                List<view_VHCoupon> list = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewvhcoupon.GetListObject(ConnectionData.Schema)
+                    : dc.VIewvhcoupon.GetListObject(ConnectionData.Schema, "WHERE InvoiceNumber like @Keyword OR TenXe like @Keyword OR BienSo like @Keyword", new object[] { "@Keyword", "%" + keyword + "%" });
                 List<view_VHCoupon> data = await GetPage(keyword, Take, Skip);
                 return new Tuple<List<view_VHCoupon>, int>(data, list.Count);
             }

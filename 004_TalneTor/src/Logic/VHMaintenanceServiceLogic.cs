@@ -163,8 +163,8 @@ namespace TalneTor.Logic
 
 
         /// <summary>
-        /// The count in the tuple is the size of the whole view, read without the keyword, so it is
-        /// the total of all rows rather than of the matching ones.
+        /// The count in the tuple is read with the page's keyword filter, so it is the total of the
+        /// matching rows.
         /// </summary>
         public async Task<Tuple<List<view_VHMaintenanceService>, int>> GetTuplePage(string keyword, int Take, int Skip)
         {
@@ -173,7 +173,9 @@ namespace TalneTor.Logic
             {
                 dc.Open();
 
-                List<view_VHMaintenanceService> list = dc.VIewvhmaintenanceservice.GetListObject(ConnectionData.Schema);
+                List<view_VHMaintenanceService> list = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewvhmaintenanceservice.GetListObject(ConnectionData.Schema)
+                    : dc.VIewvhmaintenanceservice.GetListObject(ConnectionData.Schema, "WHERE ServiceName like @Keyword", "@Keyword", "%" + keyword + "%");
                 // GetPage opens and closes its own context; the one opened here serves only the
                 // count query.
                 List<view_VHMaintenanceService> data = await GetPage(keyword, Take, Skip);

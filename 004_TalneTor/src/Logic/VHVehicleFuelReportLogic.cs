@@ -177,7 +177,9 @@ namespace TalneTor.Logic
             {
                 dc.Open();
                                
-                var list = dc.VIewvhvehiclefuelreport.GetListObject(ConnectionData.Schema);
+                var list = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewvhvehiclefuelreport.GetListObject(ConnectionData.Schema)
+                    : dc.VIewvhvehiclefuelreport.GetListObject(ConnectionData.Schema, "WHERE FK_BienSo like @Keyword OR TenXe like @Keyword OR CurrentODO like @Keyword", "@Keyword", "%" + keyword + "%");
                 var data = await GetPage(keyword, Take, Skip);
                 return new Tuple<List<view_VHVehicleFuelReport>, int>(data, list.Count);
             }

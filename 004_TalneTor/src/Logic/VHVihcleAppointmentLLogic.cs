@@ -140,9 +140,11 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                // The total is the count of every row in the view, ignoring the keyword, so it can
-                // differ from the number of rows the filtered pages add up to.
-                var count = dc.VIewvhvihcleappointment.GetListObject(ConnectionData.Schema);
+                // The total is the count of the rows matching the keyword, the same rows the
+                // filtered pages add up to.
+                var count = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewvhvihcleappointment.GetListObject(ConnectionData.Schema)
+                    : dc.VIewvhvihcleappointment.GetListObject(ConnectionData.Schema, "WHERE Subject like N'%' + @Keyword + N'%'", "@Keyword", keyword);
                 // GetPage opens its own data context; this one is only used for the count.
                 var Data = await GetPage(keyword, Take, Skip);
                 return new Tuple<List<view_VHVihcleAppointment>, int>(Data, count.Count());

@@ -377,9 +377,8 @@ namespace TalneTor.Logic
         }
 
         /// <summary>
-        /// The count in the tuple is the number of all rows in the view, with no keyword or
-        /// Inactive filter. It is not the number of rows that matched the keyword. GetPage opens a
-        /// second context of its own for the data.
+        /// The count in the tuple is the number of rows that matched the keyword, with no Inactive
+        /// filter, as in the page. GetPage opens a second context of its own for the data.
         /// </summary>
         public async Task<Tuple<List<view_VHVihcleAppointment>, int>> GetTuplePage(string keyword, int Take, int Skip)
         {
@@ -387,7 +386,9 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                List<view_VHVihcleAppointment> list = dc.VIewvhvihcleappointment.GetListObject(ConnectionData.Schema);
+                List<view_VHVihcleAppointment> list = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewvhvihcleappointment.GetListObject(ConnectionData.Schema)
+                    : dc.VIewvhvihcleappointment.GetListObject(ConnectionData.Schema, "WHERE Subject like N'%' + @Keyword + N'%'", new object[] { "@Keyword", keyword });
                 List<view_VHVihcleAppointment> data = await GetPage(keyword, Take, Skip);
                 return new Tuple<List<view_VHVihcleAppointment>, int>(data, list.Count);
             }

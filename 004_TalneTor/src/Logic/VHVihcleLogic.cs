@@ -165,7 +165,7 @@ namespace TalneTor.Logic
             }
         }
         /// <summary>
-        /// Total is the count of every row in the view. It is computed independently of keyword,
+        /// Total is the count of the rows matching the keyword. It is computed independently of
         /// Take and Skip. The page itself is fetched through GetPage on its own separate
         /// connection.
         /// </summary>
@@ -176,7 +176,9 @@ namespace TalneTor.Logic
             {
                 dc.Open();
 
-                List<view_VHVihcle> list = dc.VIewvhvihcle.GetListObject(ConnectionData.Schema);
+                List<view_VHVihcle> list = String.IsNullOrEmpty(keyword)
+                    ? dc.VIewvhvihcle.GetListObject(ConnectionData.Schema)
+                    : dc.VIewvhvihcle.GetListObject(ConnectionData.Schema, "WHERE BienSo like @Keyword OR SoKhung like @Keyword OR SoMay like @Keyword OR TenXe like @Keyword OR SoGiayDangKy like @Keyword OR MaDangKiem like @Keyword", "@Keyword", "%" + keyword + "%");
                 List<view_VHVihcle> data = await GetPage(keyword, Take, Skip);
 
                 return new Tuple<List<view_VHVihcle>, int>(data, list.Count);

@@ -123,7 +123,7 @@ namespace TalneTor.Logic
 			}
 		}
 		/// <summary>
-		/// The count covers the whole view, ignoring the keyword. The page itself is read through a
+		/// The count covers the rows matching the keyword. The page itself is read through a
 		/// second connection opened by GetPage.
 		/// </summary>
 		public async Task<Tuple<List<view_VideoGuide>, int>> GetTuplePage(string keyword, int Take, int Skip)
@@ -132,7 +132,7 @@ namespace TalneTor.Logic
 			try
 			{
 				dc.Open();
-				var list = dc.VIewvideoguide.GetListObject(base.ConnectionData.Schema);
+				var list = await GetList(keyword);
 				var items = await GetPage(keyword, Take, Skip);
 				return new Tuple<List<view_VideoGuide>, int>(items, list.Count);
 			}

@@ -156,8 +156,8 @@ namespace TalneTor.Logic
         }
         
         /// <summary>
-        /// The count is taken from all rows of the view, with no keyword or Inactive filter
-        /// applied, so it can be larger than the number of rows matching the keyword. The page
+        /// The count is taken from the rows matching the keyword, with no Inactive filter
+        /// applied, as in the page. The page
         /// itself is fetched by GetPage on its own connection.
         /// </summary>
         public async Task<Tuple<List<view_WKWikiDocument>, int>> GetTuplePage(string keyword, int Take, int Skip)
@@ -166,7 +166,9 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                var all = dc.VIewwkwikidocument.GetListObject(this.ConnectionData.Schema);
+                var all = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewwkwikidocument.GetListObject(this.ConnectionData.Schema)
+                    : dc.VIewwkwikidocument.GetListObject(this.ConnectionData.Schema, "WHERE Title like @Keyword", new object[] { "@Keyword", "%" + keyword + "%" });
                 var data = await GetPage(keyword, Take, Skip);
                 return new Tuple<List<view_WKWikiDocument>, int>(data, all.Count);
             }

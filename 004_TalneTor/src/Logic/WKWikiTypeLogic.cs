@@ -145,8 +145,7 @@ namespace TalneTor.Logic
         }
 
         /// <summary>
-        /// The total counts every type in the view regardless of keyword, so it is not the number
-        /// of matches.
+        /// The total counts the types matching the keyword, so it is the number of matches.
         /// </summary>
         public async Task<Tuple<List<view_WKWikiType>, int>> GetTuplePage(string keyword, int Take, int Skip)
         {
@@ -154,7 +153,9 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                var all = dc.VIewwkwikitype.GetListObject(this.ConnectionData.Schema);
+                var all = string.IsNullOrEmpty(keyword)
+                    ? dc.VIewwkwikitype.GetListObject(this.ConnectionData.Schema)
+                    : dc.VIewwkwikitype.GetListObject(this.ConnectionData.Schema, "WHERE TypeName like @Keyword", new object[] { "@Keyword", "%" + keyword + "%" });
                 var data = await GetPage(keyword, Take, Skip);
                 return new Tuple<List<view_WKWikiType>, int>(data, all.Count);
             }
