@@ -208,8 +208,8 @@ namespace TalneTor.Logic
 		}
 
 		/// <summary>
-		/// The count comes from an unfiltered listing of the whole view, not from the keyword
-		/// query, so it can differ from the number of rows the keyword matches.
+		/// The count comes from the same keyword filter as the page, so it is the number of
+		/// rows the keyword matches.
 		/// </summary>
 		public async Task<Tuple<List<view_HRLeaveJobRequest>, int>> GetTuplePage(string keyword, int Take, int Skip)
 		{
@@ -217,7 +217,7 @@ namespace TalneTor.Logic
 			try
 			{
 				dc.Open();
-				List<view_HRLeaveJobRequest> list = dc.VIewhrleavejobrequest.GetListObject(this.ConnectionData.Schema);
+				List<view_HRLeaveJobRequest> list = string.IsNullOrEmpty(keyword) ? dc.VIewhrleavejobrequest.GetListObject(this.ConnectionData.Schema) : dc.VIewhrleavejobrequest.GetListObject(this.ConnectionData.Schema, " WHERE LeaveRequestName like @keyword OR Reason like @keyword OR DayOff like @keyword ", "@keyword", "%" + keyword + "%");
 				List<view_HRLeaveJobRequest> data = await this.GetPage(keyword, Take, Skip);
 				return new Tuple<List<view_HRLeaveJobRequest>, int>(data, list.Count);
 
@@ -509,14 +509,14 @@ namespace TalneTor.Logic
 
 		/// <summary>
 		/// Turns a comma-separated list into quoted, normalised Guids. For example, " 'A...' ,b..."
-		/// becomes "'a...','b...'". Null or empty input gives an empty string, and blank entries
+		/// becomes "'a...','b...'". Null or empty input gives NULL, and blank entries
 		/// are dropped.
 		/// </summary>
 		private static string ToGuidList(string values)
 		{
 			return string.Join(",", (values ?? string.Empty)
 				.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries)
-				.Select(v => "'" + Guid.Parse(v.Trim().Trim('\'').Trim()).ToString() + "'"));
+				.Select(v => "'" + Guid.Parse(v.Trim().Trim('\'').Trim()).ToString() + "'").DefaultIfEmpty("NULL"));
 		}
 
 		/// <summary>
@@ -527,7 +527,7 @@ namespace TalneTor.Logic
 		{
 			return string.Join(",", (values ?? string.Empty)
 				.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries)
-				.Select(v => int.Parse(v.Trim().Trim('\'').Trim()).ToString()));
+				.Select(v => int.Parse(v.Trim().Trim('\'').Trim()).ToString()).DefaultIfEmpty("NULL"));
 		}
 
 		/// <summary>

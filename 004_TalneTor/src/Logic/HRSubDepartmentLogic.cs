@@ -17,8 +17,8 @@ namespace TalneTor.Logic
         /// <summary>
         /// Turns a comma-separated list into quoted GUID literals for an SQL IN list. Only text
         /// that Guid.Parse accepts reaches the query, and a bad token throws FormatException.
-        /// Example: " 'a1…', ,b2… " becomes "'a1…','b2…'". Null or empty input gives an empty
-        /// string.
+        /// Example: " 'a1…', ,b2… " becomes "'a1…','b2…'". Null or empty input gives NULL, so the
+        /// IN list is never empty.
         /// </summary>
         private static string ToGuidList(string values)
         {
@@ -28,7 +28,7 @@ namespace TalneTor.Logic
                 .Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries)
                 .Select(v => v.Trim().Trim('\'').Trim())
                 .Where(v => v.Length > 0)
-                .Select(v => "'" + Guid.Parse(v).ToString() + "'"));
+                .Select(v => "'" + Guid.Parse(v).ToString() + "'").DefaultIfEmpty("NULL"));
         }
 
         /// <summary>
@@ -42,7 +42,7 @@ namespace TalneTor.Logic
                 .Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries)
                 .Select(v => v.Trim().Trim('\'').Trim())
                 .Where(v => v.Length > 0)
-                .Select(v => int.Parse(v, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture)));
+                .Select(v => int.Parse(v, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture)).DefaultIfEmpty("NULL"));
         }
 
         /// <summary>
@@ -163,8 +163,8 @@ namespace TalneTor.Logic
         }
 
         /// <summary>
-        /// The count in the tuple is every row in the view. It ignores the keyword, so it can be
-        /// larger than the number of matching rows.
+        /// The count in the tuple is the rows in the view that match the keyword, as the page
+        /// does.
         /// </summary>
         public async Task<Tuple<List<view_HRSubDepartment>, int>> GetTuplePage(string keyword, int Take, int Skip)
         {
@@ -172,7 +172,7 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                var list = dc.VIewhrsubdepartment.GetListObject(ConnectionData.Schema);
+                var list = string.IsNullOrEmpty(keyword) ? dc.VIewhrsubdepartment.GetListObject(ConnectionData.Schema) : dc.VIewhrsubdepartment.GetListObject(ConnectionData.Schema, " WHERE SubDepartmentName like N'%' + @Keyword + N'%' ", "@Keyword", keyword);
                 // The page itself is read through a separate data context opened by GetPage, not
                 // through dc.
                 var data = await GetPage(keyword, Take, Skip);

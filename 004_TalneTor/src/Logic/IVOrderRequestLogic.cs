@@ -38,13 +38,13 @@ namespace TalneTor.Logic
                 // The keyword is wrapped in % so it matches anywhere in the field. It is passed as
                 // a parameter and never spliced into the SQL text.
                 if (!string.IsNullOrEmpty(keyword)) {
-                    condition += " RequestCode like @Keyword | SupplierName like @Keyword | TypeName like @Keyword | ";
+                    condition += " (RequestCode like @Keyword | SupplierName like @Keyword | TypeName like @Keyword) ";
                     parameters = new object[] { "@Keyword", "%" + keyword + "%" };
                 }
                 // Trim first so the trailing '|' is the last character and TrimEnd can remove it.
                 condition = condition.Trim();
-                // With a keyword, the text ends "... TypeName like @Keyword |", and this strips
-                // that last '|' before the rest become OR.
+                // With a keyword, the text ends "... TypeName like @Keyword)": the brackets keep
+                // the ORs inside the Inactive filter, and no trailing '|' is left to strip.
                 condition = condition.TrimEnd('|');
                 condition = condition.Replace("|", "OR");
                 
@@ -114,14 +114,14 @@ namespace TalneTor.Logic
         }
 
         /// <summary>
-        /// Returns one page plus a total. The total is the count of every row in the view, without
-        /// the keyword filter, so it can be larger than the number of matching rows.
+        /// Returns one page plus a total. The total is the count of the rows in the view that
+        /// match the keyword filter, as the page does.
         /// </summary>
         public async Task<Tuple<List<view_IVOrderRequest>, int>> GetTuplePage(string keyword, int Take, int Skip) {
             IDataContext dc = new dcDataContextM(this.ConnectionData.ConnectionString);
             try {
                 dc.Open();
-                List<view_IVOrderRequest> list = dc.VIewivorderrequest.GetListObject(ConnectionData.Schema);
+                List<view_IVOrderRequest> list = string.IsNullOrEmpty(keyword) ? dc.VIewivorderrequest.GetListObject(ConnectionData.Schema) : dc.VIewivorderrequest.GetListObject(ConnectionData.Schema, " WHERE RequestCode like @Keyword OR SupplierName like @Keyword OR TypeName like @Keyword ", "@Keyword", "%" + keyword + "%");
                 // GetPage opens its own data context, so this call holds two connections at once.
                 List<view_IVOrderRequest> data = await GetPage(keyword, Take,Skip);
                 return Tuple.Create(data,list.Count);

@@ -52,7 +52,7 @@ namespace TalneTor.Logic
                 var condition = "WHERE Inactive=0 &";
                 if (!String.IsNullOrEmpty(keyword))
                 {
-                    condition += " StockCode like @Keyword | StockName like @Keyword | ";
+                    condition += " (StockCode like @Keyword | StockName like @Keyword) & ";
                     // Arguments are passed as a flat list of name/value pairs, so the name must be
                     // added right before its value.
                     args.Add("@Keyword");
@@ -78,7 +78,7 @@ namespace TalneTor.Logic
                 // '&' is trimmed only after '|' has been replaced, so the trailing AND marker is
                 // removed whichever filters were added. With no filters, "WHERE Inactive=0 &"
                 // becomes "WHERE Inactive=0". With only a keyword, the result is "WHERE Inactive=0
-                // AND StockCode like @Keyword OR StockName like @Keyword".
+                // AND (StockCode like @Keyword OR StockName like @Keyword)".
                 condition = condition.TrimEnd('&');
                 condition = condition.Replace("&", "AND");
 
@@ -166,11 +166,11 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                // The total count is taken from every row of the view, with no keyword filter
-                // applied.
-                var list = dc.VIewivstock.GetListObject(ConnectionData.Schema);
+                // The total count is taken from the rows of the view that match the keyword, as
+                // in GetPage.
+                var list = string.IsNullOrEmpty(keyword) ? dc.VIewivstock.GetListObject(ConnectionData.Schema) : dc.VIewivstock.GetListObject(ConnectionData.Schema, " WHERE StockCode like @Keyword OR StockName like @Keyword ", "@Keyword", "%" + keyword + "%");
                 var data = await GetPage(keyword, Take, Skip);
-                // Item2 is that unfiltered total, not the number of rows in this page.
+                // Item2 is that filtered total, not the number of rows in this page.
                 return new Tuple<List<view_IVStock>, int>(data, list.Count);
 
             }

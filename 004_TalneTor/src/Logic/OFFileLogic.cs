@@ -193,9 +193,9 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                var list = dc.VIewoffile.GetListObject(ConnectionData.Schema);
-                // The total comes from an unfiltered read of the whole view, so when a keyword is
-                // set it counts all files, not just the matches. The page itself runs on its own
+                var list = await GetList(keyword);
+                // The total comes from GetList, which applies the page's keyword filter, so when a
+                // keyword is set it counts just the matches. The page itself runs on its own
                 // connection inside GetPage.
                 var data = await GetPage(keyword, Take, Skip);
                 return new Tuple<List<view_OFFile>, int>(data, list.Count);
@@ -607,15 +607,15 @@ namespace TalneTor.Logic
                 var parameters = new List<object>();
                 if (!string.IsNullOrEmpty(keyword))
                 {
-                    condition += " Description like N'%' + @Keyword + N'%' | ";
+                    condition += " Description like N'%' + @Keyword + N'%' & ";
                     parameters.Add("@Keyword");
                     parameters.Add(keyword);
                 }
                 if (organizationId != Guid.Empty)
                 {
-                    // Inside a condition that is otherwise only ANDed, the keyword clause ends in
-                    // '|', so the next clause is ORed with it. With a keyword, rows matching the
-                    // description pass regardless of the organization filter that follows it.
+                    // Inside a condition that is only ANDed, the keyword clause ends in '&', so
+                    // the next clause is ANDed with it. With a keyword, rows matching the
+                    // description still have to pass the organization filter that follows it.
                     condition += " OrganizationID ='" + organizationId.ToString() + "' &";
                 }
                 else
@@ -694,10 +694,10 @@ namespace TalneTor.Logic
                 var parameters = new List<object> { "@Owner", UserId ?? string.Empty };
                 if (!string.IsNullOrEmpty(keyword))
                 {
-                    // With a keyword this becomes "Owner=@Owner AND Description ... OR FileCode
-                    // ...". AND binds tighter than OR, so a FileCode match is returned even when
-                    // the file belongs to another owner.
-                    condition += " Description like N'%' + @Keyword + N'%' | FileCode like N'%' + @Keyword + N'%' |";
+                    // With a keyword this becomes "Owner=@Owner AND (Description ... OR FileCode
+                    // ...)". The brackets keep a FileCode match from being returned when the file
+                    // belongs to another owner.
+                    condition += " (Description like N'%' + @Keyword + N'%' | FileCode like N'%' + @Keyword + N'%')";
                     parameters.Add("@Keyword");
                     parameters.Add(keyword);
                 }

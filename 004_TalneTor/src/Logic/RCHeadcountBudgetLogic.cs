@@ -60,7 +60,7 @@ namespace TalneTor.Logic
                 object[] args = new object[0];
                 if (!string.IsNullOrEmpty(keyword))
                 {
-                    where += " DepartmentName like @keyword | Note like @keyword | ";
+                    where += " (DepartmentName like @keyword | Note like @keyword) ";
                     // Arguments go as name/value pairs. The keyword is wrapped in % for a contains
                     // match, so any % or _ it holds also act as LIKE wildcards.
                     args = new object[] { "@keyword", "%" + keyword + "%" };
@@ -72,8 +72,8 @@ namespace TalneTor.Logic
                 where = where.TrimEnd('&');
                 where = where.Replace("&", "AND");
                 where += " ORDER BY DepartmentName asc";
-                // With a keyword the text ends as "WHERE Inactive=0 AND DepartmentName like
-                // @keyword OR Note like @keyword ORDER BY DepartmentName asc". Without one it ends
+                // With a keyword the text ends as "WHERE Inactive=0 AND (DepartmentName like
+                // @keyword OR Note like @keyword) ORDER BY DepartmentName asc". Without one it ends
                 // as "WHERE Inactive=0 ORDER BY DepartmentName asc". Trim has to run before
                 // TrimEnd so a trailing space does not hide the last marker. TrimEnd has to run
                 // before Replace, because a trailing OR or AND could no longer be cut off by
@@ -150,8 +150,8 @@ namespace TalneTor.Logic
             }
         }
         /// <summary>
-        /// Pairs one page with a row count. The count comes from the unfiltered view, so it covers
-        /// every row whatever the keyword. GetPage opens its own second context for the page.
+        /// Pairs one page with a row count. The count comes from the view filtered like the page,
+        /// so it covers only keyword matches. GetPage opens its own second context for the page.
         /// </summary>
         public async Task<Tuple<List<view_RCHeadcountBudget>, int>> GetTuplePage(string keyword, int Take, int Skip)
         {
@@ -159,7 +159,7 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                var lst = dc.VIewrcheadcountbudget.GetListObject(this.ConnectionData.Schema);
+                var lst = string.IsNullOrEmpty(keyword) ? dc.VIewrcheadcountbudget.GetListObject(this.ConnectionData.Schema) : dc.VIewrcheadcountbudget.GetListObject(this.ConnectionData.Schema, " WHERE DepartmentName like @keyword OR Note like @keyword ", new object[] { "@keyword", "%" + keyword + "%" });
                 return new Tuple<List<view_RCHeadcountBudget>, int>(await GetPage(keyword, Take, Skip), lst.Count());
             }
             catch (Exception ex)

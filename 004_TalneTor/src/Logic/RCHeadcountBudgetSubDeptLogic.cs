@@ -55,7 +55,7 @@ namespace TalneTor.Logic
                 object[] args = new object[0];
                 if (!string.IsNullOrEmpty(keyword))
                 {
-                    where += " SubDepartmentName like @keyword | DepartmentName like @keyword | ";
+                    where += " (SubDepartmentName like @keyword | DepartmentName like @keyword) ";
                     args = new object[] { "@keyword", "%" + keyword + "%" };
                 }
                 where = where.Trim();
@@ -65,8 +65,8 @@ namespace TalneTor.Logic
                 where = where.TrimEnd('&');
                 where = where.Replace("&", "AND");
                 where += " ORDER BY CreatedDate asc";
-                // With a keyword the condition becomes "WHERE Inactive=0 AND SubDepartmentName
-                // like @keyword OR DepartmentName like @keyword". Without one only "WHERE
+                // With a keyword the condition becomes "WHERE Inactive=0 AND (SubDepartmentName
+                // like @keyword OR DepartmentName like @keyword)". Without one only "WHERE
                 // Inactive=0" remains. Markers are trimmed before being replaced, because a
                 // trailing OR or AND could no longer be removed by TrimEnd.
                 return dc.VIewrcheadcountbudgetsubdept.GetListObject(this.ConnectionData.Schema, where, args);
@@ -137,7 +137,7 @@ namespace TalneTor.Logic
             }
         }
         /// <summary>
-        /// The count covers every row of the unfiltered view, regardless of keyword. The page
+        /// The count covers the rows of the view that match the keyword, as the page does. The page
         /// itself comes from a second context opened by GetPage.
         /// </summary>
         public async Task<Tuple<List<view_RCHeadcountBudgetSubDept>, int>> GetTuplePage(string keyword, int Take, int Skip)
@@ -146,7 +146,7 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                var lst = dc.VIewrcheadcountbudgetsubdept.GetListObject(this.ConnectionData.Schema);
+                var lst = string.IsNullOrEmpty(keyword) ? dc.VIewrcheadcountbudgetsubdept.GetListObject(this.ConnectionData.Schema) : dc.VIewrcheadcountbudgetsubdept.GetListObject(this.ConnectionData.Schema, " WHERE SubDepartmentName like @keyword OR DepartmentName like @keyword ", new object[] { "@keyword", "%" + keyword + "%" });
                 return new Tuple<List<view_RCHeadcountBudgetSubDept>, int>(await GetPage(keyword, Take, Skip), lst.Count());
             }
             catch (Exception ex)

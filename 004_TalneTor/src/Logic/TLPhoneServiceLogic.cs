@@ -41,7 +41,7 @@ namespace TalneTor.Logic
                 object[] args = new object[0];
                 if (!String.IsNullOrEmpty(keyword))
                 {
-                    condition += @" TenGoiCuoc like @Keyword | ProdiverName like @Keyword | ";
+                    condition += @" (TenGoiCuoc like @Keyword | ProdiverName like @Keyword) ";
                     args = new object[] { "@Keyword", "%" + keyword + "%" };
                 }
                 condition = condition.Trim();
@@ -119,7 +119,7 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                List<view_TLPhoneService> list = dc.VIewtlphoneservice.GetListObject(ConnectionData.Schema);
+                List<view_TLPhoneService> list = string.IsNullOrEmpty(keyword) ? dc.VIewtlphoneservice.GetListObject(ConnectionData.Schema) : dc.VIewtlphoneservice.GetListObject(ConnectionData.Schema, @" WHERE TenGoiCuoc like @Keyword OR ProdiverName like @Keyword ", new object[] { "@Keyword", "%" + keyword + "%" });
 
                 List<view_TLPhoneService> data = await this.GetPage(keyword, Take, Skip);
 

@@ -152,8 +152,8 @@ namespace TalneTor.Logic
 
 
         /// <summary>
-        /// The total in the tuple counts every row in the view, not only the rows matching the
-        /// keyword.
+        /// The total in the tuple counts only the rows in the view matching the keyword, as the
+        /// page does.
         /// </summary>
         public async Task<Tuple<List<view_VHMaintenanceVihcle>, int>> GetTuplePage(string keyword, int Take, int Skip)
         {
@@ -162,7 +162,7 @@ namespace TalneTor.Logic
             {
                 dc.Open();
 
-                List<view_VHMaintenanceVihcle> list = dc.VIewvhmaintenancevihcle.GetListObject(ConnectionData.Schema);
+                List<view_VHMaintenanceVihcle> list = await GetList(keyword);
                 List<view_VHMaintenanceVihcle> data = await GetPage(keyword, Take, Skip);
                 return new Tuple<List<view_VHMaintenanceVihcle>, int>(data, list.Count);
 
