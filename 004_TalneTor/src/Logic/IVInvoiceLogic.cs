@@ -432,7 +432,7 @@ namespace TalneTor.Logic
                     item = new IVInvoice();
                     item.APInvoiceId = Guid.NewGuid();
                     item.CreatedDate = currentTime;
-                    item.ModifiedDate = currentTime;
+                    item.CreatedUser = input.CreatedUser;
                 }
 
                 //Other properties
@@ -449,10 +449,8 @@ namespace TalneTor.Logic
                 item.LinkedReceipt = input.LinkedReceipt;                
                 item.Description = input.Description;
                 item.Status = input.Status;
-                // On update this also overwrites CreatedUser from the input. CreatedDate is set
-                // only on insert.
-                item.CreatedUser = input.CreatedUser;                
                 item.ModifiedUser = input.ModifiedUser;
+                item.ModifiedDate = currentTime;
                 item.PaidAmount = input.PaidAmount;
                 item.RemainingAmount = input.RemainingAmount;
                 if (insert)
@@ -558,7 +556,8 @@ namespace TalneTor.Logic
                     args.Add(name);
                     args.Add(value);
                 }
-                ls = dc.VIewivstocktransactionindetail.GetListObject(ConnectionData.Schema, "WHERE FK_TransactionId IN (" + String.Join(",", paramNames) + ")", args.ToArray());
+                if (paramNames.Count > 0)
+                    ls = dc.VIewivstocktransactionindetail.GetListObject(ConnectionData.Schema, "WHERE FK_TransactionId IN (" + String.Join(",", paramNames) + ")", args.ToArray());
             }
             catch (Exception)
             {
