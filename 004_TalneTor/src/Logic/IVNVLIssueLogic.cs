@@ -967,6 +967,7 @@ namespace TalneTor.Logic
                         Price = 0,
                         TotalPrice = 0,
                         FK_GLProductionOrder = kv.Key.POId,
+                        FK_POLinkId = poRows.First(p => p.FK_GLProductionOrder == kv.Key.POId).POLinkId,
                         LineNumber = n++
                     });
                 }
@@ -1438,8 +1439,8 @@ namespace TalneTor.Logic
                         // NULL column counts as 0 through ISNULL.
                         dc.Execute(@"
                             UPDATE GLProductionOrder
-                            SET ProcessDetailQuantity = ISNULL(ProcessDetailQuantity, 0) + @Q,
-                                ProcessNetWeight      = ISNULL(ProcessNetWeight,      0) + @W
+                            SET ProcessDetailQuantity = ISNULL(ProcessDetailQuantity, 0) + ISNULL(@Q, 0),
+                                ProcessNetWeight      = ISNULL(ProcessNetWeight,      0) + ISNULL(@W, 0)
                             WHERE OrderId = @Id",
                             new {
                                 Q = poLink.PlannedQty,
@@ -1576,11 +1577,11 @@ namespace TalneTor.Logic
                         dc.Execute(@"
                     UPDATE GLProductionOrder
                         SET ProcessDetailQuantity = CASE
-                                WHEN ISNULL(ProcessDetailQuantity, 0) - @Q < 0 THEN 0
-                                ELSE ISNULL(ProcessDetailQuantity, 0) - @Q END,
+                                WHEN ISNULL(ProcessDetailQuantity, 0) - ISNULL(@Q, 0) < 0 THEN 0
+                                ELSE ISNULL(ProcessDetailQuantity, 0) - ISNULL(@Q, 0) END,
                             ProcessNetWeight = CASE
-                                WHEN ISNULL(ProcessNetWeight, 0) - @W < 0 THEN 0
-                                ELSE ISNULL(ProcessNetWeight, 0) - @W END
+                                WHEN ISNULL(ProcessNetWeight, 0) - ISNULL(@W, 0) < 0 THEN 0
+                                ELSE ISNULL(ProcessNetWeight, 0) - ISNULL(@W, 0) END
                     WHERE OrderId = @Id",
                                     new
                                     {
