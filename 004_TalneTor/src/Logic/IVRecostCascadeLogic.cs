@@ -125,10 +125,10 @@ namespace TalneTor.Logic
                     SELECT FK_TransactionOutDetailId FROM IVNVLIssueDetail
                     WHERE FK_GLProductionOrder = @PO AND FK_TransactionOutDetailId IS NOT NULL
                     UNION
-                    -- NVL không gắn PO ở detail → phân theo PO của header
+                    -- NVL không gắn PO ở detail → theo PO của dòng liên kết PO (FK_POLinkId)
                     SELECT det.FK_TransactionOutDetailId
                     FROM IVNVLIssueDetail det
-                    JOIN IVNVLIssuePO po ON po.FK_IssueId = det.FK_IssueId
+                    JOIN IVNVLIssuePO po ON po.POLinkId = det.FK_POLinkId
                     WHERE po.FK_GLProductionOrder = @PO
                       AND det.FK_GLProductionOrder IS NULL
                       AND det.FK_TransactionOutDetailId IS NOT NULL
@@ -231,7 +231,7 @@ namespace TalneTor.Logic
                     UNION
                     SELECT det.FK_TransactionOutDetailId
                     FROM IVDGIssueDetail det
-                    JOIN IVDGIssuePO po ON po.FK_IssueId = det.FK_IssueId
+                    JOIN IVDGIssuePO po ON po.POLinkId = det.FK_POLinkId
                     WHERE po.FK_GLProductionOrder = @PO
                       AND det.FK_GLProductionOrder IS NULL
                       AND det.FK_TransactionOutDetailId IS NOT NULL
