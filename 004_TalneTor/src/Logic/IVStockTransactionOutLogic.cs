@@ -50,12 +50,12 @@ namespace TalneTor.Logic
                     "@FK_AccountId", userId).Select(a => a.FK_StockId).Select(b => $"'{b}'").ToList());
                 // The filter is built with "&" and "|" as placeholders for AND and OR, so a
                 // trailing joiner can be trimmed before the words are put in. With a keyword, type
-                // 5 and one stock, the result reads "WHERE Inactive=0 AND ShortCode like ... OR
+                // 5 and one stock, the result reads "WHERE Inactive=0 AND ShortCode like ... AND
                 // FK_TransactionType = '5' AND FK_Stock IN ('...')".
                 string condition = "WHERE Inactive=0 &";
                 if (!string.IsNullOrEmpty(keyword))
                 {
-                    condition += " ShortCode like N'%' + @Keyword + '%' | ";
+                    condition += " ShortCode like N'%' + @Keyword + '%' & ";
                 }
                 if (transactionTypeId > 0)
                 {
@@ -73,8 +73,7 @@ namespace TalneTor.Logic
                 // Trim removes the trailing space first, so the TrimEnd calls can see a final "|"
                 // or "&".
                 condition = condition.Trim();
-                // The trailing "|" is trimmed before the "&", because the keyword clause can end
-                // the string only when no later clause follows it.
+                // No clause adds a "|" any more, so the two "|" steps below change nothing.
                 condition = condition.TrimEnd('|');
                 condition = condition.Replace("|", "OR");
                 condition = condition.TrimEnd('&');
@@ -586,9 +585,9 @@ namespace TalneTor.Logic
                         "WHERE FK_StockId=@FK_StockId AND FK_InventoryItemId=@FK_InventoryItemId AND DataPeriod=@DataPeriod",
                         "@FK_StockId", input.FK_Stock, "@FK_InventoryItemId", detail.FK_InventoryItem, "@DataPeriod", currentPeriod);
                     decimal beforeQty = invItem == null ? 0M : invItem.InQuantity - invItem.OutQuantity;
-                    // This adds diffQuantity to the opening balance, e.g. a balance of 70 and a
-                    // diff of 3 give 73.
-                    decimal afterQty = beforeQty + diffQuantity;
+                    // This subtracts diffQuantity from the opening balance, e.g. a balance of 70
+                    // and a diff of 3 give 67.
+                    decimal afterQty = beforeQty - diffQuantity;
                     if (invItem != null)
                     {
                         invItem.OutQuantity = invItem.OutQuantity + diffQuantity;
@@ -606,7 +605,7 @@ namespace TalneTor.Logic
                     // Null lot quantities count as 0 here, so a lot row with a null In or Out
                     // still gives a number.
                     decimal beforeLotQty = invItemLot == null ? 0M : invItemLot.InQuantity.GetValueOrDefault(0M) - invItemLot.OutQuantity.GetValueOrDefault(0M);
-                    decimal afterLotQty = beforeLotQty + diffQuantity;
+                    decimal afterLotQty = beforeLotQty - diffQuantity;
 
                     if (invItemLot != null)
                     {
@@ -626,11 +625,11 @@ namespace TalneTor.Logic
                         ledger.InventoryLedgerId = Guid.NewGuid();
                         ledger.FK_InventoryItemId = detail.FK_InventoryItem;
                         ledger.FK_StockId = input.FK_Stock;
-                        ledger.RefId = detail.FK_TransactionOutId;
+                        ledger.RefId = detailItem.FK_TransactionOutId;
                         ledger.RefNo = string.Empty;
-                        ledger.RefDetailId = detail.DetailId;
+                        ledger.RefDetailId = detailItem.DetailId;
                         ledger.InwardQuantity = 0M;
-                        ledger.OutwardQuantity = detail.Quantity;
+                        ledger.OutwardQuantity = diffQuantity;
                         ledger.BeforeQuantity = beforeQty;
                         ledger.AfterQuantity = afterQty;
                         ledger.CreateUser = input.ModifyUser;
@@ -646,11 +645,11 @@ namespace TalneTor.Logic
                         ledgerLot.FK_StockId = input.FK_Stock;
                         ledgerLot.LotNo = detail.LotNo;
                         ledgerLot.LotDate = detail.ExpiryDate;
-                        ledgerLot.RefId = detail.FK_TransactionOutId;
-                        ledgerLot.RefDetailID = detail.DetailId;
+                        ledgerLot.RefId = detailItem.FK_TransactionOutId;
+                        ledgerLot.RefDetailID = detailItem.DetailId;
                         ledgerLot.RefNo = string.Empty;
                         ledgerLot.InwardQuantity = 0M;
-                        ledgerLot.OutwardQuantity = detail.Quantity;
+                        ledgerLot.OutwardQuantity = diffQuantity;
                         ledgerLot.BeforeQuantity = beforeLotQty;
                         ledgerLot.AfterQuantity = afterLotQty;
                         ledgerLot.CreateUser = input.ModifyUser;
@@ -695,7 +694,7 @@ namespace TalneTor.Logic
                 dc.Open();
                 IVStockTransactionOut item = dc.IVstocktransactionout.GetObject(ConnectionData.Schema, Id);
 
-                if (item != null)
+                if (item != null && item.Inactive != true)
                 {
                     DateTime currentTime = dc.CurrentTime();
                     string dataPeriod = currentTime.ToString("yyMM");
@@ -937,7 +936,7 @@ namespace TalneTor.Logic
                     item = new IVStockTransactionOut();
                     item.Id = Guid.NewGuid();
                     item.CreateDate = currentTime;
-                    item.ModifyDate = currentTime;
+                    item.CreateUser = input.CreateUser;
                 }
 
                 item.ShortCode = input.ShortCode;
@@ -949,8 +948,8 @@ namespace TalneTor.Logic
                 item.TotalItem = input.TotalItem;
                 item.TotalPrice = input.TotalPrice;
                 item.InvoiceDate = input.InvoiceDate;
-                item.CreateUser = input.CreateUser;
                 item.ModifyUser = input.ModifyUser;
+                item.ModifyDate = currentTime;
 
                 if (insert)
                 {
@@ -977,8 +976,8 @@ namespace TalneTor.Logic
         }
 
         /// <summary>
-        /// Adds or edits one line and moves the balances, the existing ledger rows and the header
-        /// totals by the quantity change.
+        /// Adds or edits one line and moves the balances, the line's ledger rows and the header
+        /// totals by the quantity change. A new line gets new ledger rows.
         /// </summary>
         public async Task<view_IVStockTransactionOutDetail> CreateOrUpdateChildOnly(Guid DetailId, childIVStockTransactionOutLogicInputDto input)
         {
@@ -1024,7 +1023,7 @@ namespace TalneTor.Logic
                        "WHERE FK_StockId=@FK_StockId AND FK_InventoryItemId=@FK_InventoryItemId AND DataPeriod=@DataPeriod",
                        "@FK_StockId", item.FK_Stock, "@FK_InventoryItemId", itemChild.FK_InventoryItem, "@DataPeriod", dataPeriod);
                 decimal beforeQty = SIItem == null ? 0M : (decimal)(SIItem.InQuantity - SIItem.OutQuantity);
-                decimal afterQty = beforeQty + diff;
+                decimal afterQty = beforeQty - diff;
                 if (SIItem != null)
                 {
                     SIItem.OutQuantity += diff;
@@ -1039,7 +1038,7 @@ namespace TalneTor.Logic
                     "WHERE FK_StockId=@FK_StockId AND FK_InventoryItemId=@FK_InventoryItemId AND Lot=@Lot AND DataPeriod=@DataPeriod",
                     "@FK_StockId", item.FK_Stock, "@FK_InventoryItemId", itemChild.FK_InventoryItem, "@Lot", itemChild.LotNo, "@DataPeriod", dataPeriod);
                 decimal? beforeLotQty = SIItemLot == null ? 0M : (SIItemLot.InQuantity - SIItemLot.OutQuantity);
-                decimal? afterLotQty = beforeLotQty + diff;
+                decimal? afterLotQty = beforeLotQty - diff;
 
                 if (!string.IsNullOrEmpty(itemChild.LotNo))
                 {
@@ -1054,8 +1053,8 @@ namespace TalneTor.Logic
                     }
                 }
 
-                // The line's existing ledger row is found by slip and line id. If it is absent,
-                // this throws and nothing is saved.
+                // The line's existing ledger row is found by slip and line id. A new line gets a
+                // new row; for an existing line a missing row throws and nothing is saved.
                 IVInventoryLedger itemInvLedger = dc.IVinventoryledger.GetObject(ConnectionData.Schema,
                     "WHERE FK_InventoryItemId=@FK_InventoryItemId AND FK_StockId=@FK_StockId AND RefId=@RefId AND RefDetailId=@RefDetailId",
                     "@FK_InventoryItemId", itemChild.FK_InventoryItem, "@FK_StockId", item.FK_Stock, "@RefId", itemChild.FK_TransactionOutId, "@RefDetailId", itemChild.DetailId);
@@ -1075,6 +1074,25 @@ namespace TalneTor.Logic
                         itemInvLedger.ModifyDate = dc.CurrentTime();
                         dc.IVinventoryledger.Update(ConnectionData.Schema, itemInvLedger);
                     }
+                }
+                else if (insert)
+                {
+                    IVInventoryLedger InvLedger = new IVInventoryLedger()
+                    {
+                        InventoryLedgerId = Guid.NewGuid(),
+                        FK_InventoryItemId = (Guid)itemChild.FK_InventoryItem,
+                        FK_StockId = (Guid)item.FK_Stock,
+                        RefId = itemChild.FK_TransactionOutId,
+                        RefNo = string.Empty,
+                        RefDetailId = itemChild.DetailId,
+                        InwardQuantity = 0M,
+                        OutwardQuantity = (decimal)itemChild.Quantity,
+                        BeforeQuantity = beforeQty,
+                        AfterQuantity = afterQty,
+                        CreateUser = item.CreateUser,
+                        CreateDate = dc.CurrentTime()
+                    };
+                    dc.IVinventoryledger.InsertOnSubmit(ConnectionData.Schema, InvLedger);
                 }
                 else
                 {
@@ -1099,6 +1117,27 @@ namespace TalneTor.Logic
                             itemInvLedgerLot.ModifyDate = dc.CurrentTime();
                             dc.IVinventoryledgerlot.Update(ConnectionData.Schema, itemInvLedgerLot);
                         }
+                    }
+                    else if (insert)
+                    {
+                        IVInventoryLedgerLot InvLedgerLot = new IVInventoryLedgerLot()
+                        {
+                            InventoryLedgerLotId = Guid.NewGuid(),
+                            FK_InventoryItemId = (Guid)itemChild.FK_InventoryItem,
+                            FK_StockId = (Guid)item.FK_Stock,
+                            LotNo = itemChild.LotNo,
+                            LotDate = itemChild.ExpiryDate,
+                            RefId = itemChild.FK_TransactionOutId,
+                            RefNo = string.Empty,
+                            RefDetailID = itemChild.DetailId,
+                            InwardQuantity = 0M,
+                            OutwardQuantity = (decimal)itemChild.Quantity,
+                            BeforeQuantity = beforeLotQty,
+                            AfterQuantity = afterLotQty,
+                            CreateUser = item.CreateUser,
+                            CreateDate = dc.CurrentTime()
+                        };
+                        dc.IVinventoryledgerlot.InsertOnSubmit(ConnectionData.Schema, InvLedgerLot);
                     }
                     else
                     {
@@ -1592,7 +1631,7 @@ namespace TalneTor.Logic
                 dc.Open();
                 IVStockTransactionOut item = dc.IVstocktransactionout.GetObject(ConnectionData.Schema, Id);
 
-                if (item != null)
+                if (item != null && item.Inactive != true)
                 {
                     DateTime currentTime = dc.CurrentTime();
                     string dataPeriod = currentTime.ToString("yyMM");
