@@ -172,13 +172,17 @@ namespace TalneTor.Logic
                 }
 
                 // Stock filter
-                conditions.Add($"FK_Stock = '{stockId}'");
+                if (stockId != Guid.Empty)
+                    conditions.Add($"FK_Stock = '{stockId}'");
 
                 // DataPeriod filter
-                conditions.Add("DataPeriod = @DataPeriod");
-                parameters.Add("@DataPeriod");
-                // A null period is sent as an empty string rather than dropping the condition.
-                parameters.Add(dataPeriod ?? "");
+                // A null period drops the condition.
+                if (dataPeriod != null)
+                {
+                    conditions.Add("DataPeriod = @DataPeriod");
+                    parameters.Add("@DataPeriod");
+                    parameters.Add(dataPeriod);
+                }
 
                 // Build final SQL
                 string sql = "WHERE " + string.Join(" AND ", conditions) + " ORDER BY ShortCode ASC";
@@ -1547,6 +1551,7 @@ namespace TalneTor.Logic
 
                     // ⭐ OPTIMIZED: Use cached Lot data with DataPeriod filter
                     var selectedLot = allLots.FirstOrDefault(x =>
+                        x.FK_StockId == master.FK_Stock &&
                         x.FK_InventoryItemId == child.FK_InventoryItem &&
                         x.Lot == (string.IsNullOrEmpty(child.LotNo) ? "*" : child.LotNo) &&
                         x.DataPeriod == dataPeriod);
@@ -1841,8 +1846,8 @@ namespace TalneTor.Logic
                 if (master == null)
                     return (false, "Không tìm thấy phiếu!");
 
-                // A slip already at status 1 is refused with a message rather than an exception.
-                if (master.TransactionStatus == 1)
+                // A slip already at status 1 or 2 is refused with a message rather than an exception.
+                if (master.TransactionStatus == 1 || master.TransactionStatus == 2)
                     return (false, "Phiếu đã được ghi sổ trước đó!");
 
                 // Use master.DataPeriod (locked on create)
