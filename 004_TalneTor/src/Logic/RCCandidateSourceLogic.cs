@@ -254,6 +254,7 @@ namespace TalneTor.Logic
                     obj.SourceName = input.SourceName;
                     
                     obj.ModifyUser = input.ModifyUser;
+                    obj.ModifyDate = modifyDate;
                     
                     dc.RCcandidatesource.Update(ConnectionData.Schema, obj);
                     dc.SubmitChanges();
@@ -302,7 +303,7 @@ namespace TalneTor.Logic
 
         /// <summary>
         /// The lookup uses the argument, but a created row takes input.SourceId, and the returned
-        /// view row is read by that same key. CreateUser is overwritten on both paths.
+        /// view row is read by that same key. CreateUser is set only on create.
         /// </summary>
         public async Task<view_RCCandidateSource> CreateOrUpdateMasterOnly(int SourceId, RCCandidateSourceLogicInputDto input)
         {
@@ -318,13 +319,13 @@ namespace TalneTor.Logic
                     isCreate = true;
                     obj = new RCCandidateSource();
                     obj.CreateDate = modifyDate;
-                    obj.ModifyDate = modifyDate;
+                    obj.CreateUser = input.CreateUser;
                 }
 
                 obj.SourceId = input.SourceId;
                 obj.SourceName = input.SourceName;
-                obj.CreateUser = input.CreateUser;
                 obj.ModifyUser = input.ModifyUser;
+                obj.ModifyDate = modifyDate;
 
                 if (isCreate)
                 {
