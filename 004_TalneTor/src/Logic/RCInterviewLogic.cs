@@ -299,8 +299,8 @@ namespace TalneTor.Logic
                     InterviewId);
                 if (rCInterview != null)
                 {
-                    // Only the fields below change. CreateUser, CreateDate, ModifyDate,
-                    // FK_ResultStatus and Inactive keep their stored values.
+                    // Only the fields below change. CreateUser, CreateDate, FK_ResultStatus and
+                    // Inactive keep their stored values.
                     rCInterview.FK_Candidate = input.FK_Candidate;
                     // Round is stored as given here, not incremented as in Create.
                     rCInterview.Round = input.Round;
@@ -309,6 +309,7 @@ namespace TalneTor.Logic
                     rCInterview.Location = input.Location;
                     rCInterview.Notes = input.Notes;
                     rCInterview.ModifyUser = input.ModifyUser;
+                    rCInterview.ModifyDate = date;
 
                     dc.RCinterview.Update(
                         ConnectionData.Schema,
@@ -389,7 +390,7 @@ namespace TalneTor.Logic
 
                     rCInterview.InterviewId = Guid.NewGuid();
                     rCInterview.CreateDate = date;
-                    rCInterview.ModifyDate = date;
+                    rCInterview.CreateUser = input.CreateUser;
                 }
 
                 rCInterview.FK_Candidate = input.FK_Candidate;
@@ -400,8 +401,8 @@ namespace TalneTor.Logic
                 // Unlike Create, result status and round are taken straight from input.
                 rCInterview.FK_ResultStatus = input.FK_ResultStatus;
                 rCInterview.Notes = input.Notes;
-                rCInterview.CreateUser = input.CreateUser;
                 rCInterview.ModifyUser = input.ModifyUser;
+                rCInterview.ModifyDate = date;
 
                 if (isNew)
                 {
@@ -511,7 +512,9 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                return dc.VIewrcinterview.GetListObject(ConnectionData.Schema);
+                return dc.VIewrcinterview.GetListObject(ConnectionData.Schema,
+                    @"where Inactive = 0 and FK_Branch = @FK_Branch",
+                    "@FK_Branch", branchId);
             }
             catch (Exception ex)
             {
