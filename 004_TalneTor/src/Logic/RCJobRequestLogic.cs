@@ -55,12 +55,12 @@ namespace TalneTor.Logic
 
                 if (!string.IsNullOrEmpty(keyword))
                 {
-                    query += @" RequestCode like @Keyword | JobDescription like @Keyword | RequestFullName like @Keyword | ";
+                    query += @" (RequestCode like @Keyword | JobDescription like @Keyword | RequestFullName like @Keyword) ";
                 }
 
                 // Branch 5 with keyword "dev" gives "WHERE Inactive=0 and FK_Branch = 5 AND
-                // RequestCode like @Keyword OR JobDescription like @Keyword OR RequestFullName
-                // like @Keyword". No keyword leaves "WHERE Inactive=0 and FK_Branch = 5".
+                // (RequestCode like @Keyword OR JobDescription like @Keyword OR RequestFullName
+                // like @Keyword)". No keyword leaves "WHERE Inactive=0 and FK_Branch = 5".
                 query = query.Trim();
                 query = query.TrimEnd('|');
                 query = query.Replace("|", "OR");
@@ -317,8 +317,9 @@ namespace TalneTor.Logic
                     rCJobRequest.ApproveDate = input.ApproveDate;
                     rCJobRequest.ApproveNote = input.ApproveNote;
                     rCJobRequest.FK_Status = input.FK_Status;
-                    // CreateUser, CreateDate, ModifyDate and Inactive keep their stored values.
+                    // CreateUser, CreateDate and Inactive keep their stored values.
                     rCJobRequest.ModifyUser = input.ModifyUser;
+                    rCJobRequest.ModifyDate = date;
 
                     dc.RCjobrequest.Update(
                         ConnectionData.Schema,
@@ -397,7 +398,7 @@ namespace TalneTor.Logic
 
                     rCJobRequest.RequestId = Guid.NewGuid();
                     rCJobRequest.CreateDate = date;
-                    rCJobRequest.ModifyDate = date;
+                    rCJobRequest.CreateUser = input.CreateUser;
                 }
 
                 // No code is generated on this path, so a new row gets whatever RequestCode the
@@ -418,8 +419,8 @@ namespace TalneTor.Logic
                 rCJobRequest.ApproveDate = input.ApproveDate;
                 rCJobRequest.ApproveNote = input.ApproveNote;
                 rCJobRequest.FK_Status = input.FK_Status;
-                rCJobRequest.CreateUser = input.CreateUser;
                 rCJobRequest.ModifyUser = input.ModifyUser;
+                rCJobRequest.ModifyDate = date;
 
                 if (isNew)
                 {
