@@ -327,8 +327,8 @@ item.ModifyDate = currentTime;
 
 
 		/// <summary>
-		/// Upsert that writes only address, organisation and user fields. On update, CreateDate is
-		/// kept, ModifyDate is not changed, and CreateUser is overwritten from the input.
+		/// Upsert that writes only address, organisation and user fields. On update, CreateDate and
+		/// CreateUser are kept.
 		/// </summary>
 		public async Task<view_SystemIp> CreateOrUpdateMasterOnly(string IpAddress,SystemIpLogicInputDto input)
 		{
@@ -344,13 +344,13 @@ item.ModifyDate = currentTime;
 					insert = true;
 					item = new ElleDor.SystemIp();
 					item.CreateDate = currentTime;
-					item.ModifyDate = currentTime;
+					item.CreateUser = input.CreateUser;
 				}
 
 						item.IpAddress = input.IpAddress;
 						item.FK_Organization = input.FK_Organization;
-						item.CreateUser = input.CreateUser;
 						item.ModifyUser = input.ModifyUser;
+						item.ModifyDate = currentTime;
 
 				if (insert)
 				{
@@ -358,7 +358,7 @@ item.ModifyDate = currentTime;
 				}
 				else
 				{
-					dc.SYstemip.Update(this.ConnectionData.Schema,item);
+					dc.SYstemip.Update(this.ConnectionData.Schema,item,"WHERE IpAddress='"+IpAddress?.Replace("'","''")+"'");
 				}
 				var returnItem = dc.VIewsystemip.GetObject(this.ConnectionData.Schema," WHERE IpAddress=@IpAddress ","@IpAddress",item.IpAddress);
 				dc.SubmitChanges();
