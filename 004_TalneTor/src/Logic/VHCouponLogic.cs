@@ -459,14 +459,14 @@ namespace TalneTor.Logic
                     item = new VHCoupon();
                     item.Id = Guid.NewGuid();
                     item.CreateDate = currentTime;
-                    item.ModifyDate = currentTime;
+                    item.CreateUser = input.CreateUser;
                 }
                 item.FK_Vihcle = input.FK_Vihcle;
                 item.CouponDate = input.CouponDate;
                 item.ODO = input.ODO;
                 item.Note = input.Note;
-                item.CreateUser = input.CreateUser;
                 item.ModifyUser = input.ModifyUser;
+                item.ModifyDate = currentTime;
                 item.TotalCash = input.TotalCash;
                 item.InvoiceNumber = input.InvoiceNumber;
                 item.InvoiceDate = input.InvoiceDate;
@@ -493,7 +493,7 @@ namespace TalneTor.Logic
         }
         /// <summary>
         /// When no detail row has the given Id, the new row gets a fresh Guid. The returned row is
-        /// looked up by FK_Coupon, so it is a detail of that coupon.
+        /// the one just written, read back by its Id.
         /// </summary>
         public async Task<view_VHCouponDetail> CreateOrUpdateChildOnly(Guid Id, childVHCouponLogicInputDto input)
         {
@@ -524,7 +524,7 @@ namespace TalneTor.Logic
                 {
                     dc.VHcoupondetail.Update(ConnectionData.Schema, item);
                 }
-                view_VHCouponDetail returnItem = dc.VIewvhcoupondetail.GetObject(ConnectionData.Schema, "WHERE FK_Coupon=@FK_Coupon", "@FK_Coupon", item.FK_Coupon);
+                view_VHCouponDetail returnItem = dc.VIewvhcoupondetail.GetObject(ConnectionData.Schema, @" WHERE Id=@Id", "@Id", item.Id);
                 dc.SubmitChanges();
                 return returnItem;
             }
@@ -621,12 +621,12 @@ namespace TalneTor.Logic
                     parameters.Add("@FK_Vihcle");
                     parameters.Add(bienSo);
                 }
-                if (fromDate != null)
+                if (fromDate != DateTime.MinValue)
                 {
                     string from = fromDate.ToString("yyyy-MM-dd 00:00:00");
                     condition += $@" CouponDate >= '{from}' &";
                 }
-                if (toDate != null)
+                if (toDate != DateTime.MinValue)
                 {
                     string to = toDate.ToString("yyyy-MM-dd 23:59:59");
                     condition += $@" CouponDate <= '{to}' &";
