@@ -389,8 +389,8 @@ namespace TalneTor.Logic
         public async Task<view_WKWikiDocument> CreateOrUpdateMasterOnly(Guid WikiDocumentId, WKWikiDocumentLogicInputDto input)
         {
             // An id with no row creates a new document under a freshly generated id rather than
-            // the one passed in, with new random RefId and FK_WikiType values. On update,
-            // CreateUser is overwritten from the input and the dates are left as they were.
+            // the one passed in, with a new random RefId and the FK_WikiType from the input. On update,
+            // CreateUser and the dates are left as they were.
             IDataContext dc = new dcDataContextM(this.ConnectionData.ConnectionString);
             
             try
@@ -406,16 +406,16 @@ namespace TalneTor.Logic
                     item = new WKWikiDocument();
                     item.WikiDocumentId = Guid.NewGuid();
                     item.RefId = Guid.NewGuid();
-                    item.FK_WikiType = Guid.NewGuid();
+                    item.FK_WikiType = input.FK_WikiType;
                     item.CreateDate = currentTime;
                     item.ModifyDate = currentTime;
+                    item.CreateUser = input.CreateUser;
                 }
 
                 
                 item.Title = input.Title;
                 item.ScopeType = input.ScopeType;
                 item.Content = input.Content;
-                item.CreateUser = input.CreateUser;
                 item.Inactive = input.Inactive;
                 item.ModifyUser = input.ModifyUser;
                 
