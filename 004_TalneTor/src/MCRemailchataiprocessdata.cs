@@ -164,7 +164,7 @@ namespace TalneTor
             try
             {
                 string sql = @"INSERT INTO " + schema + @".[CREmailChatAiProcessData](FromCustomer, SubjectEmail, BodyContent, RefId, CreateDate, IsProcess, ProcessDate, AIStatus, AIEvaluate, AIReply, FK_CustomerId, FK_Sale, ToSale) 
-							    VALUES(@FromCustomer, @SubjectEmail, @BodyContent, @RefId, @CreateDate, @IsProcess, @ProcessDate, @AIStatus, @AIEvaluate, @AIReply, @FK_CustomerId, @FK_Sale, @ToSale)  returning Id";
+							    VALUES(@FromCustomer, @SubjectEmail, @BodyContent, @RefId, @CreateDate, @IsProcess, @ProcessDate, @AIStatus, @AIEvaluate, @AIReply, @FK_CustomerId, @FK_Sale, @ToSale); SELECT CAST(SCOPE_IDENTITY() AS INT)";
                 return int.Parse(_dataContext.GetData(sql, new object[] {"@FromCustomer", _CREmailChatAiProcessData.FromCustomer, "@SubjectEmail", _CREmailChatAiProcessData.SubjectEmail,
                         "@BodyContent", _CREmailChatAiProcessData.BodyContent, "@RefId", _CREmailChatAiProcessData.RefId,
                         "@CreateDate", _dataContext.ConvertDateString(_CREmailChatAiProcessData.CreateDate), "@IsProcess", _CREmailChatAiProcessData.IsProcess,
