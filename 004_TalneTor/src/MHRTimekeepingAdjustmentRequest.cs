@@ -497,17 +497,15 @@ namespace TalneTor
 			try
 			{
 				// RowVersion is in neither the column list nor the parameters, so the object's
-				// RowVersion value is never written. The statement asks for RowVersion back
-				// through the returning clause.
-				DataTable result=_dataContext.GetData("INSERT INTO "+schema+".[HRTimekeepingAdjustmentRequest](AdjustmentRequestID, FK_EmployeeID, FK_TimekeepingRecordID, WorkDate, RequestedCheckInTime, RequestedCheckOutTime, Reason, Status, FK_ApprovedByID, ApprovalDate, ApprovalNote, CreatedDate, CreateUser, LastModifyDate, LastModifyUser, Inactive) VALUES(@AdjustmentRequestID, @FK_EmployeeID, @FK_TimekeepingRecordID, @WorkDate, @RequestedCheckInTime, @RequestedCheckOutTime, @Reason, @Status, @FK_ApprovedByID, @ApprovalDate, @ApprovalNote, @CreatedDate, @CreateUser, @LastModifyDate, @LastModifyUser, @Inactive)  returning RowVersion",new object[] { "@AdjustmentRequestID",_HRTimekeepingAdjustmentRequest.AdjustmentRequestID,"@FK_EmployeeID",_HRTimekeepingAdjustmentRequest.FK_EmployeeID,"@FK_TimekeepingRecordID",_HRTimekeepingAdjustmentRequest.FK_TimekeepingRecordID,"@WorkDate",_dataContext.ConvertDateString(_HRTimekeepingAdjustmentRequest.WorkDate),"@RequestedCheckInTime",_dataContext.ConvertDateString(_HRTimekeepingAdjustmentRequest.RequestedCheckInTime),"@RequestedCheckOutTime",_dataContext.ConvertDateString(_HRTimekeepingAdjustmentRequest.RequestedCheckOutTime),"@Reason",_HRTimekeepingAdjustmentRequest.Reason,"@Status",_HRTimekeepingAdjustmentRequest.Status,"@FK_ApprovedByID",_HRTimekeepingAdjustmentRequest.FK_ApprovedByID,"@ApprovalDate",_dataContext.ConvertDateString(_HRTimekeepingAdjustmentRequest.ApprovalDate),"@ApprovalNote",_HRTimekeepingAdjustmentRequest.ApprovalNote,"@CreatedDate",_dataContext.ConvertDateString(_HRTimekeepingAdjustmentRequest.CreatedDate),"@CreateUser",_HRTimekeepingAdjustmentRequest.CreateUser,"@LastModifyDate",_dataContext.ConvertDateString(_HRTimekeepingAdjustmentRequest.LastModifyDate),"@LastModifyUser",_HRTimekeepingAdjustmentRequest.LastModifyUser,"@Inactive",_HRTimekeepingAdjustmentRequest.Inactive});
-				// The first cell of the first result row is parsed as an int.
-				return int.Parse(result.Rows[0][0].ToString());
+				// RowVersion value is never written.
+				int affected=_dataContext.ExecuteNonQuery("INSERT INTO "+schema+".[HRTimekeepingAdjustmentRequest](AdjustmentRequestID, FK_EmployeeID, FK_TimekeepingRecordID, WorkDate, RequestedCheckInTime, RequestedCheckOutTime, Reason, Status, FK_ApprovedByID, ApprovalDate, ApprovalNote, CreatedDate, CreateUser, LastModifyDate, LastModifyUser, Inactive) VALUES(@AdjustmentRequestID, @FK_EmployeeID, @FK_TimekeepingRecordID, @WorkDate, @RequestedCheckInTime, @RequestedCheckOutTime, @Reason, @Status, @FK_ApprovedByID, @ApprovalDate, @ApprovalNote, @CreatedDate, @CreateUser, @LastModifyDate, @LastModifyUser, @Inactive)",new object[] { "@AdjustmentRequestID",_HRTimekeepingAdjustmentRequest.AdjustmentRequestID,"@FK_EmployeeID",_HRTimekeepingAdjustmentRequest.FK_EmployeeID,"@FK_TimekeepingRecordID",_HRTimekeepingAdjustmentRequest.FK_TimekeepingRecordID,"@WorkDate",_dataContext.ConvertDateString(_HRTimekeepingAdjustmentRequest.WorkDate),"@RequestedCheckInTime",_dataContext.ConvertDateString(_HRTimekeepingAdjustmentRequest.RequestedCheckInTime),"@RequestedCheckOutTime",_dataContext.ConvertDateString(_HRTimekeepingAdjustmentRequest.RequestedCheckOutTime),"@Reason",_HRTimekeepingAdjustmentRequest.Reason,"@Status",_HRTimekeepingAdjustmentRequest.Status,"@FK_ApprovedByID",_HRTimekeepingAdjustmentRequest.FK_ApprovedByID,"@ApprovalDate",_dataContext.ConvertDateString(_HRTimekeepingAdjustmentRequest.ApprovalDate),"@ApprovalNote",_HRTimekeepingAdjustmentRequest.ApprovalNote,"@CreatedDate",_dataContext.ConvertDateString(_HRTimekeepingAdjustmentRequest.CreatedDate),"@CreateUser",_HRTimekeepingAdjustmentRequest.CreateUser,"@LastModifyDate",_dataContext.ConvertDateString(_HRTimekeepingAdjustmentRequest.LastModifyDate),"@LastModifyUser",_HRTimekeepingAdjustmentRequest.LastModifyUser,"@Inactive",_HRTimekeepingAdjustmentRequest.Inactive});
+				// The table has no integer key, so the affected row count is returned.
+				return affected;
 			}
 			catch
 			{
 				// Unlike every other method here, this one swallows all failures and reports them
-				// as -1. That includes a failed insert, an empty result and a value that int.Parse
-				// rejects. Callers must test for -1, because no exception reaches them.
+				// as -1. Callers must test for -1, because no exception reaches them.
 				return -1;
 			}
 		}
