@@ -341,13 +341,11 @@ namespace TalneTor
         {
             try
             {
-                // RowVersion is not in the column list; the statement asks the database to hand it
-                // back through the trailing returning clause.
-                DataTable dataTable = _dataContext.GetData("INSERT INTO " + schema + ".[HRAnnualLeaveBalance](LeaveBalanceID, FK_EmployeeID, Year, TotalDays, UsedDays, RemainingDays, CreatedDate, CreateUser, LastModifyDate, LastModifyUser, Inactive) VALUES(@LeaveBalanceID, @FK_EmployeeID, @Year, @TotalDays, @UsedDays, @RemainingDays, @CreatedDate, @CreateUser, @LastModifyDate, @LastModifyUser, @Inactive)  returning RowVersion", "@LeaveBalanceID", _HRAnnualLeaveBalance.LeaveBalanceID, "@FK_EmployeeID", _HRAnnualLeaveBalance.FK_EmployeeID, "@Year", _HRAnnualLeaveBalance.Year, "@TotalDays", _HRAnnualLeaveBalance.TotalDays, "@UsedDays", _HRAnnualLeaveBalance.UsedDays, "@RemainingDays", _HRAnnualLeaveBalance.RemainingDays, "@CreatedDate", _dataContext.ConvertDateString(_HRAnnualLeaveBalance.CreatedDate), "@CreateUser", _HRAnnualLeaveBalance.CreateUser, "@LastModifyDate", _dataContext.ConvertDateString(_HRAnnualLeaveBalance.LastModifyDate), "@LastModifyUser", _HRAnnualLeaveBalance.LastModifyUser, "@Inactive", _HRAnnualLeaveBalance.Inactive);
-                // On any failure, including an empty result or a first value that is not an
-                // integer, this method returns -1 instead of throwing, so callers must treat -1 as
-                // a failed insert. The first column of the first row is parsed as an int.
-                return int.Parse(dataTable.Rows[0][0].ToString());
+                // RowVersion is not in the column list; the database sets it.
+                int affected = _dataContext.ExecuteNonQuery("INSERT INTO " + schema + ".[HRAnnualLeaveBalance](LeaveBalanceID, FK_EmployeeID, Year, TotalDays, UsedDays, RemainingDays, CreatedDate, CreateUser, LastModifyDate, LastModifyUser, Inactive) VALUES(@LeaveBalanceID, @FK_EmployeeID, @Year, @TotalDays, @UsedDays, @RemainingDays, @CreatedDate, @CreateUser, @LastModifyDate, @LastModifyUser, @Inactive)", "@LeaveBalanceID", _HRAnnualLeaveBalance.LeaveBalanceID, "@FK_EmployeeID", _HRAnnualLeaveBalance.FK_EmployeeID, "@Year", _HRAnnualLeaveBalance.Year, "@TotalDays", _HRAnnualLeaveBalance.TotalDays, "@UsedDays", _HRAnnualLeaveBalance.UsedDays, "@RemainingDays", _HRAnnualLeaveBalance.RemainingDays, "@CreatedDate", _dataContext.ConvertDateString(_HRAnnualLeaveBalance.CreatedDate), "@CreateUser", _HRAnnualLeaveBalance.CreateUser, "@LastModifyDate", _dataContext.ConvertDateString(_HRAnnualLeaveBalance.LastModifyDate), "@LastModifyUser", _HRAnnualLeaveBalance.LastModifyUser, "@Inactive", _HRAnnualLeaveBalance.Inactive);
+                // On any failure this method returns -1 instead of throwing, so callers must treat -1
+                // as a failed insert. On success the affected row count is returned.
+                return affected;
             }
             catch
             { return -1; }
