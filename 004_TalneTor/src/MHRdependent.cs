@@ -376,7 +376,7 @@ namespace TalneTor{
 		{
 			try
 			{
-				DataTable datatables = _dataContext.GetData(@"INSERT INTO " + schema + ".[" + "HRDependent" + "](["+ "DependentID" +"], ["+ "FK_EmployeeID" +"], ["+ "FullName" +"], ["+ "Relationship" +"], ["+ "CCCD" +"], ["+ "DateOfBirth" +"], ["+ "CreatedDate" +"], ["+ "CreateUser" +"], ["+ "LastModifyDate" +"], ["+ "LastModifyUser" +"], ["+ "Inactive" +"]) VALUES(@DependentID, @FK_EmployeeID, @FullName, @Relationship, @CCCD, @DateOfBirth, @CreatedDate, @CreateUser, @LastModifyDate, @LastModifyUser, @Inactive)  returning RowVersion",
+				int affected = _dataContext.ExecuteNonQuery(@"INSERT INTO " + schema + ".[" + "HRDependent" + "](["+ "DependentID" +"], ["+ "FK_EmployeeID" +"], ["+ "FullName" +"], ["+ "Relationship" +"], ["+ "CCCD" +"], ["+ "DateOfBirth" +"], ["+ "CreatedDate" +"], ["+ "CreateUser" +"], ["+ "LastModifyDate" +"], ["+ "LastModifyUser" +"], ["+ "Inactive" +"]) VALUES(@DependentID, @FK_EmployeeID, @FullName, @Relationship, @CCCD, @DateOfBirth, @CreatedDate, @CreateUser, @LastModifyDate, @LastModifyUser, @Inactive)",
 					"@DependentID" , _HRDependent.DependentID ,
 					"@FK_EmployeeID" , _HRDependent.FK_EmployeeID ,
 					"@FullName" , _HRDependent.FullName ,
@@ -388,7 +388,7 @@ namespace TalneTor{
 					"@LastModifyDate" , _dataContext.ConvertDateString( _HRDependent.LastModifyDate) ,
 					"@LastModifyUser" , _HRDependent.LastModifyUser ,
 					"@Inactive" , _HRDependent.Inactive );
-				return Int32.Parse(datatables.Rows[0][0].ToString());
+				return affected;
 			}
 			catch
 			{	
