@@ -419,8 +419,8 @@ namespace TalneTor
              try
               {
                   string str = "INSERT INTO " + schema + ".[HREmployeeType](EmployeeTypeID, ShortCode, EmployeeTypeName, IsActive, CreatedDate, CreateUser, LastModifyDate, LastModifyUser, Inactive, WorkingType, SalaryAdvanceMax, HolidayCount, HolidayOverMonth, IsOvertime, TypeColor) " +
-                              "VALUES(@EmployeeTypeID, @ShortCode, @EmployeeTypeName, @IsActive, @CreatedDate, @CreateUser, @LastModifyDate, @LastModifyUser, @Inactive, @WorkingType, @SalaryAdvanceMax, @HolidayCount, @HolidayOverMonth, @IsOvertime, @TypeColor)  returning RowVersion";
-                  System.Data.DataTable dt = _dataContext.GetData(str,
+                              "VALUES(@EmployeeTypeID, @ShortCode, @EmployeeTypeName, @IsActive, @CreatedDate, @CreateUser, @LastModifyDate, @LastModifyUser, @Inactive, @WorkingType, @SalaryAdvanceMax, @HolidayCount, @HolidayOverMonth, @IsOvertime, @TypeColor)";
+                  int affected = _dataContext.ExecuteNonQuery(str,
                        "@EmployeeTypeID", _HREmployeeType.EmployeeTypeID,
                        "@ShortCode", _HREmployeeType.ShortCode,
                        "@EmployeeTypeName", _HREmployeeType.EmployeeTypeName,
@@ -438,9 +438,8 @@ namespace TalneTor
                        "@TypeColor", _HREmployeeType.TypeColor
                        
                          );
-                  // The result is the first column of the first returned row, parsed as an int. If
-                  // there is no row, or the text does not parse, the catch below returns -1.
-                  return int.Parse(dt.Rows[0][0].ToString());
+                  // The table has no integer key, so the result is the affected row count.
+                  return affected;
              }
              catch
              {
