@@ -315,16 +315,15 @@ namespace TalneTor
 		}
 		
 		/// <summary>
-		/// Unlike the other methods, any failure here is swallowed and reported as -1. This covers
-		/// a failed insert, an empty result and a value that does not parse as int. Callers cannot
-		/// tell these cases apart.
+		/// Unlike the other methods, any failure here is swallowed and reported as -1. The table
+		/// has no integer key, so on success the affected row count is given.
 		/// </summary>
 		public int InsertReturnAutonumber(string schema, HREquipment _HREquipment)
 		{
 			try
 			{
-				DataTable dt = _dataContext.GetData("INSERT INTO " + schema + ".[HREquipment](EquipmentID, ShortCode, EquipmentName, IsActive, CreatedDate, CreateUser, LastModifyDate, LastModifyUser, Inactive, FK_InwardDetailId, FK_Employee, FK_EquipmentStatus) VALUES(@EquipmentID, @ShortCode, @EquipmentName, @IsActive, @CreatedDate, @CreateUser, @LastModifyDate, @LastModifyUser, @Inactive, @FK_InwardDetailId, @FK_Employee, @FK_EquipmentStatus)  returning RowVersion", "@EquipmentID", _HREquipment.EquipmentID, "@ShortCode", _HREquipment.ShortCode, "@EquipmentName", _HREquipment.EquipmentName, "@IsActive", _HREquipment.IsActive, "@CreatedDate", _dataContext.ConvertDateString(_HREquipment.CreatedDate), "@CreateUser", _HREquipment.CreateUser, "@LastModifyDate", _dataContext.ConvertDateString(_HREquipment.LastModifyDate), "@LastModifyUser", _HREquipment.LastModifyUser, "@Inactive", _HREquipment.Inactive, "@FK_InwardDetailId", _HREquipment.FK_InwardDetailId, "@FK_Employee", _HREquipment.FK_Employee, "@FK_EquipmentStatus", _HREquipment.FK_EquipmentStatus);
-				return int.Parse(dt.Rows[0][0].ToString());
+				int affected = _dataContext.ExecuteNonQuery("INSERT INTO " + schema + ".[HREquipment](EquipmentID, ShortCode, EquipmentName, IsActive, CreatedDate, CreateUser, LastModifyDate, LastModifyUser, Inactive, FK_InwardDetailId, FK_Employee, FK_EquipmentStatus) VALUES(@EquipmentID, @ShortCode, @EquipmentName, @IsActive, @CreatedDate, @CreateUser, @LastModifyDate, @LastModifyUser, @Inactive, @FK_InwardDetailId, @FK_Employee, @FK_EquipmentStatus)", "@EquipmentID", _HREquipment.EquipmentID, "@ShortCode", _HREquipment.ShortCode, "@EquipmentName", _HREquipment.EquipmentName, "@IsActive", _HREquipment.IsActive, "@CreatedDate", _dataContext.ConvertDateString(_HREquipment.CreatedDate), "@CreateUser", _HREquipment.CreateUser, "@LastModifyDate", _dataContext.ConvertDateString(_HREquipment.LastModifyDate), "@LastModifyUser", _HREquipment.LastModifyUser, "@Inactive", _HREquipment.Inactive, "@FK_InwardDetailId", _HREquipment.FK_InwardDetailId, "@FK_Employee", _HREquipment.FK_Employee, "@FK_EquipmentStatus", _HREquipment.FK_EquipmentStatus);
+				return affected;
 			}
 			catch
 			{
