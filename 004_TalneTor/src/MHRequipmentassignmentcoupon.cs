@@ -441,11 +441,11 @@ namespace TalneTor
         {
             try
             {
-                // RowVersion is absent from the column list and is only read back here. The first
-                // cell of the first returned row is parsed as an int.
-                DataTable result = _dataContext.GetData(@"INSERT INTO " + schema + ".[HREquipmentAssignmentCoupon](CouponID, ShortCode, FK_EmployeeID, CouponType, IssueDate, Note, IsActive, CreatedDate, CreateUser, LastModifyDate, LastModifyUser, Inactive) VALUES(@CouponID, @ShortCode, @FK_EmployeeID, @CouponType, @IssueDate, @Note, @IsActive, @CreatedDate, @CreateUser, @LastModifyDate, @LastModifyUser, @Inactive)  returning RowVersion"
+                // RowVersion is absent from the column list; the database sets it. The affected row
+                // count is returned.
+                int affected = _dataContext.ExecuteNonQuery(@"INSERT INTO " + schema + ".[HREquipmentAssignmentCoupon](CouponID, ShortCode, FK_EmployeeID, CouponType, IssueDate, Note, IsActive, CreatedDate, CreateUser, LastModifyDate, LastModifyUser, Inactive) VALUES(@CouponID, @ShortCode, @FK_EmployeeID, @CouponType, @IssueDate, @Note, @IsActive, @CreatedDate, @CreateUser, @LastModifyDate, @LastModifyUser, @Inactive)"
                                                 , new object[] { "@CouponID", _HREquipmentAssignmentCoupon.CouponID, "@ShortCode", _HREquipmentAssignmentCoupon.ShortCode, "@FK_EmployeeID", _HREquipmentAssignmentCoupon.FK_EmployeeID, "@CouponType", _HREquipmentAssignmentCoupon.CouponType, "@IssueDate", _dataContext.ConvertDateString( _HREquipmentAssignmentCoupon.IssueDate), "@Note", _HREquipmentAssignmentCoupon.Note, "@IsActive", _HREquipmentAssignmentCoupon.IsActive, "@CreatedDate", _dataContext.ConvertDateString(_HREquipmentAssignmentCoupon.CreatedDate), "@CreateUser", _HREquipmentAssignmentCoupon.CreateUser, "@LastModifyDate", _dataContext.ConvertDateString(_HREquipmentAssignmentCoupon.LastModifyDate), "@LastModifyUser", _HREquipmentAssignmentCoupon.LastModifyUser, "@Inactive", _HREquipmentAssignmentCoupon.Inactive });
-                return int.Parse(result.Rows[0][0].ToString());
+                return affected;
             }
             catch
             {
@@ -463,11 +463,10 @@ namespace TalneTor
         {
             try
             {
-                // "@CouponID" appears twice in this array, first with the object's CouponID and
-                // then with the CouponID argument. The SET and the WHERE both use that one name,
-                // so both get whichever value the data context binds.
-                return _dataContext.ExecuteNonQuery(@"UPDATE " + schema + ".[HREquipmentAssignmentCoupon] SET CouponID=@CouponID, ShortCode=@ShortCode, FK_EmployeeID=@FK_EmployeeID, CouponType=@CouponType, IssueDate=@IssueDate, Note=@Note, IsActive=@IsActive, CreatedDate=@CreatedDate, CreateUser=@CreateUser, LastModifyDate=@LastModifyDate, LastModifyUser=@LastModifyUser, Inactive=@Inactive WHERE CouponID=@CouponID"
-                                                , new object[] { "@CouponID", _HREquipmentAssignmentCoupon.CouponID, "@ShortCode", _HREquipmentAssignmentCoupon.ShortCode, "@FK_EmployeeID", _HREquipmentAssignmentCoupon.FK_EmployeeID, "@CouponType", _HREquipmentAssignmentCoupon.CouponType, "@IssueDate", _dataContext.ConvertDateString( _HREquipmentAssignmentCoupon.IssueDate), "@Note", _HREquipmentAssignmentCoupon.Note, "@IsActive", _HREquipmentAssignmentCoupon.IsActive, "@CreatedDate", _dataContext.ConvertDateString(_HREquipmentAssignmentCoupon.CreatedDate), "@CreateUser", _HREquipmentAssignmentCoupon.CreateUser, "@LastModifyDate", _dataContext.ConvertDateString(_HREquipmentAssignmentCoupon.LastModifyDate), "@LastModifyUser", _HREquipmentAssignmentCoupon.LastModifyUser, "@Inactive", _HREquipmentAssignmentCoupon.Inactive, "@CouponID", CouponID });
+                // "@CouponID" carries the object's CouponID for the SET, and "@OldCouponID"
+                // carries the CouponID argument for the WHERE, so the key can be changed.
+                return _dataContext.ExecuteNonQuery(@"UPDATE " + schema + ".[HREquipmentAssignmentCoupon] SET CouponID=@CouponID, ShortCode=@ShortCode, FK_EmployeeID=@FK_EmployeeID, CouponType=@CouponType, IssueDate=@IssueDate, Note=@Note, IsActive=@IsActive, CreatedDate=@CreatedDate, CreateUser=@CreateUser, LastModifyDate=@LastModifyDate, LastModifyUser=@LastModifyUser, Inactive=@Inactive WHERE CouponID=@OldCouponID"
+                                                , new object[] { "@CouponID", _HREquipmentAssignmentCoupon.CouponID, "@ShortCode", _HREquipmentAssignmentCoupon.ShortCode, "@FK_EmployeeID", _HREquipmentAssignmentCoupon.FK_EmployeeID, "@CouponType", _HREquipmentAssignmentCoupon.CouponType, "@IssueDate", _dataContext.ConvertDateString( _HREquipmentAssignmentCoupon.IssueDate), "@Note", _HREquipmentAssignmentCoupon.Note, "@IsActive", _HREquipmentAssignmentCoupon.IsActive, "@CreatedDate", _dataContext.ConvertDateString(_HREquipmentAssignmentCoupon.CreatedDate), "@CreateUser", _HREquipmentAssignmentCoupon.CreateUser, "@LastModifyDate", _dataContext.ConvertDateString(_HREquipmentAssignmentCoupon.LastModifyDate), "@LastModifyUser", _HREquipmentAssignmentCoupon.LastModifyUser, "@Inactive", _HREquipmentAssignmentCoupon.Inactive, "@OldCouponID", CouponID });
             }
             catch { throw; }
         }
