@@ -317,7 +317,7 @@ namespace TalneTor
         {
             try
             {
-                return _dataContext.ExecuteNonQuery("UPDATE " + schema + ".[HRExtendData] SET Id=@Id, ConnectionString=@ConnectionString, SourceId=@SourceId, DestId=@DestId, Inactive=@Inactive, CreateUser=@CreateUser, CreateDate=@CreateDate WHERE Id=@Id",
+                return _dataContext.ExecuteNonQuery("UPDATE " + schema + ".[HRExtendData] SET Id=@Id, ConnectionString=@ConnectionString, SourceId=@SourceId, DestId=@DestId, Inactive=@Inactive, CreateUser=@CreateUser, CreateDate=@CreateDate WHERE Id=@OldId",
                         "@Id", _HRExtendData.Id,
                         "@ConnectionString", _HRExtendData.ConnectionString,
                         "@SourceId", _HRExtendData.SourceId,
@@ -325,7 +325,7 @@ namespace TalneTor
                         "@Inactive", _HRExtendData.Inactive,
                         "@CreateUser", _HRExtendData.CreateUser,
                         "@CreateDate", _dataContext.ConvertDateString(_HRExtendData.CreateDate),
-                        "@Id", Id);
+                        "@OldId", Id);
             }
             catch
             {
