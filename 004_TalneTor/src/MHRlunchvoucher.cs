@@ -245,11 +245,11 @@ namespace TalneTor
 		{
 			try
 			{
-				string sql="INSERT INTO "+schema+".[HRLunchVoucher](LunchVoucherID, FK_EmployeeID, VoucherDate, IsUsed, CreatedDate, CreateUser, LastModifyDate, LastModifyUser, Inactive)" + " VALUES(@LunchVoucherID, @FK_EmployeeID, @VoucherDate, @IsUsed, @CreatedDate, @CreateUser, @LastModifyDate, @LastModifyUser, @Inactive)" +"  returning RowVersion";
+				string sql="INSERT INTO "+schema+".[HRLunchVoucher](LunchVoucherID, FK_EmployeeID, VoucherDate, IsUsed, CreatedDate, CreateUser, LastModifyDate, LastModifyUser, Inactive)" + " VALUES(@LunchVoucherID, @FK_EmployeeID, @VoucherDate, @IsUsed, @CreatedDate, @CreateUser, @LastModifyDate, @LastModifyUser, @Inactive)";
 
 
-                DataTable dt = _dataContext.GetData(sql, new object[] { "@LunchVoucherID", _HRLunchVoucher.LunchVoucherID, "@FK_EmployeeID", _HRLunchVoucher.FK_EmployeeID, "@VoucherDate", _dataContext.ConvertDateString(_HRLunchVoucher.VoucherDate), "@IsUsed", _HRLunchVoucher.IsUsed, "@CreatedDate", _dataContext.ConvertDateString(_HRLunchVoucher.CreatedDate), "@CreateUser", _HRLunchVoucher.CreateUser, "@LastModifyDate", _dataContext.ConvertDateString(_HRLunchVoucher.LastModifyDate), "@LastModifyUser", _HRLunchVoucher.LastModifyUser, "@Inactive", _HRLunchVoucher.Inactive});
-				return Int32.Parse(dt.Rows[0][0].ToString());
+                int affected = _dataContext.ExecuteNonQuery(sql, new object[] { "@LunchVoucherID", _HRLunchVoucher.LunchVoucherID, "@FK_EmployeeID", _HRLunchVoucher.FK_EmployeeID, "@VoucherDate", _dataContext.ConvertDateString(_HRLunchVoucher.VoucherDate), "@IsUsed", _HRLunchVoucher.IsUsed, "@CreatedDate", _dataContext.ConvertDateString(_HRLunchVoucher.CreatedDate), "@CreateUser", _HRLunchVoucher.CreateUser, "@LastModifyDate", _dataContext.ConvertDateString(_HRLunchVoucher.LastModifyDate), "@LastModifyUser", _HRLunchVoucher.LastModifyUser, "@Inactive", _HRLunchVoucher.Inactive});
+				return affected;
 			}
 			catch(Exception)
 			{
