@@ -585,8 +585,8 @@ namespace TalneTor
             try
             {
                 var queryString="INSERT INTO " + schema + ".[HROrganization](OrganizationID, ShortCode, FK_ParentOrganizationID, ShortName, OrganizationName, Address, TaxCode, Phone, CreatedDate, CreateUser, LastModifyDate, LastModifyUser, Inactive, OrganizationNameEN, Website, Logo, Manager, Fax, Hotline, Email, MitaCode) " 
-                                				+ "VALUES(@OrganizationID, @ShortCode, @FK_ParentOrganizationID, @ShortName, @OrganizationName, @Address, @TaxCode, @Phone, @CreatedDate, @CreateUser, @LastModifyDate, @LastModifyUser, @Inactive, @OrganizationNameEN, @Website, @Logo, @Manager, @Fax, @Hotline, @Email, @MitaCode)  returning RowVersion";
-                var dt=_dataContext.GetData(queryString,new object[]{ 
+                                				+ "VALUES(@OrganizationID, @ShortCode, @FK_ParentOrganizationID, @ShortName, @OrganizationName, @Address, @TaxCode, @Phone, @CreatedDate, @CreateUser, @LastModifyDate, @LastModifyUser, @Inactive, @OrganizationNameEN, @Website, @Logo, @Manager, @Fax, @Hotline, @Email, @MitaCode)";
+                int affected=_dataContext.ExecuteNonQuery(queryString,new object[]{ 
                                                                  "@OrganizationID",_HROrganization.OrganizationID 
                                                                 ,"@ShortCode",_HROrganization.ShortCode 
                                                                 ,"@FK_ParentOrganizationID",_HROrganization.FK_ParentOrganizationID 
@@ -609,7 +609,7 @@ namespace TalneTor
                                                                 ,"@Email",_HROrganization.Email 
                                                                 ,"@MitaCode",_HROrganization.MitaCode 
                                                                 });
-                return int.Parse(dt.Rows[0][0].ToString());
+                return affected;
             }
             catch
             {
