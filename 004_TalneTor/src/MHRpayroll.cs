@@ -743,17 +743,14 @@ namespace TalneTor
         }
         
         /// <summary>
-        /// Same column list and bindings as InsertOnSubmit, but the row goes through GetData so
-        /// that the RETURNING clause can return a value. The -1 failure code below applies to every
-        /// kind of error.
+        /// Same column list and bindings as InsertOnSubmit, but it returns the affected row count.
+        /// The -1 failure code below applies to every kind of error.
         /// </summary>
         public int InsertReturnAutonumber(string schema, HRPayroll _HRPayroll)
         {
             try
             {
- 				 // The statement relies on a database that accepts a RETURNING clause on INSERT. A
- 				 // database without it makes this call fail, which shows up as -1.
- 				 DataTable dt = _dataContext.GetData("INSERT INTO " + schema + ".[HRPayroll](PayrollID, FK_PayrollPeriodID, FK_EmployeeID, IsApproved, FK_ApprovedByID, ApprovalDate, CreatedDate, CreateUser, LastModifyDate, LastModifyUser, Inactive, LuongCanBan, PhuCap, TrachNhiem, TroCap, TongLuong, NgayCongThucTe, PhepNamLeTet, TongCongThucTe, LuongCanBanTheoNgayCong, ChuyenCan, KhoanKhacTheoNgayCong, TrachNhiemTheoNgayCong, PhuCapKhac, TongTienTangCa, GioTangCa150, TienTangCa150, GioTangCa200, TienTangCa200, GioTangCa300, TienTangCa300, GioPhuCapDem, TienPhuCapDem, NgayPhuCapAnDem, TienPhuCapAnDem, CongKhac, TongThuNhap, LuongDongBHXH, TruBHXH, TruBHYT, TruBHTN, ChiTraLan1, ThueTNCN, TruKhac, TongTru, LuongT13, LuongT13_30, ThucLanh) VALUES(@PayrollID, @FK_PayrollPeriodID, @FK_EmployeeID, @IsApproved, @FK_ApprovedByID, @ApprovalDate, @CreatedDate, @CreateUser, @LastModifyDate, @LastModifyUser, @Inactive, @LuongCanBan, @PhuCap, @TrachNhiem, @TroCap, @TongLuong, @NgayCongThucTe, @PhepNamLeTet, @TongCongThucTe, @LuongCanBanTheoNgayCong, @ChuyenCan, @KhoanKhacTheoNgayCong, @TrachNhiemTheoNgayCong, @PhuCapKhac, @TongTienTangCa, @GioTangCa150, @TienTangCa150, @GioTangCa200, @TienTangCa200, @GioTangCa300, @TienTangCa300, @GioPhuCapDem, @TienPhuCapDem, @NgayPhuCapAnDem, @TienPhuCapAnDem, @CongKhac, @TongThuNhap, @LuongDongBHXH, @TruBHXH, @TruBHYT, @TruBHTN, @ChiTraLan1, @ThueTNCN, @TruKhac, @TongTru, @LuongT13, @LuongT13_30, @ThucLanh)  returning RowVersion", 
+ 				 int affected = _dataContext.ExecuteNonQuery("INSERT INTO " + schema + ".[HRPayroll](PayrollID, FK_PayrollPeriodID, FK_EmployeeID, IsApproved, FK_ApprovedByID, ApprovalDate, CreatedDate, CreateUser, LastModifyDate, LastModifyUser, Inactive, LuongCanBan, PhuCap, TrachNhiem, TroCap, TongLuong, NgayCongThucTe, PhepNamLeTet, TongCongThucTe, LuongCanBanTheoNgayCong, ChuyenCan, KhoanKhacTheoNgayCong, TrachNhiemTheoNgayCong, PhuCapKhac, TongTienTangCa, GioTangCa150, TienTangCa150, GioTangCa200, TienTangCa200, GioTangCa300, TienTangCa300, GioPhuCapDem, TienPhuCapDem, NgayPhuCapAnDem, TienPhuCapAnDem, CongKhac, TongThuNhap, LuongDongBHXH, TruBHXH, TruBHYT, TruBHTN, ChiTraLan1, ThueTNCN, TruKhac, TongTru, LuongT13, LuongT13_30, ThucLanh) VALUES(@PayrollID, @FK_PayrollPeriodID, @FK_EmployeeID, @IsApproved, @FK_ApprovedByID, @ApprovalDate, @CreatedDate, @CreateUser, @LastModifyDate, @LastModifyUser, @Inactive, @LuongCanBan, @PhuCap, @TrachNhiem, @TroCap, @TongLuong, @NgayCongThucTe, @PhepNamLeTet, @TongCongThucTe, @LuongCanBanTheoNgayCong, @ChuyenCan, @KhoanKhacTheoNgayCong, @TrachNhiemTheoNgayCong, @PhuCapKhac, @TongTienTangCa, @GioTangCa150, @TienTangCa150, @GioTangCa200, @TienTangCa200, @GioTangCa300, @TienTangCa300, @GioPhuCapDem, @TienPhuCapDem, @NgayPhuCapAnDem, @TienPhuCapAnDem, @CongKhac, @TongThuNhap, @LuongDongBHXH, @TruBHXH, @TruBHYT, @TruBHTN, @ChiTraLan1, @ThueTNCN, @TruKhac, @TongTru, @LuongT13, @LuongT13_30, @ThucLanh)", 
                     "@PayrollID", _HRPayroll.PayrollID,
                     "@FK_PayrollPeriodID", _HRPayroll.FK_PayrollPeriodID,
                     "@FK_EmployeeID", _HRPayroll.FK_EmployeeID,
@@ -803,11 +800,9 @@ namespace TalneTor
                     "@LuongT13_30", _HRPayroll.LuongT13_30,
                     "@ThucLanh", _HRPayroll.ThucLanh);
                  
-                 // The statement ends with "returning RowVersion", so the first cell of the first
-                 // returned row is turned into text and parsed as an int. Any failure lands in the
-                 // catch below: the insert itself, an empty result, or a value that does not parse
-                 // as an int.
-                 return int.Parse(dt.Rows[0][0].ToString());
+                 // The table's key is a Guid, so the affected row count is returned. Any failure of
+                 // the insert itself lands in the catch below.
+                 return affected;
             }
             catch
             {
