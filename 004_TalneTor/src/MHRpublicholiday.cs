@@ -505,9 +505,8 @@ namespace TalneTor
 		{
 			try
 			{
-				var dt = _dataContext.GetData("INSERT INTO " + schema + ".[HRPublicHoliday](HolidayID, HolidayName, StartDate, EndDate, Description, CreatedDate, CreateUser, LastModifyDate, LastModifyUser, Inactive, IsPaid, IsLoop) "
-												   + "VALUES(@HolidayID, @HolidayName, @StartDate, @EndDate, @Description, @CreatedDate, @CreateUser, @LastModifyDate, @LastModifyUser, @Inactive, @IsPaid, @IsLoop)"
-												   + "  returning RowVersion",
+				int affected = _dataContext.ExecuteNonQuery("INSERT INTO " + schema + ".[HRPublicHoliday](HolidayID, HolidayName, StartDate, EndDate, Description, CreatedDate, CreateUser, LastModifyDate, LastModifyUser, Inactive, IsPaid, IsLoop) "
+												   + "VALUES(@HolidayID, @HolidayName, @StartDate, @EndDate, @Description, @CreatedDate, @CreateUser, @LastModifyDate, @LastModifyUser, @Inactive, @IsPaid, @IsLoop)",
 												   "@HolidayID", _HRPublicHoliday.HolidayID
 													,"@HolidayName", _HRPublicHoliday.HolidayName
 													,"@StartDate", _dataContext.ConvertDateString(_HRPublicHoliday.StartDate)
@@ -520,12 +519,12 @@ namespace TalneTor
 													,"@Inactive", _HRPublicHoliday.Inactive
 													,"@IsPaid", _HRPublicHoliday.IsPaid
 													,"@IsLoop", _HRPublicHoliday.IsLoop);
-				return int.Parse(dt.Rows[0][0].ToString());
+				return affected;
 			}
 			catch
 			{
-				// Any failure, whether in the insert or in reading the result, gives -1 instead of
-				// an exception. Callers must test for -1.
+				// Any failure in the insert gives -1 instead of an exception. Callers must test for
+				// -1.
 				return -1;
 			}
 		}
