@@ -560,23 +560,20 @@ public void InsertAllSubmit(string schema, List<HRTimekeepingMachine> _HRTimekee
 
 		
 		/// <summary>
-		/// Any exception, whether from the insert itself or from reading the result, is swallowed
-		/// here and -1 is returned. Callers must check for -1, because this method never throws.
+		/// Any exception from the insert is swallowed here and -1 is returned. Callers must check
+		/// for -1, because this method never throws.
 		/// </summary>
 		public int InsertReturnAutonumber(string schema, HRTimekeepingMachine _HRTimekeepingMachine)
         {
             try
             {
-                // The column list and values are the same as in InsertOnSubmit. The RETURNING
-                // clause is what makes a result table come back, which is why GetData is used
-                // instead of ExecuteNonQuery.
-                DataTable _table = _dataContext.GetData(
+                // The column list and values are the same as in InsertOnSubmit.
+                int affected = _dataContext.ExecuteNonQuery(
                     "INSERT INTO " + schema + ".[HRTimekeepingMachine](MachineID, ShortCode, FK_OrganizationID, MachineCode, MachineName, Location, IPAddress, Port, PasswordMachine, MachineNumber, CreatedDate, CreateUser, LastModifyDate, LastModifyUser, Inactive, IsComming) " +
-                    "VALUES(@MachineID, @ShortCode, @FK_OrganizationID, @MachineCode, @MachineName, @Location, @IPAddress, @Port, @PasswordMachine, @MachineNumber, @CreatedDate, @CreateUser, @LastModifyDate, @LastModifyUser, @Inactive, @IsComming)" +
-                     "  returning RowVersion", "@MachineID", _HRTimekeepingMachine.MachineID, "@ShortCode", _HRTimekeepingMachine.ShortCode, "@FK_OrganizationID", _HRTimekeepingMachine.FK_OrganizationID, "@MachineCode", _HRTimekeepingMachine.MachineCode, "@MachineName", _HRTimekeepingMachine.MachineName, "@Location", _HRTimekeepingMachine.Location, "@IPAddress", _HRTimekeepingMachine.IPAddress, "@Port", _HRTimekeepingMachine.Port, "@PasswordMachine", _HRTimekeepingMachine.PasswordMachine, "@MachineNumber", _HRTimekeepingMachine.MachineNumber, "@CreatedDate", _dataContext.ConvertDateString(_HRTimekeepingMachine.CreatedDate), "@CreateUser", _HRTimekeepingMachine.CreateUser, "@LastModifyDate", _dataContext.ConvertDateString(_HRTimekeepingMachine.LastModifyDate), "@LastModifyUser", _HRTimekeepingMachine.LastModifyUser, "@Inactive", _HRTimekeepingMachine.Inactive, "@IsComming", _HRTimekeepingMachine.IsComming);
-                // Only the first cell of the first returned row is read, and it must parse as an
-                // int. An empty result or a non-numeric value also ends in -1 through the catch.
-                return int.Parse(_table.Rows[0][0].ToString());
+                    "VALUES(@MachineID, @ShortCode, @FK_OrganizationID, @MachineCode, @MachineName, @Location, @IPAddress, @Port, @PasswordMachine, @MachineNumber, @CreatedDate, @CreateUser, @LastModifyDate, @LastModifyUser, @Inactive, @IsComming)",
+                     "@MachineID", _HRTimekeepingMachine.MachineID, "@ShortCode", _HRTimekeepingMachine.ShortCode, "@FK_OrganizationID", _HRTimekeepingMachine.FK_OrganizationID, "@MachineCode", _HRTimekeepingMachine.MachineCode, "@MachineName", _HRTimekeepingMachine.MachineName, "@Location", _HRTimekeepingMachine.Location, "@IPAddress", _HRTimekeepingMachine.IPAddress, "@Port", _HRTimekeepingMachine.Port, "@PasswordMachine", _HRTimekeepingMachine.PasswordMachine, "@MachineNumber", _HRTimekeepingMachine.MachineNumber, "@CreatedDate", _dataContext.ConvertDateString(_HRTimekeepingMachine.CreatedDate), "@CreateUser", _HRTimekeepingMachine.CreateUser, "@LastModifyDate", _dataContext.ConvertDateString(_HRTimekeepingMachine.LastModifyDate), "@LastModifyUser", _HRTimekeepingMachine.LastModifyUser, "@Inactive", _HRTimekeepingMachine.Inactive, "@IsComming", _HRTimekeepingMachine.IsComming);
+                // The table has no integer key, so the affected row count is returned.
+                return affected;
             }
             catch
             {
