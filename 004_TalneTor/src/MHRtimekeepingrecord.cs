@@ -392,15 +392,14 @@ namespace TalneTor
 			}
 		}	
 		/// <summary>
-		/// Any exception, whether from the insert, an empty result or a first cell that will not
-		/// parse as an int, is caught and turned into -1. Callers must check for -1 because no
-		/// exception reaches them.
+		/// Any exception from the insert is caught and turned into -1. Callers must check for -1
+		/// because no exception reaches them.
 		/// </summary>
 		public int InsertReturnAutonumber(string schema, HRTimekeepingRecord _HRTimekeepingRecord)
 		{
 			try
 			{									   	
-				DataTable dtReturn=_dataContext.GetData("INSERT INTO " + schema + ".[HRTimekeepingRecord](RecordID, FK_EmployeeID, FK_MachineID, CheckInTime, CheckOutTime, WorkDate, Status, CreatedDate, CreateUser, LastModifyDate, LastModifyUser, Inactive) VALUES(@RecordID, @FK_EmployeeID, @FK_MachineID, @CheckInTime, @CheckOutTime, @WorkDate, @Status, @CreatedDate, @CreateUser, @LastModifyDate, @LastModifyUser, @Inactive)  returning RowVersion"
+				int affected=_dataContext.ExecuteNonQuery("INSERT INTO " + schema + ".[HRTimekeepingRecord](RecordID, FK_EmployeeID, FK_MachineID, CheckInTime, CheckOutTime, WorkDate, Status, CreatedDate, CreateUser, LastModifyDate, LastModifyUser, Inactive) VALUES(@RecordID, @FK_EmployeeID, @FK_MachineID, @CheckInTime, @CheckOutTime, @WorkDate, @Status, @CreatedDate, @CreateUser, @LastModifyDate, @LastModifyUser, @Inactive)"
 				,"@RecordID",_HRTimekeepingRecord.RecordID
 				,"@FK_EmployeeID",_HRTimekeepingRecord.FK_EmployeeID
 				,"@FK_MachineID",_HRTimekeepingRecord.FK_MachineID
@@ -415,9 +414,9 @@ namespace TalneTor
 				,"@Inactive",_HRTimekeepingRecord.Inactive
 				 
 				);
-				// The return value is the first column of the first row the statement returns,
-				// parsed as an int.
-				return int.Parse(dtReturn.Rows[0][0].ToString());
+				// The table has no integer autonumber column, so the return value is the affected
+				// row count.
+				return affected;
 			}
 			catch 
 			{
