@@ -444,7 +444,7 @@ namespace TalneTor
         {
             try
             {
-                var data = _dataContext.GetData("INSERT INTO " + schema + ".[HRWarehouseTransactionDetail](DetailID, FK_TransactionID, FK_EquipmentID, Quantity, Note, CreatedDate, CreateUser, LastModifyDate, LastModifyUser, Inactive) VALUES(@DetailID, @FK_TransactionID, @FK_EquipmentID, @Quantity, @Note, @CreatedDate, @CreateUser, @LastModifyDate, @LastModifyUser, @Inactive)  returning RowVersion", 
+                int affected = _dataContext.ExecuteNonQuery("INSERT INTO " + schema + ".[HRWarehouseTransactionDetail](DetailID, FK_TransactionID, FK_EquipmentID, Quantity, Note, CreatedDate, CreateUser, LastModifyDate, LastModifyUser, Inactive) VALUES(@DetailID, @FK_TransactionID, @FK_EquipmentID, @Quantity, @Note, @CreatedDate, @CreateUser, @LastModifyDate, @LastModifyUser, @Inactive)", 
                            "@DetailID", _HRWarehouseTransactionDetail.DetailID,
                            "@FK_TransactionID", _HRWarehouseTransactionDetail.FK_TransactionID,
                            "@FK_EquipmentID", _HRWarehouseTransactionDetail.FK_EquipmentID,
@@ -455,12 +455,12 @@ namespace TalneTor
                            "@LastModifyDate", _dataContext.ConvertDateString(_HRWarehouseTransactionDetail.LastModifyDate),
                            "@LastModifyUser", _HRWarehouseTransactionDetail.LastModifyUser,
                            "@Inactive", _HRWarehouseTransactionDetail.Inactive);
-                return int.Parse(data.Rows[0][0].ToString());
+                // The table has no integer autonumber, so the count of inserted rows is returned.
+                return affected;
             }
             catch
             {
-                // Any failure here gives -1 instead of an exception, including an empty result or
-                // a first value that does not parse as an int.
+                // Any failure here gives -1 instead of an exception.
                 return -1;
             }
         }
