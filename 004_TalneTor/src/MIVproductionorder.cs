@@ -215,7 +215,7 @@ namespace TalneTor
             try
             {
                 string sql = @"INSERT INTO " + schema + @".[IVProductionOrder](ProductionOrderCode, ProductionLineCode, ProductionLineName, TransactionDate, DataPeriod, FK_Stock, FK_StockBTP, FK_SemiFinishedItem, PlannedTotalQty, PlannedSemiQty, ActualSemiQty, MaterialTotalCost, OrderStatus, Note, Inactive, CreateUser, CreateDate, ModifyUser, ModifyDate)
-                            VALUES(@ProductionOrderCode, @ProductionLineCode, @ProductionLineName, @TransactionDate, @DataPeriod, @FK_Stock, @FK_StockBTP, @FK_SemiFinishedItem, @PlannedTotalQty, @PlannedSemiQty, @ActualSemiQty, @MaterialTotalCost, @OrderStatus, @Note, @Inactive, @CreateUser, @CreateDate, @ModifyUser, @ModifyDate)  returning RowVersion";
+                            VALUES(@ProductionOrderCode, @ProductionLineCode, @ProductionLineName, @TransactionDate, @DataPeriod, @FK_Stock, @FK_StockBTP, @FK_SemiFinishedItem, @PlannedTotalQty, @PlannedSemiQty, @ActualSemiQty, @MaterialTotalCost, @OrderStatus, @Note, @Inactive, @CreateUser, @CreateDate, @ModifyUser, @ModifyDate); SELECT CAST(SCOPE_IDENTITY() AS INT)";
                 // The result is the first cell of the first returned row, parsed as int. No row,
                 // or a value that does not parse, also ends in -1.
                 return int.Parse(_dataContext.GetData(sql, "@ProductionOrderCode", _IVProductionOrder.ProductionOrderCode,
