@@ -222,10 +222,10 @@ namespace TalneTor
         {
             try
             {
-                 DataTable dataTable = _dataContext.GetData(@"INSERT INTO " + schema + @".[KeyGenTable](Id, Value, Padding, GhiChu) VALUES(@Id, @Value, @Padding, @GhiChu)  returning RowVersion",
+                 int affected = _dataContext.ExecuteNonQuery(@"INSERT INTO " + schema + @".[KeyGenTable](Id, Value, Padding, GhiChu) VALUES(@Id, @Value, @Padding, @GhiChu)",
                  "@Id", _KeyGenTable.Id, "@Value", _KeyGenTable.Value, "@Padding", _KeyGenTable.Padding, "@GhiChu", _KeyGenTable.GhiChu );
 
-                return int.Parse(dataTable.Rows[0][0].ToString());
+                return affected;
             }
             catch
             {
