@@ -399,10 +399,10 @@ namespace TalneTor
         {
             try
             {
-                // The single result cell is parsed as an int. Any exception, from the insert or
-                // from the parse, turns into -1, so callers must treat -1 as failure and not as a
-                // value.
-                DataTable tblData = _dataContext.GetData("INSERT INTO " + schema + ".[TablePermissionUser](FkTableName, FkColumnName, FkUserId, CreatedDate, CreatedBy, UpdatedDate, UpdatedBy, IsDeleted, AllowDeny) VALUES(@FkTableName, @FkColumnName, @FkUserId, @CreatedDate, @CreatedBy, @UpdatedDate, @UpdatedBy, @IsDeleted, @AllowDeny)  returning RowVersion",
+                // The table has no integer autonumber column, so the affected row count is
+                // returned. Any exception from the insert turns into -1, so callers must treat -1
+                // as failure and not as a value.
+                int affectedRows = _dataContext.ExecuteNonQuery("INSERT INTO " + schema + ".[TablePermissionUser](FkTableName, FkColumnName, FkUserId, CreatedDate, CreatedBy, UpdatedDate, UpdatedBy, IsDeleted, AllowDeny) VALUES(@FkTableName, @FkColumnName, @FkUserId, @CreatedDate, @CreatedBy, @UpdatedDate, @UpdatedBy, @IsDeleted, @AllowDeny)",
                     "@FkTableName", _TablePermissionUser.FkTableName,
                         "@FkColumnName", _TablePermissionUser.FkColumnName,
                         "@FkUserId", _TablePermissionUser.FkUserId,
@@ -413,7 +413,7 @@ namespace TalneTor
                         "@IsDeleted", _TablePermissionUser.IsDeleted,
                         "@AllowDeny", _TablePermissionUser.AllowDeny);
 
-                return Int32.Parse(tblData.Rows[0][0].ToString());
+                return affectedRows;
             }
             catch
             {
