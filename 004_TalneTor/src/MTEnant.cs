@@ -421,9 +421,7 @@ namespace TalneTor
         {
             try
             {
-                // The RETURNING clause makes the insert hand back RowVersion as a one-row result,
-                // which is why GetData is used here rather than ExecuteNonQuery.
-                var dtData = _dataContext.GetData("INSERT INTO " + schema + ".[Tenant](Id, CreatedDate, CreatedBy, UpdatedDate, UpdatedBy, IsDeleted, Ten) VALUES(@Id, @CreatedDate, @CreatedBy, @UpdatedDate, @UpdatedBy, @IsDeleted, @Ten)  returning RowVersion",
+                int affected = _dataContext.ExecuteNonQuery("INSERT INTO " + schema + ".[Tenant](Id, CreatedDate, CreatedBy, UpdatedDate, UpdatedBy, IsDeleted, Ten) VALUES(@Id, @CreatedDate, @CreatedBy, @UpdatedDate, @UpdatedBy, @IsDeleted, @Ten)",
                                              "@Id",_Tenant.Id,
                                              "@CreatedDate",_dataContext.ConvertDateString(_Tenant.CreatedDate),
                                              "@CreatedBy",_Tenant.CreatedBy,
@@ -431,9 +429,9 @@ namespace TalneTor
                                              "@UpdatedBy",_Tenant.UpdatedBy,
                                              "@IsDeleted",_Tenant.IsDeleted,
                                              "@Ten",_Tenant.Ten);
-                // The first column of the first row is parsed as an int, so anything that is not
-                // an integer in text form throws and is reported as -1.
-                return int.Parse(dtData.Rows[0][0].ToString());
+                // The table has no integer key, so the affected row count is returned, which is 1
+                // when the row was written.
+                return affected;
             }
             catch
             {
