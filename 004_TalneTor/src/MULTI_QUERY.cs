@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
@@ -78,16 +79,16 @@ public class MultiQueryBuilder
             // Entries without parameters are appended unchanged.
             if (entry.Param != null)
             {
-                var copy = new DynamicParameters(entry.Param);
-                foreach (var name in copy.ParameterNames)
+                foreach (var kv in GetParamValues(entry.Param))
                 {
+                    var name = kv.Key;
                     var newName = $"_q{idx}_{name}";
                     // \b stops a rename of @Id from touching @IdList, and IgnoreCase matches
-                    // whatever case the SQL uses. Only names reported by ParameterNames are
+                    // whatever case the SQL uses. Only names found on the parameter object are
                     // rewritten.
                     sql = Regex.Replace(sql, "@" + name + @"\b", "@" + newName, RegexOptions.IgnoreCase);
 
-                    var rawValue = copy.Get<object>(name);
+                    var rawValue = kv.Value;
                     finalParams.Add(newName, rawValue);
                 }
             }
@@ -99,6 +100,23 @@ public class MultiQueryBuilder
         }
 
         return (sb.ToString(), finalParams);
+    }
+
+    private static IEnumerable<KeyValuePair<string, object>> GetParamValues(object param)
+    {
+        if (param is DynamicParameters || param is IEnumerable<KeyValuePair<string, object>>)
+        {
+            var copy = new DynamicParameters(param);
+            return copy.ParameterNames
+                .Select(n => new KeyValuePair<string, object>(n, copy.Get<object>(n)))
+                .ToList();
+        }
+
+        return param.GetType()
+            .GetProperties(BindingFlags.Public | BindingFlags.Instance)
+            .Where(pi => pi.CanRead && pi.GetIndexParameters().Length == 0)
+            .Select(pi => new KeyValuePair<string, object>(pi.Name, pi.GetValue(param)))
+            .ToList();
     }
 
     /// Đọc 2 result-set: result[0] và result[1]
