@@ -91,7 +91,7 @@ namespace TalneTor
             {
                 // Takes the time from the database server clock rather than this machine,
                 // formatted as text and parsed back with the same pattern.
-                string data = GetData("SELECT FORMAT(getdate(), 'dd/MM/yyyy HH:mm:ss') as date").Rows[0][0].ToString();
+                string data = GetData("SELECT FORMAT(getdate(), 'dd/MM/yyyy HH:mm:ss', 'en-US') as date").Rows[0][0].ToString();
                 return DateTime.ParseExact(data, "dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture);
             }
             catch

@@ -29,17 +29,19 @@ namespace SqlServerStandIn
             _connection.CreateFunction("getdate", () => DateTime.Now.ToString(DateFormat, CultureInfo.InvariantCulture), false);
             _connection.CreateFunction("newid", () => Guid.NewGuid().ToString(), false);
             _connection.CreateFunction("len", (string s) => s?.TrimEnd(' ').Length, true);
-            _connection.CreateFunction("format", (object value, string pattern) => Format(value, pattern), true);
+            _connection.CreateFunction("format", (object value, string pattern) => Format(value, pattern, null), true);
+            _connection.CreateFunction("format", (object value, string pattern, string culture) => Format(value, pattern, culture), true);
         }
 
         /// <summary>Datetime values are kept as text in this form, so they sort and compare as dates.</summary>
         const string DateFormat = "yyyy-MM-dd HH:mm:ss.fff";
 
-        static string Format(object value, string pattern)
+        static string Format(object value, string pattern, string culture)
         {
             if (value == null || value is DBNull) return null;
-            if (value is string s) return ParseDate(s).ToString(pattern, CultureInfo.InvariantCulture);
-            return Convert.ToDouble(value, CultureInfo.InvariantCulture).ToString(pattern, CultureInfo.InvariantCulture);
+            var c = culture == null ? CultureInfo.InvariantCulture : CultureInfo.GetCultureInfo(culture);
+            if (value is string s) return ParseDate(s).ToString(pattern, c);
+            return Convert.ToDouble(value, CultureInfo.InvariantCulture).ToString(pattern, c);
         }
 
         public bool IsEmpty()
