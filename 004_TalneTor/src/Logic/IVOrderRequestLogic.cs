@@ -371,7 +371,7 @@ namespace TalneTor.Logic
 
         /// <summary>
         /// When no request matches the id, a new one is created under a newly generated id, not the
-        /// id passed in. CreateDate is only set on insert. CreateUser and the reject fields are
+        /// id passed in. CreateDate and CreateUser are only set on insert. The reject fields are
         /// overwritten from the input on every call.
         /// </summary>
         public async Task<view_IVOrderRequest> CreateOrUpdateMasterOnly(Guid OrderRequestId, IVOrderRequestLogicInputDto input) {
@@ -386,7 +386,7 @@ namespace TalneTor.Logic
                     item = new IVOrderRequest();
                     item.OrderRequestId =  Guid.NewGuid();
                     item.CreateDate = currentTime;
-                    item.ModifyDate = currentTime;
+                    item.CreateUser = input.CreateUser;
                 }
                  item.FK_SupplierId = input.FK_SupplierId;
                  item.FK_OrderTypeId = input.FK_OrderTypeId;
@@ -396,8 +396,8 @@ namespace TalneTor.Logic
                  item.RejectUser = input.RejectUser;
                  item.RejectDate = input.RejectDate;
                  item.RejectNote = input.RejectNote;
-                 item.CreateUser = input.CreateUser;
                  item.ModifyUser = input.ModifyUser;
+                 item.ModifyDate = currentTime;
                 if (insert) {
                     dc.IVorderrequest.InsertOnSubmit(this.ConnectionData.Schema, item);
                 }

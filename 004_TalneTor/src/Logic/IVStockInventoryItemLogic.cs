@@ -147,13 +147,13 @@ namespace TalneTor.Logic
                     parameters.Add("@keyword");
                     parameters.Add("%" + keyword + "%");
                 }
-                if (stockId != Guid.Empty)
-                {
-                    condition += $" FK_StockId = '{stockId}' &";
-                }
                 if (invenItemId != Guid.Empty)
                 {
                     condition += $" FK_InventoryItemId = '{invenItemId}' &";
+                }
+                if (stockId != Guid.Empty)
+                {
+                    condition += $" FK_StockId = '{stockId}' &";
                 }
                 else if (!string.IsNullOrEmpty(lsStock))
                 {
@@ -200,13 +200,13 @@ namespace TalneTor.Logic
                     parameters.Add("@keyword");
                     parameters.Add("%" + keyword + "%");
                 }
-                if (stockId != Guid.Empty)
-                {
-                    condition += $" FK_StockId = '{stockId}' &";
-                }
                 if (invenLotId != Guid.Empty)
                 {
                     condition += $" FK_InventoryItemId = '{invenLotId}' &";
+                }
+                if (stockId != Guid.Empty)
+                {
+                    condition += $" FK_StockId = '{stockId}' &";
                 }
                 else if (!string.IsNullOrEmpty(lsStock))
                 {

@@ -70,8 +70,7 @@ namespace TalneTor.Logic
                 }
                 // Trimming first lets TrimEnd reach the trailing marker past the spaces.
                 condition=condition.Trim();
-                // The trailing '|' is only the last marker when the keyword clause was the final
-                // one appended. It has to be trimmed before the Replace below, or a dangling "OR"
+                // A trailing '|' has to be trimmed before the Replace below, or a dangling "OR"
                 // would be left in the SQL.
                 condition = condition.TrimEnd('|');
                 condition = condition.Replace("|", "OR");
@@ -364,15 +363,14 @@ namespace TalneTor.Logic
                     item = new IVStock();
                     item.StockId = Guid.NewGuid();
                     item.CreateDate = currentTime;
-                    item.ModifyDate = currentTime;
+                    item.CreateUser = input.CreateUser;
 
                 }
 
                 item.StockCode = input.StockCode;
                 item.StockName = input.StockName;
-                // CreateUser is overwritten on both the insert and the update path.
-                item.CreateUser = input.CreateUser;
                 item.ModifyUser = input.ModifyUser;
+                item.ModifyDate = currentTime;
                 // Unlike Create and Update, this path sets the organization and leaves the
                 // department, account code and description untouched.
                 item.FK_OrganizationId = input.FK_OrganizationId;

@@ -473,6 +473,7 @@ namespace TalneTor.Logic
                 {
                     isAdd = true;
                     result = new ElleDor.IVSupplierPay();
+                    result.CreateUser = input.CreateUser;
                 }
 
                 // The row is looked up by the SupplierPayId argument but keyed by
@@ -495,7 +496,6 @@ namespace TalneTor.Logic
                 result.Manager = input.Manager;
                 result.Accountant = input.Accountant;
                 result.Treasurer = input.Treasurer;
-                result.CreateUser = input.CreateUser;
                 // The create and modify stamps come from the input as given, not from the database
                 // clock.
                 result.CreateDate = input.CreateDate;
@@ -666,9 +666,9 @@ namespace TalneTor.Logic
                 {
                     // The keyword alternatives are wrapped in parentheses so that their ORs stay
                     // grouped when the other filters are joined with AND.
-                    strWhere += " (SupplierPayCode LIKE @keyword | BookNumber LIKE @keyword | ReasonForPay LIKE @keyword| SupplierCode LIKE @keyword| SupplierName LIKE @keyword) &";
+                    strWhere += " (SupplierPayCode LIKE @keyword | BookNumber LIKE @keyword | ReasonForPay LIKE @keyword | SupplierCode LIKE @keyword | SupplierName LIKE @keyword) &";
                     parameters.Add("@keyword");
-                    parameters.Add("% " + keyword + " %");
+                    parameters.Add("%" + keyword + "%");
                 }
                 if (supplierId != null && supplierId != System.Guid.Empty)
                 {
@@ -723,7 +723,7 @@ namespace TalneTor.Logic
                 {
                     strWhere += " (InvoiceNo LIKE @keyword | SupplierCode LIKE @keyword | SupplierName LIKE @keyword) &";
                     parameters.Add("@keyword");
-                    parameters.Add("% " + keyword + " %");
+                    parameters.Add("%" + keyword + "%");
                 }
                 if (supplierId != null && supplierId != System.Guid.Empty)
                 {
@@ -796,7 +796,7 @@ namespace TalneTor.Logic
                                 // VND voucher the amount is Pay times the voucher's exchange rate;
                                 // otherwise it is PayNT. For example, Pay 100 at rate 23000 adds
                                 // 2,300,000, while a non-VND voucher adds PayNT unchanged.
-                                supplierDebit.ExtraAmount = supplierDebit.ExtraAmount + (currencyCode == "VND" ? (item.Pay * exchangeRate) : (item.PayNT));
+                                supplierDebit.ExtraAmount = (supplierDebit.ExtraAmount ?? 0) + (currencyCode == "VND" ? (item.Pay * exchangeRate) : (item.PayNT));
                                 // A debt counts as settled (DebitStatus 1) once TotalAmount is no
                                 // more than PaidAmount plus ExtraAmount, with null taken as 0. For
                                 // example, Total 500 with Paid 200 and Extra 300 gives 1; Extra

@@ -307,13 +307,12 @@ namespace TalneTor.Logic
                     item = new IVUnit();
                     item.UnitId = Guid.NewGuid();
                     item.CreateDate = currentTime;
-                    item.ModifyDate = currentTime;
+                    item.CreateUser = input.CreateUser;
                 }
                 item.UnitName = input.UnitName;
-                // CreateUser is taken from the input on both insert and update. Description and
-                // Inactive are not set by this method.
-                item.CreateUser = input.CreateUser;
+                // Description and Inactive are not set by this method.
                 item.ModifyUser = input.ModifyUser;
+                item.ModifyDate = currentTime;
 
                 if (insert)
                 {

@@ -326,8 +326,7 @@ item.ExecutedAt = input.ExecutedAt;
 
         /// <summary>
         /// If the Id is not found, a new record is inserted with a fresh Guid, so the caller's Id
-        /// is not kept. The existing CreateAt is kept on update, while CreateBy is overwritten from
-        /// the input.
+        /// is not kept. The existing CreateAt and CreateBy are kept on update.
         /// </summary>
         public async Task<view_MDCommandRequest> CreateOrUpdateMasterOnly(System.Guid Id, MDCommandRequestLogicInputDto input)
         {
@@ -343,13 +342,13 @@ item.ExecutedAt = input.ExecutedAt;
                     item = new MDCommandRequest();
                 item.Id = Guid.NewGuid();
                 item.CreateAt = currentTime;
+                item.CreateBy = input.CreateBy;
                 }
                  item.FK_MDCommand = input.FK_MDCommand;
 item.FK_MDDevice = input.FK_MDDevice;
 item.FK_MDCommandStatus = input.FK_MDCommandStatus;
 item.CommandJson = input.CommandJson;
 item.ReponseJson = input.ReponseJson;
-item.CreateBy = input.CreateBy;
 item.ReceivedAt = input.ReceivedAt;
 item.ExecutedAt = input.ExecutedAt;
                 if (insert)

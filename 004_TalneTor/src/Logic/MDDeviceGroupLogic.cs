@@ -321,12 +321,12 @@ item.ModifyUser = input.ModifyUser;
                     item = new MDDeviceGroup();
                 item.CreateDate = currentTime;
                 item.ModifyDate = currentTime;
+                item.CreateUser = input.CreateUser;
                 }
                  // On both paths the Id is taken from input.Id, not from the Id argument used in
                  // the lookup.
                  item.Id = input.Id;
 item.GroupName = input.GroupName;
-item.CreateUser = input.CreateUser;
 item.ModifyUser = input.ModifyUser;
                 if (insert)
                 {

@@ -355,7 +355,7 @@ namespace TalneTor.Logic
 
         /// <summary>
         /// Inserts when no device has this id, under a new Guid rather than the one passed in,
-        /// otherwise overwrites. FK_MDDeviceType is not copied here, unlike Create and Update.
+        /// otherwise overwrites.
         /// </summary>
         public async Task<view_MDDevice> CreateOrUpdateMasterOnly(Guid DeviceId, MDDeviceLogicInputDto input)
         {
@@ -378,6 +378,7 @@ namespace TalneTor.Logic
                 item.SerialNumber = input.SerialNumber;
                 item.Manufacturer = input.Manufacturer;
                 item.FK_MDDeviceGroup = input.FK_MDDeviceGroup;
+                item.FK_MDDeviceType = input.FK_MDDeviceType;
                 item.FK_MDDeviceStatus = input.FK_MDDeviceStatus;
                 item.Lat = input.Lat;
                 item.Lng = input.Lng;

@@ -300,7 +300,6 @@ namespace TalneTor.Logic
                 var item = dc.OFfileuser.GetObject(ConnectionData.Schema, FK_FileId, FK_Account);
                 if (item != null)
                 {
-                    item.FK_Account = input.FK_Account;
                     item.RoleFile = input.RoleFile;
                     item.ModeAccess = input.ModeAccess;
                     item.LimitTime = input.LimitTime;
@@ -371,20 +370,21 @@ namespace TalneTor.Logic
                 var currentTime = dc.CurrentTime();
                 bool insert = false;
                 var item = dc.OFfileuser.GetObject(ConnectionData.Schema, FK_FileId, FK_Account);
-                // When no row exists, a new FK_FileId is generated, not the one passed in. AddTime
-                // is set only on insert, so updates keep the first time.
+                // When no row exists, a new row is made for the pair passed in. AddTime is set only
+                // on insert, so updates keep the first time.
                 if (item == null)
                 {
                     insert = true;
                     item = new OFFileUser();
-                    item.FK_FileId = Guid.NewGuid();
+                    item.FK_FileId = FK_FileId;
                     item.AddTime = currentTime;
                 }
-                item.FK_Account = input.FK_Account;
+                item.FK_Account = FK_Account;
                 item.RoleFile = input.RoleFile;
                 item.AddByUser = input.AddByUser;
                 item.ModeAccess = input.ModeAccess;
                 item.LimitTime = input.LimitTime;
+                item.IsAllowAddUser = input.IsAllowAddUser;
                 if (insert) { dc.OFfileuser.InsertOnSubmit(ConnectionData.Schema, item); }
                 else { dc.OFfileuser.Update(ConnectionData.Schema, item); }
 
@@ -555,7 +555,6 @@ namespace TalneTor.Logic
                 var item = dc.OFfilegroup.GetObject(ConnectionData.Schema, FK_FileId, FK_Group);
                 if (item != null)
                 {
-                    item.FK_Group = input.FK_Group;
                     item.RoleFile = input.RoleFile;
                     item.ModeAccess = input.ModeAccess;
                     item.LimitTime = input.LimitTime;

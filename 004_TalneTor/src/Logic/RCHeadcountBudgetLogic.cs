@@ -251,8 +251,8 @@ namespace TalneTor.Logic
             }
         }
         /// <summary>
-        /// Overwrites department, limit, note and modifying user of an existing row. Returns false
-        /// without writing when no row has that BudgetId.
+        /// Overwrites department, limit, note, modifying user and date of an existing row.
+        /// Returns false without writing when no row has that BudgetId.
         /// </summary>
         public async Task<bool> Update(Guid BudgetId, RCHeadcountBudgetLogicInputDto input)
         {
@@ -268,6 +268,7 @@ namespace TalneTor.Logic
                     obj.MaxHeadcount = input.MaxHeadcount;
                     obj.Note = input.Note;
                     obj.ModifyUser = input.ModifyUser;
+                    obj.ModifyDate = dtNow;
                     dc.RCheadcountbudget.Update(this.ConnectionData.Schema, obj);
                     dc.SubmitChanges();
                     return true;
@@ -332,13 +333,13 @@ namespace TalneTor.Logic
                     obj = new RCHeadcountBudget();
                     obj.BudgetId = Guid.NewGuid();
                     obj.CreatedDate = dtNow;
-                    obj.ModifyDate = dtNow;
+                    obj.CreateUser = input.CreateUser;
                 }
                 obj.FK_DepartmentId = input.FK_DepartmentId;
                 obj.MaxHeadcount = input.MaxHeadcount;
                 obj.Note = input.Note;
-                obj.CreateUser = input.CreateUser;
                 obj.ModifyUser = input.ModifyUser;
+                obj.ModifyDate = dtNow;
                 if (isNew)
                 {
                     dc.RCheadcountbudget.InsertOnSubmit(this.ConnectionData.Schema, obj);

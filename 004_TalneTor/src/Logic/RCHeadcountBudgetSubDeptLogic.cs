@@ -252,6 +252,7 @@ namespace TalneTor.Logic
                     obj.MaxHeadcount = input.MaxHeadcount;
                     obj.Note = input.Note;
                     obj.ModifyUser = input.ModifyUser;
+                    obj.ModifyDate = dtNow;
                     dc.RCheadcountbudgetsubdept.Update(this.ConnectionData.Schema, obj);
                     dc.SubmitChanges();
                     return true;
@@ -314,13 +315,13 @@ namespace TalneTor.Logic
                     obj = new RCHeadcountBudgetSubDept();
                     obj.BudgetId = Guid.NewGuid();
                     obj.CreatedDate = dtNow;
-                    obj.ModifyDate = dtNow;
+                    obj.CreateUser = input.CreateUser;
                 }
                 obj.FK_SubDepartmentId = input.FK_SubDepartmentId;
                 obj.MaxHeadcount = input.MaxHeadcount;
                 obj.Note = input.Note;
-                obj.CreateUser = input.CreateUser;
                 obj.ModifyUser = input.ModifyUser;
+                obj.ModifyDate = dtNow;
                 if (isNew)
                 {
                     dc.RCheadcountbudgetsubdept.InsertOnSubmit(this.ConnectionData.Schema, obj);

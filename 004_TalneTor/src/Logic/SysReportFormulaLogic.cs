@@ -264,10 +264,10 @@ namespace TalneTor.Logic
                     insert = true;
                     item = new SysReportFormula();
                     item.CreateDate = currentTime;
+                    item.CreateUser = input.CreateUser;
                 }
                 item.Id = input.Id;
                 item.CommonField = input.CommonField;
-                item.CreateUser = input.CreateUser;
 
                 if (insert)
                 {

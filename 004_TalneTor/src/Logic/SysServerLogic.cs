@@ -282,7 +282,7 @@ namespace TalneTor.Logic
                     item = new SysServer();
                     item.ServerId = Guid.NewGuid();
                     item.CreateDate = currentTime;
-                    item.ModifyDate = currentTime;
+                    item.CreateUser = input.CreateUser;
                 }
                 item.ServerName = input.ServerName;
                 item.FK_ServerType = input.FK_ServerType;
@@ -290,8 +290,8 @@ namespace TalneTor.Logic
                 item.IpAddress = input.IpAddress;
                 item.Location = input.Location;
                 item.SpecDetail = input.SpecDetail;
-                item.CreateUser = input.CreateUser;
                 item.ModifyUser = input.ModifyUser;
+                item.ModifyDate = currentTime;
                 item.UserName = input.UserName;
                 item.PasswordLogin = input.PasswordLogin;
 

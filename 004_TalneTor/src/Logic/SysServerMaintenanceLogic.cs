@@ -266,11 +266,12 @@ namespace TalneTor.Logic
                     item = new SysServerMaintenance();
                     item.MaintenanceId = Guid.NewGuid();
                     item.CreateDate = currentTime;
+                    item.CreateBy = input.CreateBy;
                 }
-                item.CreateBy = input.CreateBy;
                 item.Content = input.Content;
                 item.Reason = input.Reason;
                 item.FK_SeverId = input.FK_SeverId;
+                item.FK_MaintenenceType = input.FK_MaintenenceType;
 
                 if (insert)
                 {

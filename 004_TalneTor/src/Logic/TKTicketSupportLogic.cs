@@ -93,7 +93,7 @@ namespace TalneTor.Logic
                 }
                 else
                 {
-                    condition = "WHERE Inactive=0 AND CreateDate>= '" + string.Format("{0:yyyy-MM-dd}", from) + "' AND CreateDate<='" + string.Format("{0:yyyy-MM-dd}", to) + "' AND (FK_RequestUserId=@FK_RequestUserId OR FK_RequestUserId IN(" + GetAccountObjectByManager(managerDepart) + ")) &";
+                    condition = "WHERE Inactive=0 AND CreateDate>= '" + string.Format("{0:yyyy-MM-dd}", from) + "' AND CreateDate<'" + string.Format("{0:yyyy-MM-dd}", to.Date.AddDays(1)) + "' AND (FK_RequestUserId=@FK_RequestUserId OR FK_RequestUserId IN(" + GetAccountObjectByManager(managerDepart) + ")) &";
                 }
                 
                 if (!string.IsNullOrEmpty(keyword))
@@ -137,7 +137,7 @@ namespace TalneTor.Logic
                 }
                 else
                 {
-                    condition = "WHERE Inactive=0 AND CreateDate>= '" + string.Format("{0:yyyy-MM-dd}", from) + "' AND CreateDate<='" + string.Format("{0:yyyy-MM-dd}", to) + "' AND (FK_RequestUserId=@FK_RequestUserId OR FK_RequestUserId IN(" + GetAccountObjectByManager(managerDepart) + ")) &";
+                    condition = "WHERE Inactive=0 AND CreateDate>= '" + string.Format("{0:yyyy-MM-dd}", from) + "' AND CreateDate<'" + string.Format("{0:yyyy-MM-dd}", to.Date.AddDays(1)) + "' AND (FK_RequestUserId=@FK_RequestUserId OR FK_RequestUserId IN(" + GetAccountObjectByManager(managerDepart) + ")) &";
                 }
 
                 if (!string.IsNullOrEmpty(keyword))
@@ -507,20 +507,17 @@ namespace TalneTor.Logic
                     item.FK_StatusId = Guid.Empty;
                     item.IPAddress = string.Empty;
                     item.MachineName = string.Empty;
+                    item.CreateUser = input.CreateUser;
                     item.CreateDate = currentTime;
-                    item.ModifyDate = currentTime;
                     item.CompleteDate = currentTime;
                 }
                 item.Subject = input.Subject;
                 item.Description = input.Description;
                 item.FK_RequestUserId = input.FK_RequestUserId;
                 item.FK_AssignUserId = input.FK_AssignUserId;
-                item.FK_StatusId = Guid.Empty;
                 item.FK_PriorityId = input.FK_PriorityId;
-                item.IPAddress = string.Empty;
-                item.MachineName = string.Empty;
-                item.CreateUser = input.CreateUser;
                 item.ModifyUser = input.ModifyUser;
+                item.ModifyDate = currentTime;
                 item.DueDate = input.DueDate;
                 item.PercentComplete = input.PercentComplete;
 

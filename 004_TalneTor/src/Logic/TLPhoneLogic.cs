@@ -422,10 +422,10 @@ namespace TalneTor.Logic
                     item.Id = Guid.NewGuid();
                     item.CreateDate = currentTime;
                     item.FK_Status = 0;
-                    item.ModifyDate = currentTime;
                     // NgayHuy is set on insert to the creation time, even though the phone is not
                     // cancelled.
                     item.NgayHuy = currentTime;
+                    item.CreateUser = input.CreateUser;
                 }
 
                 item.PhoneNumber = input.PhoneNumber;
@@ -435,11 +435,8 @@ namespace TalneTor.Logic
                 item.NgayBanGiao = input.NgayBanGiao;
                 item.NguoiBanGiao = input.NguoiBanGiao;
                 
-                item.CreateUser = input.CreateUser;
-                // FK_Status goes back to 0 on every call, including updates, so a handed-over or
-                // cancelled phone is reset.
-                item.FK_Status = 0;
                 item.ModifyUser = input.ModifyUser;
+                item.ModifyDate = currentTime;
                 item.FK_Pay = input.FK_Pay;
                 item.NguoiHuy = input.NguoiHuy;
                 item.Note = input.Note;
@@ -907,12 +904,10 @@ namespace TalneTor.Logic
                 var phoneBill = dc.TLphonebill.GetObject(ConnectionData.Schema, payId);
                 if (phoneBill != null)
                 {
-                    // GetObject returns a single detail row, so only one of the bill's details is
-                    // queued for delete. No SubmitChanges follows before Close.
-                    var phoneBillDetail = dc.TLphonebilldetail.GetObject(ConnectionData.Schema, $" WHERE FK_PhoneBill=@FK_PhoneBill", "@FK_PhoneBill", phoneBill.PayId);
-
+                    // All detail rows of the bill are deleted with it, and both are submitted before Close.
+                    dc.TLphonebilldetail.DeleteOnSubmit(ConnectionData.Schema, $" WHERE FK_PhoneBill=@FK_PhoneBill", "@FK_PhoneBill", phoneBill.PayId);
                     dc.TLphonebill.DeleteOnSubmit(ConnectionData.Schema, phoneBill);
-                    dc.TLphonebilldetail.DeleteOnSubmit(ConnectionData.Schema, phoneBillDetail);
+                    dc.SubmitChanges();
                     return true;
                 }
                 return false;

@@ -290,7 +290,7 @@ namespace TalneTor.Logic
                     insert = true;
                     item = new TLPhoneService();
                     item.CreateDate = currentTime;
-                    item.ModifyDate = currentTime;
+                    item.CreateUser = input.CreateUser;
                 }
 
                 //Id
@@ -305,11 +305,9 @@ namespace TalneTor.Logic
                 //TienCuocCoDinh
                 item.TienCuocCoDinh = input.TienCuocCoDinh;
 
-                //CreateUser
-                item.CreateUser = input.CreateUser;
-
                 //ModifyUser
                 item.ModifyUser = input.ModifyUser;
+                item.ModifyDate = currentTime;
 
                 //FK_Provider
                 item.FK_Provider = input.FK_Provider;

@@ -56,9 +56,20 @@ namespace TalneTor.Logic
             {
                 dc.Open();
                 String condition = "WHERE Inactive=0 &";
+                List<object> parameters = new List<object> { "@Keyword", "%" + keyword + "%" };
                 if (!string.IsNullOrEmpty(listBienSo))
                 {
-                    condition += " FK_BienSo IN (" + listBienSo + ") &";
+                    List<string> names = new List<string>();
+                    // Each plate gets its own parameter; plates given as SQL literals ("'51A-123'")
+                    // are unquoted first.
+                    foreach (string value in listBienSo.Split(','))
+                    {
+                        string name = "@BienSo" + names.Count;
+                        names.Add(name);
+                        parameters.Add(name);
+                        parameters.Add(value.Trim().Trim('\'').Replace("''", "'"));
+                    }
+                    condition += " FK_BienSo IN (" + string.Join(",", names) + ") &";
                 }
                 if (fromDate != DateTime.MinValue && toDate != DateTime.MinValue)
                 {
@@ -77,7 +88,7 @@ namespace TalneTor.Logic
                 condition = condition.Replace("&", "AND");
                 condition += " ORDER BY CreateDate desc";
 
-                return dc.VIewvhvehiclefuelreport.GetListObject(ConnectionData.Schema, condition, "@Keyword", "%" + keyword + "%");
+                return dc.VIewvhvehiclefuelreport.GetListObject(ConnectionData.Schema, condition, parameters.ToArray());
             }
             catch (Exception ex)
             {
@@ -341,15 +352,15 @@ namespace TalneTor.Logic
                     item = new VHVehicleFuelReport();
                     item.Id = Guid.NewGuid();
                     item.CreateDate = currentTime;
-                    item.ModifyDate = currentTime;
+                    item.CreateUser = input.CreateUser;
                 }
 
                 item.FK_BienSo = input.FK_BienSo;
                 item.CurrentODO = input.CurrentODO;
                 item.Cash = input.Cash;
                 item.Volume = input.Volume;
-                item.CreateUser = input.CreateUser;
                 item.MofifyUser = input.MofifyUser;
+                item.ModifyDate = currentTime;
                 item.FuelEventId = input.FuelEventId;
                 if (insert)
                 {
