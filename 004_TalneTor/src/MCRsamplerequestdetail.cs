@@ -220,7 +220,7 @@ namespace TalneTor
                 // result set can be read. The first cell of the first row is converted to text and
                 // parsed as an int. The column and parameter lists must be kept identical to
                 // InsertOnSubmit when either changes.
-                return int.Parse(_dataContext.GetData("INSERT INTO " + schema + ".[CRSampleRequestDetail](FK_SampleRequestId, ProductName, TargetQuantity, Note, CreatedAt, TradeMark, FK_ProductCategory, Price, TotalPrice, PackingMasterId, SttOffSampleRequest, PackingText, FK_FeedbackStatus, FeedbackNote, Rework, FK_RDType, AssignBy, AssignDate, AssignedUser, BeginProcess, EndProcess, ProcessNote, PercentProcess, ProcessPlan, FK_SampleDetailStatus) VALUES(@FK_SampleRequestId, @ProductName, @TargetQuantity, @Note, @CreatedAt, @TradeMark, @FK_ProductCategory, @Price, @TotalPrice, @PackingMasterId, @SttOffSampleRequest, @PackingText, @FK_FeedbackStatus, @FeedbackNote, @Rework, @FK_RDType, @AssignBy, @AssignDate, @AssignedUser, @BeginProcess, @EndProcess, @ProcessNote, @PercentProcess, @ProcessPlan, @FK_SampleDetailStatus)  returning Id"
+                return int.Parse(_dataContext.GetData("INSERT INTO " + schema + ".[CRSampleRequestDetail](FK_SampleRequestId, ProductName, TargetQuantity, Note, CreatedAt, TradeMark, FK_ProductCategory, Price, TotalPrice, PackingMasterId, SttOffSampleRequest, PackingText, FK_FeedbackStatus, FeedbackNote, Rework, FK_RDType, AssignBy, AssignDate, AssignedUser, BeginProcess, EndProcess, ProcessNote, PercentProcess, ProcessPlan, FK_SampleDetailStatus) VALUES(@FK_SampleRequestId, @ProductName, @TargetQuantity, @Note, @CreatedAt, @TradeMark, @FK_ProductCategory, @Price, @TotalPrice, @PackingMasterId, @SttOffSampleRequest, @PackingText, @FK_FeedbackStatus, @FeedbackNote, @Rework, @FK_RDType, @AssignBy, @AssignDate, @AssignedUser, @BeginProcess, @EndProcess, @ProcessNote, @PercentProcess, @ProcessPlan, @FK_SampleDetailStatus); SELECT CAST(SCOPE_IDENTITY() AS INT)"
                     , "@FK_SampleRequestId", _CRSampleRequestDetail.FK_SampleRequestId
                     , "@ProductName", _CRSampleRequestDetail.ProductName
                     , "@TargetQuantity", _CRSampleRequestDetail.TargetQuantity
@@ -251,8 +251,8 @@ namespace TalneTor
             {
                 // Any failure returns -1 instead of throwing, so callers must check for -1. That
                 // covers the insert itself, an empty result and a value that will not parse. An Id
-                // above int.MaxValue (2,147,483,647) makes int.Parse throw, so it also yields -1,
-                // even though GetObject and DeleteOnSubmit take a long.
+                // above int.MaxValue (2,147,483,647) makes the cast to int fail, so it also yields
+                // -1, even though GetObject and DeleteOnSubmit take a long.
                 return -1;
             }
         }

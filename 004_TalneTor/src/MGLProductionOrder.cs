@@ -524,10 +524,10 @@ namespace TalneTor
         {
             try
             {
-                // GetData is used instead of ExecuteNonQuery because the returning clause makes
-                // the insert produce a result row. OrderId is not in the column list, so the
-                // database assigns it.
-                System.Data.DataTable dt = _dataContext.GetData("INSERT INTO " + schema + ".[GLProductionOrder](FK_GLOrder, ProductName, TargetQuantity, StartTime, EndTime, CustomerName, Note, CreatedAt, FK_OrderStatus, TradeMark, FK_ProductCategory, ContainerQuantity, Price, TotalPrice, Packaging, Volume, Specifications, Cases, QuantityOfCont) VALUES(@FK_GLOrder, @ProductName, @TargetQuantity, @StartTime, @EndTime, @CustomerName, @Note, @CreatedAt, @FK_OrderStatus, @TradeMark, @FK_ProductCategory, @ContainerQuantity, @Price, @TotalPrice, @Packaging, @Volume, @Specifications, @Cases, @QuantityOfCont)  returning OrderId",
+                // GetData is used instead of ExecuteNonQuery because the trailing SELECT returns the
+                // new key as a result row. OrderId is not in the column list, so the database
+                // assigns it.
+                System.Data.DataTable dt = _dataContext.GetData("INSERT INTO " + schema + ".[GLProductionOrder](FK_GLOrder, ProductName, TargetQuantity, StartTime, EndTime, CustomerName, Note, CreatedAt, FK_OrderStatus, TradeMark, FK_ProductCategory, ContainerQuantity, Price, TotalPrice, Packaging, Volume, Specifications, Cases, QuantityOfCont) VALUES(@FK_GLOrder, @ProductName, @TargetQuantity, @StartTime, @EndTime, @CustomerName, @Note, @CreatedAt, @FK_OrderStatus, @TradeMark, @FK_ProductCategory, @ContainerQuantity, @Price, @TotalPrice, @Packaging, @Volume, @Specifications, @Cases, @QuantityOfCont); SELECT CAST(SCOPE_IDENTITY() AS INT)",
                     "@FK_GLOrder", _GLProductionOrder.FK_GLOrder,
                     "@ProductName", _GLProductionOrder.ProductName,
                     "@TargetQuantity", _GLProductionOrder.TargetQuantity,
@@ -548,8 +548,8 @@ namespace TalneTor
                     "@Cases", _GLProductionOrder.Cases,
                     "@QuantityOfCont", _GLProductionOrder.QuantityOfCont);
 
-                // The new key is read from the first cell of the first row that the "returning
-                // OrderId" clause yields, and is parsed through its text form into an int.
+                // The new key is read from the first cell of the row that SCOPE_IDENTITY() yields,
+                // and is parsed through its text form into an int.
                 return int.Parse(dt.Rows[0][0].ToString());
             }
             catch

@@ -201,7 +201,7 @@ namespace TalneTor
             try
             {
                 return Int32.Parse(_dataContext.GetData("INSERT INTO " + schema + ".[GLOrderFileSftpOrphan](SftpPath, Reason, FK_Revision, Cleaned, CleanedDate, CreatedDate)" +
-                                             "                          VALUES(@SftpPath, @Reason, @FK_Revision, @Cleaned, @CleanedDate, @CreatedDate)  returning Id"
+                                             "                          VALUES(@SftpPath, @Reason, @FK_Revision, @Cleaned, @CleanedDate, @CreatedDate); SELECT CAST(SCOPE_IDENTITY() AS INT)"
                                             , "@SftpPath", _GLOrderFileSftpOrphan.SftpPath
                                             , "@Reason", _GLOrderFileSftpOrphan.Reason
                                             , "@FK_Revision", _GLOrderFileSftpOrphan.FK_Revision

@@ -169,7 +169,7 @@ namespace TalneTor
         {
             try
             {
-                string commandText = @"INSERT INTO " + schema + ".[GLOrderRevisionAcknowledge](FK_Revision, Department, AckUser, AckDate, Note, CreatedDate) VALUES(@FK_Revision, @Department, @AckUser, @AckDate, @Note, @CreatedDate)  returning Id";
+                string commandText = @"INSERT INTO " + schema + ".[GLOrderRevisionAcknowledge](FK_Revision, Department, AckUser, AckDate, Note, CreatedDate) VALUES(@FK_Revision, @Department, @AckUser, @AckDate, @Note, @CreatedDate); SELECT CAST(SCOPE_IDENTITY() AS INT)";
                 // The first cell of the first returned row is read as the new Id and parsed as an
                 // int. Any failure becomes -1: a failed insert, no returned row, or an Id above
                 // 2147483647. Callers must treat -1 as the only failure signal.

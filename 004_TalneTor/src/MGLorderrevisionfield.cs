@@ -168,7 +168,7 @@ namespace TalneTor
         {
             try
             {
-                string commandText = @"INSERT INTO " + schema + ".[GLOrderRevisionField](FK_Revision, TableName, RecordId, FieldName, OldValue, NewValue, DataType, FieldGroup, CreatedDate) VALUES(@FK_Revision, @TableName, @RecordId, @FieldName, @OldValue, @NewValue, @DataType, @FieldGroup, @CreatedDate)  returning Id";
+                string commandText = @"INSERT INTO " + schema + ".[GLOrderRevisionField](FK_Revision, TableName, RecordId, FieldName, OldValue, NewValue, DataType, FieldGroup, CreatedDate) VALUES(@FK_Revision, @TableName, @RecordId, @FieldName, @OldValue, @NewValue, @DataType, @FieldGroup, @CreatedDate); SELECT CAST(SCOPE_IDENTITY() AS INT)";
                 // The new Id is read from row 0, column 0 and parsed as an int. Every exception is
                 // caught and turned into -1, including a failed insert, an empty result, and an Id
                 // too large for int even though lookups here take a long.

@@ -167,7 +167,7 @@ namespace TalneTor
         {
             try
             {
-                string commandText = @"INSERT INTO " + schema + ".[GLOrderRevisionFieldConfig](TableName, FieldName, FieldGroup, Description, Inactive, CreateDate, CreateUser) VALUES(@TableName, @FieldName, @FieldGroup, @Description, @Inactive, @CreateDate, @CreateUser)  returning Id";
+                string commandText = @"INSERT INTO " + schema + ".[GLOrderRevisionFieldConfig](TableName, FieldName, FieldGroup, Description, Inactive, CreateDate, CreateUser) VALUES(@TableName, @FieldName, @FieldGroup, @Description, @Inactive, @CreateDate, @CreateUser); SELECT CAST(SCOPE_IDENTITY() AS INT)";
                 // Row 0, column 0 is parsed as the new int Id. If the insert throws, nothing is
                 // returned, or parsing fails, the catch yields -1, which is the only failure
                 // signal.

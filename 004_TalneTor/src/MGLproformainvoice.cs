@@ -275,17 +275,15 @@ namespace TalneTor
 		}      
         
 		/// <summary>
-		/// Same insert as InsertOnSubmit, but it returns a number read back from the statement's
-		/// result.
+		/// Same insert as InsertOnSubmit, but it returns the affected row count, as the table's
+		/// key is a Guid.
 		/// </summary>
 		public int InsertReturnAutonumber(string schema, GLProformaInvoice _GLProformaInvoice)
 		{
 		  try
 		  {		  
-			// The first column of the first returned row is parsed as an int. A result with no
-			// rows or a non-integer value ends in the catch below.
-			return int.Parse(_dataContext.GetData("INSERT INTO " + schema + ".[GLProformaInvoice](Id, PINumber, Version, FK_ParentPI, IsLatestVersion, PIDate, Status, FK_HROrganization, FK_CustomerData, FK_SaleAdmin, FK_Sale, ConsigneeType, ConsigneeName, ConsigneeAddress, NotifyPartyType, NotifyPartyName, NotifyPartyAddress, FK_FromPort, FK_ToPort, FK_Country, DistributionMarket, DeliveryTerm, PaymentTerms, FK_BankAccount, CurrencyCode, ExchangeRate, SubTotalAmount, ExtraChargesTotal, CommissionPercent, CommissionAmount, TotalAmount, ActualReceived, FK_ContainerType, FK_ContainerSize, ContainerTotal, Brand, SignToken, SignTokenExpiry, SentDate, ViewedDate, SignedDate, SignedIP, SignerName, SignatureImagePath, SignedPdfPath, FK_ConvertedOrder, ConvertedDate, Note, CreateDate, CreateUser, LastUpdate, UserUpdate, Inactive, ComputerWorking, NgayHenGiaoHang, PortNote, DeliveryMethod, DepositPercent, FixedDepositAmount, CommisionNote, OldSignedPdfPath, HideCommision) " + 
-				           "VALUES(@Id, @PINumber, @Version, @FK_ParentPI, @IsLatestVersion, @PIDate, @Status, @FK_HROrganization, @FK_CustomerData, @FK_SaleAdmin, @FK_Sale, @ConsigneeType, @ConsigneeName, @ConsigneeAddress, @NotifyPartyType, @NotifyPartyName, @NotifyPartyAddress, @FK_FromPort, @FK_ToPort, @FK_Country, @DistributionMarket, @DeliveryTerm, @PaymentTerms, @FK_BankAccount, @CurrencyCode, @ExchangeRate, @SubTotalAmount, @ExtraChargesTotal, @CommissionPercent, @CommissionAmount, @TotalAmount, @ActualReceived, @FK_ContainerType, @FK_ContainerSize, @ContainerTotal, @Brand, @SignToken, @SignTokenExpiry, @SentDate, @ViewedDate, @SignedDate, @SignedIP, @SignerName, @SignatureImagePath, @SignedPdfPath, @FK_ConvertedOrder, @ConvertedDate, @Note, @CreateDate, @CreateUser, @LastUpdate, @UserUpdate, @Inactive, @ComputerWorking, @NgayHenGiaoHang, @PortNote, @DeliveryMethod, @DepositPercent, @FixedDepositAmount, @CommisionNote, @OldSignedPdfPath, @HideCommision)  returning RowVersion", 
+			return _dataContext.ExecuteNonQuery("INSERT INTO " + schema + ".[GLProformaInvoice](Id, PINumber, Version, FK_ParentPI, IsLatestVersion, PIDate, Status, FK_HROrganization, FK_CustomerData, FK_SaleAdmin, FK_Sale, ConsigneeType, ConsigneeName, ConsigneeAddress, NotifyPartyType, NotifyPartyName, NotifyPartyAddress, FK_FromPort, FK_ToPort, FK_Country, DistributionMarket, DeliveryTerm, PaymentTerms, FK_BankAccount, CurrencyCode, ExchangeRate, SubTotalAmount, ExtraChargesTotal, CommissionPercent, CommissionAmount, TotalAmount, ActualReceived, FK_ContainerType, FK_ContainerSize, ContainerTotal, Brand, SignToken, SignTokenExpiry, SentDate, ViewedDate, SignedDate, SignedIP, SignerName, SignatureImagePath, SignedPdfPath, FK_ConvertedOrder, ConvertedDate, Note, CreateDate, CreateUser, LastUpdate, UserUpdate, Inactive, ComputerWorking, NgayHenGiaoHang, PortNote, DeliveryMethod, DepositPercent, FixedDepositAmount, CommisionNote, OldSignedPdfPath, HideCommision) " + 
+				           "VALUES(@Id, @PINumber, @Version, @FK_ParentPI, @IsLatestVersion, @PIDate, @Status, @FK_HROrganization, @FK_CustomerData, @FK_SaleAdmin, @FK_Sale, @ConsigneeType, @ConsigneeName, @ConsigneeAddress, @NotifyPartyType, @NotifyPartyName, @NotifyPartyAddress, @FK_FromPort, @FK_ToPort, @FK_Country, @DistributionMarket, @DeliveryTerm, @PaymentTerms, @FK_BankAccount, @CurrencyCode, @ExchangeRate, @SubTotalAmount, @ExtraChargesTotal, @CommissionPercent, @CommissionAmount, @TotalAmount, @ActualReceived, @FK_ContainerType, @FK_ContainerSize, @ContainerTotal, @Brand, @SignToken, @SignTokenExpiry, @SentDate, @ViewedDate, @SignedDate, @SignedIP, @SignerName, @SignatureImagePath, @SignedPdfPath, @FK_ConvertedOrder, @ConvertedDate, @Note, @CreateDate, @CreateUser, @LastUpdate, @UserUpdate, @Inactive, @ComputerWorking, @NgayHenGiaoHang, @PortNote, @DeliveryMethod, @DepositPercent, @FixedDepositAmount, @CommisionNote, @OldSignedPdfPath, @HideCommision)", 
 			new object[] {
 				"@Id", _GLProformaInvoice.Id,       
 				"@PINumber", _GLProformaInvoice.PINumber,                  
@@ -348,7 +346,7 @@ namespace TalneTor
 				"@FixedDepositAmount", _GLProformaInvoice.FixedDepositAmount,                  
 				"@CommisionNote", _GLProformaInvoice.CommisionNote,                                 
 				"@OldSignedPdfPath", _GLProformaInvoice.OldSignedPdfPath,                                 
-				"@HideCommision", _GLProformaInvoice.HideCommision}).Rows[0][0].ToString());
+				"@HideCommision", _GLProformaInvoice.HideCommision});
 		  }
 		  catch
 		  {

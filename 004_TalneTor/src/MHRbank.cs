@@ -294,12 +294,11 @@ namespace TalneTor
         {
             try
             {
-                string sql = "INSERT INTO " + schema + ".[HRBank](BankID, ShortCode, BankName, CreatedDate, CreateUser, LastModifyDate, LastModifyUser, Inactive, BankCode, QrCodeId) VALUES(@BankID, @ShortCode, @BankName, @CreatedDate, @CreateUser, @LastModifyDate, @LastModifyUser, @Inactive, @BankCode, @QrCodeId)  returning RowVersion";
-                DataTable dtInsert = _dataContext.GetData(sql, "@BankID", _HRBank.BankID, "@ShortCode", _HRBank.ShortCode, "@BankName", _HRBank.BankName, "@CreatedDate", _dataContext.ConvertDateString(_HRBank.CreatedDate),"@CreateUser", _HRBank.CreateUser, "@LastModifyDate", _dataContext.ConvertDateString(_HRBank.LastModifyDate),"@LastModifyUser", _HRBank.LastModifyUser, "@Inactive", _HRBank.Inactive, "@BankCode", _HRBank.BankCode, "@QrCodeId", _HRBank.QrCodeId);
-                // The first cell of the first returned row is read as text and parsed as an int.
-                // If there is no row, the value does not parse, or the insert throws, the result
-                // is -1 and no exception reaches the caller.
-                return int.Parse(dtInsert.Rows[0][0].ToString());
+                string sql = "INSERT INTO " + schema + ".[HRBank](BankID, ShortCode, BankName, CreatedDate, CreateUser, LastModifyDate, LastModifyUser, Inactive, BankCode, QrCodeId) VALUES(@BankID, @ShortCode, @BankName, @CreatedDate, @CreateUser, @LastModifyDate, @LastModifyUser, @Inactive, @BankCode, @QrCodeId)";
+                int affected = _dataContext.ExecuteNonQuery(sql, "@BankID", _HRBank.BankID, "@ShortCode", _HRBank.ShortCode, "@BankName", _HRBank.BankName, "@CreatedDate", _dataContext.ConvertDateString(_HRBank.CreatedDate),"@CreateUser", _HRBank.CreateUser, "@LastModifyDate", _dataContext.ConvertDateString(_HRBank.LastModifyDate),"@LastModifyUser", _HRBank.LastModifyUser, "@Inactive", _HRBank.Inactive, "@BankCode", _HRBank.BankCode, "@QrCodeId", _HRBank.QrCodeId);
+                // The affected row count is returned. If the insert throws, the result is -1 and no
+                // exception reaches the caller.
+                return affected;
             }
             catch (Exception)
             {

@@ -175,17 +175,14 @@ namespace TalneTor
 
         /// <summary>
         /// Unlike every other method in this class, failure here returns -1 instead of throwing.
-        /// That covers a failed insert, no row coming back, or a first cell that does not parse as
-        /// int. Callers must check for -1.
+        /// Callers must check for -1. On success the affected row count is returned.
         /// </summary>
         public int InsertReturnAutonumber(string schema, HREmployeeFingerprint _HREmployeeFingerprint)
         {
             try
             {
-                // The insert runs through GetData so its result can be read, and only the first
-                // column of the first row is used.
-                string s = _dataContext.GetData("INSERT INTO " + schema + ".[HREmployeeFingerprint](FingerprintID, FK_EmployeeID, BackupNumber, CreatedDate, ModifiedDate) VALUES(@FingerprintID, @FK_EmployeeID, @BackupNumber, @CreatedDate, @ModifiedDate)  returning FPData", "@FingerprintID", _HREmployeeFingerprint.FingerprintID, "@FK_EmployeeID", _HREmployeeFingerprint.FK_EmployeeID, "@BackupNumber", _HREmployeeFingerprint.BackupNumber, "@CreatedDate", _dataContext.ConvertDateString(_HREmployeeFingerprint.CreatedDate), "@ModifiedDate", _dataContext.ConvertDateString(_HREmployeeFingerprint.ModifiedDate)).Rows[0][0].ToString();
-                return int.Parse(s);
+                // The table's key is a Guid, so the affected row count is returned.
+                return _dataContext.ExecuteNonQuery("INSERT INTO " + schema + ".[HREmployeeFingerprint](FingerprintID, FK_EmployeeID, BackupNumber, CreatedDate, ModifiedDate) VALUES(@FingerprintID, @FK_EmployeeID, @BackupNumber, @CreatedDate, @ModifiedDate)", "@FingerprintID", _HREmployeeFingerprint.FingerprintID, "@FK_EmployeeID", _HREmployeeFingerprint.FK_EmployeeID, "@BackupNumber", _HREmployeeFingerprint.BackupNumber, "@CreatedDate", _dataContext.ConvertDateString(_HREmployeeFingerprint.CreatedDate), "@ModifiedDate", _dataContext.ConvertDateString(_HREmployeeFingerprint.ModifiedDate));
             }
             catch (System.Exception)
             {

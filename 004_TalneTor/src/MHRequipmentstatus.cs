@@ -346,8 +346,8 @@ namespace TalneTor
 		{
 			try
 			{
-                DataTable dataRowVersion = _dataContext.GetData("INSERT INTO " + schema + ".[HREquipmentStatus](EquipmentStatusID, ShortCode, StatusName, TypeStatus, CreatedDate, CreateUser, LastModifyDate, LastModifyUser, Inactive) VALUES(@EquipmentStatusID, @ShortCode, @StatusName, @TypeStatus, @CreatedDate, @CreateUser, @LastModifyDate, @LastModifyUser, @Inactive)  returning RowVersion", "@EquipmentStatusID", _HREquipmentStatus.EquipmentStatusID, "@ShortCode", _HREquipmentStatus.ShortCode, "@StatusName", _HREquipmentStatus.StatusName, "@TypeStatus", _HREquipmentStatus.TypeStatus, "@CreatedDate", _dataContext.ConvertDateString(_HREquipmentStatus.CreatedDate), "@CreateUser", _HREquipmentStatus.CreateUser, "@LastModifyDate", _dataContext.ConvertDateString(_HREquipmentStatus.LastModifyDate), "@LastModifyUser", _HREquipmentStatus.LastModifyUser, "@Inactive", _HREquipmentStatus.Inactive);
-				return int.Parse(dataRowVersion.Rows[0][0].ToString());
+                int affected = _dataContext.ExecuteNonQuery("INSERT INTO " + schema + ".[HREquipmentStatus](EquipmentStatusID, ShortCode, StatusName, TypeStatus, CreatedDate, CreateUser, LastModifyDate, LastModifyUser, Inactive) VALUES(@EquipmentStatusID, @ShortCode, @StatusName, @TypeStatus, @CreatedDate, @CreateUser, @LastModifyDate, @LastModifyUser, @Inactive)", "@EquipmentStatusID", _HREquipmentStatus.EquipmentStatusID, "@ShortCode", _HREquipmentStatus.ShortCode, "@StatusName", _HREquipmentStatus.StatusName, "@TypeStatus", _HREquipmentStatus.TypeStatus, "@CreatedDate", _dataContext.ConvertDateString(_HREquipmentStatus.CreatedDate), "@CreateUser", _HREquipmentStatus.CreateUser, "@LastModifyDate", _dataContext.ConvertDateString(_HREquipmentStatus.LastModifyDate), "@LastModifyUser", _HREquipmentStatus.LastModifyUser, "@Inactive", _HREquipmentStatus.Inactive);
+				return affected;
 			}
 			catch
 			{

@@ -214,8 +214,8 @@ namespace TalneTor
         {
             try
             {
-                var table = _dataContext.GetData("INSERT INTO " + schema + ".[HRLeaveType](LeaveTypeID, ShortCode, LeaveTypeName, IsPaid, CreatedDate, CreateUser, LastModifyDate, LastModifyUser, Inactive, ProcessType) VALUES(@LeaveTypeID, @ShortCode, @LeaveTypeName, @IsPaid, @CreatedDate, @CreateUser, @LastModifyDate, @LastModifyUser, @Inactive, @ProcessType)  returning RowVersion", new object[] { "@LeaveTypeID", _HRLeaveType.LeaveTypeID, "@ShortCode", _HRLeaveType.ShortCode, "@LeaveTypeName", _HRLeaveType.LeaveTypeName, "@IsPaid", _HRLeaveType.IsPaid, "@CreatedDate", _dataContext.ConvertDateString(_HRLeaveType.CreatedDate), "@CreateUser", _HRLeaveType.CreateUser, "@LastModifyDate", _dataContext.ConvertDateString(_HRLeaveType.LastModifyDate), "@LastModifyUser", _HRLeaveType.LastModifyUser, "@Inactive", _HRLeaveType.Inactive, "@ProcessType", _HRLeaveType.ProcessType });
-                return int.Parse(table.Rows[0][0].ToString());
+                int affected = _dataContext.ExecuteNonQuery("INSERT INTO " + schema + ".[HRLeaveType](LeaveTypeID, ShortCode, LeaveTypeName, IsPaid, CreatedDate, CreateUser, LastModifyDate, LastModifyUser, Inactive, ProcessType) VALUES(@LeaveTypeID, @ShortCode, @LeaveTypeName, @IsPaid, @CreatedDate, @CreateUser, @LastModifyDate, @LastModifyUser, @Inactive, @ProcessType)", new object[] { "@LeaveTypeID", _HRLeaveType.LeaveTypeID, "@ShortCode", _HRLeaveType.ShortCode, "@LeaveTypeName", _HRLeaveType.LeaveTypeName, "@IsPaid", _HRLeaveType.IsPaid, "@CreatedDate", _dataContext.ConvertDateString(_HRLeaveType.CreatedDate), "@CreateUser", _HRLeaveType.CreateUser, "@LastModifyDate", _dataContext.ConvertDateString(_HRLeaveType.LastModifyDate), "@LastModifyUser", _HRLeaveType.LastModifyUser, "@Inactive", _HRLeaveType.Inactive, "@ProcessType", _HRLeaveType.ProcessType });
+                return affected;
             }
             catch
             {

@@ -278,18 +278,17 @@ namespace TalneTor
 		}
 
 		/// <summary>
-		/// Insert object and return RowVersion
+		/// Insert object and return the affected row count
 		/// </summary>
 
 		public int InsertReturnAutonumber(string schema, HRPayrollAllowance _HRPayrollAllowance)
 		{
 			try {
-				// Unlike InsertOnSubmit, this method never throws. Any failure, including an empty
-				// result, comes back as -1, so callers must test for -1 rather than catch
-				// exceptions.
-				DataTable result = _dataContext.GetData("INSERT INTO "+ schema +".[HRPayrollAllowance](AllowanceID, FK_EmployeeId, FK_AllowanceTypeID, Amount, Note, CreatedDate, CreateUser, LastModifyDate, LastModifyUser, Inactive, ValidDate) VALUES(@AllowanceID, @FK_EmployeeId, @FK_AllowanceTypeID, @Amount, @Note, @CreatedDate, @CreateUser, @LastModifyDate, @LastModifyUser, @Inactive, @ValidDate)  returning RowVersion", "@AllowanceID", _HRPayrollAllowance.AllowanceID, "@FK_EmployeeId", _HRPayrollAllowance.FK_EmployeeId, "@FK_AllowanceTypeID", _HRPayrollAllowance.FK_AllowanceTypeID, "@Amount", _HRPayrollAllowance.Amount, "@Note", _HRPayrollAllowance.Note, "@CreatedDate", _dataContext.ConvertDateString(_HRPayrollAllowance.CreatedDate), "@CreateUser", _HRPayrollAllowance.CreateUser, "@LastModifyDate", _dataContext.ConvertDateString(_HRPayrollAllowance.LastModifyDate), "@LastModifyUser", _HRPayrollAllowance.LastModifyUser, "@Inactive", _HRPayrollAllowance.Inactive, "@ValidDate", _dataContext.ConvertDateString(_HRPayrollAllowance.ValidDate));
-				// The first column of the first returned row is parsed as an int.
-				return int.Parse(result.Rows[0][0].ToString());
+				// Unlike InsertOnSubmit, this method never throws. Any failure comes back as -1, so
+				// callers must test for -1 rather than catch exceptions.
+				int affected = _dataContext.ExecuteNonQuery("INSERT INTO "+ schema +".[HRPayrollAllowance](AllowanceID, FK_EmployeeId, FK_AllowanceTypeID, Amount, Note, CreatedDate, CreateUser, LastModifyDate, LastModifyUser, Inactive, ValidDate) VALUES(@AllowanceID, @FK_EmployeeId, @FK_AllowanceTypeID, @Amount, @Note, @CreatedDate, @CreateUser, @LastModifyDate, @LastModifyUser, @Inactive, @ValidDate)", "@AllowanceID", _HRPayrollAllowance.AllowanceID, "@FK_EmployeeId", _HRPayrollAllowance.FK_EmployeeId, "@FK_AllowanceTypeID", _HRPayrollAllowance.FK_AllowanceTypeID, "@Amount", _HRPayrollAllowance.Amount, "@Note", _HRPayrollAllowance.Note, "@CreatedDate", _dataContext.ConvertDateString(_HRPayrollAllowance.CreatedDate), "@CreateUser", _HRPayrollAllowance.CreateUser, "@LastModifyDate", _dataContext.ConvertDateString(_HRPayrollAllowance.LastModifyDate), "@LastModifyUser", _HRPayrollAllowance.LastModifyUser, "@Inactive", _HRPayrollAllowance.Inactive, "@ValidDate", _dataContext.ConvertDateString(_HRPayrollAllowance.ValidDate));
+				// The affected row count is returned.
+				return affected;
 			}
 			catch {
 				return -1;

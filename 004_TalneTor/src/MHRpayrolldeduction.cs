@@ -297,9 +297,9 @@ public System.Data.DataTable GetDataTable (string schema)
         {
             try
             {
-System.Data.DataTable table =_dataContext.GetData("INSERT INTO " + schema + ".[HRPayrollDeduction](DeductionID, FK_DeductionTypeID, Amount, Note, CreatedDate, CreateUser, LastModifyDate, LastModifyUser, Inactive"
+int affected =_dataContext.ExecuteNonQuery("INSERT INTO " + schema + ".[HRPayrollDeduction](DeductionID, FK_DeductionTypeID, Amount, Note, CreatedDate, CreateUser, LastModifyDate, LastModifyUser, Inactive"
                     + ", FK_EmployeeId) VALUES(@DeductionID, @FK_DeductionTypeID, @Amount, @Note, @CreatedDate, @CreateUser, @LastModifyDate, @LastModifyUser, @Inactive"
-                    + ", @FK_EmployeeId)" + "  returning RowVersion", "@DeductionID", _HRPayrollDeduction.DeductionID
+                    + ", @FK_EmployeeId)", "@DeductionID", _HRPayrollDeduction.DeductionID
                     , "@FK_DeductionTypeID", _HRPayrollDeduction.FK_DeductionTypeID
                     , "@Amount", _HRPayrollDeduction.Amount
                     , "@Note", _HRPayrollDeduction.Note
@@ -310,15 +310,14 @@ System.Data.DataTable table =_dataContext.GetData("INSERT INTO " + schema + ".[H
                     , "@Inactive", _HRPayrollDeduction.Inactive
                     , "@FK_EmployeeId", _HRPayrollDeduction.FK_EmployeeId
                 );
-                // The first column of the first returned row is parsed as an int.
-                return int.Parse(table.Rows[0][0].ToString());
+                // The affected row count is returned.
+                return affected;
 
             }
             catch
             {
-                // Any exception here, including a missing or non-numeric first cell in the result,
-                // is turned into -1 instead of being rethrown, so callers must test for -1 rather
-                // than catch.
+                // Any exception here is turned into -1 instead of being rethrown, so callers must test
+                // for -1 rather than catch.
                 return -1;
             }
         }

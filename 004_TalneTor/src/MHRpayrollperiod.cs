@@ -384,15 +384,14 @@ namespace TalneTor
         {
             try
             {
-                // This insert also reads back a value via "returning RowVersion" and parses the
-                // first cell of the first row as an int.
-                DataTable dtb = _dataContext.GetData("INSERT INTO " + schema + ".[HRPayrollPeriod](PayrollPeriodID, FK_OrganizationID, ShortCode, YearMonth, StartDate, EndDate, IsLocked, CreatedDate, CreateUser, LastModifyDate, LastModifyUser, Inactive, SoLaoDong, NgayCong, GioTangCa, TongThuNhap) VALUES(@PayrollPeriodID, @FK_OrganizationID, @ShortCode, @YearMonth, @StartDate, @EndDate, @IsLocked, @CreatedDate, @CreateUser, @LastModifyDate, @LastModifyUser, @Inactive, @SoLaoDong, @NgayCong, @GioTangCa, @TongThuNhap)  returning RowVersion", "@PayrollPeriodID",_HRPayrollPeriod.PayrollPeriodID, "@FK_OrganizationID",_HRPayrollPeriod.FK_OrganizationID, "@ShortCode",_HRPayrollPeriod.ShortCode, "@YearMonth",_HRPayrollPeriod.YearMonth, "@StartDate",_dataContext.ConvertDateString(_HRPayrollPeriod.StartDate), "@EndDate",_dataContext.ConvertDateString(_HRPayrollPeriod.EndDate), "@IsLocked",_HRPayrollPeriod.IsLocked, "@CreatedDate",_dataContext.ConvertDateString(_HRPayrollPeriod.CreatedDate), "@CreateUser",_HRPayrollPeriod.CreateUser, "@LastModifyDate",_dataContext.ConvertDateString(_HRPayrollPeriod.LastModifyDate), "@LastModifyUser",_HRPayrollPeriod.LastModifyUser, "@Inactive",_HRPayrollPeriod.Inactive, "@SoLaoDong",_HRPayrollPeriod.SoLaoDong, "@NgayCong",_HRPayrollPeriod.NgayCong, "@GioTangCa",_HRPayrollPeriod.GioTangCa, "@TongThuNhap",_HRPayrollPeriod.TongThuNhap);
-                return int.Parse(dtb.Rows[0][0].ToString());
+                // The table's key is a Guid, so the affected row count is returned.
+                int affected = _dataContext.ExecuteNonQuery("INSERT INTO " + schema + ".[HRPayrollPeriod](PayrollPeriodID, FK_OrganizationID, ShortCode, YearMonth, StartDate, EndDate, IsLocked, CreatedDate, CreateUser, LastModifyDate, LastModifyUser, Inactive, SoLaoDong, NgayCong, GioTangCa, TongThuNhap) VALUES(@PayrollPeriodID, @FK_OrganizationID, @ShortCode, @YearMonth, @StartDate, @EndDate, @IsLocked, @CreatedDate, @CreateUser, @LastModifyDate, @LastModifyUser, @Inactive, @SoLaoDong, @NgayCong, @GioTangCa, @TongThuNhap)", "@PayrollPeriodID",_HRPayrollPeriod.PayrollPeriodID, "@FK_OrganizationID",_HRPayrollPeriod.FK_OrganizationID, "@ShortCode",_HRPayrollPeriod.ShortCode, "@YearMonth",_HRPayrollPeriod.YearMonth, "@StartDate",_dataContext.ConvertDateString(_HRPayrollPeriod.StartDate), "@EndDate",_dataContext.ConvertDateString(_HRPayrollPeriod.EndDate), "@IsLocked",_HRPayrollPeriod.IsLocked, "@CreatedDate",_dataContext.ConvertDateString(_HRPayrollPeriod.CreatedDate), "@CreateUser",_HRPayrollPeriod.CreateUser, "@LastModifyDate",_dataContext.ConvertDateString(_HRPayrollPeriod.LastModifyDate), "@LastModifyUser",_HRPayrollPeriod.LastModifyUser, "@Inactive",_HRPayrollPeriod.Inactive, "@SoLaoDong",_HRPayrollPeriod.SoLaoDong, "@NgayCong",_HRPayrollPeriod.NgayCong, "@GioTangCa",_HRPayrollPeriod.GioTangCa, "@TongThuNhap",_HRPayrollPeriod.TongThuNhap);
+                return affected;
             }
             catch
             {
-                // Every failure, including a failed insert or an unparsable returned value, comes
-                // back as -1 instead of an exception. Callers have to check for -1.
+                // Every failure, including a failed insert, comes back as -1 instead of an exception.
+                // Callers have to check for -1.
                 return -1;
             }
         }

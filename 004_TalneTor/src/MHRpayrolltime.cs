@@ -473,9 +473,9 @@ namespace TalneTor
           {
                 try
                 {
-                      DataTable result =  _dataContext.GetData("INSERT INTO " + schema + ".[HRPayrollTime]("
+                      int affected =  _dataContext.ExecuteNonQuery("INSERT INTO " + schema + ".[HRPayrollTime]("
                                     + "PayrollTimeID, FK_EmployeeID, FK_PayrollPeriodID, WorkDate, WorkingDays, OvertimeHours, AdditionalDays, Note, CreatedDate, CreateUser, LastModifyDate, LastModifyUser, Inactive, InW1, OutW1, InW2, OutW2, TangCa150Hour, CN200Hour, Holiday300Hour, DuocPhepTangCa, Night30Hour, Night50Hour, BoSung, InW3, OutW3, RowStatus, CalulationDate, Som, Tre, TongGio, Ca) "
-                                    + "VALUES(@PayrollTimeID, @FK_EmployeeID, @FK_PayrollPeriodID, @WorkDate, @WorkingDays, @OvertimeHours, @AdditionalDays, @Note, @CreatedDate, @CreateUser, @LastModifyDate, @LastModifyUser, @Inactive, @InW1, @OutW1, @InW2, @OutW2, @TangCa150Hour, @CN200Hour, @Holiday300Hour, @DuocPhepTangCa, @Night30Hour, @Night50Hour, @BoSung, @InW3, @OutW3, @RowStatus, @CalulationDate, @Som, @Tre, @TongGio, @Ca)  returning RowVersion",
+                                    + "VALUES(@PayrollTimeID, @FK_EmployeeID, @FK_PayrollPeriodID, @WorkDate, @WorkingDays, @OvertimeHours, @AdditionalDays, @Note, @CreatedDate, @CreateUser, @LastModifyDate, @LastModifyUser, @Inactive, @InW1, @OutW1, @InW2, @OutW2, @TangCa150Hour, @CN200Hour, @Holiday300Hour, @DuocPhepTangCa, @Night30Hour, @Night50Hour, @BoSung, @InW3, @OutW3, @RowStatus, @CalulationDate, @Som, @Tre, @TongGio, @Ca)",
                                  "@PayrollTimeID", _HRPayrollTime.PayrollTimeID,
                                  "@FK_EmployeeID", _HRPayrollTime.FK_EmployeeID,
                                  "@FK_PayrollPeriodID", _HRPayrollTime.FK_PayrollPeriodID,
@@ -509,7 +509,7 @@ namespace TalneTor
                                  "@TongGio", _HRPayrollTime.TongGio,
                                  "@Ca", _HRPayrollTime.Ca
                                  );
-                      return Int32.Parse(result.Rows[0][0].ToString());
+                      return affected;
                 }
                 catch
                 {

@@ -287,9 +287,9 @@ namespace TalneTor
 		public int InsertReturnAutonumber(string schema, T _HRPosition)
 		{
 			try{
-            	string strSql = "INSERT INTO "+schema+".[HRPosition](PositionID, ShortCode, PositionName, Level, CreatedDate, CreateUser, LastModifyDate, LastModifyUser, Inactive) VALUES(@PositionID, @ShortCode, @PositionName, @Level, @CreatedDate, @CreateUser, @LastModifyDate, @LastModifyUser, @Inactive)  returning RowVersion";
-            	var dt=_dataContext.GetData(strSql,"@PositionID", _HRPosition.PositionID,"@ShortCode", _HRPosition.ShortCode,"@PositionName", _HRPosition.PositionName,"@Level", _HRPosition.Level,"@CreatedDate", _dataContext.ConvertDateString(_HRPosition.CreatedDate),"@CreateUser", _HRPosition.CreateUser,"@LastModifyDate", _dataContext.ConvertDateString(_HRPosition.LastModifyDate),"@LastModifyUser", _HRPosition.LastModifyUser,"@Inactive", _HRPosition.Inactive);
-				return int.Parse(dt.Rows[0][0].ToString());
+            	string strSql = "INSERT INTO "+schema+".[HRPosition](PositionID, ShortCode, PositionName, Level, CreatedDate, CreateUser, LastModifyDate, LastModifyUser, Inactive) VALUES(@PositionID, @ShortCode, @PositionName, @Level, @CreatedDate, @CreateUser, @LastModifyDate, @LastModifyUser, @Inactive)";
+            	int affected=_dataContext.ExecuteNonQuery(strSql,"@PositionID", _HRPosition.PositionID,"@ShortCode", _HRPosition.ShortCode,"@PositionName", _HRPosition.PositionName,"@Level", _HRPosition.Level,"@CreatedDate", _dataContext.ConvertDateString(_HRPosition.CreatedDate),"@CreateUser", _HRPosition.CreateUser,"@LastModifyDate", _dataContext.ConvertDateString(_HRPosition.LastModifyDate),"@LastModifyUser", _HRPosition.LastModifyUser,"@Inactive", _HRPosition.Inactive);
+				return affected;
 			}catch {
 				return -1;	
 			}       

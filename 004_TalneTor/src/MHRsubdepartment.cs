@@ -228,8 +228,8 @@ namespace TalneTor
         {
             try
             {
-                DataTable dt = _dataContext.GetData($"INSERT INTO {schema}.[HRSubDepartment](SubDepartmentID, FK_DepartmentID, SubDepartmentName, SubDepartmentDescription, CreatedDate, CreateUser, LastModifyDate, LastModifyUser, Inactive) VALUES(@SubDepartmentID, @FK_DepartmentID, @SubDepartmentName, @SubDepartmentDescription, @CreatedDate, @CreateUser, @LastModifyDate, @LastModifyUser, @Inactive)  returning RowVersion", "@SubDepartmentID", _HRSubDepartment.SubDepartmentID, "@FK_DepartmentID", _HRSubDepartment.FK_DepartmentID, "@SubDepartmentName", _HRSubDepartment.SubDepartmentName, "@SubDepartmentDescription", _HRSubDepartment.SubDepartmentDescription, "@CreatedDate", _dataContext.ConvertDateString(_HRSubDepartment.CreatedDate), "@CreateUser", _HRSubDepartment.CreateUser, "@LastModifyDate", _dataContext.ConvertDateString(_HRSubDepartment.LastModifyDate), "@LastModifyUser", _HRSubDepartment.LastModifyUser, "@Inactive", _HRSubDepartment.Inactive);
-                return int.Parse(dt.Rows[0][0].ToString());
+                int affected = _dataContext.ExecuteNonQuery($"INSERT INTO {schema}.[HRSubDepartment](SubDepartmentID, FK_DepartmentID, SubDepartmentName, SubDepartmentDescription, CreatedDate, CreateUser, LastModifyDate, LastModifyUser, Inactive) VALUES(@SubDepartmentID, @FK_DepartmentID, @SubDepartmentName, @SubDepartmentDescription, @CreatedDate, @CreateUser, @LastModifyDate, @LastModifyUser, @Inactive)", "@SubDepartmentID", _HRSubDepartment.SubDepartmentID, "@FK_DepartmentID", _HRSubDepartment.FK_DepartmentID, "@SubDepartmentName", _HRSubDepartment.SubDepartmentName, "@SubDepartmentDescription", _HRSubDepartment.SubDepartmentDescription, "@CreatedDate", _dataContext.ConvertDateString(_HRSubDepartment.CreatedDate), "@CreateUser", _HRSubDepartment.CreateUser, "@LastModifyDate", _dataContext.ConvertDateString(_HRSubDepartment.LastModifyDate), "@LastModifyUser", _HRSubDepartment.LastModifyUser, "@Inactive", _HRSubDepartment.Inactive);
+                return affected;
             }
             catch { return -1; }
         }

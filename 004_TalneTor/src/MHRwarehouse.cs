@@ -463,20 +463,15 @@ namespace TalneTor
         {
             try
             {
-                // This is sent through GetData so that the value from the "returning" clause comes
-                // back as a result set. The column list leaves out RowVersion, so the database
-                // must fill that column in.
-                DataTable dt = _dataContext.GetData("INSERT INTO " + schema + ".[HRWarehouse](WarehouseID, ShortCode, FK_OrganizationID, WarehouseName, Location, FK_ManagerID, IsActive, CreatedDate, CreateUser, LastModifyDate, LastModifyUser, Inactive) VALUES(@WarehouseID, @ShortCode, @FK_OrganizationID, @WarehouseName, @Location, @FK_ManagerID, @IsActive, @CreatedDate, @CreateUser, @LastModifyDate, @LastModifyUser, @Inactive)  returning RowVersion", "@WarehouseID", _HRWarehouse.WarehouseID, "@ShortCode", _HRWarehouse.ShortCode, "@FK_OrganizationID", _HRWarehouse.FK_OrganizationID, "@WarehouseName", _HRWarehouse.WarehouseName, "@Location", _HRWarehouse.Location, "@FK_ManagerID", _HRWarehouse.FK_ManagerID, "@IsActive", _HRWarehouse.IsActive, "@CreatedDate", _dataContext.ConvertDateString(_HRWarehouse.CreatedDate), "@CreateUser", _HRWarehouse.CreateUser, "@LastModifyDate", _dataContext.ConvertDateString(_HRWarehouse.LastModifyDate), "@LastModifyUser", _HRWarehouse.LastModifyUser, "@Inactive", _HRWarehouse.Inactive);
-                // The first column of the first row is parsed as an int. If the statement returns
-                // no rows, or that value does not parse as an int, the exception is caught and -1
-                // is returned.
-                return int.Parse(dt.Rows[0][0].ToString());
+                // The column list leaves out RowVersion, so the database must fill that column in.
+                int affected = _dataContext.ExecuteNonQuery("INSERT INTO " + schema + ".[HRWarehouse](WarehouseID, ShortCode, FK_OrganizationID, WarehouseName, Location, FK_ManagerID, IsActive, CreatedDate, CreateUser, LastModifyDate, LastModifyUser, Inactive) VALUES(@WarehouseID, @ShortCode, @FK_OrganizationID, @WarehouseName, @Location, @FK_ManagerID, @IsActive, @CreatedDate, @CreateUser, @LastModifyDate, @LastModifyUser, @Inactive)", "@WarehouseID", _HRWarehouse.WarehouseID, "@ShortCode", _HRWarehouse.ShortCode, "@FK_OrganizationID", _HRWarehouse.FK_OrganizationID, "@WarehouseName", _HRWarehouse.WarehouseName, "@Location", _HRWarehouse.Location, "@FK_ManagerID", _HRWarehouse.FK_ManagerID, "@IsActive", _HRWarehouse.IsActive, "@CreatedDate", _dataContext.ConvertDateString(_HRWarehouse.CreatedDate), "@CreateUser", _HRWarehouse.CreateUser, "@LastModifyDate", _dataContext.ConvertDateString(_HRWarehouse.LastModifyDate), "@LastModifyUser", _HRWarehouse.LastModifyUser, "@Inactive", _HRWarehouse.Inactive);
+                // The table's key is a Guid, so the affected row count is returned.
+                return affected;
             }
             catch
             {
-                // This method never throws. Every failure, whether from the database or from
-                // parsing, becomes -1. Callers must check for -1 and cannot tell which step
-                // failed.
+                // This method never throws. Every failure from the database becomes -1. Callers must
+                // check for -1.
                 return -1;
             }
         }

@@ -405,9 +405,9 @@ namespace TalneTor
         {
             try
             {
-                DataTable dt = _dataContext.GetData(@"INSERT INTO " + schema + ".[HRWarehouseInventory](InventoryID, FK_WarehouseID, FK_EquipmentID, Quantity, InventoryIn, InventoryOut, LastUpdated, CreatedDate, CreateUser, LastModifyDate, LastModifyUser, Inactive) VALUES(@InventoryID, @FK_WarehouseID, @FK_EquipmentID, @Quantity, @InventoryIn, @InventoryOut, @LastUpdated, @CreatedDate, @CreateUser, @LastModifyDate, @LastModifyUser, @Inactive)  returning RowVersion", 
+                int affected = _dataContext.ExecuteNonQuery(@"INSERT INTO " + schema + ".[HRWarehouseInventory](InventoryID, FK_WarehouseID, FK_EquipmentID, Quantity, InventoryIn, InventoryOut, LastUpdated, CreatedDate, CreateUser, LastModifyDate, LastModifyUser, Inactive) VALUES(@InventoryID, @FK_WarehouseID, @FK_EquipmentID, @Quantity, @InventoryIn, @InventoryOut, @LastUpdated, @CreatedDate, @CreateUser, @LastModifyDate, @LastModifyUser, @Inactive)", 
 "@InventoryID", _HRWarehouseInventory.InventoryID, "@FK_WarehouseID", _HRWarehouseInventory.FK_WarehouseID, "@FK_EquipmentID", _HRWarehouseInventory.FK_EquipmentID, "@Quantity", _HRWarehouseInventory.Quantity, "@InventoryIn", _HRWarehouseInventory.InventoryIn, "@InventoryOut", _HRWarehouseInventory.InventoryOut, "@LastUpdated", _dataContext.ConvertDateString(_HRWarehouseInventory.LastUpdated), "@CreatedDate", _dataContext.ConvertDateString(_HRWarehouseInventory.CreatedDate), "@CreateUser", _HRWarehouseInventory.CreateUser, "@LastModifyDate", _dataContext.ConvertDateString(_HRWarehouseInventory.LastModifyDate), "@LastModifyUser", _HRWarehouseInventory.LastModifyUser, "@Inactive", _HRWarehouseInventory.Inactive);
-                return int.Parse(dt.Rows[0][0].ToString());
+                return affected;
             }
             catch
             {

@@ -277,14 +277,14 @@ namespace TalneTor
 			}
 		}
 
-        //Insert 1 Dòng xuất ra rowVersion
+        //Insert 1 Dòng, trả về số dòng đã thêm
 		public Int32 InsertReturnAutonumber(string schema, ElleDor.HRWarehouseTransaction _HRWarehouseTransaction)
 		{
 			try
 			{
-				string Sqlcommand="INSERT INTO "+ schema +".[HRWarehouseTransaction](TransactionID, ShortCode, FK_WarehouseID, FK_EmployeeID, TransactionType, TransactionDate, Note, IsApproved, FK_ApprovedByID, ApprovalDate, CreatedDate, CreateUser, LastModifyDate, LastModifyUser, Inactive) VALUES(@TransactionID, @ShortCode, @FK_WarehouseID, @FK_EmployeeID, @TransactionType, @TransactionDate, @Note, @IsApproved, @FK_ApprovedByID, @ApprovalDate, @CreatedDate, @CreateUser, @LastModifyDate, @LastModifyUser, @Inactive)  returning RowVersion";
-				System.Data.DataTable tbl = _dataContext.GetData(Sqlcommand, "@TransactionID", _HRWarehouseTransaction.TransactionID, "@ShortCode", _HRWarehouseTransaction.ShortCode, "@FK_WarehouseID", _HRWarehouseTransaction.FK_WarehouseID, "@FK_EmployeeID", _HRWarehouseTransaction.FK_EmployeeID, "@TransactionType", _HRWarehouseTransaction.TransactionType, "@TransactionDate", _dataContext.ConvertDateString(_HRWarehouseTransaction.TransactionDate), "@Note", _HRWarehouseTransaction.Note, "@IsApproved", _HRWarehouseTransaction.IsApproved, "@FK_ApprovedByID", _HRWarehouseTransaction.FK_ApprovedByID, "@ApprovalDate", _dataContext.ConvertDateString(_HRWarehouseTransaction.ApprovalDate), "@CreatedDate", _dataContext.ConvertDateString(_HRWarehouseTransaction.CreatedDate), "@CreateUser", _HRWarehouseTransaction.CreateUser, "@LastModifyDate", _dataContext.ConvertDateString(_HRWarehouseTransaction.LastModifyDate), "@LastModifyUser", _HRWarehouseTransaction.LastModifyUser, "@Inactive", _HRWarehouseTransaction.Inactive);
-				return Int32.Parse(tbl.Rows[0][0].ToString());
+				string Sqlcommand="INSERT INTO "+ schema +".[HRWarehouseTransaction](TransactionID, ShortCode, FK_WarehouseID, FK_EmployeeID, TransactionType, TransactionDate, Note, IsApproved, FK_ApprovedByID, ApprovalDate, CreatedDate, CreateUser, LastModifyDate, LastModifyUser, Inactive) VALUES(@TransactionID, @ShortCode, @FK_WarehouseID, @FK_EmployeeID, @TransactionType, @TransactionDate, @Note, @IsApproved, @FK_ApprovedByID, @ApprovalDate, @CreatedDate, @CreateUser, @LastModifyDate, @LastModifyUser, @Inactive)";
+				int affected = _dataContext.ExecuteNonQuery(Sqlcommand, "@TransactionID", _HRWarehouseTransaction.TransactionID, "@ShortCode", _HRWarehouseTransaction.ShortCode, "@FK_WarehouseID", _HRWarehouseTransaction.FK_WarehouseID, "@FK_EmployeeID", _HRWarehouseTransaction.FK_EmployeeID, "@TransactionType", _HRWarehouseTransaction.TransactionType, "@TransactionDate", _dataContext.ConvertDateString(_HRWarehouseTransaction.TransactionDate), "@Note", _HRWarehouseTransaction.Note, "@IsApproved", _HRWarehouseTransaction.IsApproved, "@FK_ApprovedByID", _HRWarehouseTransaction.FK_ApprovedByID, "@ApprovalDate", _dataContext.ConvertDateString(_HRWarehouseTransaction.ApprovalDate), "@CreatedDate", _dataContext.ConvertDateString(_HRWarehouseTransaction.CreatedDate), "@CreateUser", _HRWarehouseTransaction.CreateUser, "@LastModifyDate", _dataContext.ConvertDateString(_HRWarehouseTransaction.LastModifyDate), "@LastModifyUser", _HRWarehouseTransaction.LastModifyUser, "@Inactive", _HRWarehouseTransaction.Inactive);
+				return affected;
 			}
 			catch 
 			{

@@ -312,7 +312,7 @@ namespace TalneTor
         {
             try
             {
-                var datatable = _dataContext.GetData(@"INSERT INTO " + schema + ".[IVOrder](OrderCode, FK_IVOrderTypeId, FK_SupplierId, InvoiceNo, InvoiceDate, TotalItem, Note, Inactive, CreateUser, CreateDate, ModifyUser, ModifyDate, FK_IVOrderStatusId) VALUES(@OrderCode, @FK_IVOrderTypeId, @FK_SupplierId, @InvoiceNo, @InvoiceDate, @TotalItem, @Note, @Inactive, @CreateUser, @CreateDate, @ModifyUser, @ModifyDate, @FK_IVOrderStatusId)  returning OrderId",
+                int affected = _dataContext.ExecuteNonQuery(@"INSERT INTO " + schema + ".[IVOrder](OrderCode, FK_IVOrderTypeId, FK_SupplierId, InvoiceNo, InvoiceDate, TotalItem, Note, Inactive, CreateUser, CreateDate, ModifyUser, ModifyDate, FK_IVOrderStatusId) VALUES(@OrderCode, @FK_IVOrderTypeId, @FK_SupplierId, @InvoiceNo, @InvoiceDate, @TotalItem, @Note, @Inactive, @CreateUser, @CreateDate, @ModifyUser, @ModifyDate, @FK_IVOrderStatusId)",
                     "@OrderCode", _IVOrder.OrderCode,
                     "@FK_IVOrderTypeId", _IVOrder.FK_IVOrderTypeId,
                     "@FK_SupplierId", _IVOrder.FK_SupplierId,
@@ -326,7 +326,7 @@ namespace TalneTor
                     "@ModifyUser", _IVOrder.ModifyUser,
                     "@ModifyDate", _dataContext.ConvertDateString(_IVOrder.ModifyDate),
                     "@FK_IVOrderStatusId", _IVOrder.FK_IVOrderStatusId);
-                return Int32.Parse(datatable.Rows[0][0].ToString());
+                return affected;
             }
             catch
             {

@@ -160,7 +160,7 @@ namespace TalneTor
 		{
 			try
 			{
-				var sql = "INSERT INTO " + schema + ".[NotifyRule](NotifyType, RecipientType, RecipientValue, IsActive, Description) VALUES(@NotifyType, @RecipientType, @RecipientValue, @IsActive, @Description)  returning RuleID";
+				var sql = "INSERT INTO " + schema + ".[NotifyRule](NotifyType, RecipientType, RecipientValue, IsActive, Description) VALUES(@NotifyType, @RecipientType, @RecipientValue, @IsActive, @Description); SELECT CAST(SCOPE_IDENTITY() AS INT)";
 				DataTable dt = _dataContext.GetData(sql, new object[] {"@NotifyType", _NotifyRule.NotifyType, "@RecipientType", _NotifyRule.RecipientType, "@RecipientValue", _NotifyRule.RecipientValue, "@IsActive", _NotifyRule.IsActive, "@Description", _NotifyRule.Description});
 				return int.Parse(dt.Rows[0][0].ToString());
 			}

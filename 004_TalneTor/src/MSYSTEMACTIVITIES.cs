@@ -192,7 +192,7 @@ public class MSYstemactivities : ISYstemactivities
 		try
 		{
 			// The new Id is read from the first column of the first row.
-			return int.Parse(_dataContext.GetData("INSERT INTO " + schema + ".[SystemActivities](ActorUserId, ActorName, ActorAvatar, ActionType, ActionText, TargetType, TargetId, TargetTitle, ExtraData, CreatedAt) VALUES(@ActorUserId, @ActorName, @ActorAvatar, @ActionType, @ActionText, @TargetType, @TargetId, @TargetTitle, @ExtraData, @CreatedAt)  returning Id",
+			return int.Parse(_dataContext.GetData("INSERT INTO " + schema + ".[SystemActivities](ActorUserId, ActorName, ActorAvatar, ActionType, ActionText, TargetType, TargetId, TargetTitle, ExtraData, CreatedAt) VALUES(@ActorUserId, @ActorName, @ActorAvatar, @ActionType, @ActionText, @TargetType, @TargetId, @TargetTitle, @ExtraData, @CreatedAt); SELECT CAST(SCOPE_IDENTITY() AS INT)",
 				"@ActorUserId", _SystemActivities.ActorUserId,
 				"@ActorName", _SystemActivities.ActorName,
 				"@ActorAvatar", _SystemActivities.ActorAvatar,
