@@ -624,6 +624,7 @@ namespace TalneTor.Logic
                         Price                = 0,
                         TotalPrice           = 0,
                         FK_GLProductionOrder = kvp.Key.POId,
+                        FK_POLinkId          = poRows.First(p => p.FK_GLProductionOrder == kvp.Key.POId).POLinkId,
                         LineNumber           = wLineNum++
                     });
                 }
@@ -1053,7 +1054,7 @@ namespace TalneTor.Logic
                 {
                     dc.Execute(@"
                         UPDATE GLProductionOrder
-                        SET ProcessTargetQuantity = ISNULL(ProcessTargetQuantity, 0) + @T
+                        SET ProcessTargetQuantity = ISNULL(ProcessTargetQuantity, 0) + ISNULL(@T, 0)
                         WHERE OrderId = @Id",
                         new { T = po.PlannedTargetQty, Id = po.FK_GLProductionOrder });
                 }
@@ -1202,8 +1203,8 @@ namespace TalneTor.Logic
                     dc.Execute(@"
                         UPDATE GLProductionOrder
                         SET ProcessTargetQuantity = CASE
-                                WHEN ISNULL(ProcessTargetQuantity, 0) - @T < 0 THEN 0
-                                ELSE ISNULL(ProcessTargetQuantity, 0) - @T END
+                                WHEN ISNULL(ProcessTargetQuantity, 0) - ISNULL(@T, 0) < 0 THEN 0
+                                ELSE ISNULL(ProcessTargetQuantity, 0) - ISNULL(@T, 0) END
                         WHERE OrderId = @Id",
                         new { T = po.PlannedTargetQty, Id = po.FK_GLProductionOrder });
                 }
