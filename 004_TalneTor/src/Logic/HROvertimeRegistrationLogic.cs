@@ -563,7 +563,7 @@ namespace TalneTor.Logic
 
                     item = new ElleDor.HROvertimeRegistration();
                     item.OvertimeID = Guid.NewGuid();
-                    item.FK_EmployeeID = Guid.NewGuid();
+                    item.FK_EmployeeID = input.FK_EmployeeID;
                     item.FK_ApproverID = string.Empty;
                 }
 
