@@ -295,6 +295,7 @@ namespace TalneTor.Logic
                     item = new AppVersion();
                     item.Id = Guid.NewGuid();
                     item.CreateAt = CurrentTime;
+                    item.CreateBy = input.CreateBy;
                 }
                 item.FK_App = input.FK_App;
                 item.Version = input.Version;
@@ -303,8 +304,6 @@ namespace TalneTor.Logic
                 item.Checksum = input.Checksum;
                 item.ReleaseNote = input.ReleaseNote;
                 item.ForceUpdate = input.ForceUpdate;
-                // CreateBy is overwritten on the update path as well, unlike Update.
-                item.CreateBy = input.CreateBy;
                 item.IsActive = input.IsActive;
                 if (isNew)
                 {

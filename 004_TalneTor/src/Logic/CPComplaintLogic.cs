@@ -455,6 +455,7 @@ namespace TalneTor.Logic
                     item.ComplaintId = Guid.NewGuid();
                     item.CreateDate = currentTime;
                     item.UpdateDate = currentTime;
+                    item.CreateUser = input.CreateUser;
                 }
 
                 item.ComplaintCode = input.ComplaintCode;
@@ -465,8 +466,6 @@ namespace TalneTor.Logic
                 item.AssignedToUser = input.AssignedToUser;
                 item.FK_ComplaintMethod = input.FK_ComplaintMethod;
                 item.CompensateAmount = input.CompensateAmount;
-                // CreateUser is taken from input on the update path as well as on create.
-                item.CreateUser = input.CreateUser;
                 item.UpdateUser = input.UpdateUser;
                
                 if (isNew)

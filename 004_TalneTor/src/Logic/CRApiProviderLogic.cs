@@ -326,7 +326,7 @@ namespace TalneTor.Logic
                     item.TokenJson = string.Empty;
                     item.FK_GroupFilter = 0;
                     item.CreateDate = currentTime;
-                    item.ModifyDate = currentTime;
+                    item.CreateUser = input.CreateUser;
                 }
 
                 item.ProviderId = input.ProviderId;
@@ -343,8 +343,8 @@ namespace TalneTor.Logic
                 item.TokenRefresh = string.Empty;
                 item.TokenJson = string.Empty;
                 item.FK_GroupFilter = 0;
-                item.CreateUser = input.CreateUser;
                 item.ModifyUser = input.ModifyUser;
+                item.ModifyDate = currentTime;
                 item.FK_ProviderType = input.FK_ProviderType;
 
 

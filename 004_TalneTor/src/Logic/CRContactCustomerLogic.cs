@@ -386,6 +386,7 @@ namespace TalneTor.Logic
 					item.ContactCustomerId = Guid.NewGuid();
 					item.CreateDate = currentTime;
 					item.Inactive = true;
+					item.CreateUser = input.CreateUser;
 				}
 				item.FK_CustomerId = input.FK_CustomerId;
 				item.ContactName = input.ContactName;
@@ -394,8 +395,6 @@ namespace TalneTor.Logic
 				item.ContactPhoneNumber = input.ContactPhoneNumber;
 				item.ContactAddress = input.ContactAddress;
 				item.FK_CountryId = input.FK_CountryId;
-				// CreateUser is overwritten from the input on update as well as on insert.
-				item.CreateUser = input.CreateUser;
 				item.ModifyUser = input.ModifyUser;
 				item.ModifyDate = currentTime;
 				if (insert)

@@ -382,7 +382,6 @@ namespace TalneTor.Logic
                     item.ContactCustomerId = Guid.NewGuid();
                     item.FK_CustomerId = new Guid();
                     item.CreateDate = currentTime;
-                    item.ModifyDate = currentTime;
                 }
                 item.ContactName = input.ContactName;
                 item.ContactPosition = input.ContactPosition;
@@ -392,6 +391,7 @@ namespace TalneTor.Logic
                 item.FK_CountryId = input.FK_CountryId;
                 item.CreateUser = input.CreateUser;
                 item.ModifyUser = input.ModifyUser;
+                item.ModifyDate = currentTime;
 
                 if (insert)
                 {

@@ -384,12 +384,11 @@ namespace TalneTor.Logic
                     sqlInput = new CRCountry();
                     sqlInput.CreateDate = currentTime;
                     sqlInput.ModifyDate = currentTime;
+                    sqlInput.CreateUser = input.CreateUser;
                 }
                 sqlInput.CountryId = input.CountryId;
                 sqlInput.CountryName = input.CountryName;
                 sqlInput.CountryCode = input.CountryCode;
-                // CreateUser is overwritten on update as well, unlike in Update.
-                sqlInput.CreateUser = input.CreateUser;
                 sqlInput.ModifyUser = input.ModifyUser;
                 sqlInput.TextColor = input.TextColor;
                 sqlInput.BackColor = input.BackColor;

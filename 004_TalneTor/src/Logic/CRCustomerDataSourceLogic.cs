@@ -485,7 +485,7 @@ namespace TalneTor.Logic
                     // The lookup below therefore uses item.DataSourceId.
                     item.DataSourceId = System.Guid.NewGuid();
                     item.CreateDate = currentTime;
-                    item.ModifyDate = currentTime;
+                    item.CreateUser = input.CreateUser;
 
                 }
 
@@ -497,10 +497,8 @@ namespace TalneTor.Logic
                 item.FK_ContryId = input.FK_ContryId;
                 item.StartDate = input.StartDate;
                 item.EndDate = input.EndDate;
-                // In both the insert and the update branch, CreateUser is overwritten from the
-                // input.
-                item.CreateUser = input.CreateUser;
                 item.ModifyUser = input.ModifyUser;
+                item.ModifyDate = currentTime;
                 item.SortIndex = input.SortIndex;
                 #endregion
 

@@ -425,7 +425,7 @@ namespace TalneTor.Logic
                     item.GroupSourceId = System.Guid.NewGuid();
                     item.FK_MasterSource = 0;
                     item.CreateDate = currentTime;
-                    item.ModifyDate = currentTime;
+                    item.CreateUser = input.CreateUser;
 
                 }
 
@@ -437,9 +437,8 @@ namespace TalneTor.Logic
                 item.Website = input.Website;
                 item.Phone = input.Phone;
                 item.Note = input.Note;
-                // CreateUser is taken from the input on both the insert and the update path.
-                item.CreateUser = input.CreateUser;
                 item.ModifyUser = input.ModifyUser;
+                item.ModifyDate = currentTime;
                 item.NotityDate = input.NotityDate;
                 item.SortIndex = input.SortIndex;
                 #endregion

@@ -311,11 +311,10 @@ namespace TalneTor.Logic
                     item = new CRCustomerSource();
                     item.CustomerSourceId = Guid.NewGuid();
                     item.CreateDate = currentTime;
+                    item.CreateUser = input.CreateUser;
                 }
                 item.CustomerSourceName = input.CustomerSourceName;
-                // CreateUser is overwritten on update as well as insert, unlike Update. ModifyDate
-                // is set on both, and inactive is never set here.
-                item.CreateUser = input.CreateUser;
+                // ModifyDate is set on both paths, and inactive is never set here.
                 item.ModifyUser = input.ModifyUser;
                 item.ModifyDate = currentTime;
                 item.TextColor = input.TextColor;

@@ -345,7 +345,7 @@ namespace TalneTor.Logic
                     item.Id = Guid.NewGuid();
 
                     item.CreateDate = currentTime;
-                    item.ModifyDate = currentTime;
+                    item.CreateUser = input.CreateUser;
                 }
                 item.FK_Customer = input.FK_Customer;
                 item.FK_CustomerContact = input.FK_CustomerContact;
@@ -361,9 +361,8 @@ namespace TalneTor.Logic
                 item.FK_FactoryVisitStatus = input.FK_FactoryVisitStatus;
                 item.MeetingContent = input.MeetingContent;
                 item.IsOrdered = input.IsOrdered;
-                // CreateUser is written on both insert and update here, unlike in Update.
-                item.CreateUser = input.CreateUser;
                 item.ModifyUser = input.ModifyUser;
+                item.ModifyDate = currentTime;
                 if (insert)
                 {
                     dc.CRfactoryvisit.InsertOnSubmit(ConnectionData.Schema, item);

@@ -396,19 +396,17 @@ namespace TalneTor.Logic
                 {
                     insert = true;
 
-                    // CreateDate and ModifyDate are set only here, for new rows; an existing row
-                    // keeps both dates.
+                    // CreateDate is set only here, for new rows; an existing row keeps it.
                     item = new CRHistoryContact()
                     {
                         HistoryContactId = Guid.NewGuid(),
                         CreateDate = currentTime,
-                        ModifyDate = currentTime,
                     };
+                    item.CreateUser = input.CreateUser;
                 }
                 item.HistoryContactName = input.HistoryContactName;
-                // Unlike Update, this path also overwrites CreateUser on existing rows.
-                item.CreateUser = input.CreateUser;
                 item.ModifyUser = input.ModifyUser;
+                item.ModifyDate = currentTime;
                 item.Notes = input.Notes;
                 item.FK_CustomerId = input.FK_CustomerId;
                 item.FK_ContactMethod = input.FK_ContactMethod;

@@ -363,11 +363,10 @@ namespace TalneTor.Logic
                     sqlInput = new CRKhuVuc();
                     sqlInput.CreateDate = currentTime;
                     sqlInput.ModifyDate = currentTime;
+                    sqlInput.CreateUser = input.CreateUser;
                 }
                 sqlInput.KhuVucId = input.KhuVucId;
                 sqlInput.TenKhuVuc = input.TenKhuVuc;
-                // CreateUser is overwritten on update too, unlike in Update.
-                sqlInput.CreateUser = input.CreateUser;
                 sqlInput.ModifyUser = input.ModifyUser;
 
                 if (isNew)

@@ -369,13 +369,13 @@ namespace TalneTor.Logic
                     sqlInput = new CRLoadingPort();
                     sqlInput.CreateDate = currentTime;
                     sqlInput.ModifyDate = currentTime;
+                    sqlInput.CreateUser = input.CreateUser;
                 }
                 // On this path the id comes from input.LoadingPortId and is not generated, so the
                 // caller must supply the number.
                 sqlInput.LoadingPortId = input.LoadingPortId;
                 sqlInput.LoadingPortName = input.LoadingPortName;
                 sqlInput.UnLoCode = input.UnLoCode;
-                sqlInput.CreateUser = input.CreateUser;
                 sqlInput.ModifyUser = input.ModifyUser;
                 sqlInput.PortType = input.PortType;
 

@@ -340,20 +340,20 @@ namespace TalneTor.Logic
                 {
                     insert = true;
 
-                    // Dates are set only for new rows. Inactive is not set here, so a new row gets
+                    // CreateDate is set only for new rows. Inactive is not set here, so a new row gets
                     // the entity's default.
                     item = new CRProductCategory()
                     {
 
                         CreateDate = currentTime,
-                        ModifyDate = currentTime,
                     };
+                    item.CreateUser = input.CreateUser;
                 }
                 item.CategoryId = input.CategoryId;
                 item.CategoryCode = input.CategoryCode;
                 item.CatergoryName = input.CatergoryName;
-                item.CreateUser = input.CreateUser;
                 item.ModifyUser = input.ModifyUser;
+                item.ModifyDate = currentTime;
 
                 if (insert)
                 {

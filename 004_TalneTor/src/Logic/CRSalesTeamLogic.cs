@@ -320,10 +320,10 @@ namespace TalneTor.Logic
                 {
                     blnIsNew = true;
                     item = new CRSalesTeam();
+                    item.CreateUser = input.CreateUser;
                 }
                 item.TeamId = input.TeamId;
                 item.TeamName = input.TeamName;
-                item.CreateUser = input.CreateUser;
                 item.CreateDate = input.CreateDate;
                 item.ModifyUser = input.ModifyUser;
                 item.ModifyDate = input.ModifyDate;

@@ -346,12 +346,12 @@ namespace TalneTor.Logic
                     item = new CRSampleApprovalConfig();
                     item.Id = Guid.NewGuid();
                     item.CreatedAt = now;
+                    item.CreatedBy = input.CreatedBy;
                 }
                 item.FK_User = input.FK_User;
                 item.FK_Approver = input.FK_Approver;
                 item.ApprovalLevel = input.ApprovalLevel;
-                // CreatedBy is overwritten on update as well. CreatedAt is set only for new rows.
-                item.CreatedBy = input.CreatedBy;
+                // CreatedBy and CreatedAt are set only for new rows.
 
                 if (blnIsNew)
                 {

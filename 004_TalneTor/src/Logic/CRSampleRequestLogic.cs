@@ -794,13 +794,13 @@ namespace TalneTor.Logic
                     item = new CRSampleRequest();
                     item.SampleRequestId = Guid.NewGuid();
                     item.CreateDate = currentTime;
+                    item.CreateUser = input.CreateUser;
                 }
                 item.SampleCode = input.SampleCode;
                 item.FK_CustomerDataId = input.FK_CustomerDataId;
                 item.ProductInfo = input.ProductInfo;
                 item.FK_Sale = input.FK_Sale;
                 item.FK_SaleAdmin = input.FK_SaleAdmin;
-                item.CreateUser = input.CreateUser;
                 item.ApprovedDate = input.ApprovedDate;
                 item.ApprovedUser = input.ApprovedUser;
                 item.ApprovedNote = input.ApprovedNote;

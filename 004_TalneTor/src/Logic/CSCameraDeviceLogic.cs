@@ -494,7 +494,7 @@ namespace TalneTor.Logic
                     item = new CSCameraDevice();
                     item.Id = Guid.NewGuid();
                     item.CreateDate = currentTime;
-                    item.UpdateDate = currentTime;
+                    item.CreateUser = input.CreateUser;
                 }
                 item.DeviceName = input.DeviceName;
                 item.IpAddress = input.IpAddress;
@@ -506,9 +506,8 @@ namespace TalneTor.Logic
                 item.RtspPort = input.RtspPort;
                 item.SnapShotUrl = input.SnapShotUrl;
                 item.SnapShotPort = input.SnapShotPort;
-                // CreateUser is overwritten on updates too, not only on inserts.
-                item.CreateUser = input.CreateUser;
                 item.UpdateUser = input.UpdateUser;
+                item.UpdateDate = currentTime;
                 if (insert)
                 {
                     dc.CScameradevice.InsertOnSubmit(ConnectionData.Schema, item);

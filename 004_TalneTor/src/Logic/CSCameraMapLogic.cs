@@ -530,7 +530,7 @@ namespace TalneTor.Logic
 
         /// <summary>
         /// Updates the map when MapId exists, otherwise inserts it under a new Guid. Both paths
-        /// clear the file fields and overwrite CreateUser.
+        /// clear the file fields.
         /// </summary>
         public async Task<view_CSCameraMap> CreateOrUpdateMasterOnly(Guid MapId, CSCameraMapLogicInputDto input)
         {
@@ -552,12 +552,12 @@ namespace TalneTor.Logic
                     item.FilePath = string.Empty;
                     item.FileNameWithExt = string.Empty;
                     item.CreateDate = currentTime;
+                    item.CreateUser = input.CreateUser;
                 }
                 item.MapName = input.MapName;
                 item.FK_OrganizationId = input.FK_OrganizationId;
                 item.FilePath = string.Empty;
                 item.FileNameWithExt = string.Empty;
-                item.CreateUser = input.CreateUser;
                 if (insert)
                 {
                     dc.CScameramap.InsertOnSubmit(ConnectionData.Schema, item);

@@ -397,15 +397,14 @@ namespace TalneTor.Logic
                     item = new CSGroupView();
                     item.Id = Guid.NewGuid();
                     item.CreateDate = currentTime;
+                    item.CreateUser = input.CreateUser;
                 }
 
                 // Update thông tin
                 item.GroupName = input.GroupName;
                 item.GroupImage = input.GroupImage;
                 item.IsPublic = input.IsPublic;
-                // On this path CreateUser is written on update as well as on insert, and
-                // organization, text color and sort index are never set.
-                item.CreateUser = input.CreateUser;
+                // On this path organization, text color and sort index are never set.
                 if (insert) dc.CSgroupview.InsertOnSubmit(ConnectionData.Schema, item);
                 else dc.CSgroupview.Update(ConnectionData.Schema, item);
 

@@ -324,11 +324,11 @@ namespace TalneTor.Logic
                     item = new DSPriority();
                     item.Id = Guid.NewGuid();
                     item.CreateDate = currentTime;
-                    item.ModifyDate = currentTime;
+                    item.CreateUser = input.CreateUser;
                 }
                 item.PriorityName = input.PriorityName;
-                item.CreateUser = input.CreateUser;
                 item.ModifyUser = input.ModifyUser;
+                item.ModifyDate = currentTime;
                 item.PriorityColor = input.PriorityColor;
                 if (insert)
                 {

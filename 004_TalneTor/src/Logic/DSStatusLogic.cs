@@ -329,12 +329,12 @@ namespace TalneTor.Logic
                     insert = true;
                     item = new DSStatus();
                     item.CreateDate = currentTime;
-                    item.ModifyDate = currentTime;
+                    item.CreateUser = input.CreateUser;
                 }
                 item.Id = input.Id;
                 item.StatusName = input.StatusName;
-                item.CreateUser = input.CreateUser;
                 item.ModifyUser = input.ModifyUser;
+                item.ModifyDate = currentTime;
                 item.Color = input.Color;
                 if (insert)
                 {

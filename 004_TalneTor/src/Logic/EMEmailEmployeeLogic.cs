@@ -430,7 +430,7 @@ namespace TalneTor.Logic
                 {
                     insert = true; item = new EMEmailEmployee();
                     item.CreateDate = currentTime;
-                    item.ModifyDate = currentTime;
+                    item.CreateUser = input.CreateUser;
                 }
 
                 item.Id = input.Id;
@@ -438,8 +438,8 @@ namespace TalneTor.Logic
                 item.FK_ServerMail = input.FK_ServerMail;
                 item.Email = input.Email;
                 item.Password = input.Password;
-                item.CreateUser = input.CreateUser;
                 item.ModifyUser = input.ModifyUser;
+                item.ModifyDate = currentTime;
                 if (insert)
                 {
                     dc.EMemailemployee.InsertOnSubmit(ConnectionData.Schema, item);

@@ -356,7 +356,7 @@ namespace TalneTor.Logic
                 else
                 {
                     // On update, LastRPM, LastCount, LastQC and LastTherminal are reset to 0, as
-                    // on insert. FK_GLine and ModifyDate are not changed.
+                    // on insert. FK_GLine is not changed.
                     item.DeviceId = input.DeviceId;
                     item.DeviceName = input.DeviceName;
                     item.FK_GateWayId = input.FK_GateWayId;
@@ -364,8 +364,8 @@ namespace TalneTor.Logic
                     item.LastCount = 0;
                     item.LastQC = 0;
                     item.LastTherminal = 0;
-                    item.CreateUser = input.CreateUser;
                     item.MofifyUser = input.MofifyUser;
+                    item.ModifyDate = currentTime;
                 }
 
                 if (insert)

@@ -356,10 +356,11 @@ namespace TalneTor.Logic
                     insert = true;
                     item = new GLFactory();
                     item.FactoryId = Guid.NewGuid();
-                    // Create and modify times are stamped only on insert. An update through this
-                    // method keeps the stored MofifyDate.
+                    // CreateDate is stamped only on insert.
                     item.CreateDate = currentTime;
-                    item.MofifyDate = currentTime;
+#pragma warning disable CS0618 // 類型或成員已經過變更
+                    item.CreateUser = input.CreateUser;
+#pragma warning restore CS0618 // 類型或成員已經過變更
                 }
 #pragma warning disable CS0618 // 類型或成員已經過變更
                 item.FactoryName = input.FactoryName;
@@ -374,11 +375,8 @@ namespace TalneTor.Logic
                 item.Note = input.Note;
 #pragma warning restore CS0618 // 類型或成員已經過變更
 #pragma warning disable CS0618 // 類型或成員已經過變更
-                // Unlike Update, this overwrites CreateUser on existing records as well.
-                item.CreateUser = input.CreateUser;
-#pragma warning restore CS0618 // 類型或成員已經過變更
-#pragma warning disable CS0618 // 類型或成員已經過變更
                 item.MofifyUser = input.MofifyUser;
+                item.MofifyDate = currentTime;
 #pragma warning restore CS0618 // 類型或成員已經過變更
 
                 if (insert)

@@ -362,10 +362,11 @@ namespace TalneTor.Logic
                 {
                     insert = true;
                     item = new GLGateway();
-                    // Timestamps are set only on insert. Updating through this path leaves
-                    // ModifyDate unchanged.
+                    // CreateDate is set only on insert.
                     item.CreateDate = currentTime;
-                    item.ModifyDate = currentTime;
+#pragma warning disable CS0618 // 類型或成員已經過變更
+                    item.CreateUser = input.CreateUser;
+#pragma warning restore CS0618 // 類型或成員已經過變更
                 }
 #pragma warning disable CS0618 // 類型或成員已經過變更
                 item.GatewayId = input.GatewayId;
@@ -386,11 +387,8 @@ namespace TalneTor.Logic
                 item.FK_FactoryId = input.FK_FactoryId;
 #pragma warning restore CS0618 // 類型或成員已經過變更
 #pragma warning disable CS0618 // 類型或成員已經過變更
-                // CreateUser is overwritten on existing rows too, not only on insert.
-                item.CreateUser = input.CreateUser;
-#pragma warning restore CS0618 // 類型或成員已經過變更
-#pragma warning disable CS0618 // 類型或成員已經過變更
                 item.ModifyUser = input.ModifyUser;
+                item.ModifyDate = currentTime;
 #pragma warning restore CS0618 // 類型或成員已經過變更
 
                 if (insert)

@@ -321,10 +321,11 @@ namespace TalneTor.Logic
                 {
                     insert = true;
                     item = new GLLine();
-                    // Timestamps are set only when inserting. An update here keeps the stored
-                    // LastUpdate.
-                    item.LastUpdate = currentTime;
+                    // CreateDate is set only when inserting.
                     item.CreateDate = currentTime;
+#pragma warning disable CS0618 // 類型或成員已經過變更
+                    item.CreateUser = input.CreateUser;
+#pragma warning restore CS0618 // 類型或成員已經過變更
                 }
 #pragma warning disable CS0618 // 類型或成員已經過變更
                 item.Id = input.Id;
@@ -334,10 +335,7 @@ namespace TalneTor.Logic
 #pragma warning restore CS0618 // 類型或成員已經過變更
 #pragma warning disable CS0618 // 類型或成員已經過變更
                 item.UserUpdate = input.UserUpdate;
-#pragma warning restore CS0618 // 類型或成員已經過變更
-#pragma warning disable CS0618 // 類型或成員已經過變更
-                // Overwrites CreateUser on existing lines as well.
-                item.CreateUser = input.CreateUser;
+                item.LastUpdate = currentTime;
 #pragma warning restore CS0618 // 類型或成員已經過變更
 
                 if (insert)

@@ -394,10 +394,9 @@ namespace TalneTor.Logic
                     isCreateNew = true;
 
                     upsertRecord = new GLOrderBank();
-                    // Timestamps are set only on insert, so an existing row keeps its stored
-                    // CreateDate and LastUpdate.
+                    // CreateDate is set only on insert, so an existing row keeps its stored one.
                     upsertRecord.CreateDate = dtNow;
-                    upsertRecord.LastUpdate = dtNow;
+                    upsertRecord.CreateUser = input.CreateUser;
                 }
                 #endregion
 
@@ -415,8 +414,8 @@ namespace TalneTor.Logic
                 upsertRecord.IsDefault = input.IsDefault;
                 upsertRecord.SortOrder = input.SortOrder;
                 
-                upsertRecord.CreateUser = input.CreateUser;
                 upsertRecord.UserUpdate = input.UserUpdate;
+                upsertRecord.LastUpdate = dtNow;
                 #endregion
 
                 #region Save

@@ -547,13 +547,13 @@ namespace TalneTor.Logic
                     item = new GLOrderFileUpload();
                     item.Id = Guid.NewGuid();
                     item.CreateDate = currentTime;
+                    item.CreateUser = input.CreateUser;
                 }
                 // On insert or update, only the order, title, path and user are set. Inactive,
                 // FileNameWithExt and GroupFile keep their default or existing values.
                 item.FK_Order = input.FK_Order;
                 item.Title = input.Title;
                 item.FilePath = input.FilePath;
-                item.CreateUser = input.CreateUser;
                 if (insert)
                 {
                     dc.GLorderfileupload.InsertOnSubmit(ConnectionData.Schema, item);

@@ -2236,7 +2236,6 @@ namespace TalneTor.Logic
                 {
                     insert = true;
                     item = new GLOrder();
-                    item.LastUpdate = currentTime;
                     item.CreateDate = currentTime;
                 }
                 item.SoPi = input.SoPi;
@@ -2290,6 +2289,7 @@ namespace TalneTor.Logic
                 item.KTThuNoXacNhanRelease = input.KTThuNoXacNhanRelease;
                 item.KTThuNoTraChungTu = input.KTThuNoTraChungTu;
                 item.UserUpdate = input.UserUpdate;
+                item.LastUpdate = currentTime;
                 item.CreateUser = input.CreateUser;
                 item.ComputerWorking = input.ComputerWorking;
                 if (insert)

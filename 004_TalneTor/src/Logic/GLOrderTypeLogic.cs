@@ -315,8 +315,7 @@ namespace TalneTor.Logic
 
         /// <summary>
         /// When no row matches Id, it inserts one under a new Guid rather than the Id passed in.
-        /// Callers must use the Id in the result, not the one they sent. LastUpdate is set only on
-        /// insert.
+        /// Callers must use the Id in the result, not the one they sent.
         /// </summary>
         public async Task<view_GLOrderType> CreateOrUpdateMasterOnly(Guid Id, GLOrderTypeLogicInputDto input)
         {
@@ -333,7 +332,6 @@ namespace TalneTor.Logic
                     item = new GLOrderType()
                     {
                         Id = Guid.NewGuid(),
-                        LastUpdate = currentTime,
                         CreateDate = currentTime,
                     };
                 }
@@ -341,6 +339,7 @@ namespace TalneTor.Logic
                 item.OrderTypeName = input.OrderTypeName;
                 item.IsFund = input.IsFund;
                 item.UserUpdate = input.UserUpdate;
+                item.LastUpdate = currentTime;
                 item.CreateUser = input.CreateUser;
                 if (insert)
                 {

@@ -373,6 +373,7 @@ namespace TalneTor.Logic
                     upsertRecord = new GLProductionOrderCases();
                     // CreateDate is set only when inserting.
                     upsertRecord.CreateDate = dtNow;
+                    upsertRecord.CreateUser = input.CreateUser;
                 }
                 #endregion
 
@@ -380,7 +381,6 @@ namespace TalneTor.Logic
                 upsertRecord.CaseId = input.CaseId;
                 upsertRecord.CaseName = input.CaseName;
                 
-                upsertRecord.CreateUser = input.CreateUser;
                 #endregion
 
                 #region Save

@@ -264,10 +264,10 @@ namespace TalneTor.Logic
 						isNew = true;
 						orGLProductionOrderPackaging = new GLProductionOrderPackaging();
 						orGLProductionOrderPackaging.CreateDate = CurrentTime;
+						orGLProductionOrderPackaging.CreateUser = input.CreateUser;
 					}
 					orGLProductionOrderPackaging.PackagingId = input.PackagingId;
 					orGLProductionOrderPackaging.PackagingName = input.PackagingName;
-					orGLProductionOrderPackaging.CreateUser = input.CreateUser;
 					if (isNew)
 					{
 						dc.GLproductionorderpackaging.InsertOnSubmit(ConnectionData.Schema, orGLProductionOrderPackaging);

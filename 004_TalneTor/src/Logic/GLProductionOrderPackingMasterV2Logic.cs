@@ -327,8 +327,7 @@ namespace TalneTor.Logic
 
         /// <summary>
         /// When no row has the given id, a new row is inserted under a freshly generated id rather
-        /// than the one passed in. On update, CreateUser is overwritten with the input's user while
-        /// CreateDate is kept.
+        /// than the one passed in. On update, CreateUser and CreateDate are kept.
         /// </summary>
         public async Task<view_GLProductionOrderPackingMaster> CreateOrUpdateMasterOnly(Guid PackingMasterId, GLProductionOrderPackingMasterV2LogicInputDto input)
         {
@@ -346,12 +345,12 @@ namespace TalneTor.Logic
                     masterObj = new GLProductionOrderPackingMaster();
                     masterObj.PackingMasterId = Guid.NewGuid();
                     masterObj.CreateDate = time;
+                    masterObj.CreateUser = input.CreateUser;
                 }
                 masterObj.FK_Packaging = input.FK_Packaging;
                 masterObj.FK_Volume = input.FK_Volume;
                 masterObj.FK_Specifications = input.FK_Specifications;
                 masterObj.FK_Cases = input.FK_Cases;
-                masterObj.CreateUser = input.CreateUser;
                 masterObj.QuantityOfCont = input.QuantityOfCont;
                 if (isNew)
                     dc.GLproductionorderpackingmaster.InsertOnSubmit(ConnectionData.Schema, masterObj);

@@ -292,7 +292,7 @@ namespace TalneTor.Logic
 
         /// <summary>
         /// When no row is found, the new row takes input.SpecificationId rather than the argument,
-        /// and CreateDate is set only in that case. CreateUser is overwritten on update as well.
+        /// and CreateDate and CreateUser are set only in that case.
         /// The view read uses the id after the input has been applied.
         /// </summary>
         public async Task<view_GLProductionOrderSpecifications> CreateOrUpdateMasterOnly(int SpecificationId, GLProductionOrderSpecificationsLogicInputDto input)
@@ -310,10 +310,10 @@ namespace TalneTor.Logic
                     isNew = true;
                     masterObj = new GLProductionOrderSpecifications();
                     masterObj.CreateDate = time;
+                    masterObj.CreateUser = input.CreateUser;
                 }
                 masterObj.SpecificationId = input.SpecificationId;
                 masterObj.Specification = input.Specification;
-                masterObj.CreateUser = input.CreateUser;
                 if (isNew)
                     dc.GLproductionorderspecifications.InsertOnSubmit(ConnectionData.Schema, masterObj);
                 else

@@ -415,13 +415,13 @@ namespace TalneTor.Logic
                     bNew = true;
                     item = new GLProductionOrderVolume();
                     item.CreateDate = dtServer;
+                    item.CreateUser = input.CreateUser;
                 }
 
                 // The key is taken from input and not from the VolumeId argument, which is used
                 // only for the lookup above.
                 item.VolumeId = input.VolumeId;
                 item.VolumeName = input.VolumeName;
-                item.CreateUser = input.CreateUser;
 
                 if (bNew)
                 {

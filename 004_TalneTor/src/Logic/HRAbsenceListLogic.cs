@@ -295,7 +295,7 @@ namespace TalneTor.Logic
 
         /// <summary>
         /// A missing Id causes an insert under a new Guid, not the Id given. On update, CreateUser
-        /// is overwritten from the input and CreateDate is kept.
+        /// and CreateDate are kept.
         /// </summary>
         public async Task<view_HRAbsenceList> CreateOrUpdateMasterOnly(Guid Id, HRAbsenceListLogicInputDto input)
         {
@@ -314,10 +314,10 @@ namespace TalneTor.Logic
                         Id = Guid.NewGuid(),
                         CreateDate = currentTime,
                     };
+                    item.CreateUser = input.CreateUser;
                 }
                 item.FK_EmployeeId = input.FK_EmployeeId;
                 item.Note = input.Note;
-                item.CreateUser = input.CreateUser;
                 if (insert)
                 {
                     dc.HRabsencelist.InsertOnSubmit(ConnectionData.Schema, item);

@@ -302,8 +302,7 @@ namespace TalneTor.Logic
 
         /// <summary>
         /// When BankID is not found, it inserts under a new Guid, not the BankID given.
-        /// LastModifyDate is set only on insert. On update, CreateUser is overwritten from the
-        /// input.
+        /// CreateUser is set only on insert.
         /// </summary>
         public async Task<view_HRBank> CreateOrUpdateMasterOnly(Guid BankID,HRBankLogicInputDto input)
         {
@@ -321,13 +320,13 @@ namespace TalneTor.Logic
                     {
                         BankID = Guid.NewGuid(),
                         CreatedDate = currentTime,
-                        LastModifyDate = currentTime,
                     };
+                    item.CreateUser = input.CreateUser;
                 }
                     item.ShortCode = input.ShortCode;
                     item.BankName = input.BankName;
-                    item.CreateUser = input.CreateUser;
                     item.LastModifyUser = input.LastModifyUser;
+                    item.LastModifyDate = currentTime;
                     item.Inactive = input.Inactive;
                     item.RowVersion = input.RowVersion;
                     item.BankCode = input.BankCode;

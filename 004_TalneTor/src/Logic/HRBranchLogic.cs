@@ -288,8 +288,7 @@ namespace TalneTor.Logic
 		}
 
 		   /// <summary>
-		   /// Inserts when no row has BranchId, else updates. CreateUser is overwritten on update
-		   /// too.
+		   /// Inserts when no row has BranchId, else updates. CreateUser is set only on insert.
 		   /// </summary>
 		   public async Task<view_HRBranch> CreateOrUpdateMasterOnly(int BranchId, HRBranchLogicInputDto input)
 		{
@@ -306,12 +305,12 @@ namespace TalneTor.Logic
 					insert = true;
 					item = new HRBranch();
 					item.CreateDate = currentTime;
+					item.CreateUser = input.CreateUser;
 				}
 					item.BranchId = input.BranchId;
 					item.FK_HROrgranizaion = input.FK_HROrgranizaion;
 					item.ShortCode = input.ShortCode;
 					item.BranchName = input.BranchName;
-					item.CreateUser = input.CreateUser;
 				if (insert)
 				{
 					dc.HRbranch.InsertOnSubmit(ConnectionData.Schema, item);

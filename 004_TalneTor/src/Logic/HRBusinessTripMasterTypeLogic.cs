@@ -279,8 +279,7 @@ namespace TalneTor.Logic
 		}
 
 		   /// <summary>
-		   /// Upsert by BusinessMaterId. The key and both dates are set only on insert; CreateUser
-		   /// is overwritten on update too.
+		   /// Upsert by BusinessMaterId. The key, both dates and CreateUser are set only on insert.
 		   /// </summary>
 		   public async Task<view_HRBusinessTripMasterType> CreateOrUpdateMasterOnly(int BusinessMaterId, HRBusinessTripMasterTypeLogicInputDto input)
 		{
@@ -299,9 +298,9 @@ namespace TalneTor.Logic
 					item.BusinessMaterId = input.BusinessMaterId;
 					item.CreateDate = currentTime;
 					item.ModifyDate = currentTime;
+					item.CreateUser = input.CreateUser;
 				}
 					item.BusinessMasterName = input.BusinessMasterName;
-					item.CreateUser = input.CreateUser;
 					item.ModifyUser = input.ModifyUser;
 				if (insert)
 				{

@@ -285,8 +285,7 @@ namespace TalneTor.Logic
 		}
 
 		   /// <summary>
-		   /// Upsert by BusinessTripId; dates are set only on insert, and CreateUser is overwritten
-		   /// on update too.
+		   /// Upsert by BusinessTripId; CreateDate and CreateUser are set only on insert.
 		   /// </summary>
 		   public async Task<view_HRBusinessTripType> CreateOrUpdateMasterOnly(int BusinessTripId, HRBusinessTripTypeLogicInputDto input)
 		{
@@ -303,15 +302,15 @@ namespace TalneTor.Logic
 					insert = true;
 					item = new HRBusinessTripType();
 					item.CreateDate = currentTime;
-					item.ModifyDate = currentTime;
+					item.CreateUser = input.CreateUser;
 				}
 					item.BusinessTripId = input.BusinessTripId;
 					item.BusineesTypeName = input.BusineesTypeName;
 					item.FK_Department = input.FK_Department;
 					item.BusinessTripFee = input.BusinessTripFee;
 					item.FK_BusinesTripMaster = input.FK_BusinesTripMaster;
-					item.CreateUser = input.CreateUser;
 					item.ModifyUser = input.ModifyUser;
+					item.ModifyDate = currentTime;
 				if (insert)
 				{
 					dc.HRbusinesstriptype.InsertOnSubmit(ConnectionData.Schema, item);

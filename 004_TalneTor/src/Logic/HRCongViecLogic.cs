@@ -362,7 +362,7 @@ namespace TalneTor.Logic
                 var item = dc.HRcongviec.GetObject(ConnectionData.Schema, CongViecId);
 
                 // Inserts when no record has the given id, otherwise updates it. Only a new item
-                // gets CreateDate and ModifyDate set.
+                // gets CreateDate set.
                 var insert = false;
                 if (item == null)
                 {
@@ -371,7 +371,7 @@ namespace TalneTor.Logic
                     item = new HRCongViec();
 
                     item.CreateDate = currentTime;
-                    item.ModifyDate = currentTime;
+                    item.CreateUser = input.CreateUser;
                 }
 
                 // The record key is taken from the input, so the stored id follows
@@ -379,9 +379,8 @@ namespace TalneTor.Logic
                 item.CongViecId = input.CongViecId;
                 item.MaCongViec = input.MaCongViec;
                 item.TenCongViec = input.TenCongViec;
-                // CreateUser is assigned from the input on updates as well as on inserts.
-                item.CreateUser = input.CreateUser;
                 item.ModifyUser = input.ModifyUser;
+                item.ModifyDate = currentTime;
 
                 if (insert) dc.HRcongviec.InsertOnSubmit(ConnectionData.Schema, item);
                 else dc.HRcongviec.Update(ConnectionData.Schema, item);

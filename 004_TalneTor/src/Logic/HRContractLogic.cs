@@ -441,6 +441,7 @@ namespace TalneTor.Logic
                     item.ContractID = Guid.NewGuid();
                     item.CreateDate = currentTime;
                     item.UploadDate = currentTime;
+                    item.CreateUser = input.CreateUser;
                 }
 
                 item.ContractCode = input.ContractCode;
@@ -452,8 +453,6 @@ namespace TalneTor.Logic
                 item.BeginDate = input.BeginDate;
                 item.EndDate = input.EndDate;
                 item.MonthCount = input.MonthCount;
-                // CreateUser is reassigned from the input on updates too.
-                item.CreateUser = input.CreateUser;
                 item.UploadUser = input.UploadUser;
                 item.ContractSignFileNameWithExt = input.ContractSignFileNameWithExt;
                 item.ContractSignFilePath = input.ContractSignFilePath;

@@ -381,7 +381,6 @@ namespace TalneTor.Logic
                     item = new ElleDor.HRDepartment();
                     item.DepartmentID = Guid.NewGuid();
                     item.CreatedDate = currentTime;
-                    item.LastModifyDate = currentTime;
                 }
                 item.ShortCode = input.ShortCode;
                 item.FK_OrganizationID = input.FK_OrganizationID;
@@ -389,6 +388,7 @@ namespace TalneTor.Logic
                 item.FK_DepartmentType = input.FK_DepartmentType;
                 item.CreateUser = input.CreateUser;
                 item.LastModifyUser = input.LastModifyUser;
+                item.LastModifyDate = currentTime;
                 item.RowVersion = input.RowVersion;
                 if (insert)
                 {

@@ -923,7 +923,7 @@ namespace TalneTor.Logic
                     item = new HREmployee();
                     item.EmployeeID = Guid.NewGuid();
                     item.CreatedDate = currentTime;
-                    item.LastModifyDate = currentTime;
+                    item.CreateUser = input.CreateUser;
                 }
 
                 item.FK_SubDepartmentID = input.FK_SubDepartmentID;
@@ -957,8 +957,8 @@ namespace TalneTor.Logic
                 item.UnionJoinDate = input.UnionJoinDate;
                 item.DependentCount = input.DependentCount;
                 item.ProfileImagePath = input.ProfileImagePath;
-                item.CreateUser = input.CreateUser;
                 item.LastModifyUser = input.LastModifyUser;
+                item.LastModifyDate = currentTime;
                
                 item.RowVersion = input.RowVersion;
                 if (insert)

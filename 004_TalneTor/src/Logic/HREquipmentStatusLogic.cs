@@ -315,14 +315,13 @@ namespace TalneTor.Logic
                     item = new HREquipmentStatus();
                     item.EquipmentStatusID = Guid.NewGuid();
                     item.CreatedDate = currentTime;
-                    item.LastModifyDate = currentTime;
+                    item.CreateUser = input.CreateUser;
                 }
                 item.ShortCode = input.ShortCode;
 				item.StatusName = input.StatusName;
 				item.TypeStatus = input.TypeStatus;
-				// CreateUser is overwritten on updates as well as inserts.
-				item.CreateUser = input.CreateUser;
 				item.LastModifyUser = input.LastModifyUser;
+				item.LastModifyDate = currentTime;
 				item.RowVersion = input.RowVersion;
 				if (insert)
                 {

@@ -386,7 +386,7 @@ namespace TalneTor.Logic
                     item = new HRLeaveJobObject();
                     item.LeaveJobObjectID = Guid.NewGuid();
                     item.CreateDate = currentTime;
-                    item.ModifyDate = currentTime;
+                    item.CreateUser = input.CreateUser;
                 }
                 item.ShortCode = input.ShortCode;
                 item.Reason = input.Reason;
@@ -406,8 +406,8 @@ namespace TalneTor.Logic
                 item.FK_NSApproveID = input.FK_NSApproveID;
                 item.NSApproveDate = input.NSApproveDate;
 
-                item.CreateUser = input.CreateUser;
                 item.ModifyUser = input.ModifyUser;
+                item.ModifyDate = currentTime;
                 item.DayOff = input.DayOff;
                 item.FK_ObjectStatusId = input.FK_ObjectStatusId;
 

@@ -404,13 +404,13 @@ namespace TalneTor.Logic
 					item = new HRLeaveJobRequest();
 					item.LeaveJobRequestID = Guid.NewGuid();
 					item.CreateDate = currentTime;
-					item.ModifyDate = currentTime;
+					item.CreateUser = input.CreateUser;
 				}
 				item.LeaveRequestName = input.LeaveRequestName;
 				item.Reason = input.Reason;
 				item.DayOff = input.DayOff;
-				item.CreateUser = input.CreateUser;
 				item.ModifyUser = input.ModifyUser;
+				item.ModifyDate = currentTime;
 
 				if (insert)
 				{

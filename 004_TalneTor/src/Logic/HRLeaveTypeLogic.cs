@@ -406,10 +406,9 @@ namespace TalneTor.Logic
 
                     item.LeaveTypeID = Guid.NewGuid();
 
-                    // Creation dates are set only on insert. On update neither CreatedDate nor
-                    // LastModifyDate changes in this method.
+                    // CreatedDate is set only on insert; an update keeps it.
                     item.CreatedDate = currentTime;
-                    item.LastModifyDate = currentTime;
+                    item.CreateUser = input.CreateUser;
 
                 }
 
@@ -419,8 +418,8 @@ namespace TalneTor.Logic
                 item.IsPaid = input.IsPaid;
 
                 //extend
-                item.CreateUser = input.CreateUser;
                 item.LastModifyUser = input.LastModifyUser;
+                item.LastModifyDate = currentTime;
                 item.RowVersion = input.RowVersion;
 
                 if (insert)

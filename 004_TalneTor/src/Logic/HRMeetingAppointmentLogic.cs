@@ -728,7 +728,7 @@ namespace TalneTor.Logic
                     // Unlike Create, this path sets neither Inactive, FK_Status nor ReminderTime
                     // on insert.
                     item.CreateDate = currentTime;
-                    item.ModifyDate = currentTime;
+                    item.CreateUser = input.CreateUser;
 
                 }
 
@@ -743,8 +743,8 @@ namespace TalneTor.Logic
                 item.FK_MeetingLabel = input.FK_MeetingLabel;
 
                 //extend
-                item.CreateUser = input.CreateUser;
                 item.ModifyUser = input.ModifyUser;
+                item.ModifyDate = currentTime;
 
                 if (insert)
                 {

@@ -254,8 +254,8 @@ namespace TalneTor.Logic
         }
 
         /// <summary>
-        /// Upserts a room. CreateDate is set only on insert, but CreateUser is overwritten on
-        /// update too. An insert uses a new Guid.
+        /// Upserts a room. CreateDate and CreateUser are set only on insert. An insert uses a new
+        /// Guid.
         /// </summary>
         public async Task<view_HRMeetingRoom> CreateOrUpdateMasterOnly(Guid MeetingRoomId, HRMeetingRoomLogicInputDto input)
         {
@@ -273,12 +273,12 @@ namespace TalneTor.Logic
                     item = new HRMeetingRoom();
                     item.MeetingRoomId = Guid.NewGuid();
                     item.CreateDate = currentTime;
+                    item.CreateUser = input.CreateUser;
                 }
 
 
                 item.MeetinRoomName = input.MeetinRoomName;
                 item.FK_Organization = input.FK_Organization;
-                item.CreateUser = input.CreateUser;
                 item.Location = input.Location;
                 item.Capacity = input.Capacity;
                 item.FK_MettingStatus = input.FK_MettingStatus;

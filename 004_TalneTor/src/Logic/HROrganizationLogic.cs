@@ -392,7 +392,7 @@ namespace TalneTor.Logic
                     item = new ElleDor.HROrganization();
                     item.OrganizationID = Guid.NewGuid();
                     item.CreatedDate = currentTime;
-                    item.LastModifyDate = currentTime;
+                    item.CreateUser = input.CreateUser;
                 }
 
                 item.ShortCode = input.ShortCode;
@@ -402,9 +402,8 @@ namespace TalneTor.Logic
                 item.Address = input.Address;
                 item.TaxCode = input.TaxCode;
                 item.Phone = input.Phone;
-                // CreateUser is overwritten from the input on update as well as on insert.
-                item.CreateUser = input.CreateUser;
                 item.LastModifyUser = input.LastModifyUser;
+                item.LastModifyDate = currentTime;
                 item.RowVersion = input.RowVersion;
                 item.OrganizationNameEN = input.OrganizationNameEN;
                 item.Website = input.Website;

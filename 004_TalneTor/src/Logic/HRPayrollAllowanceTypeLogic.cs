@@ -352,14 +352,13 @@ namespace TalneTor.Logic
                     item = new HRPayrollAllowanceType();
 
                     item.CreatedDate = currentTime;
+                    item.CreateUser = input.CreateUser;
                 }
 
                 item.AllowanceTypeID = input.AllowanceTypeID;
                 item.AllowanceName = input.AllowanceName;
                 item.SortIndex = input.SortIndex;
                 item.Description = input.Description;
-                // Unlike Update, this path also overwrites CreateUser on existing rows.
-                item.CreateUser = input.CreateUser;
                 item.IsPerDay = input.IsPerDay;
 
 

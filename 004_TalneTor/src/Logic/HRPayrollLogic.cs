@@ -399,18 +399,17 @@ namespace TalneTor.Logic {
                     item = new HRPayroll();
                     item.PayrollID = Guid.NewGuid();
                     // The creation and approval timestamps are set only on insert. On update they
-                    // keep their stored values, and LastModifyDate is not refreshed.
+                    // keep their stored values.
                     item.ApprovalDate = currentTime;
                     item.CreatedDate = currentTime;
-                    item.LastModifyDate = currentTime;
+                    item.CreateUser = input.CreateUser;
                 }
                 item.FK_PayrollPeriodID = input.FK_PayrollPeriodID;
                 item.FK_EmployeeID = input.FK_EmployeeID;
                 item.IsApproved = input.IsApproved;
                 item.FK_ApprovedByID = input.FK_ApprovedByID;
-                // CreateUser is overwritten from the input on update as well as on insert.
-                item.CreateUser = input.CreateUser;
                 item.LastModifyUser = input.LastModifyUser;
+                item.LastModifyDate = currentTime;
                 item.Inactive = input.Inactive;
                 item.RowVersion = input.RowVersion;
 

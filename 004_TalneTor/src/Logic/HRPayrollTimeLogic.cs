@@ -355,6 +355,7 @@ namespace TalneTor.Logic
                     item.PayrollTimeID = Guid.NewGuid();
                     item.CreatedDate = currentTime;
                     item.LastModifyDate = currentTime;
+                    item.CreateUser = input.CreateUser;
                 }
 
                 item.FK_EmployeeID = input.FK_EmployeeID;
@@ -364,7 +365,6 @@ namespace TalneTor.Logic
                 item.OvertimeHours = input.OvertimeHours;
                 item.AdditionalDays = input.AdditionalDays;
                 item.Note = input.Note;
-                item.CreateUser = input.CreateUser;
                 item.LastModifyUser = input.LastModifyUser;
                 item.RowVersion = input.RowVersion;
 

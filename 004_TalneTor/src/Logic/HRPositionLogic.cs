@@ -362,14 +362,13 @@ namespace TalneTor.Logic
                     item = new HRPosition();
                     item.PositionID = Guid.NewGuid();
                     item.CreatedDate = currentTime;
-                    // On update LastModifyDate is left as stored. Only an insert sets it.
-                    item.LastModifyDate = currentTime;
                 }
                 item.ShortCode = input.ShortCode;
                 item.PositionName = input.PositionName;
                 item.Level = input.Level;
                 item.CreateUser = input.CreateUser;
                 item.LastModifyUser = input.LastModifyUser;
+                item.LastModifyDate = currentTime;
                 item.RowVersion = input.RowVersion;
 
                 if (insert)

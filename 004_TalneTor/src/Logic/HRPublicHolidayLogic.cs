@@ -336,8 +336,7 @@ namespace TalneTor.Logic
 
         /// <summary>
         /// Inserts under a new generated ID when HolidayID is not found, so the caller must take
-        /// the ID from the result. On update LastModifyDate is not changed, and CreateUser is
-        /// overwritten.
+        /// the ID from the result. On update CreateUser is not changed.
         /// </summary>
         public async Task<view_HRPublicHoliday> CreateOrUpdateMasterOnly(Guid HolidayID, HRPublicHolidayLogicInputDto input)
         {
@@ -354,14 +353,14 @@ namespace TalneTor.Logic
                     item = new HRPublicHoliday();
                     item.HolidayID = Guid.NewGuid();
                     item.CreatedDate = currentTime;
-                    item.LastModifyDate = currentTime;
+                    item.CreateUser = input.CreateUser;
                 }
                 item.HolidayName = input.HolidayName;
                 item.StartDate = input.StartDate;
                 item.EndDate = input.EndDate;
                 item.Description = input.Description;
-                item.CreateUser = input.CreateUser;
                 item.LastModifyUser = input.LastModifyUser;
+                item.LastModifyDate = currentTime;
                 item.RowVersion = input.RowVersion;
                 item.IsPaid = input.IsPaid;
                 item.IsLoop = input.IsLoop;

@@ -535,6 +535,7 @@ namespace TalneTor.Logic
                     item.HumanResourceDate = currentTime;
                     item.AccountantDate = currentTime;
                     item.CreateDate = currentTime;
+                    item.CreateUser = input.CreateUser;
                 }
                 item.FK_Employee = input.FK_Employee;
                 item.Amount = input.Amount;
@@ -551,7 +552,6 @@ namespace TalneTor.Logic
                 item.FK_Accountant = input.FK_Accountant;
                 item.AccountantAmount = input.AccountantAmount;
                 item.AccountantNote = input.AccountantNote;
-                item.CreateUser = input.CreateUser;
 
                 if (insert)
                 {

@@ -717,7 +717,7 @@ namespace TalneTor.Logic
                     item = new HRScheduleWorkShift();
                     item.Id = Guid.NewGuid();
                     item.CreateDate = currentTime;
-                    item.UpdateDate = currentTime;
+                    item.CreateUser = input.CreateUser;
 
 
                 }
@@ -727,10 +727,8 @@ namespace TalneTor.Logic
                 item.Shift1 = input.Shift1;
                 item.Shift2 = input.Shift2;
                 item.Shift3 = input.Shift3;
-                // CreateUser is overwritten on updates as well as inserts. CreateDate is set only
-                // when inserting.
-                item.CreateUser = input.CreateUser;
                 item.UpdateUser = input.UpdateUser;
+                item.UpdateDate = currentTime;
 
                 if (insert)
                 {

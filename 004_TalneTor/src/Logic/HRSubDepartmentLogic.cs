@@ -342,8 +342,8 @@ namespace TalneTor.Logic
 
         /// <summary>
         /// Upsert by id. A missing id does not keep the caller's id; a new GUID is generated
-        /// instead. On update, only the listed fields change, and CreatedDate and LastModifyDate
-        /// keep their stored values.
+        /// instead. On update, only the listed fields change, and CreatedDate keeps its stored
+        /// value.
         /// </summary>
         public async Task<view_HRSubDepartment> CreateOrUpdateMasterOnly(Guid SubDepartmentID, HRSubDepartmentLogicInputDto input)
         {
@@ -360,13 +360,13 @@ namespace TalneTor.Logic
                     item = new HRSubDepartment();
                     item.SubDepartmentID = Guid.NewGuid();
                     item.CreatedDate = currentTime;
-                    item.LastModifyDate = currentTime;
                 }
                 item.FK_DepartmentID = input.FK_DepartmentID;
                 item.SubDepartmentName = input.SubDepartmentName;
 
                 item.CreateUser = input.CreateUser;
                 item.LastModifyUser = input.LastModifyUser;
+                item.LastModifyDate = currentTime;
                 item.RowVersion = input.RowVersion;
                 if (insert)
                 {

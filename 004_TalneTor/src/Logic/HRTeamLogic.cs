@@ -325,8 +325,7 @@ namespace TalneTor.Logic
         }
 
         /// <summary>
-        /// Upsert. When the id is not found, a new GUID replaces it. On update, ModifyDate keeps
-        /// its stored value because it is set only on insert.
+        /// Upsert. When the id is not found, a new GUID replaces it.
         /// </summary>
         public async Task<view_HRTeam> CreateOrUpdateMasterOnly(Guid TeamId, HRTeamLogicInputDto input)
         {
@@ -343,14 +342,14 @@ namespace TalneTor.Logic
                     item = new HRTeam();
                     item.TeamId = Guid.NewGuid();
                     item.CreateDate = currentTime;
-                    item.ModifyDate = currentTime;
+                    item.CreateUser = input.CreateUser;
                 }
                 item.ShortCode = input.ShortCode;
                 item.TeamName = input.TeamName;
                 item.FK_SubDepartment = input.FK_SubDepartment;
 
-                item.CreateUser = input.CreateUser;
                 item.ModifyUser = input.ModifyUser;
+                item.ModifyDate = currentTime;
                 if (insert)
                 {
                     dc.HRteam.InsertOnSubmit(ConnectionData.Schema, item);

@@ -439,8 +439,7 @@ namespace TalneTor.Logic
                 if (item == null)
                 {
                     insert = true;
-                    // CreateDate and ModifyDate are set only on insert. An update keeps both
-                    // stored values.
+                    // CreateDate is set only on insert. An update keeps the stored value.
                     item = new HRWorkShift
                     {
                         Id = Guid.NewGuid(),
@@ -448,8 +447,8 @@ namespace TalneTor.Logic
                         CreateDate = currentTime,
 
 
-                        ModifyDate = currentTime,
                     };
+                    item.CreateUser = input.CreateUser;
 
                 }
 
@@ -496,10 +495,8 @@ namespace TalneTor.Logic
                 item.GioiHanTangCa3 = input.GioiHanTangCa3;
                 item.GioiHanTangCa4 = input.GioiHanTangCa4;
 
-                // CreateUser is overwritten from input on update as well as on insert.
-                item.CreateUser = input.CreateUser;
-
                 item.ModifyUser = input.ModifyUser;
+                item.ModifyDate = currentTime;
 
                 if (insert) dc.HRworkshift.InsertOnSubmit(ConnectionData.Schema, item);
                 else dc.HRworkshift.Update(ConnectionData.Schema, item);

@@ -307,13 +307,11 @@ namespace TalneTor.Logic
 					item = new ElleDor.ITAssetGroup();
 					item.AssetGroupId = System.Guid.NewGuid();
 					item.CreateDate = currentTime;
-					item.ModifyDate = currentTime;
+					item.CreateUser = input.CreateUser;
 				}
 				item.GroupName = input.GroupName;
-				// On update this overwrites CreateUser from the input, while CreateDate stays as
-				// it was.
-				item.CreateUser = input.CreateUser;
 				item.ModifyUser = input.ModifyUser;
+				item.ModifyDate = currentTime;
 				item.FK_MasterGroup = input.FK_MasterGroup;
 
 				if (insert)

@@ -307,13 +307,13 @@ namespace TalneTor.Logic
 					insert = true;
 					item = new ElleDor.ITAssetGroupMaster();
 					item.CreateDate = currentTime;
-					item.ModifyDate = currentTime;
+					item.CreateUser = input.CreateUser;
 				}
 				item.GroupMasterID = input.GroupMasterID;
 				item.MasterName = input.MasterName;
 				item.Description = input.Description;
-				item.CreateUser = input.CreateUser;
 				item.ModifyUser = input.ModifyUser;
+				item.ModifyDate = currentTime;
 				item.Color = input.Color;
 
 				if (insert)

@@ -319,11 +319,10 @@ namespace TalneTor.Logic
                     item = new ITAssetMaintenance();
                     item.MaintenanceId = Guid.NewGuid();
                     item.CreateDate = currentTime;
+                    item.CreateUser = input.CreateUser;
                 }
 
                 item.FK_AssetId = input.FK_AssetId;
-                // CreateUser is overwritten on updates too, not just on inserts.
-                item.CreateUser = input.CreateUser;
                 item.Description = input.Description;
                 item.FK_MaintenanceType = input.FK_MaintenanceType;
                 if (insert)

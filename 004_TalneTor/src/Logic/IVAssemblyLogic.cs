@@ -1502,6 +1502,7 @@ namespace TalneTor.Logic
                         item.AssemblyId = Guid.NewGuid();
                         item.CreateDate = currentTime;
                     };
+                    item.CreateUser = input.CreateUser;
                 }
                 {
                     item.AssemblyType = input.AssemblyType;
@@ -1509,8 +1510,6 @@ namespace TalneTor.Logic
                     item.FK_StockId = input.FK_StockId;
                     item.FK_InventoryItem = input.FK_InventoryItem;
                     item.Quantity = input.Quantity;
-                    // CreateUser is taken from the input on both insert and update.
-                    item.CreateUser = input.CreateUser;
                     item.Note = input.Note;
                     item.FK_StockIdDetail = input.FK_StockIdDetail;
                 };

@@ -333,12 +333,10 @@ namespace TalneTor.Logic
                     item.GroupDetailId = Guid.NewGuid();
                     item.CreateDate = currentTime;
                     item.ModifyDate = currentTime;
+                    item.CreateUser = input.CreateUser;
                 }
                 item.GroupDetailName = input.GroupDetailName;
                 item.FK_InventoryGroupId = input.FK_InventoryGroupId;
-                // CreateUser is taken from the input on both paths, so an update also replaces the
-                // stored creator.
-                item.CreateUser = input.CreateUser;
                 item.ModifyUser = input.ModifyUser;
                 item.PrefixCode = input.PrefixCode;
                 if (insert)

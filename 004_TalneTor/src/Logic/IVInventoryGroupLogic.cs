@@ -337,12 +337,11 @@ namespace TalneTor.Logic
                     item = new IVInventoryGroup();
                     item.InventoryItemGroupId = Guid.NewGuid();
                     item.CreateDate = currentTime;
-                    item.ModifyDate = currentTime;
+                    item.CreateUser = input.CreateUser;
                 }
                 item.GroupName = input.GroupName;
-                // CreateUser is overwritten on update as well as on insert.
-                item.CreateUser = input.CreateUser;
                 item.ModifyUser = input.ModifyUser;
+                item.ModifyDate = currentTime;
                 if (insert)
                 {
                     dc.IVinventorygroup.InsertOnSubmit(ConnectionData.Schema, item);

@@ -320,13 +320,12 @@ namespace TalneTor.Logic
                     item = new IVInventoryItemCategory();
                     item.CategoryId = Guid.NewGuid();
                     item.CreateDate = currentTime;
-                    item.ModifyDate = currentTime;
+                    item.CreateUser = input.CreateUser;
                 }
                 item.CategoryCode = input.CategoryCode;
                 item.CategoryName = input.CategoryName;
-                // CreateUser is replaced on update too.
-                item.CreateUser = input.CreateUser;
                 item.ModifyUser = input.ModifyUser;
+                item.ModifyDate = currentTime;
                 if (insert)
                 {
                     dc.IVinventoryitemcategory.InsertOnSubmit(ConnectionData.Schema, item);

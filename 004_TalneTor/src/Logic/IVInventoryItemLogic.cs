@@ -597,8 +597,8 @@ namespace TalneTor.Logic
                     {
                         InventoryItemId = Guid.NewGuid(),
                         CreateDate = currentTime,
-                        ModifyDate = currentTime,
                     };
+                    inventoryItem.CreateUser = input.CreateUser;
                 }
                 
                 inventoryItem.Barcode = input.Barcode;
@@ -607,10 +607,8 @@ namespace TalneTor.Logic
                 inventoryItem.FK_InventoryItemCategory = input.FK_InventoryItemCategory;
                 inventoryItem.FK_Unit = input.FK_Unit;
                 inventoryItem.FK_InventoryItemGroup = input.FK_InventoryItemGroup;
-                // CreateUser is overwritten on update as well, so an existing item takes the
-                // creator passed in by the caller.
-                inventoryItem.CreateUser = input.CreateUser;
                 inventoryItem.ModifyUser = input.ModifyUser;
+                inventoryItem.ModifyDate = currentTime;
                 if (insert)
                 {
                     dc.IVinventoryitem.InsertOnSubmit(this.ConnectionData.Schema, inventoryItem);

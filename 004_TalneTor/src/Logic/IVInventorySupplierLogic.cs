@@ -335,10 +335,9 @@ namespace TalneTor.Logic
                     insert = true;
                     item = new IVInventorySupplier();
                     item.SupplierId = Guid.NewGuid();
-                    // Both stamps are set only on insert. An existing record keeps its stored
-                    // dates.
+                    // CreateDate is set only on insert. An existing record keeps its stored one.
                     item.CreateDate = currentTime;
-                    item.ModifyDate = currentTime;
+                    item.CreateUser = input.CreateUser;
                 }
                 item.SupplierCode = input.SupplierCode;
                 item.SupplierName = input.SupplierName;
@@ -350,9 +349,8 @@ namespace TalneTor.Logic
                 item.BankName = input.BankName;
                 item.BankAccount = input.BankAccount;
                 item.PaymentTerms = input.PaymentTerms;
-                // CreateUser is taken from the input on both paths, including updates.
-                item.CreateUser = input.CreateUser;
                 item.ModifyUser = input.ModifyUser;
+                item.ModifyDate = currentTime;
                 item.IsDefault = input.IsDefault;
                 if (insert)
                 {

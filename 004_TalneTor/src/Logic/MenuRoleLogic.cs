@@ -335,7 +335,6 @@ namespace TalneTor.Logic
                     item = new MenuRole();
                     item.Id = Guid.NewGuid().ToString();
                     item.AtCreatedDate = currentTime;
-                    item.AtLastModifiedDate = currentTime;
                     item.Prioty = 0;
 
                 }
@@ -343,6 +342,7 @@ namespace TalneTor.Logic
                 item.RoleName = input.RoleName;
                 item.AtCreatedBy = input.AtCreatedBy;
                 item.AtLastModifiedBy = input.AtLastModifiedBy;
+                item.AtLastModifiedDate = currentTime;
                 item.Prioty = 0;
 
 

@@ -290,6 +290,7 @@ namespace TalneTor.Logic
                     obj.ReviewNote = input.ReviewNote;
                     
                     obj.ModifyUser = input.ModifyUser;
+                    obj.ModifyDate = modifyDate;
                     
                     dc.RCcandidate.Update(ConnectionData.Schema, obj);
                     dc.SubmitChanges();
@@ -340,7 +341,7 @@ namespace TalneTor.Logic
         /// <summary>
         /// Creates or updates in one call. When no row has CandidateId, a fresh Guid is used, so
         /// the caller must take the new id from the result rather than reuse the argument. On both
-        /// paths CreateUser and FK_ReviewStatus come from input.
+        /// paths FK_ReviewStatus comes from input; CreateUser is set only on insert.
         /// </summary>
         public async Task<view_RCCandidate> CreateOrUpdateMasterOnly(Guid CandidateId, RCCandidateLogicInputDto input)
         {
@@ -357,7 +358,7 @@ namespace TalneTor.Logic
                     obj = new RCCandidate();
                     obj.CandidateId = Guid.NewGuid();
                     obj.CreateDate = modifyDate;
-                    obj.ModifyDate = modifyDate;
+                    obj.CreateUser = input.CreateUser;
                 }
 
                 obj.FK_Request = input.FK_Request;
@@ -372,8 +373,8 @@ namespace TalneTor.Logic
                 obj.ExpectedSalary = input.ExpectedSalary;
                 obj.ReviewNote = input.ReviewNote;
                 obj.FK_ReviewStatus = input.FK_ReviewStatus;
-                obj.CreateUser = input.CreateUser;
                 obj.ModifyUser = input.ModifyUser;
+                obj.ModifyDate = modifyDate;
 
                 if (isCreate)
                 {

@@ -676,6 +676,7 @@ namespace TalneTor.Logic
                     item.CreateDate = currentTime;
                     item.ApproveDate = currentTime;
                     item.ProcessDate = currentTime;
+                    item.CreateUser = input.CreateUser;
                 }
 
                 item.Subject = input.Subject;
@@ -683,7 +684,6 @@ namespace TalneTor.Logic
                 // FK_Status is reset to 0 on both paths, so an update here returns an approved or
                 // processed request to the new state.
                 item.FK_Status = 0;
-                item.CreateUser = input.CreateUser;
                 item.FK_ApproveUser = input.FK_ApproveUser;
                 item.FK_Priority = input.FK_Priority;
                 item.FK_ProcessUser = input.FK_ProcessUser;

@@ -293,7 +293,7 @@ namespace TalneTor.Logic
 
         /// <summary>
         /// Inserts when no row has the given key, otherwise updates. Inactive is not set on either
-        /// path, and CreateUser is overwritten on update.
+        /// path, and CreateUser is set only on insert.
         /// </summary>
         public async Task<view_SysServerMaintenanceType> CreateOrUpdateMasterOnly(Int32 MaintenenanceType, SysServerMaintenanceTypeLogicInputDto input)
         {
@@ -309,10 +309,10 @@ namespace TalneTor.Logic
 					insert=true;
 					item=new SysServerMaintenanceType();
 		        	item.CreateDate=currentTime;
+					item.CreateUser=input.CreateUser;
 				}
 		        item.MaintenenanceType=input.MaintenenanceType;
 		        item.TypeName=input.TypeName;
-		        item.CreateUser=input.CreateUser;
 				if(insert)
 				{
 					dc.SYsservermaintenancetype.InsertOnSubmit(ConnectionData.Schema,item);

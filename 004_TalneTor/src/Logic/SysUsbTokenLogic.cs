@@ -369,14 +369,13 @@ namespace TalneTor.Logic
                     item = new SysUsbToken();
                     item.UsbId = Guid.NewGuid();
                     item.CreateDate = currentTime;
-                    item.ModifyDate = currentTime;
+                    item.CreateUser = input.CreateUser;
                 }
                 item.UsbSerial = input.UsbSerial;
                 item.UserId = input.UserId;
                 item.ExpiresDate = input.ExpiresDate;
-                // CreateUser is overwritten on update as well as on insert.
-                item.CreateUser = input.CreateUser;
                 item.ModifyUser = input.ModifyUser;
+                item.ModifyDate = currentTime;
                 if (insert)
                 {
                     dc.SYsusbtoken.InsertOnSubmit(ConnectionData.Schema, item);

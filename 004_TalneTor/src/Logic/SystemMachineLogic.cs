@@ -318,13 +318,12 @@ item.ActiveUser = input.ActiveUser;
 					item = new ElleDor.SystemMachine();
 					item.MachineId = Guid.NewGuid();
 					item.CreateDate = currentTime;
+					item.CreateUser = input.CreateUser;
 				}
 
 						item.ComputerName = input.ComputerName;
 						item.SerialMainBoard = input.SerialMainBoard;
 						item.SerialHDD = input.SerialHDD;
-						// CreateUser is taken from the input on both insert and update.
-						item.CreateUser = input.CreateUser;
 						item.IsLock = input.IsLock;
 						item.ActiveUser = input.ActiveUser;
 				if (insert)

@@ -314,14 +314,13 @@ namespace TalneTor.Logic
                     item = new TKTicketPriority();
                     item.PriorityId = Guid.NewGuid();
                     item.CreateDate = currentTime;
-                    item.ModifyDate = currentTime;
+                    item.CreateUser = input.CreateUser;
                 }
                 item.PriorityName = input.PriorityName;
                 item.TextColor = input.TextColor;
                 item.BackColor = input.BackColor;
-                // CreateUser is overwritten on update as well as on insert.
-                item.CreateUser = input.CreateUser;
                 item.ModifyUser = input.ModifyUser;
+                item.ModifyDate = currentTime;
                 if (insert)
                 {
                     dc.TKticketpriority.InsertOnSubmit(ConnectionData.Schema, item);

@@ -337,14 +337,14 @@ namespace TalneTor.Logic
                     item = new TKTicketStatus();
                     item.StatusId = Guid.NewGuid();
                     item.CreateDate = currentTime;
-                    item.ModifyDate = currentTime;
+                    item.CreateUser = input.CreateUser;
                 }
 
                 item.StatusName = input.StatusName;
                 item.TextColor = input.TextColor;
                 item.BackColor = input.BackColor;
-                item.CreateUser = input.CreateUser;
                 item.ModifyUser = input.ModifyUser;
+                item.ModifyDate = currentTime;
 
                 if (insert)
                 {

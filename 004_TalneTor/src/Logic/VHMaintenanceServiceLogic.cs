@@ -394,8 +394,7 @@ namespace TalneTor.Logic
 
         /// <summary>
         /// Looks up by the ServiceId argument but writes input.ServiceId. CreateDate is set only on
-        /// insert. ModifyDate is set only on insert, so updates keep the old value. Inactive is
-        /// never touched, so a new row gets the type's default.
+        /// insert. Inactive is never touched, so a new row gets the type's default.
         /// </summary>
         public async Task<view_VHMaintenanceService> CreateOrUpdateMasterOnly(int ServiceId, VHMaintenanceServiceLogicInputDto input)
         {
@@ -418,7 +417,7 @@ namespace TalneTor.Logic
 
                     item = new VHMaintenanceService();
                     item.CreateDate = currentTime;
-                    item.ModifyDate = currentTime;
+                    item.CreateUser = input.CreateUser;
 
                 }
 
@@ -426,10 +425,9 @@ namespace TalneTor.Logic
                 item.ServiceName = input.ServiceName;
                 item.MaintenanceType = input.MaintenanceType;
                 item.IsRequired = input.IsRequired;               
-                // Overwrites CreateUser on the update path too.
-                item.CreateUser = input.CreateUser;                
                 item.Note = input.Note;
                 item.ModifyUser = input.ModifyUser;
+                item.ModifyDate = currentTime;
                 
 
 

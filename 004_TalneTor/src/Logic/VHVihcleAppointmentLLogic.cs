@@ -338,7 +338,7 @@ namespace TalneTor.Logic
                     item.AppointmentId = Guid.NewGuid();
                     item.FK_Type = 0;
                     item.CreateDate = currentTime;
-                    item.ModifyDate = currentTime;
+                    item.CreateUser = input.CreateUser;
                 }
                 item.Subject = input.Subject;
                 item.StartLocation = input.StartLocation;
@@ -349,8 +349,8 @@ namespace TalneTor.Logic
                 item.Note = input.Note;
                 item.FK_Vihcle = input.FK_Vihcle;
                 item.FK_Type = 0;
-                item.CreateUser = input.CreateUser;
                 item.ModifyUser = input.ModifyUser;
+                item.ModifyDate = currentTime;
                 item.FK_Driver = input.FK_Driver;
                 item.PickupDate = input.PickupDate;
                 item.DropoffDate = input.DropoffDate;

@@ -624,8 +624,7 @@ namespace TalneTor.Logic
         /// <summary>
         /// An unknown AppointmentId creates a new row under a freshly generated id, not the one
         /// passed in. Either way the returned view row is looked up by item.AppointmentId.
-        /// CreateUser is overwritten from input on updates as well. No AppointmentCode is assigned
-        /// on this path.
+        /// CreateUser is set only on insert. No AppointmentCode is assigned on this path.
         /// </summary>
         public async Task<view_VHVihcleAppointment> CreateOrUpdateMasterOnly(Guid AppointmentId, VHVihcleAppointmentLogicInputDto input)
         {
@@ -644,7 +643,7 @@ namespace TalneTor.Logic
                     item.AppointmentId = Guid.NewGuid();
                     item.FK_Type = 0;
                     item.CreateDate = currentTime;
-                    item.ModifyDate = currentTime;
+                    item.CreateUser = input.CreateUser;
                 }
                 item.Subject = input.Subject;
                 item.StartLocation = input.StartLocation;
@@ -655,8 +654,8 @@ namespace TalneTor.Logic
                 item.Note = input.Note;
                 item.FK_Vihcle = input.FK_Vihcle;
                 item.FK_Type = 0;
-                item.CreateUser = input.CreateUser;
                 item.ModifyUser = input.ModifyUser;
+                item.ModifyDate = currentTime;
                 item.FK_Driver = input.FK_Driver;
                 item.PickupDate = input.PickupDate;
                 item.DropoffDate = input.DropoffDate;

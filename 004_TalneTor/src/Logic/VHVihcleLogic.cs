@@ -436,7 +436,7 @@ namespace TalneTor.Logic
 
         /// <summary>
         /// A row is inserted when no row exists under BienSo, and updated in place otherwise.
-        /// CreateDate and ModifyDate are only set on the insert path.
+        /// CreateDate is only set on the insert path.
         /// </summary>
         public async Task<view_VHVihcle> CreateOrUpdateMasterOnly(string BienSo, VHVihcleLogicInputDto input)
         {
@@ -452,7 +452,7 @@ namespace TalneTor.Logic
                     insert = true;
                     item = new VHVihcle();
                     item.CreateDate = currentTime;
-                    item.ModifyDate = currentTime;
+                    item.CreateUser = input.CreateUser;
 
                 }
 
@@ -492,11 +492,8 @@ namespace TalneTor.Logic
 
                 item.FK_Status = input.FK_Status;
 
-                // Unlike Update, this path also overwrites CreateUser on an existing row.
-                item.CreateUser = input.CreateUser;
-
-
                 item.ModifyUser = input.ModifyUser;
+                item.ModifyDate = currentTime;
 
                 item.Note = input.Note;
                 item.FK_Group = input.FK_Group;

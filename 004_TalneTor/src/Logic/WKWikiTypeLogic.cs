@@ -321,8 +321,7 @@ namespace TalneTor.Logic
         /// </summary>
         public async Task<view_WKWikiType> CreateOrUpdateMasterOnly(Guid WikiTypeId, WKWikiTypeLogicInputDto input)
         {
-            // A missing id inserts under a new generated id, not the one passed. On update
-            // CreateUser is overwritten from the input.
+            // A missing id inserts under a new generated id, not the one passed.
             IDataContext dc = new dcDataContextM(this.ConnectionData.ConnectionString);
 
             try
@@ -340,12 +339,12 @@ namespace TalneTor.Logic
                     item.FK_WikiTypeParent = Guid.NewGuid();
                     item.CreateDate = currentTime;
                     item.ModifyDate = currentTime;
+                    item.CreateUser = input.CreateUser;
                 }
 
 
                 item.TypeName = input.TypeName;
                 item.Description = input.Description;
-                item.CreateUser = input.CreateUser;
                 item.ModifyUser = input.ModifyUser;
 
                 if (insert)
