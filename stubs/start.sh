@@ -25,7 +25,7 @@ wait_for() {
 }
 
 if [ ! -s "$run/sqlserver.db" ]; then
-    cat "$root/004_TalneTor/Database/schema.sql" "$root/stubs/seed/seed.sql" > "$run/init.sql"
+    cat "$root/TalneTor/Database/schema.sql" "$root/stubs/seed/seed.sql" > "$run/init.sql"
 fi
 dotnet "$root/stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll" --port 14330 --db "$run/sqlserver.db" --schema "$run/init.sql" > "$run/sqlserver.log" 2>&1 &
 pids+=($!); wait_for "$run/sqlserver.log"
@@ -38,7 +38,7 @@ mkdir -p "$nas/data/NAS/FaceImages"
 cp "$root/stubs/seed/1001.jpg" "$nas/data/NAS/FaceImages/1001.jpg"
 chown -R nasuser "$nas/data/NAS"
 
-bin="$root/001_FaceIDService/bin/Debug/net48"
+bin="$root/FaceIDService/bin/Debug/net48"
 printf '[Database]\nServerName=127.0.0.1\nPort=14330\nUser=sa\nPassword=x\nDatabaseName=HR\n' > "$bin/Database.ini"
 cat > "$bin/ServiceNode.config.json" <<JSON
 {

@@ -28,7 +28,7 @@ namespace Enterprise.Tests
         {
             Work = Path.Combine(Path.GetTempPath(), "enterprise-tests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Work);
-            Sql = new StandIn("SqlServer", "--db " + Path.Combine(Work, "db.sqlite") + " --schema " + Path.Combine(StandIn.Root, "004_TalneTor", "Database", "schema.sql"));
+            Sql = new StandIn("SqlServer", "--db " + Path.Combine(Work, "db.sqlite") + " --schema " + Path.Combine(StandIn.Root, "TalneTor", "Database", "schema.sql"));
             Hub = new StandIn("NotifyHub");
             nasState = Path.Combine(Work, "nas");
             NasPort = StandIn.FreePort();
