@@ -8,7 +8,7 @@ using ElleDor.MongoDb;
 using System.Security.Cryptography;
 using System.Text;
 using System.Globalization;
-using TalneTor.Mogo;
+using TalneTor.Mongo;
 using MongoDB.Driver;
 
 

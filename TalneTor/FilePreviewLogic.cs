@@ -1,5 +1,5 @@
 using ElleDor;
-using TalneTor.Mogo;
+using TalneTor.Mongo;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;

@@ -2,7 +2,7 @@ using MongoDB.Bson;
 using MongoDB.Driver;
 using ElleDor;
 using ElleDor.MongoDb;
-using TalneTor.Mogo;
+using TalneTor.Mongo;
 using System;
 using System.Collections.Generic;
 using System.Data;

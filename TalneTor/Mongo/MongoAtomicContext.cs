@@ -1,7 +1,7 @@
 using MongoDB.Driver;
 using System;
 
-namespace TalneTor.Mogo
+namespace TalneTor.Mongo
 {
     /// <summary>
     /// Opens one MongoDB database for a block of work (used with using) and hands out a repository

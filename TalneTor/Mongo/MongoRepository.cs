@@ -2,7 +2,7 @@ using MongoDB.Driver;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 
-namespace TalneTor.Mogo
+namespace TalneTor.Mongo
 {
     /// <summary>
     /// One collection of the MongoAtomicContext's database.
