@@ -570,7 +570,7 @@ namespace FaceIDService
             _client.TransferType = TransferType.Binary;
             try
             {
-                await _client.PutFileAsync(localFilePath, FilePath + "/" + FileWithExt, (object)(SftpBatchTransferAction)4);
+                await _client.PutFileAsync(localFilePath, FilePath + "/" + FileWithExt, (SftpBatchTransferAction)4);
 
                 return string.Empty;
             }
@@ -650,7 +650,7 @@ namespace FaceIDService
                 _client.Settings.SslAllowedSuites = (TlsCipherSuite)873483661670875136L;
                 _client.Settings.SslAllowedVersions = TlsVersion.TLS10 | TlsVersion.TLS11 | TlsVersion.TLS12;
 
-                await _client.ConnectAsync(host, port, (FileTransferMode)4);
+                await _client.ConnectAsync(host, port, FileTransferMode.Sftp);
                 await _client.LoginAsync(username, pass);
                 IsLogin = true;
             }

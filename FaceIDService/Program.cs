@@ -44,7 +44,7 @@ namespace FaceIDService
             // same run, so the values read below may not yet reflect what the user entered.
             if (!File.Exists(AppDomain.CurrentDomain.BaseDirectory + "Database.ini"))
             {
-                new Common.frmDatabase(1).ShowDialog();
+                new Common.frmDatabase(Common.frmDatabase.MODE_FIRST_RUN).ShowDialog();
                 MessageBox.Show("Vui lòng khởi động lại chương trình để hoàn tất cấu hình!", Common.PBean.MESSAGE_TITLE);
             }
 

@@ -139,7 +139,7 @@ namespace TalneTor.Logic
                                         workingDay = holidayDate.IsPaid ? 1 : 0;
                                     }
                                 }
-                                if ((int)firstMonth.DayOfWeek == 0)
+                                if (firstMonth.DayOfWeek == DayOfWeek.Sunday)
                                 {
                                     nameWorkDay = "";
                                     workingDay = 0;
@@ -293,7 +293,7 @@ namespace TalneTor.Logic
                                 HRPayrollTime itemPayroll = SetInfoItemPayrollTime(employee.EmployeeID, firstMonth, 3, userId, dc.CurrentTime(), employee.DuocPhepTangCa.GetValueOrDefault(0));
 
                                 //Kiểm tra chủ nhật
-                                if ((int)firstMonth.DayOfWeek == 0)
+                                if (firstMonth.DayOfWeek == DayOfWeek.Sunday)
                                 {
                                     add = 0;
                                     note = "";
@@ -329,7 +329,7 @@ namespace TalneTor.Logic
                                             "WHERE PayrollTimeID=@PayrollTimeID", "@PayrollTimeID", itemPayrollTime.PayrollTimeID);
 
                                     //Kiểm tra chủ nhật
-                                    if ((int)firstMonth.DayOfWeek == 0)
+                                    if (firstMonth.DayOfWeek == DayOfWeek.Sunday)
                                     {
                                         add = 0;
                                         note = "";
@@ -395,7 +395,7 @@ namespace TalneTor.Logic
                                 var itemPayroll = SetInfoItemPayrollTime(employee.EmployeeID, lastMonth, 3, userId, dc.CurrentTime(), employee.DuocPhepTangCa.GetValueOrDefault(0));
 
                                //Kiểm tra chủ nhật
-                                if ((int)lastMonth.DayOfWeek == 0)
+                                if (lastMonth.DayOfWeek == DayOfWeek.Sunday)
                                 {
                                     add = 0;
                                     note = "";
@@ -429,7 +429,7 @@ namespace TalneTor.Logic
                                             "WHERE PayrollTimeID=@PayrollTimeID", "@PayrollTimeID", itemPayrollTime.PayrollTimeID);
 
                                     //Kiểm tra chủ nhật
-                                    if ((int)lastMonth.DayOfWeek == 0)
+                                    if (lastMonth.DayOfWeek == DayOfWeek.Sunday)
                                     {
                                         add = 0;
                                         note = "";
@@ -520,7 +520,7 @@ namespace TalneTor.Logic
                         }
                     }
 
-                    if ((int)calFromDate.DayOfWeek == 0)
+                    if (calFromDate.DayOfWeek == DayOfWeek.Sunday)
                     {
                         if (!(checkInOuts != null && checkInOuts.Count > 0))
                         {
@@ -614,7 +614,7 @@ namespace TalneTor.Logic
                             if (raw.RowStatus != (int)IRowStatus.Approved)
                             {
                                 raw.RowStatus = (int)IRowStatus.NotApproved;
-                                if ((int)calFromDate.DayOfWeek != 0)
+                                if (calFromDate.DayOfWeek != DayOfWeek.Sunday)
                                 {
                                     // When the first pair has only an in, later out-only pairs are
                                     // listed in the note as irregular outs, formatted "HH:mm
@@ -1344,7 +1344,7 @@ namespace TalneTor.Logic
                 return;
             }
 
-            if ((int)calFromDate.DayOfWeek == 0) // Kiểm tra xem có phải là chủ nhật hay không
+            if (calFromDate.DayOfWeek == DayOfWeek.Sunday) // Kiểm tra xem có phải là chủ nhật hay không
             {
                 strNote = "";
                 // `|` evaluates both sides, with no side effects here. On a Sunday with the
@@ -1943,7 +1943,7 @@ namespace TalneTor.Logic
                                     itemPayrollTime.AdditionalDays = item.IsPaid.GetValueOrDefault() ? 0.5m : 0;
                                 }
                                 itemPayrollTime.WorkingDays = 0;
-                                if ((int)item.StartDate.Date.DayOfWeek != 0)
+                                if (item.StartDate.Date.DayOfWeek != DayOfWeek.Sunday)
                                 {
                                     itemPayrollTime.RowStatus = 1;
                                     itemPayrollTime.Note = item.LeaveTypeName + "(" + item.Reason + ")";
@@ -1972,7 +1972,7 @@ namespace TalneTor.Logic
                                     }
                                     toUpdate.WorkingDays = 0;
                                     toUpdate.RowStatus = 1;
-                                    if ((int)item.StartDate.Date.DayOfWeek != 0)
+                                    if (item.StartDate.Date.DayOfWeek != DayOfWeek.Sunday)
                                     {
                                         toUpdate.RowStatus = 1;
                                         toUpdate.Note = item.LeaveTypeName + "(" + item.Reason + ")";
@@ -2009,7 +2009,7 @@ namespace TalneTor.Logic
                                         itemPayrollTime.AdditionalDays = item.IsPaid.GetValueOrDefault() ? 0.5m : 0;
                                     }
                                     itemPayrollTime.WorkingDays = 0;
-                                    if ((int)startDate.Date.DayOfWeek != 0)
+                                    if (startDate.Date.DayOfWeek != DayOfWeek.Sunday)
                                     {
                                         itemPayrollTime.RowStatus = 1;
                                         itemPayrollTime.Note = item.LeaveTypeName + "(" + item.Reason + ")";
@@ -2037,7 +2037,7 @@ namespace TalneTor.Logic
                                         toUpdate.WorkingDays = 0;
                                         toUpdate.CreateUser = userId;
                                         toUpdate.CreatedDate = dc.CurrentTime();
-                                        if ((int)startDate.Date.DayOfWeek != 0)
+                                        if (startDate.Date.DayOfWeek != DayOfWeek.Sunday)
                                         {
                                             toUpdate.RowStatus = 1;
                                             toUpdate.Note = item.LeaveTypeName + "(" + item.Reason + ")";

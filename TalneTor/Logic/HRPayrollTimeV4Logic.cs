@@ -1148,7 +1148,7 @@ namespace TalneTor.Logic
 
                                 if (fromDate.Date.DayOfWeek != DayOfWeek.Sunday)
                                 {
-                                    actAbsence.RowStatus = 1;
+                                    actAbsence.RowStatus = (int)HRPayrollTimeRowStatus.HasTimeCalPayrollTime;
                                     actAbsence.Note = item.LeaveTypeName + "(" + item.Reason + ")";
                                 }
                                 else
@@ -1156,7 +1156,7 @@ namespace TalneTor.Logic
                                     // A Sunday inside a leave pays nothing and the row carries no
                                     // note.
                                     actAbsence.AdditionalDays = decimal.Zero;       // Chủ nhật thì cờ lại 0 luôn
-                                    actAbsence.RowStatus = 0;
+                                    actAbsence.RowStatus = (int)HRPayrollTimeRowStatus.NormalDay;
                                 }
 
                                 actAbsence.CreateUser = userId;

@@ -600,8 +600,8 @@ namespace TalneTor.Logic
                 }
                 dc.IVstocktransactionin.DeleteOnSubmit(ConnectionData.Schema, txIn);
 
-                // 0 is STATUS_DRAFT, so the receipt can be edited, deleted and posted again.
-                receipt.Status = 0;
+                // Back to STATUS_DRAFT, so the receipt can be edited, deleted and posted again.
+                receipt.Status = STATUS_DRAFT;
                 receipt.PostedBy = null;
                 receipt.PostedDate = null;
                 receipt.FK_TransactionInId = null;

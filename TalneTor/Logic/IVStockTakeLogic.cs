@@ -266,7 +266,7 @@ namespace TalneTor.Logic
 
                 // Status 2 and above locks the sheet against edits. No active header gives a null
                 // status, which does not stop the save.
-                if (status.HasValue && status.Value >= 2)
+                if (status.HasValue && status.Value >= (int)NVLEnums.StockTakeStatus.Completed)
                     return (false, "Phiếu đã duyệt, không thể sửa!");
 
                 // Lines are matched only by StockTakeDetailId. Ids not present in the table update

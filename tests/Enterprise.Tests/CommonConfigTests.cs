@@ -34,7 +34,7 @@ namespace Enterprise.Tests
 
         private static void FillAndSave()
         {
-            using (var form = new frmDatabase(1))
+            using (var form = new frmDatabase(frmDatabase.MODE_FIRST_RUN))
             {
                 form.Show();
                 Assert.Equal("1433", Find<TextBox>(form, "txtPort").Text);
@@ -57,7 +57,7 @@ namespace Enterprise.Tests
 
         private static void SaveWithoutServer()
         {
-            using (var form = new frmDatabase(1))
+            using (var form = new frmDatabase(frmDatabase.MODE_FIRST_RUN))
             {
                 form.Show();
                 Find<TextBox>(form, "txtDatabaseName").Text = "HR";

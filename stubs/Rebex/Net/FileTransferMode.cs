@@ -2,8 +2,8 @@
 namespace Rebex.Net
 {
     /// <summary>
-    /// Protocol a FileTransferClient speaks. FileHelper connects with the number 4, which is SFTP,
-    /// the one protocol this stand-in speaks (through SSH.NET).
+    /// Protocol a FileTransferClient speaks. SFTP is the one protocol this stand-in speaks
+    /// (through SSH.NET).
     /// </summary>
     public enum FileTransferMode
     {
