@@ -346,7 +346,7 @@ namespace TalneTor
 				{
 					// ToObject works from the whole table. A null return only means the query
 					// matched no rows.
-					return (ElleDor.CPComplaintAttachment) dt.ToObject<ElleDor.CPComplaintAttachment>();
+					return dt.ToObject<ElleDor.CPComplaintAttachment>();
 				}
 			}
 			catch (Exception)

@@ -291,7 +291,7 @@ namespace TalneTor
 				DataTable dt = _dataContext.GetData(sql, parameters);
 				if (dt.Rows.Count > 0)
 				{
-					return (ElleDor.CPComplaintCategory) dt.ToObject<ElleDor.CPComplaintCategory>();
+					return dt.ToObject<ElleDor.CPComplaintCategory>();
 				}
 			}
 			catch (Exception)

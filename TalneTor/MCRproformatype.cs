@@ -64,7 +64,7 @@ namespace TalneTor
 					}
 					if (dataRow["CreateDate"] != null && dataRow["CreateDate"] != DBNull.Value)
 					{
-						cRProformaType.CreateDate = new DateTime?(Convert.ToDateTime(dataRow["CreateDate"]));
+						cRProformaType.CreateDate = Convert.ToDateTime(dataRow["CreateDate"]);
 					}
 					if (dataRow["ModifyUser"] != null && dataRow["ModifyUser"] != DBNull.Value)
 					{
@@ -72,11 +72,11 @@ namespace TalneTor
 					}
 					if (dataRow["ModifyDate"] != null && dataRow["ModifyDate"] != DBNull.Value)
 					{
-						cRProformaType.ModifyDate = new DateTime?(Convert.ToDateTime(dataRow["ModifyDate"]));
+						cRProformaType.ModifyDate = Convert.ToDateTime(dataRow["ModifyDate"]);
 					}
 					if (dataRow["Inactive"] != null && dataRow["Inactive"] != DBNull.Value)
 					{
-						cRProformaType.Inactive = new bool?(Convert.ToBoolean(dataRow["Inactive"]));
+						cRProformaType.Inactive = Convert.ToBoolean(dataRow["Inactive"]);
 					}
 					list.Add(cRProformaType);
 				}
@@ -114,7 +114,7 @@ namespace TalneTor
 					}
 					if (dataRow["CreateDate"] != null && dataRow["CreateDate"] != DBNull.Value)
 					{
-						cRProformaType.CreateDate = new DateTime?(Convert.ToDateTime(dataRow["CreateDate"]));
+						cRProformaType.CreateDate = Convert.ToDateTime(dataRow["CreateDate"]);
 					}
 					if (dataRow["ModifyUser"] != null && dataRow["ModifyUser"] != DBNull.Value)
 					{
@@ -122,11 +122,11 @@ namespace TalneTor
 					}
 					if (dataRow["ModifyDate"] != null && dataRow["ModifyDate"] != DBNull.Value)
 					{
-						cRProformaType.ModifyDate = new DateTime?(Convert.ToDateTime(dataRow["ModifyDate"]));
+						cRProformaType.ModifyDate = Convert.ToDateTime(dataRow["ModifyDate"]);
 					}
 					if (dataRow["Inactive"] != null && dataRow["Inactive"] != DBNull.Value)
 					{
-						cRProformaType.Inactive = new bool?(Convert.ToBoolean(dataRow["Inactive"]));
+						cRProformaType.Inactive = Convert.ToBoolean(dataRow["Inactive"]);
 					}
 					list.Add(cRProformaType);
 				}
@@ -192,7 +192,7 @@ namespace TalneTor
 					}
 					if (dataRow["CreateDate"] != null && dataRow["CreateDate"] != DBNull.Value)
 					{
-						cRProformaType.CreateDate = new DateTime?(Convert.ToDateTime(dataRow["CreateDate"]));
+						cRProformaType.CreateDate = Convert.ToDateTime(dataRow["CreateDate"]);
 					}
 					if (dataRow["ModifyUser"] != null && dataRow["ModifyUser"] != DBNull.Value)
 					{
@@ -200,11 +200,11 @@ namespace TalneTor
 					}
 					if (dataRow["ModifyDate"] != null && dataRow["ModifyDate"] != DBNull.Value)
 					{
-						cRProformaType.ModifyDate = new DateTime?(Convert.ToDateTime(dataRow["ModifyDate"]));
+						cRProformaType.ModifyDate = Convert.ToDateTime(dataRow["ModifyDate"]);
 					}
 					if (dataRow["Inactive"] != null && dataRow["Inactive"] != DBNull.Value)
 					{
-						cRProformaType.Inactive = new bool?(Convert.ToBoolean(dataRow["Inactive"]));
+						cRProformaType.Inactive = Convert.ToBoolean(dataRow["Inactive"]);
 					}
 					break;
 				}
@@ -245,7 +245,7 @@ namespace TalneTor
 					}
 					if (dataRow["CreateDate"] != null && dataRow["CreateDate"] != DBNull.Value)
 					{
-						cRProformaType.CreateDate = new DateTime?(Convert.ToDateTime(dataRow["CreateDate"]));
+						cRProformaType.CreateDate = Convert.ToDateTime(dataRow["CreateDate"]);
 					}
 					if (dataRow["ModifyUser"] != null && dataRow["ModifyUser"] != DBNull.Value)
 					{
@@ -253,11 +253,11 @@ namespace TalneTor
 					}
 					if (dataRow["ModifyDate"] != null && dataRow["ModifyDate"] != DBNull.Value)
 					{
-						cRProformaType.ModifyDate = new DateTime?(Convert.ToDateTime(dataRow["ModifyDate"]));
+						cRProformaType.ModifyDate = Convert.ToDateTime(dataRow["ModifyDate"]);
 					}
 					if (dataRow["Inactive"] != null && dataRow["Inactive"] != DBNull.Value)
 					{
-						cRProformaType.Inactive = new bool?(Convert.ToBoolean(dataRow["Inactive"]));
+						cRProformaType.Inactive = Convert.ToBoolean(dataRow["Inactive"]);
 					}
 					break;
 				}
@@ -273,9 +273,8 @@ namespace TalneTor
 			try
 			{
 				DataTable dataTable = this._dataContext.GetData("SELECT " + columns + " FROM " + schema + ".[CRProformaType] A " + condition, parameters);
-				bool flag = dataTable.Rows.Count > 0;
 				CRProformaType result;
-				if (flag)
+				if (dataTable.Rows.Count > 0)
 				{
 					result = MapperExtensionClass.ToObject<CRProformaType>(dataTable);
 				}

@@ -322,9 +322,9 @@ namespace TalneTor
 				"@GroupName", _DSDesignGroup.GroupName,
 				"@Inactive", _DSDesignGroup.Inactive,
 				"@CreateUser", _DSDesignGroup.CreateUser,
-				"@CreateDate", _dataContext.ConvertDateString((DateTime?)_DSDesignGroup.CreateDate),
+				"@CreateDate", _dataContext.ConvertDateString(_DSDesignGroup.CreateDate),
 				"@ModifyUser", _DSDesignGroup.ModifyUser,
-				"@ModifyDate", _dataContext.ConvertDateString((DateTime?)_DSDesignGroup.ModifyDate)
+				"@ModifyDate", _dataContext.ConvertDateString(_DSDesignGroup.ModifyDate)
 				);
 				return true;
 			}
@@ -350,9 +350,9 @@ namespace TalneTor
                 "@GroupName", _DSDesignGroup.GroupName,
                 "@Inactive", _DSDesignGroup.Inactive,
                 "@CreateUser", _DSDesignGroup.CreateUser,
-                "@CreateDate", _dataContext.ConvertDateString((DateTime?)_DSDesignGroup.CreateDate),
+                "@CreateDate", _dataContext.ConvertDateString(_DSDesignGroup.CreateDate),
                 "@ModifyUser", _DSDesignGroup.ModifyUser,
-                "@ModifyDate", _dataContext.ConvertDateString((DateTime?)_DSDesignGroup.ModifyDate),
+                "@ModifyDate", _dataContext.ConvertDateString(_DSDesignGroup.ModifyDate),
                 "@GroupId", _DSDesignGroup.GroupId
 				);
 			}
@@ -379,9 +379,9 @@ namespace TalneTor
                 "@GroupName", _DSDesignGroup.GroupName,
                 "@Inactive", _DSDesignGroup.Inactive,
                 "@CreateUser", _DSDesignGroup.CreateUser,
-                "@CreateDate", _dataContext.ConvertDateString((DateTime?)_DSDesignGroup.CreateDate),
+                "@CreateDate", _dataContext.ConvertDateString(_DSDesignGroup.CreateDate),
                 "@ModifyUser", _DSDesignGroup.ModifyUser,
-                "@ModifyDate", _dataContext.ConvertDateString((DateTime?)_DSDesignGroup.ModifyDate)
+                "@ModifyDate", _dataContext.ConvertDateString(_DSDesignGroup.ModifyDate)
 				);
 			}
 			catch 

@@ -280,7 +280,7 @@ namespace TalneTor
 				_dataContext.ExecuteNonQuery(@"INSERT INTO " + schema + @".[DSDesignPoint](Id, FK_TaskId, PointDate, FK_DesignerId, PointValue) VALUES(@Id, @FK_TaskId, @PointDate, @FK_DesignerId, @PointValue)",
 				"@Id", _DSDesignPoint.Id,
 				"@FK_TaskId", _DSDesignPoint.FK_TaskId,
-				"@PointDate", _dataContext.ConvertDateString((DateTime?)_DSDesignPoint.PointDate),
+				"@PointDate", _dataContext.ConvertDateString(_DSDesignPoint.PointDate),
 				"@FK_DesignerId", _DSDesignPoint.FK_DesignerId,
 				"@PointValue", _DSDesignPoint.PointValue
 				);
@@ -306,7 +306,7 @@ namespace TalneTor
 			{
  				return _dataContext.ExecuteNonQuery(@"UPDATE " + schema + @".[DSDesignPoint] SET FK_TaskId=@FK_TaskId, PointDate=@PointDate, FK_DesignerId=@FK_DesignerId, PointValue=@PointValue WHERE Id=@Id",
                 "@FK_TaskId", _DSDesignPoint.FK_TaskId,
-                "@PointDate", _dataContext.ConvertDateString((DateTime?)_DSDesignPoint.PointDate),
+                "@PointDate", _dataContext.ConvertDateString(_DSDesignPoint.PointDate),
                 "@FK_DesignerId", _DSDesignPoint.FK_DesignerId,
                 "@PointValue", _DSDesignPoint.PointValue,
                 "@Id", _DSDesignPoint.Id
@@ -333,7 +333,7 @@ namespace TalneTor
  				return _dataContext.ExecuteNonQuery(@"UPDATE " + schema + @".[DSDesignPoint] SET Id=@Id, FK_TaskId=@FK_TaskId, PointDate=@PointDate, FK_DesignerId=@FK_DesignerId, PointValue=@PointValue " + condition, 
                 "@Id", _DSDesignPoint.Id,
                 "@FK_TaskId", _DSDesignPoint.FK_TaskId,
-                "@PointDate", _dataContext.ConvertDateString((DateTime?)_DSDesignPoint.PointDate),
+                "@PointDate", _dataContext.ConvertDateString(_DSDesignPoint.PointDate),
                 "@FK_DesignerId", _DSDesignPoint.FK_DesignerId,
                 "@PointValue", _DSDesignPoint.PointValue
 				);

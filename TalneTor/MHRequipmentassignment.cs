@@ -338,7 +338,7 @@ namespace TalneTor
                 if (result.Rows.Count > 0)
                 {
 
-                    return (HREquipmentAssignment)result.ToObject<HREquipmentAssignment>();
+                    return result.ToObject<HREquipmentAssignment>();
                 }
 
                 return null;

@@ -96,7 +96,7 @@ namespace TalneTor
 				}
 				else 
 				{
-					dtb = _dataContext.GetDataRows("SELECT " + columns + " FROM " + schema + ".[IVFutureInventory] A " + condition, (int)skip, (int)take, parameters);
+					dtb = _dataContext.GetDataRows("SELECT " + columns + " FROM " + schema + ".[IVFutureInventory] A " + condition, skip, take, parameters);
 				}
 				return dtb.ToList<IVFutureInventory>();
 			}

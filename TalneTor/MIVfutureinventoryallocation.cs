@@ -92,7 +92,7 @@ namespace TalneTor
 				}
 				else 
 				{
-					dtb = _dataContext.GetDataRows("SELECT " + columns + " FROM " + schema + ".[IVFutureInventoryAllocation] A " + condition, (int)skip, (int)take, parameters);
+					dtb = _dataContext.GetDataRows("SELECT " + columns + " FROM " + schema + ".[IVFutureInventoryAllocation] A " + condition, skip, take, parameters);
 				}
 				return dtb.ToList<IVFutureInventoryAllocation>();
 			}

@@ -91,7 +91,7 @@ namespace TalneTor
 				}
 				else 
 				{
-					dtb = _dataContext.GetDataRows("SELECT " + columns + " FROM " + schema + ".[IVFutureInventorySource] A " + condition, (int)skip, (int)take, parameters);
+					dtb = _dataContext.GetDataRows("SELECT " + columns + " FROM " + schema + ".[IVFutureInventorySource] A " + condition, skip, take, parameters);
 				}
 				return dtb.ToList<IVFutureInventorySource>();
 			}

@@ -63,59 +63,59 @@ namespace TalneTor
                     // The DataRow indexer throws when a column is missing from the result. SELECT
                     // * keeps all thirteen columns present, so any change to the select list must
                     // keep them. A DBNull column leaves the property at its default value.
-                    if (dataRow["StockId"] != null && (object)dataRow["StockId"] != DBNull.Value)
+                    if (dataRow["StockId"] != null && dataRow["StockId"] != DBNull.Value)
                     {
                         // A direct cast, not Convert, so StockId must come back as a
                         // uniqueidentifier. Any other column type throws InvalidCastException.
                         _IVStock.StockId = (Guid)dataRow["StockId"];
                     }
-                    if (dataRow["StockCode"] != null && (object)dataRow["StockCode"] != DBNull.Value)
+                    if (dataRow["StockCode"] != null && dataRow["StockCode"] != DBNull.Value)
                     {
                         _IVStock.StockCode = Convert.ToString(dataRow["StockCode"]);
                     }
-                    if (dataRow["StockName"] != null && (object)dataRow["StockName"] != DBNull.Value)
+                    if (dataRow["StockName"] != null && dataRow["StockName"] != DBNull.Value)
                     {
                         _IVStock.StockName = Convert.ToString(dataRow["StockName"]);
                     }
-                    if (dataRow["Inactive"] != null && (object)dataRow["Inactive"] != DBNull.Value)
+                    if (dataRow["Inactive"] != null && dataRow["Inactive"] != DBNull.Value)
                     {
                         _IVStock.Inactive = Convert.ToBoolean(dataRow["Inactive"]);
                     }
-                    if (dataRow["CreateUser"] != null && (object)dataRow["CreateUser"] != DBNull.Value)
+                    if (dataRow["CreateUser"] != null && dataRow["CreateUser"] != DBNull.Value)
                     {
                         _IVStock.CreateUser = Convert.ToString(dataRow["CreateUser"]);
                     }
-                    if (dataRow["CreateDate"] != null && (object)dataRow["CreateDate"] != DBNull.Value)
+                    if (dataRow["CreateDate"] != null && dataRow["CreateDate"] != DBNull.Value)
                     {
                         _IVStock.CreateDate = Convert.ToDateTime(dataRow["CreateDate"]);
                     }
-                    if (dataRow["ModifyUser"] != null && (object)dataRow["ModifyUser"] != DBNull.Value)
+                    if (dataRow["ModifyUser"] != null && dataRow["ModifyUser"] != DBNull.Value)
                     {
                         _IVStock.ModifyUser = Convert.ToString(dataRow["ModifyUser"]);
                     }
-                    if (dataRow["ModifyDate"] != null && (object)dataRow["ModifyDate"] != DBNull.Value)
+                    if (dataRow["ModifyDate"] != null && dataRow["ModifyDate"] != DBNull.Value)
                     {
                         _IVStock.ModifyDate = Convert.ToDateTime(dataRow["ModifyDate"]);
                     }
-                    if (dataRow["FK_OrganizationId"] != null && (object)dataRow["FK_OrganizationId"] != DBNull.Value)
+                    if (dataRow["FK_OrganizationId"] != null && dataRow["FK_OrganizationId"] != DBNull.Value)
                     {
                         _IVStock.FK_OrganizationId = (Guid)dataRow["FK_OrganizationId"];
                     }
-                    if (dataRow["FK_Department"] != null && (object)dataRow["FK_Department"] != DBNull.Value)
+                    if (dataRow["FK_Department"] != null && dataRow["FK_Department"] != DBNull.Value)
                     {
                         _IVStock.FK_Department = (Guid)dataRow["FK_Department"];
                     }
-                    if (dataRow["AccountCode"] != null && (object)dataRow["AccountCode"] != DBNull.Value)
+                    if (dataRow["AccountCode"] != null && dataRow["AccountCode"] != DBNull.Value)
                     {
                         // Convert.ToInt32 throws OverflowException if AccountCode holds a value
                         // outside the Int32 range.
                         _IVStock.AccountCode = Convert.ToInt32(dataRow["AccountCode"]);
                     }
-                    if (dataRow["Description"] != null && (object)dataRow["Description"] != DBNull.Value)
+                    if (dataRow["Description"] != null && dataRow["Description"] != DBNull.Value)
                     {
                         _IVStock.Description = Convert.ToString(dataRow["Description"]);
                     }
-                    if (dataRow["IsInitialStockImported"] != null && (object)dataRow["IsInitialStockImported"] != DBNull.Value)
+                    if (dataRow["IsInitialStockImported"] != null && dataRow["IsInitialStockImported"] != DBNull.Value)
                     {
                         _IVStock.IsInitialStockImported = Convert.ToBoolean(dataRow["IsInitialStockImported"]);
                     }
@@ -140,55 +140,55 @@ namespace TalneTor
                 foreach (DataRow dataRow in dataTable.Rows)
                 {
                     IVStock _IVStock = new IVStock();
-                    if (dataRow["StockId"] != null && (object)dataRow["StockId"] != DBNull.Value)
+                    if (dataRow["StockId"] != null && dataRow["StockId"] != DBNull.Value)
                     {
                         _IVStock.StockId = (Guid)dataRow["StockId"];
                     }
-                    if (dataRow["StockCode"] != null && (object)dataRow["StockCode"] != DBNull.Value)
+                    if (dataRow["StockCode"] != null && dataRow["StockCode"] != DBNull.Value)
                     {
                         _IVStock.StockCode = Convert.ToString(dataRow["StockCode"]);
                     }
-                    if (dataRow["StockName"] != null && (object)dataRow["StockName"] != DBNull.Value)
+                    if (dataRow["StockName"] != null && dataRow["StockName"] != DBNull.Value)
                     {
                         _IVStock.StockName = Convert.ToString(dataRow["StockName"]);
                     }
-                    if (dataRow["Inactive"] != null && (object)dataRow["Inactive"] != DBNull.Value)
+                    if (dataRow["Inactive"] != null && dataRow["Inactive"] != DBNull.Value)
                     {
                         _IVStock.Inactive = Convert.ToBoolean(dataRow["Inactive"]);
                     }
-                    if (dataRow["CreateUser"] != null && (object)dataRow["CreateUser"] != DBNull.Value)
+                    if (dataRow["CreateUser"] != null && dataRow["CreateUser"] != DBNull.Value)
                     {
                         _IVStock.CreateUser = Convert.ToString(dataRow["CreateUser"]);
                     }
-                    if (dataRow["CreateDate"] != null && (object)dataRow["CreateDate"] != DBNull.Value)
+                    if (dataRow["CreateDate"] != null && dataRow["CreateDate"] != DBNull.Value)
                     {
                         _IVStock.CreateDate = Convert.ToDateTime(dataRow["CreateDate"]);
                     }
-                    if (dataRow["ModifyUser"] != null && (object)dataRow["ModifyUser"] != DBNull.Value)
+                    if (dataRow["ModifyUser"] != null && dataRow["ModifyUser"] != DBNull.Value)
                     {
                         _IVStock.ModifyUser = Convert.ToString(dataRow["ModifyUser"]);
                     }
-                    if (dataRow["ModifyDate"] != null && (object)dataRow["ModifyDate"] != DBNull.Value)
+                    if (dataRow["ModifyDate"] != null && dataRow["ModifyDate"] != DBNull.Value)
                     {
                         _IVStock.ModifyDate = Convert.ToDateTime(dataRow["ModifyDate"]);
                     }
-                    if (dataRow["FK_OrganizationId"] != null && (object)dataRow["FK_OrganizationId"] != DBNull.Value)
+                    if (dataRow["FK_OrganizationId"] != null && dataRow["FK_OrganizationId"] != DBNull.Value)
                     {
                         _IVStock.FK_OrganizationId = (Guid)dataRow["FK_OrganizationId"];
                     }
-                    if (dataRow["FK_Department"] != null && (object)dataRow["FK_Department"] != DBNull.Value)
+                    if (dataRow["FK_Department"] != null && dataRow["FK_Department"] != DBNull.Value)
                     {
                         _IVStock.FK_Department = (Guid)dataRow["FK_Department"];
                     }
-                    if (dataRow["AccountCode"] != null && (object)dataRow["AccountCode"] != DBNull.Value)
+                    if (dataRow["AccountCode"] != null && dataRow["AccountCode"] != DBNull.Value)
                     {
                         _IVStock.AccountCode = Convert.ToInt32(dataRow["AccountCode"]);
                     }
-                    if (dataRow["Description"] != null && (object)dataRow["Description"] != DBNull.Value)
+                    if (dataRow["Description"] != null && dataRow["Description"] != DBNull.Value)
                     {
                         _IVStock.Description = Convert.ToString(dataRow["Description"]);
                     }
-                    if (dataRow["IsInitialStockImported"] != null && (object)dataRow["IsInitialStockImported"] != DBNull.Value)
+                    if (dataRow["IsInitialStockImported"] != null && dataRow["IsInitialStockImported"] != DBNull.Value)
                     {
                         _IVStock.IsInitialStockImported = Convert.ToBoolean(dataRow["IsInitialStockImported"]);
                     }
@@ -249,55 +249,55 @@ namespace TalneTor
                     IVStock _IVStock = new IVStock();
                     foreach (DataRow dataRow in dataTable.Rows)
                     {
-                        if (dataRow["StockId"] != null && (object)dataRow["StockId"] != DBNull.Value)
+                        if (dataRow["StockId"] != null && dataRow["StockId"] != DBNull.Value)
                         {
                             _IVStock.StockId = (Guid)dataRow["StockId"];
                         }
-                        if (dataRow["StockCode"] != null && (object)dataRow["StockCode"] != DBNull.Value)
+                        if (dataRow["StockCode"] != null && dataRow["StockCode"] != DBNull.Value)
                         {
                             _IVStock.StockCode = Convert.ToString(dataRow["StockCode"]);
                         }
-                        if (dataRow["StockName"] != null && (object)dataRow["StockName"] != DBNull.Value)
+                        if (dataRow["StockName"] != null && dataRow["StockName"] != DBNull.Value)
                         {
                             _IVStock.StockName = Convert.ToString(dataRow["StockName"]);
                         }
-                        if (dataRow["Inactive"] != null && (object)dataRow["Inactive"] != DBNull.Value)
+                        if (dataRow["Inactive"] != null && dataRow["Inactive"] != DBNull.Value)
                         {
                             _IVStock.Inactive = Convert.ToBoolean(dataRow["Inactive"]);
                         }
-                        if (dataRow["CreateUser"] != null && (object)dataRow["CreateUser"] != DBNull.Value)
+                        if (dataRow["CreateUser"] != null && dataRow["CreateUser"] != DBNull.Value)
                         {
                             _IVStock.CreateUser = Convert.ToString(dataRow["CreateUser"]);
                         }
-                        if (dataRow["CreateDate"] != null && (object)dataRow["CreateDate"] != DBNull.Value)
+                        if (dataRow["CreateDate"] != null && dataRow["CreateDate"] != DBNull.Value)
                         {
                             _IVStock.CreateDate = Convert.ToDateTime(dataRow["CreateDate"]);
                         }
-                        if (dataRow["ModifyUser"] != null && (object)dataRow["ModifyUser"] != DBNull.Value)
+                        if (dataRow["ModifyUser"] != null && dataRow["ModifyUser"] != DBNull.Value)
                         {
                             _IVStock.ModifyUser = Convert.ToString(dataRow["ModifyUser"]);
                         }
-                        if (dataRow["ModifyDate"] != null && (object)dataRow["ModifyDate"] != DBNull.Value)
+                        if (dataRow["ModifyDate"] != null && dataRow["ModifyDate"] != DBNull.Value)
                         {
                             _IVStock.ModifyDate = Convert.ToDateTime(dataRow["ModifyDate"]);
                         }
-                        if (dataRow["FK_OrganizationId"] != null && (object)dataRow["FK_OrganizationId"] != DBNull.Value)
+                        if (dataRow["FK_OrganizationId"] != null && dataRow["FK_OrganizationId"] != DBNull.Value)
                         {
                             _IVStock.FK_OrganizationId = (Guid)dataRow["FK_OrganizationId"];
                         }
-                        if (dataRow["FK_Department"] != null && (object)dataRow["FK_Department"] != DBNull.Value)
+                        if (dataRow["FK_Department"] != null && dataRow["FK_Department"] != DBNull.Value)
                         {
                             _IVStock.FK_Department = (Guid)dataRow["FK_Department"];
                         }
-                        if (dataRow["AccountCode"] != null && (object)dataRow["AccountCode"] != DBNull.Value)
+                        if (dataRow["AccountCode"] != null && dataRow["AccountCode"] != DBNull.Value)
                         {
                             _IVStock.AccountCode = Convert.ToInt32(dataRow["AccountCode"]);
                         }
-                        if (dataRow["Description"] != null && (object)dataRow["Description"] != DBNull.Value)
+                        if (dataRow["Description"] != null && dataRow["Description"] != DBNull.Value)
                         {
                             _IVStock.Description = Convert.ToString(dataRow["Description"]);
                         }
-                        if (dataRow["IsInitialStockImported"] != null && (object)dataRow["IsInitialStockImported"] != DBNull.Value)
+                        if (dataRow["IsInitialStockImported"] != null && dataRow["IsInitialStockImported"] != DBNull.Value)
                         {
                             _IVStock.IsInitialStockImported = Convert.ToBoolean(dataRow["IsInitialStockImported"]);
                         }
@@ -328,55 +328,55 @@ namespace TalneTor
                     IVStock _IVStock = new IVStock();
                     foreach (DataRow dataRow in dataTable.Rows)
                     {
-                        if (dataRow["StockId"] != null && (object)dataRow["StockId"] != DBNull.Value)
+                        if (dataRow["StockId"] != null && dataRow["StockId"] != DBNull.Value)
                         {
                             _IVStock.StockId = (Guid)dataRow["StockId"];
                         }
-                        if (dataRow["StockCode"] != null && (object)dataRow["StockCode"] != DBNull.Value)
+                        if (dataRow["StockCode"] != null && dataRow["StockCode"] != DBNull.Value)
                         {
                             _IVStock.StockCode = Convert.ToString(dataRow["StockCode"]);
                         }
-                        if (dataRow["StockName"] != null && (object)dataRow["StockName"] != DBNull.Value)
+                        if (dataRow["StockName"] != null && dataRow["StockName"] != DBNull.Value)
                         {
                             _IVStock.StockName = Convert.ToString(dataRow["StockName"]);
                         }
-                        if (dataRow["Inactive"] != null && (object)dataRow["Inactive"] != DBNull.Value)
+                        if (dataRow["Inactive"] != null && dataRow["Inactive"] != DBNull.Value)
                         {
                             _IVStock.Inactive = Convert.ToBoolean(dataRow["Inactive"]);
                         }
-                        if (dataRow["CreateUser"] != null && (object)dataRow["CreateUser"] != DBNull.Value)
+                        if (dataRow["CreateUser"] != null && dataRow["CreateUser"] != DBNull.Value)
                         {
                             _IVStock.CreateUser = Convert.ToString(dataRow["CreateUser"]);
                         }
-                        if (dataRow["CreateDate"] != null && (object)dataRow["CreateDate"] != DBNull.Value)
+                        if (dataRow["CreateDate"] != null && dataRow["CreateDate"] != DBNull.Value)
                         {
                             _IVStock.CreateDate = Convert.ToDateTime(dataRow["CreateDate"]);
                         }
-                        if (dataRow["ModifyUser"] != null && (object)dataRow["ModifyUser"] != DBNull.Value)
+                        if (dataRow["ModifyUser"] != null && dataRow["ModifyUser"] != DBNull.Value)
                         {
                             _IVStock.ModifyUser = Convert.ToString(dataRow["ModifyUser"]);
                         }
-                        if (dataRow["ModifyDate"] != null && (object)dataRow["ModifyDate"] != DBNull.Value)
+                        if (dataRow["ModifyDate"] != null && dataRow["ModifyDate"] != DBNull.Value)
                         {
                             _IVStock.ModifyDate = Convert.ToDateTime(dataRow["ModifyDate"]);
                         }
-                        if (dataRow["FK_OrganizationId"] != null && (object)dataRow["FK_OrganizationId"] != DBNull.Value)
+                        if (dataRow["FK_OrganizationId"] != null && dataRow["FK_OrganizationId"] != DBNull.Value)
                         {
                             _IVStock.FK_OrganizationId = (Guid)dataRow["FK_OrganizationId"];
                         }
-                        if (dataRow["FK_Department"] != null && (object)dataRow["FK_Department"] != DBNull.Value)
+                        if (dataRow["FK_Department"] != null && dataRow["FK_Department"] != DBNull.Value)
                         {
                             _IVStock.FK_Department = (Guid)dataRow["FK_Department"];
                         }
-                        if (dataRow["AccountCode"] != null && (object)dataRow["AccountCode"] != DBNull.Value)
+                        if (dataRow["AccountCode"] != null && dataRow["AccountCode"] != DBNull.Value)
                         {
                             _IVStock.AccountCode = Convert.ToInt32(dataRow["AccountCode"]);
                         }
-                        if (dataRow["Description"] != null && (object)dataRow["Description"] != DBNull.Value)
+                        if (dataRow["Description"] != null && dataRow["Description"] != DBNull.Value)
                         {
                             _IVStock.Description = Convert.ToString(dataRow["Description"]);
                         }
-                        if (dataRow["IsInitialStockImported"] != null && (object)dataRow["IsInitialStockImported"] != DBNull.Value)
+                        if (dataRow["IsInitialStockImported"] != null && dataRow["IsInitialStockImported"] != DBNull.Value)
                         {
                             _IVStock.IsInitialStockImported = Convert.ToBoolean(dataRow["IsInitialStockImported"]);
                         }

@@ -59,7 +59,7 @@ namespace TalneTor
                                         }
                                          if (dr["CreateDate"] != null && dr["CreateDate"] != DBNull.Value)
                                         {
-                                                  item.CreateDate=(DateTime)(Convert.ToDateTime(dr["CreateDate"]));
+                                                  item.CreateDate=Convert.ToDateTime(dr["CreateDate"]);
                                         }
                                          if (dr["CreateUser"] != null && dr["CreateUser"] != DBNull.Value)
                                         {
@@ -67,7 +67,7 @@ namespace TalneTor
                                         }
                                          if (dr["ModifyDate"] != null && dr["ModifyDate"] != DBNull.Value)
                                         {
-                                                  item.ModifyDate=(DateTime?)(Convert.ToDateTime(dr["ModifyDate"]));
+                                                  item.ModifyDate=Convert.ToDateTime(dr["ModifyDate"]);
                                         }
                                          if (dr["ModifyUser"] != null && dr["ModifyUser"] != DBNull.Value)
                                         {
@@ -118,7 +118,7 @@ namespace TalneTor
                                         }
                                          if (dr["CreateDate"] != null && dr["CreateDate"] != DBNull.Value)
                                         {
-                                                  item.CreateDate=(DateTime)(Convert.ToDateTime(dr["CreateDate"]));
+                                                  item.CreateDate=Convert.ToDateTime(dr["CreateDate"]);
                                         }
                                          if (dr["CreateUser"] != null && dr["CreateUser"] != DBNull.Value)
                                         {
@@ -126,7 +126,7 @@ namespace TalneTor
                                         }
                                          if (dr["ModifyDate"] != null && dr["ModifyDate"] != DBNull.Value)
                                         {
-                                                  item.ModifyDate=(DateTime?)(Convert.ToDateTime(dr["ModifyDate"]));
+                                                  item.ModifyDate=Convert.ToDateTime(dr["ModifyDate"]);
                                         }
                                          if (dr["ModifyUser"] != null && dr["ModifyUser"] != DBNull.Value)
                                         {
@@ -197,7 +197,7 @@ namespace TalneTor
                                          }
                                         if (dr["CreateDate"] != null && dr["CreateDate"] != DBNull.Value)
                                         {
-                                                item.CreateDate=(DateTime)(Convert.ToDateTime(dr["CreateDate"]));
+                                                item.CreateDate=Convert.ToDateTime(dr["CreateDate"]);
                                          }
                                         if (dr["CreateUser"] != null && dr["CreateUser"] != DBNull.Value)
                                         {
@@ -205,7 +205,7 @@ namespace TalneTor
                                          }
                                         if (dr["ModifyDate"] != null && dr["ModifyDate"] != DBNull.Value)
                                         {
-                                                item.ModifyDate=(DateTime?)(Convert.ToDateTime(dr["ModifyDate"]));
+                                                item.ModifyDate=Convert.ToDateTime(dr["ModifyDate"]);
                                          }
                                         if (dr["ModifyUser"] != null && dr["ModifyUser"] != DBNull.Value)
                                         {

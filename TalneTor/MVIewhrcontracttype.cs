@@ -57,15 +57,15 @@ namespace TalneTor
                     list.Add(new ElleDor.view_HRContractType()
                     {
                         ContractTypeId = !(dataRow["ContractTypeId"] == null || dataRow["ContractTypeId"] == System.DBNull.Value) ? (Guid)dataRow["ContractTypeId"] : default(Guid),
-                        ContractTypeName = !(dataRow["ContractTypeName"] == null || dataRow["ContractTypeName"] == System.DBNull.Value) ? (string)Convert.ToString(dataRow["ContractTypeName"]) : default(string),
-                        FilePath = !(dataRow["FilePath"] == null || dataRow["FilePath"] == System.DBNull.Value) ? (string)Convert.ToString(dataRow["FilePath"]) : default(string),
-                        FileNameWithExt = !(dataRow["FileNameWithExt"] == null || dataRow["FileNameWithExt"] == System.DBNull.Value) ? (string)Convert.ToString(dataRow["FileNameWithExt"]) : default(string),
+                        ContractTypeName = !(dataRow["ContractTypeName"] == null || dataRow["ContractTypeName"] == System.DBNull.Value) ? Convert.ToString(dataRow["ContractTypeName"]) : default(string),
+                        FilePath = !(dataRow["FilePath"] == null || dataRow["FilePath"] == System.DBNull.Value) ? Convert.ToString(dataRow["FilePath"]) : default(string),
+                        FileNameWithExt = !(dataRow["FileNameWithExt"] == null || dataRow["FileNameWithExt"] == System.DBNull.Value) ? Convert.ToString(dataRow["FileNameWithExt"]) : default(string),
                         CreateDate = !(dataRow["CreateDate"] == null || dataRow["CreateDate"] == System.DBNull.Value) ? (DateTime?)Convert.ToDateTime(dataRow["CreateDate"]) : default(DateTime?),
-                        CreateUser = !(dataRow["CreateUser"] == null || dataRow["CreateUser"] == System.DBNull.Value) ? (string)Convert.ToString(dataRow["CreateUser"]) : default(string),
+                        CreateUser = !(dataRow["CreateUser"] == null || dataRow["CreateUser"] == System.DBNull.Value) ? Convert.ToString(dataRow["CreateUser"]) : default(string),
                         Inactive = !(dataRow["Inactive"] == null || dataRow["Inactive"] == System.DBNull.Value) ? (bool?)Convert.ToBoolean(dataRow["Inactive"]) : default(bool?),
                         Month = !(dataRow["Month"] == null || dataRow["Month"] == System.DBNull.Value) ? (int?)Convert.ToInt32(dataRow["Month"]) : default(int?),
-                        FullName = !(dataRow["FullName"] == null || dataRow["FullName"] == System.DBNull.Value) ? (string)Convert.ToString(dataRow["FullName"]) : default(string),
-                        ContractTypeFullName = !(dataRow["ContractTypeFullName"] == null || dataRow["ContractTypeFullName"] == System.DBNull.Value) ? (string)Convert.ToString(dataRow["ContractTypeFullName"]) : default(string),
+                        FullName = !(dataRow["FullName"] == null || dataRow["FullName"] == System.DBNull.Value) ? Convert.ToString(dataRow["FullName"]) : default(string),
+                        ContractTypeFullName = !(dataRow["ContractTypeFullName"] == null || dataRow["ContractTypeFullName"] == System.DBNull.Value) ? Convert.ToString(dataRow["ContractTypeFullName"]) : default(string),
                     });
                 }
             }
@@ -90,15 +90,15 @@ namespace TalneTor
                     list.Add(new ElleDor.view_HRContractType()
                     {
                         ContractTypeId = !(dataRow["ContractTypeId"] == null || dataRow["ContractTypeId"] == System.DBNull.Value) ? (Guid)dataRow["ContractTypeId"] : default(Guid),
-                        ContractTypeName = !(dataRow["ContractTypeName"] == null || dataRow["ContractTypeName"] == System.DBNull.Value) ? (string)Convert.ToString(dataRow["ContractTypeName"]) : default(string),
-                        FilePath = !(dataRow["FilePath"] == null || dataRow["FilePath"] == System.DBNull.Value) ? (string)Convert.ToString(dataRow["FilePath"]) : default(string),
-                        FileNameWithExt = !(dataRow["FileNameWithExt"] == null || dataRow["FileNameWithExt"] == System.DBNull.Value) ? (string)Convert.ToString(dataRow["FileNameWithExt"]) : default(string),
+                        ContractTypeName = !(dataRow["ContractTypeName"] == null || dataRow["ContractTypeName"] == System.DBNull.Value) ? Convert.ToString(dataRow["ContractTypeName"]) : default(string),
+                        FilePath = !(dataRow["FilePath"] == null || dataRow["FilePath"] == System.DBNull.Value) ? Convert.ToString(dataRow["FilePath"]) : default(string),
+                        FileNameWithExt = !(dataRow["FileNameWithExt"] == null || dataRow["FileNameWithExt"] == System.DBNull.Value) ? Convert.ToString(dataRow["FileNameWithExt"]) : default(string),
                         CreateDate = !(dataRow["CreateDate"] == null || dataRow["CreateDate"] == System.DBNull.Value) ? (DateTime?)Convert.ToDateTime(dataRow["CreateDate"]) : default(DateTime?),
-                        CreateUser = !(dataRow["CreateUser"] == null || dataRow["CreateUser"] == System.DBNull.Value) ? (string)Convert.ToString(dataRow["CreateUser"]) : default(string),
+                        CreateUser = !(dataRow["CreateUser"] == null || dataRow["CreateUser"] == System.DBNull.Value) ? Convert.ToString(dataRow["CreateUser"]) : default(string),
                         Inactive = !(dataRow["Inactive"] == null || dataRow["Inactive"] == System.DBNull.Value) ? (bool?)Convert.ToBoolean(dataRow["Inactive"]) : default(bool?),
                         Month = !(dataRow["Month"] == null || dataRow["Month"] == System.DBNull.Value) ? (int?)Convert.ToInt32(dataRow["Month"]) : default(int?),
-                        FullName = !(dataRow["FullName"] == null || dataRow["FullName"] == System.DBNull.Value) ? (string)Convert.ToString(dataRow["FullName"]) : default(string),
-                        ContractTypeFullName = !(dataRow["ContractTypeFullName"] == null || dataRow["ContractTypeFullName"] == System.DBNull.Value) ? (string)Convert.ToString(dataRow["ContractTypeFullName"]) : default(string),
+                        FullName = !(dataRow["FullName"] == null || dataRow["FullName"] == System.DBNull.Value) ? Convert.ToString(dataRow["FullName"]) : default(string),
+                        ContractTypeFullName = !(dataRow["ContractTypeFullName"] == null || dataRow["ContractTypeFullName"] == System.DBNull.Value) ? Convert.ToString(dataRow["ContractTypeFullName"]) : default(string),
                     });
                 }
             }
@@ -141,15 +141,15 @@ namespace TalneTor
                     foreach (DataRow dataRow in dataTable.Rows)
                     {
                         group.ContractTypeId = !(dataRow["ContractTypeId"] == null || dataRow["ContractTypeId"] == System.DBNull.Value) ? (Guid)dataRow["ContractTypeId"] : default(Guid);
-                        group.ContractTypeName = !(dataRow["ContractTypeName"] == null || dataRow["ContractTypeName"] == System.DBNull.Value) ? (string)Convert.ToString(dataRow["ContractTypeName"]) : default(string);
-                        group.FilePath = !(dataRow["FilePath"] == null || dataRow["FilePath"] == System.DBNull.Value) ? (string)Convert.ToString(dataRow["FilePath"]) : default(string);
-                        group.FileNameWithExt = !(dataRow["FileNameWithExt"] == null || dataRow["FileNameWithExt"] == System.DBNull.Value) ? (string)Convert.ToString(dataRow["FileNameWithExt"]) : default(string);
+                        group.ContractTypeName = !(dataRow["ContractTypeName"] == null || dataRow["ContractTypeName"] == System.DBNull.Value) ? Convert.ToString(dataRow["ContractTypeName"]) : default(string);
+                        group.FilePath = !(dataRow["FilePath"] == null || dataRow["FilePath"] == System.DBNull.Value) ? Convert.ToString(dataRow["FilePath"]) : default(string);
+                        group.FileNameWithExt = !(dataRow["FileNameWithExt"] == null || dataRow["FileNameWithExt"] == System.DBNull.Value) ? Convert.ToString(dataRow["FileNameWithExt"]) : default(string);
                         group.CreateDate = !(dataRow["CreateDate"] == null || dataRow["CreateDate"] == System.DBNull.Value) ? (DateTime?)Convert.ToDateTime(dataRow["CreateDate"]) : default(DateTime?);
-                        group.CreateUser = !(dataRow["CreateUser"] == null || dataRow["CreateUser"] == System.DBNull.Value) ? (string)Convert.ToString(dataRow["CreateUser"]) : default(string);
+                        group.CreateUser = !(dataRow["CreateUser"] == null || dataRow["CreateUser"] == System.DBNull.Value) ? Convert.ToString(dataRow["CreateUser"]) : default(string);
                         group.Inactive = !(dataRow["Inactive"] == null || dataRow["Inactive"] == System.DBNull.Value) ? (bool?)Convert.ToBoolean(dataRow["Inactive"]) : default(bool?);
                         group.Month = !(dataRow["Month"] == null || dataRow["Month"] == System.DBNull.Value) ? (int?)Convert.ToInt32(dataRow["Month"]) : default(int?);
-                        group.FullName = !(dataRow["FullName"] == null || dataRow["FullName"] == System.DBNull.Value) ? (string)Convert.ToString(dataRow["FullName"]) : default(string);
-                        group.ContractTypeFullName = !(dataRow["ContractTypeFullName"] == null || dataRow["ContractTypeFullName"] == System.DBNull.Value) ? (string)Convert.ToString(dataRow["ContractTypeFullName"]) : default(string);
+                        group.FullName = !(dataRow["FullName"] == null || dataRow["FullName"] == System.DBNull.Value) ? Convert.ToString(dataRow["FullName"]) : default(string);
+                        group.ContractTypeFullName = !(dataRow["ContractTypeFullName"] == null || dataRow["ContractTypeFullName"] == System.DBNull.Value) ? Convert.ToString(dataRow["ContractTypeFullName"]) : default(string);
                         break;
                     }
                     return group;

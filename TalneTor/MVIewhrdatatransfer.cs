@@ -57,10 +57,10 @@ namespace TalneTor
                     list.Add(new ElleDor.view_HRDataTransfer()
                     {
                         Id = !(dataRow["Id"] == null || dataRow["Id"] == System.DBNull.Value) ? (Guid)dataRow["Id"] : default(Guid?),
-                        DataConnection = !(dataRow["DataConnection"] == null || dataRow["DataConnection"] == System.DBNull.Value) ? (string)Convert.ToString(dataRow["DataConnection"]) : default(string),
-                        DataName = !(dataRow["DataName"] == null || dataRow["DataName"] == System.DBNull.Value) ? (string)Convert.ToString(dataRow["DataName"]) : default(string),
+                        DataConnection = !(dataRow["DataConnection"] == null || dataRow["DataConnection"] == System.DBNull.Value) ? Convert.ToString(dataRow["DataConnection"]) : default(string),
+                        DataName = !(dataRow["DataName"] == null || dataRow["DataName"] == System.DBNull.Value) ? Convert.ToString(dataRow["DataName"]) : default(string),
                         Inactive = !(dataRow["Inactive"] == null || dataRow["Inactive"] == System.DBNull.Value) ? (bool?)Convert.ToBoolean(dataRow["Inactive"]) : default(bool?),
-                        ConvertMaMay = !(dataRow["ConvertMaMay"] == null || dataRow["ConvertMaMay"] == System.DBNull.Value) ? (string)Convert.ToString(dataRow["ConvertMaMay"]) : default(string),
+                        ConvertMaMay = !(dataRow["ConvertMaMay"] == null || dataRow["ConvertMaMay"] == System.DBNull.Value) ? Convert.ToString(dataRow["ConvertMaMay"]) : default(string),
                     });
                 }
             }
@@ -85,10 +85,10 @@ namespace TalneTor
                     list.Add(new ElleDor.view_HRDataTransfer()
                     {
                         Id = !(dataRow["Id"] == null || dataRow["Id"] == System.DBNull.Value) ? (Guid?)dataRow["Id"] : default(Guid?),
-                        DataConnection = !(dataRow["DataConnection"] == null || dataRow["DataConnection"] == System.DBNull.Value) ? (string)Convert.ToString(dataRow["DataConnection"]) : default(string),
-                        DataName = !(dataRow["DataName"] == null || dataRow["DataName"] == System.DBNull.Value) ? (string)Convert.ToString(dataRow["DataName"]) : default(string),
+                        DataConnection = !(dataRow["DataConnection"] == null || dataRow["DataConnection"] == System.DBNull.Value) ? Convert.ToString(dataRow["DataConnection"]) : default(string),
+                        DataName = !(dataRow["DataName"] == null || dataRow["DataName"] == System.DBNull.Value) ? Convert.ToString(dataRow["DataName"]) : default(string),
                         Inactive = !(dataRow["Inactive"] == null || dataRow["Inactive"] == System.DBNull.Value) ? (bool?)Convert.ToBoolean(dataRow["Inactive"]) : default(bool?),
-                        ConvertMaMay = !(dataRow["ConvertMaMay"] == null || dataRow["ConvertMaMay"] == System.DBNull.Value) ? (string)Convert.ToString(dataRow["ConvertMaMay"]) : default(string),
+                        ConvertMaMay = !(dataRow["ConvertMaMay"] == null || dataRow["ConvertMaMay"] == System.DBNull.Value) ? Convert.ToString(dataRow["ConvertMaMay"]) : default(string),
                     });
                 }
             }
@@ -131,10 +131,10 @@ namespace TalneTor
                     foreach (DataRow dataRow in dataTable.Rows)
                     {
                         group.Id = !(dataRow["Id"] == null || dataRow["Id"] == System.DBNull.Value) ? (Guid?)dataRow["Id"] : default(Guid?);
-                        group.DataConnection = !(dataRow["DataConnection"] == null || dataRow["DataConnection"] == System.DBNull.Value) ? (string)Convert.ToString(dataRow["DataConnection"]) : default(string);
-                        group.DataName = !(dataRow["DataName"] == null || dataRow["DataName"] == System.DBNull.Value) ? (string)Convert.ToString(dataRow["DataName"]) : default(string);
+                        group.DataConnection = !(dataRow["DataConnection"] == null || dataRow["DataConnection"] == System.DBNull.Value) ? Convert.ToString(dataRow["DataConnection"]) : default(string);
+                        group.DataName = !(dataRow["DataName"] == null || dataRow["DataName"] == System.DBNull.Value) ? Convert.ToString(dataRow["DataName"]) : default(string);
                         group.Inactive = !(dataRow["Inactive"] == null || dataRow["Inactive"] == System.DBNull.Value) ? (bool?)Convert.ToBoolean(dataRow["Inactive"]) : default(bool?);
-                        group.ConvertMaMay = !(dataRow["ConvertMaMay"] == null || dataRow["ConvertMaMay"] == System.DBNull.Value) ? (string)Convert.ToString(dataRow["ConvertMaMay"]) : default(string);
+                        group.ConvertMaMay = !(dataRow["ConvertMaMay"] == null || dataRow["ConvertMaMay"] == System.DBNull.Value) ? Convert.ToString(dataRow["ConvertMaMay"]) : default(string);
                         break;
                     }
                     return group;

@@ -53,43 +53,43 @@ namespace TalneTor
 							}
 							if(r["ShortCode"] != null && r["ShortCode"] != DBNull.Value)
 							{
-								vIewHRpayrollperiod.ShortCode = (System.String)Convert.ToString(r["ShortCode"]);							
+								vIewHRpayrollperiod.ShortCode = Convert.ToString(r["ShortCode"]);							
 							}
 							if(r["YearMonth"] != null && r["YearMonth"] != DBNull.Value)
 							{
-								vIewHRpayrollperiod.YearMonth = (System.String)Convert.ToString(r["YearMonth"]);							
+								vIewHRpayrollperiod.YearMonth = Convert.ToString(r["YearMonth"]);							
 							}
 							if(r["StartDate"] != null && r["StartDate"] != DBNull.Value)
 							{
-								vIewHRpayrollperiod.StartDate = (System.DateTime)Convert.ToDateTime(r["StartDate"]);							
+								vIewHRpayrollperiod.StartDate = Convert.ToDateTime(r["StartDate"]);							
 							}
 							if(r["EndDate"] != null && r["EndDate"] != DBNull.Value)
 							{
-								vIewHRpayrollperiod.EndDate = (System.DateTime)Convert.ToDateTime(r["EndDate"]);							
+								vIewHRpayrollperiod.EndDate = Convert.ToDateTime(r["EndDate"]);							
 							}
 							if(r["IsLocked"] != null && r["IsLocked"] != DBNull.Value)
 							{
-								vIewHRpayrollperiod.IsLocked = (System.Boolean)Convert.ToBoolean(r["IsLocked"]);							
+								vIewHRpayrollperiod.IsLocked = Convert.ToBoolean(r["IsLocked"]);							
 							}
 							if(r["CreatedDate"] != null && r["CreatedDate"] != DBNull.Value)
 							{
-								vIewHRpayrollperiod.CreatedDate = (System.DateTime)Convert.ToDateTime(r["CreatedDate"]);							
+								vIewHRpayrollperiod.CreatedDate = Convert.ToDateTime(r["CreatedDate"]);							
 							}
 							if(r["CreateUser"] != null && r["CreateUser"] != DBNull.Value)
 							{
-								vIewHRpayrollperiod.CreateUser = (System.String)Convert.ToString(r["CreateUser"]);							
+								vIewHRpayrollperiod.CreateUser = Convert.ToString(r["CreateUser"]);							
 							}
 							if(r["LastModifyDate"] != null && r["LastModifyDate"] != DBNull.Value)
 							{
-								vIewHRpayrollperiod.LastModifyDate = (System.DateTime)Convert.ToDateTime(r["LastModifyDate"]);							
+								vIewHRpayrollperiod.LastModifyDate = Convert.ToDateTime(r["LastModifyDate"]);							
 							}
 							if(r["LastModifyUser"] != null && r["LastModifyUser"] != DBNull.Value)
 							{
-								vIewHRpayrollperiod.LastModifyUser = (System.String)Convert.ToString(r["LastModifyUser"]);							
+								vIewHRpayrollperiod.LastModifyUser = Convert.ToString(r["LastModifyUser"]);							
 							}
 							if(r["Inactive"] != null && r["Inactive"] != DBNull.Value)
 							{
-								vIewHRpayrollperiod.Inactive = (System.Boolean)Convert.ToBoolean(r["Inactive"]);							
+								vIewHRpayrollperiod.Inactive = Convert.ToBoolean(r["Inactive"]);							
 							}
 							if(r["RowVersion"] != null && r["RowVersion"] != DBNull.Value)
 							{
@@ -97,39 +97,39 @@ namespace TalneTor
 							}
 							if(r["SoLaoDong"] != null && r["SoLaoDong"] != DBNull.Value)
 							{
-								vIewHRpayrollperiod.SoLaoDong = (System.Int32?)Convert.ToInt32(r["SoLaoDong"]);							
+								vIewHRpayrollperiod.SoLaoDong = Convert.ToInt32(r["SoLaoDong"]);							
 							}
 							if(r["NgayCong"] != null && r["NgayCong"] != DBNull.Value)
 							{
-								vIewHRpayrollperiod.NgayCong = (System.Decimal?)Convert.ToDecimal(r["NgayCong"]);							
+								vIewHRpayrollperiod.NgayCong = Convert.ToDecimal(r["NgayCong"]);							
 							}
 							if(r["GioTangCa"] != null && r["GioTangCa"] != DBNull.Value)
 							{
-								vIewHRpayrollperiod.GioTangCa = (System.Decimal?)Convert.ToDecimal(r["GioTangCa"]);							
+								vIewHRpayrollperiod.GioTangCa = Convert.ToDecimal(r["GioTangCa"]);							
 							}
 							if(r["TongThuNhap"] != null && r["TongThuNhap"] != DBNull.Value)
 							{
-								vIewHRpayrollperiod.TongThuNhap = (System.Decimal?)Convert.ToDecimal(r["TongThuNhap"]);							
+								vIewHRpayrollperiod.TongThuNhap = Convert.ToDecimal(r["TongThuNhap"]);							
 							}
 							if(r["CRFullName"] != null && r["CRFullName"] != DBNull.Value)
 							{
-								vIewHRpayrollperiod.CRFullName = (System.String)Convert.ToString(r["CRFullName"]);							
+								vIewHRpayrollperiod.CRFullName = Convert.ToString(r["CRFullName"]);							
 							}
 							if(r["ShortName"] != null && r["ShortName"] != DBNull.Value)
 							{
-								vIewHRpayrollperiod.ShortName = (System.String)Convert.ToString(r["ShortName"]);							
+								vIewHRpayrollperiod.ShortName = Convert.ToString(r["ShortName"]);							
 							}
 							if(r["OrganizationName"] != null && r["OrganizationName"] != DBNull.Value)
 							{
-								vIewHRpayrollperiod.OrganizationName = (System.String)Convert.ToString(r["OrganizationName"]);							
+								vIewHRpayrollperiod.OrganizationName = Convert.ToString(r["OrganizationName"]);							
 							}
 							if(r["UPUFullName"] != null && r["UPUFullName"] != DBNull.Value)
 							{
-								vIewHRpayrollperiod.UPUFullName = (System.String)Convert.ToString(r["UPUFullName"]);							
+								vIewHRpayrollperiod.UPUFullName = Convert.ToString(r["UPUFullName"]);							
 							}
 							if(r["ShowName"] != null && r["ShowName"] != DBNull.Value)
 							{
-								vIewHRpayrollperiod.ShowName = (System.String)Convert.ToString(r["ShowName"]);							
+								vIewHRpayrollperiod.ShowName = Convert.ToString(r["ShowName"]);							
 							}
 							lst.Add(vIewHRpayrollperiod);
 						}
@@ -159,43 +159,43 @@ namespace TalneTor
 							}
 							if(r["ShortCode"] != null && r["ShortCode"] != DBNull.Value)
 							{
-								vIewHRpayrollperiod.ShortCode = (System.String)Convert.ToString(r["ShortCode"]);							
+								vIewHRpayrollperiod.ShortCode = Convert.ToString(r["ShortCode"]);							
 							}
 							if(r["YearMonth"] != null && r["YearMonth"] != DBNull.Value)
 							{
-								vIewHRpayrollperiod.YearMonth = (System.String)Convert.ToString(r["YearMonth"]);							
+								vIewHRpayrollperiod.YearMonth = Convert.ToString(r["YearMonth"]);							
 							}
 							if(r["StartDate"] != null && r["StartDate"] != DBNull.Value)
 							{
-								vIewHRpayrollperiod.StartDate = (System.DateTime)Convert.ToDateTime(r["StartDate"]);							
+								vIewHRpayrollperiod.StartDate = Convert.ToDateTime(r["StartDate"]);							
 							}
 							if(r["EndDate"] != null && r["EndDate"] != DBNull.Value)
 							{
-								vIewHRpayrollperiod.EndDate = (System.DateTime)Convert.ToDateTime(r["EndDate"]);							
+								vIewHRpayrollperiod.EndDate = Convert.ToDateTime(r["EndDate"]);							
 							}
 							if(r["IsLocked"] != null && r["IsLocked"] != DBNull.Value)
 							{
-								vIewHRpayrollperiod.IsLocked = (System.Boolean)Convert.ToBoolean(r["IsLocked"]);							
+								vIewHRpayrollperiod.IsLocked = Convert.ToBoolean(r["IsLocked"]);							
 							}
 							if(r["CreatedDate"] != null && r["CreatedDate"] != DBNull.Value)
 							{
-								vIewHRpayrollperiod.CreatedDate = (System.DateTime)Convert.ToDateTime(r["CreatedDate"]);							
+								vIewHRpayrollperiod.CreatedDate = Convert.ToDateTime(r["CreatedDate"]);							
 							}
 							if(r["CreateUser"] != null && r["CreateUser"] != DBNull.Value)
 							{
-								vIewHRpayrollperiod.CreateUser = (System.String)Convert.ToString(r["CreateUser"]);							
+								vIewHRpayrollperiod.CreateUser = Convert.ToString(r["CreateUser"]);							
 							}
 							if(r["LastModifyDate"] != null && r["LastModifyDate"] != DBNull.Value)
 							{
-								vIewHRpayrollperiod.LastModifyDate = (System.DateTime)Convert.ToDateTime(r["LastModifyDate"]);							
+								vIewHRpayrollperiod.LastModifyDate = Convert.ToDateTime(r["LastModifyDate"]);							
 							}
 							if(r["LastModifyUser"] != null && r["LastModifyUser"] != DBNull.Value)
 							{
-								vIewHRpayrollperiod.LastModifyUser = (System.String)Convert.ToString(r["LastModifyUser"]);							
+								vIewHRpayrollperiod.LastModifyUser = Convert.ToString(r["LastModifyUser"]);							
 							}
 							if(r["Inactive"] != null && r["Inactive"] != DBNull.Value)
 							{
-								vIewHRpayrollperiod.Inactive = (System.Boolean)Convert.ToBoolean(r["Inactive"]);							
+								vIewHRpayrollperiod.Inactive = Convert.ToBoolean(r["Inactive"]);							
 							}
 							if(r["RowVersion"] != null && r["RowVersion"] != DBNull.Value)
 							{
@@ -203,39 +203,39 @@ namespace TalneTor
 							}
 							if(r["SoLaoDong"] != null && r["SoLaoDong"] != DBNull.Value)
 							{
-								vIewHRpayrollperiod.SoLaoDong = (System.Int32?)Convert.ToInt32(r["SoLaoDong"]);							
+								vIewHRpayrollperiod.SoLaoDong = Convert.ToInt32(r["SoLaoDong"]);							
 							}
 							if(r["NgayCong"] != null && r["NgayCong"] != DBNull.Value)
 							{
-								vIewHRpayrollperiod.NgayCong = (System.Decimal?)Convert.ToDecimal(r["NgayCong"]);							
+								vIewHRpayrollperiod.NgayCong = Convert.ToDecimal(r["NgayCong"]);							
 							}
 							if(r["GioTangCa"] != null && r["GioTangCa"] != DBNull.Value)
 							{
-								vIewHRpayrollperiod.GioTangCa = (System.Decimal?)Convert.ToDecimal(r["GioTangCa"]);							
+								vIewHRpayrollperiod.GioTangCa = Convert.ToDecimal(r["GioTangCa"]);							
 							}
 							if(r["TongThuNhap"] != null && r["TongThuNhap"] != DBNull.Value)
 							{
-								vIewHRpayrollperiod.TongThuNhap = (System.Decimal?)Convert.ToDecimal(r["TongThuNhap"]);							
+								vIewHRpayrollperiod.TongThuNhap = Convert.ToDecimal(r["TongThuNhap"]);							
 							}
 							if(r["CRFullName"] != null && r["CRFullName"] != DBNull.Value)
 							{
-								vIewHRpayrollperiod.CRFullName = (System.String)Convert.ToString(r["CRFullName"]);							
+								vIewHRpayrollperiod.CRFullName = Convert.ToString(r["CRFullName"]);							
 							}
 							if(r["ShortName"] != null && r["ShortName"] != DBNull.Value)
 							{
-								vIewHRpayrollperiod.ShortName = (System.String)Convert.ToString(r["ShortName"]);							
+								vIewHRpayrollperiod.ShortName = Convert.ToString(r["ShortName"]);							
 							}
 							if(r["OrganizationName"] != null && r["OrganizationName"] != DBNull.Value)
 							{
-								vIewHRpayrollperiod.OrganizationName = (System.String)Convert.ToString(r["OrganizationName"]);							
+								vIewHRpayrollperiod.OrganizationName = Convert.ToString(r["OrganizationName"]);							
 							}
 							if(r["UPUFullName"] != null && r["UPUFullName"] != DBNull.Value)
 							{
-								vIewHRpayrollperiod.UPUFullName = (System.String)Convert.ToString(r["UPUFullName"]);							
+								vIewHRpayrollperiod.UPUFullName = Convert.ToString(r["UPUFullName"]);							
 							}
 							if(r["ShowName"] != null && r["ShowName"] != DBNull.Value)
 							{
-								vIewHRpayrollperiod.ShowName = (System.String)Convert.ToString(r["ShowName"]);							
+								vIewHRpayrollperiod.ShowName = Convert.ToString(r["ShowName"]);							
 							}
 							lst.Add(vIewHRpayrollperiod);
 						}
@@ -282,43 +282,43 @@ namespace TalneTor
 								}
 								if(r["ShortCode"] != null && r["ShortCode"] != DBNull.Value)
 								{
-									vIewHRpayrollperiod.ShortCode = (System.String)Convert.ToString(r["ShortCode"]);								
+									vIewHRpayrollperiod.ShortCode = Convert.ToString(r["ShortCode"]);								
 								}
 								if(r["YearMonth"] != null && r["YearMonth"] != DBNull.Value)
 								{
-									vIewHRpayrollperiod.YearMonth = (System.String)Convert.ToString(r["YearMonth"]);								
+									vIewHRpayrollperiod.YearMonth = Convert.ToString(r["YearMonth"]);								
 								}
 								if(r["StartDate"] != null && r["StartDate"] != DBNull.Value)
 								{
-									vIewHRpayrollperiod.StartDate = (System.DateTime)Convert.ToDateTime(r["StartDate"]);								
+									vIewHRpayrollperiod.StartDate = Convert.ToDateTime(r["StartDate"]);								
 								}
 								if(r["EndDate"] != null && r["EndDate"] != DBNull.Value)
 								{
-									vIewHRpayrollperiod.EndDate = (System.DateTime)Convert.ToDateTime(r["EndDate"]);								
+									vIewHRpayrollperiod.EndDate = Convert.ToDateTime(r["EndDate"]);								
 								}
 								if(r["IsLocked"] != null && r["IsLocked"] != DBNull.Value)
 								{
-									vIewHRpayrollperiod.IsLocked = (System.Boolean)Convert.ToBoolean(r["IsLocked"]);								
+									vIewHRpayrollperiod.IsLocked = Convert.ToBoolean(r["IsLocked"]);								
 								}
 								if(r["CreatedDate"] != null && r["CreatedDate"] != DBNull.Value)
 								{
-									vIewHRpayrollperiod.CreatedDate = (System.DateTime)Convert.ToDateTime(r["CreatedDate"]);								
+									vIewHRpayrollperiod.CreatedDate = Convert.ToDateTime(r["CreatedDate"]);								
 								}
 								if(r["CreateUser"] != null && r["CreateUser"] != DBNull.Value)
 								{
-									vIewHRpayrollperiod.CreateUser = (System.String)Convert.ToString(r["CreateUser"]);								
+									vIewHRpayrollperiod.CreateUser = Convert.ToString(r["CreateUser"]);								
 								}
 								if(r["LastModifyDate"] != null && r["LastModifyDate"] != DBNull.Value)
 								{
-									vIewHRpayrollperiod.LastModifyDate = (System.DateTime)Convert.ToDateTime(r["LastModifyDate"]);								
+									vIewHRpayrollperiod.LastModifyDate = Convert.ToDateTime(r["LastModifyDate"]);								
 								}
 								if(r["LastModifyUser"] != null && r["LastModifyUser"] != DBNull.Value)
 								{
-									vIewHRpayrollperiod.LastModifyUser = (System.String)Convert.ToString(r["LastModifyUser"]);								
+									vIewHRpayrollperiod.LastModifyUser = Convert.ToString(r["LastModifyUser"]);								
 								}
 								if(r["Inactive"] != null && r["Inactive"] != DBNull.Value)
 								{
-									vIewHRpayrollperiod.Inactive = (System.Boolean)Convert.ToBoolean(r["Inactive"]);								
+									vIewHRpayrollperiod.Inactive = Convert.ToBoolean(r["Inactive"]);								
 								}
 								if(r["RowVersion"] != null && r["RowVersion"] != DBNull.Value)
 								{
@@ -326,39 +326,39 @@ namespace TalneTor
 								}
 								if(r["SoLaoDong"] != null && r["SoLaoDong"] != DBNull.Value)
 								{
-									vIewHRpayrollperiod.SoLaoDong = (System.Int32?)Convert.ToInt32(r["SoLaoDong"]);								
+									vIewHRpayrollperiod.SoLaoDong = Convert.ToInt32(r["SoLaoDong"]);								
 								}
 								if(r["NgayCong"] != null && r["NgayCong"] != DBNull.Value)
 								{
-									vIewHRpayrollperiod.NgayCong = (System.Decimal?)Convert.ToDecimal(r["NgayCong"]);								
+									vIewHRpayrollperiod.NgayCong = Convert.ToDecimal(r["NgayCong"]);								
 								}
 								if(r["GioTangCa"] != null && r["GioTangCa"] != DBNull.Value)
 								{
-									vIewHRpayrollperiod.GioTangCa = (System.Decimal?)Convert.ToDecimal(r["GioTangCa"]);								
+									vIewHRpayrollperiod.GioTangCa = Convert.ToDecimal(r["GioTangCa"]);								
 								}
 								if(r["TongThuNhap"] != null && r["TongThuNhap"] != DBNull.Value)
 								{
-									vIewHRpayrollperiod.TongThuNhap = (System.Decimal?)Convert.ToDecimal(r["TongThuNhap"]);								
+									vIewHRpayrollperiod.TongThuNhap = Convert.ToDecimal(r["TongThuNhap"]);								
 								}
 								if(r["CRFullName"] != null && r["CRFullName"] != DBNull.Value)
 								{
-									vIewHRpayrollperiod.CRFullName = (System.String)Convert.ToString(r["CRFullName"]);								
+									vIewHRpayrollperiod.CRFullName = Convert.ToString(r["CRFullName"]);								
 								}
 								if(r["ShortName"] != null && r["ShortName"] != DBNull.Value)
 								{
-									vIewHRpayrollperiod.ShortName = (System.String)Convert.ToString(r["ShortName"]);								
+									vIewHRpayrollperiod.ShortName = Convert.ToString(r["ShortName"]);								
 								}
 								if(r["OrganizationName"] != null && r["OrganizationName"] != DBNull.Value)
 								{
-									vIewHRpayrollperiod.OrganizationName = (System.String)Convert.ToString(r["OrganizationName"]);								
+									vIewHRpayrollperiod.OrganizationName = Convert.ToString(r["OrganizationName"]);								
 								}
 								if(r["UPUFullName"] != null && r["UPUFullName"] != DBNull.Value)
 								{
-									vIewHRpayrollperiod.UPUFullName = (System.String)Convert.ToString(r["UPUFullName"]);								
+									vIewHRpayrollperiod.UPUFullName = Convert.ToString(r["UPUFullName"]);								
 								}
 								if(r["ShowName"] != null && r["ShowName"] != DBNull.Value)
 								{
-									vIewHRpayrollperiod.ShowName = (System.String)Convert.ToString(r["ShowName"]);								
+									vIewHRpayrollperiod.ShowName = Convert.ToString(r["ShowName"]);								
 								}
 								break;
 							}

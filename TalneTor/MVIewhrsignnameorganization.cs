@@ -49,67 +49,67 @@ namespace TalneTor
                 foreach (DataRow dr in dt.Rows)
                 {
                     b = new view_HRSignNameOrganization();
-                    if (dr["FK_OrganizationId"] != null && dr["FK_OrganizationId"] != (object)System.DBNull.Value)
+                    if (dr["FK_OrganizationId"] != null && dr["FK_OrganizationId"] != System.DBNull.Value)
                     {
                         b.FK_OrganizationId = (System.Guid)(dr["FK_OrganizationId"]);
                     }
-                    if (dr["FK_SignNameId"] != null && dr["FK_SignNameId"] != (object)System.DBNull.Value)
+                    if (dr["FK_SignNameId"] != null && dr["FK_SignNameId"] != System.DBNull.Value)
                     {
                         b.FK_SignNameId = (System.Guid)(dr["FK_SignNameId"]);
                     }
-                    if (dr["PositionName"] != null && dr["PositionName"] != (object)System.DBNull.Value)
+                    if (dr["PositionName"] != null && dr["PositionName"] != System.DBNull.Value)
                     {
                         b.PositionName = Convert.ToString(dr["PositionName"]);
                     }
-                    if (dr["Inactive"] != null && dr["Inactive"] != (object)System.DBNull.Value)
+                    if (dr["Inactive"] != null && dr["Inactive"] != System.DBNull.Value)
                     {
                         b.Inactive = Convert.ToBoolean(dr["Inactive"]);
                     }
-                    if (dr["OrganizationName"] != null && dr["OrganizationName"] != (object)System.DBNull.Value)
+                    if (dr["OrganizationName"] != null && dr["OrganizationName"] != System.DBNull.Value)
                     {
                         b.OrganizationName = Convert.ToString(dr["OrganizationName"]);
                     }
-                    if (dr["SigName"] != null && dr["SigName"] != (object)System.DBNull.Value)
+                    if (dr["SigName"] != null && dr["SigName"] != System.DBNull.Value)
                     {
                         b.SigName = Convert.ToString(dr["SigName"]);
                     }
-                    if (dr["Address"] != null && dr["Address"] != (object)System.DBNull.Value)
+                    if (dr["Address"] != null && dr["Address"] != System.DBNull.Value)
                     {
                         b.Address = Convert.ToString(dr["Address"]);
                     }
-                    if (dr["CCCD"] != null && dr["CCCD"] != (object)System.DBNull.Value)
+                    if (dr["CCCD"] != null && dr["CCCD"] != System.DBNull.Value)
                     {
                         b.CCCD = Convert.ToString(dr["CCCD"]);
                     }
-                    if (dr["CCCDAuthority"] != null && dr["CCCDAuthority"] != (object)System.DBNull.Value)
+                    if (dr["CCCDAuthority"] != null && dr["CCCDAuthority"] != System.DBNull.Value)
                     {
                         b.CCCDAuthority = Convert.ToString(dr["CCCDAuthority"]);
                     }
-                    if (dr["BirthDate"] != null && dr["BirthDate"] != (object)System.DBNull.Value)
+                    if (dr["BirthDate"] != null && dr["BirthDate"] != System.DBNull.Value)
                     {
                         b.BirthDate = Convert.ToDateTime(dr["BirthDate"]);
                     }
-                    if (dr["CCCDDate"] != null && dr["CCCDDate"] != (object)System.DBNull.Value)
+                    if (dr["CCCDDate"] != null && dr["CCCDDate"] != System.DBNull.Value)
                     {
                         b.CCCDDate = Convert.ToDateTime(dr["CCCDDate"]);
                     }
-                    if (dr["Contry"] != null && dr["Contry"] != (object)System.DBNull.Value)
+                    if (dr["Contry"] != null && dr["Contry"] != System.DBNull.Value)
                     {
                         b.Contry = Convert.ToString(dr["Contry"]);
                     }
-                    if (dr["ShortCode"] != null && dr["ShortCode"] != (object)System.DBNull.Value)
+                    if (dr["ShortCode"] != null && dr["ShortCode"] != System.DBNull.Value)
                     {
                         b.ShortCode = Convert.ToString(dr["ShortCode"]);
                     }
-                    if (dr["ShortName"] != null && dr["ShortName"] != (object)System.DBNull.Value)
+                    if (dr["ShortName"] != null && dr["ShortName"] != System.DBNull.Value)
                     {
                         b.ShortName = Convert.ToString(dr["ShortName"]);
                     }
-                    if (dr["Email"] != null && dr["Email"] != (object)System.DBNull.Value)
+                    if (dr["Email"] != null && dr["Email"] != System.DBNull.Value)
                     {
                         b.Email = Convert.ToString(dr["Email"]);
                     }
-                    if (dr["Fax"] != null && dr["Fax"] != (object)System.DBNull.Value)
+                    if (dr["Fax"] != null && dr["Fax"] != System.DBNull.Value)
                     {
                         b.Fax = Convert.ToString(dr["Fax"]);
                     }
@@ -135,67 +135,67 @@ namespace TalneTor
                 foreach (DataRow dr in dt.Rows)
                 {
                     b = new view_HRSignNameOrganization();
-                    if (dr["FK_OrganizationId"] != null && dr["FK_OrganizationId"] != (object)System.DBNull.Value)
+                    if (dr["FK_OrganizationId"] != null && dr["FK_OrganizationId"] != System.DBNull.Value)
                     {
                         b.FK_OrganizationId = (System.Guid)(dr["FK_OrganizationId"]);
                     }
-                    if (dr["FK_SignNameId"] != null && dr["FK_SignNameId"] != (object)System.DBNull.Value)
+                    if (dr["FK_SignNameId"] != null && dr["FK_SignNameId"] != System.DBNull.Value)
                     {
                         b.FK_SignNameId = (System.Guid)(dr["FK_SignNameId"]);
                     }
-                    if (dr["PositionName"] != null && dr["PositionName"] != (object)System.DBNull.Value)
+                    if (dr["PositionName"] != null && dr["PositionName"] != System.DBNull.Value)
                     {
                         b.PositionName = Convert.ToString(dr["PositionName"]);
                     }
-                    if (dr["Inactive"] != null && dr["Inactive"] != (object)System.DBNull.Value)
+                    if (dr["Inactive"] != null && dr["Inactive"] != System.DBNull.Value)
                     {
                         b.Inactive = Convert.ToBoolean(dr["Inactive"]);
                     }
-                    if (dr["OrganizationName"] != null && dr["OrganizationName"] != (object)System.DBNull.Value)
+                    if (dr["OrganizationName"] != null && dr["OrganizationName"] != System.DBNull.Value)
                     {
                         b.OrganizationName = Convert.ToString(dr["OrganizationName"]);
                     }
-                    if (dr["SigName"] != null && dr["SigName"] != (object)System.DBNull.Value)
+                    if (dr["SigName"] != null && dr["SigName"] != System.DBNull.Value)
                     {
                         b.SigName = Convert.ToString(dr["SigName"]);
                     }
-                    if (dr["Address"] != null && dr["Address"] != (object)System.DBNull.Value)
+                    if (dr["Address"] != null && dr["Address"] != System.DBNull.Value)
                     {
                         b.Address = Convert.ToString(dr["Address"]);
                     }
-                    if (dr["CCCD"] != null && dr["CCCD"] != (object)System.DBNull.Value)
+                    if (dr["CCCD"] != null && dr["CCCD"] != System.DBNull.Value)
                     {
                         b.CCCD = Convert.ToString(dr["CCCD"]);
                     }
-                    if (dr["CCCDAuthority"] != null && dr["CCCDAuthority"] != (object)System.DBNull.Value)
+                    if (dr["CCCDAuthority"] != null && dr["CCCDAuthority"] != System.DBNull.Value)
                     {
                         b.CCCDAuthority = Convert.ToString(dr["CCCDAuthority"]);
                     }
-                    if (dr["BirthDate"] != null && dr["BirthDate"] != (object)System.DBNull.Value)
+                    if (dr["BirthDate"] != null && dr["BirthDate"] != System.DBNull.Value)
                     {
                         b.BirthDate = Convert.ToDateTime(dr["BirthDate"]);
                     }
-                    if (dr["CCCDDate"] != null && dr["CCCDDate"] != (object)System.DBNull.Value)
+                    if (dr["CCCDDate"] != null && dr["CCCDDate"] != System.DBNull.Value)
                     {
                         b.CCCDDate = Convert.ToDateTime(dr["CCCDDate"]);
                     }
-                    if (dr["Contry"] != null && dr["Contry"] != (object)System.DBNull.Value)
+                    if (dr["Contry"] != null && dr["Contry"] != System.DBNull.Value)
                     {
                         b.Contry = Convert.ToString(dr["Contry"]);
                     }
-                    if (dr["ShortCode"] != null && dr["ShortCode"] != (object)System.DBNull.Value)
+                    if (dr["ShortCode"] != null && dr["ShortCode"] != System.DBNull.Value)
                     {
                         b.ShortCode = Convert.ToString(dr["ShortCode"]);
                     }
-                    if (dr["ShortName"] != null && dr["ShortName"] != (object)System.DBNull.Value)
+                    if (dr["ShortName"] != null && dr["ShortName"] != System.DBNull.Value)
                     {
                         b.ShortName = Convert.ToString(dr["ShortName"]);
                     }
-                    if (dr["Email"] != null && dr["Email"] != (object)System.DBNull.Value)
+                    if (dr["Email"] != null && dr["Email"] != System.DBNull.Value)
                     {
                         b.Email = Convert.ToString(dr["Email"]);
                     }
-                    if (dr["Fax"] != null && dr["Fax"] != (object)System.DBNull.Value)
+                    if (dr["Fax"] != null && dr["Fax"] != System.DBNull.Value)
                     {
                         b.Fax = Convert.ToString(dr["Fax"]);
                     }
@@ -241,67 +241,67 @@ namespace TalneTor
                     view_HRSignNameOrganization b = new view_HRSignNameOrganization();
                     foreach (DataRow dr in dt.Rows)
                     {
-                        if (dr["FK_OrganizationId"] != null && dr["FK_OrganizationId"] != (object)System.DBNull.Value)
+                        if (dr["FK_OrganizationId"] != null && dr["FK_OrganizationId"] != System.DBNull.Value)
                         {
                             b.FK_OrganizationId = (System.Guid)(dr["FK_OrganizationId"]);
                         }
-                        if (dr["FK_SignNameId"] != null && dr["FK_SignNameId"] != (object)System.DBNull.Value)
+                        if (dr["FK_SignNameId"] != null && dr["FK_SignNameId"] != System.DBNull.Value)
                         {
                             b.FK_SignNameId = (System.Guid)(dr["FK_SignNameId"]);
                         }
-                        if (dr["PositionName"] != null && dr["PositionName"] != (object)System.DBNull.Value)
+                        if (dr["PositionName"] != null && dr["PositionName"] != System.DBNull.Value)
                         {
                             b.PositionName = Convert.ToString(dr["PositionName"]);
                         }
-                        if (dr["Inactive"] != null && dr["Inactive"] != (object)System.DBNull.Value)
+                        if (dr["Inactive"] != null && dr["Inactive"] != System.DBNull.Value)
                         {
                             b.Inactive = Convert.ToBoolean(dr["Inactive"]);
                         }
-                        if (dr["OrganizationName"] != null && dr["OrganizationName"] != (object)System.DBNull.Value)
+                        if (dr["OrganizationName"] != null && dr["OrganizationName"] != System.DBNull.Value)
                         {
                             b.OrganizationName = Convert.ToString(dr["OrganizationName"]);
                         }
-                        if (dr["SigName"] != null && dr["SigName"] != (object)System.DBNull.Value)
+                        if (dr["SigName"] != null && dr["SigName"] != System.DBNull.Value)
                         {
                             b.SigName = Convert.ToString(dr["SigName"]);
                         }
-                        if (dr["Address"] != null && dr["Address"] != (object)System.DBNull.Value)
+                        if (dr["Address"] != null && dr["Address"] != System.DBNull.Value)
                         {
                             b.Address = Convert.ToString(dr["Address"]);
                         }
-                        if (dr["CCCD"] != null && dr["CCCD"] != (object)System.DBNull.Value)
+                        if (dr["CCCD"] != null && dr["CCCD"] != System.DBNull.Value)
                         {
                             b.CCCD = Convert.ToString(dr["CCCD"]);
                         }
-                        if (dr["CCCDAuthority"] != null && dr["CCCDAuthority"] != (object)System.DBNull.Value)
+                        if (dr["CCCDAuthority"] != null && dr["CCCDAuthority"] != System.DBNull.Value)
                         {
                             b.CCCDAuthority = Convert.ToString(dr["CCCDAuthority"]);
                         }
-                        if (dr["BirthDate"] != null && dr["BirthDate"] != (object)System.DBNull.Value)
+                        if (dr["BirthDate"] != null && dr["BirthDate"] != System.DBNull.Value)
                         {
                             b.BirthDate = Convert.ToDateTime(dr["BirthDate"]);
                         }
-                        if (dr["CCCDDate"] != null && dr["CCCDDate"] != (object)System.DBNull.Value)
+                        if (dr["CCCDDate"] != null && dr["CCCDDate"] != System.DBNull.Value)
                         {
                             b.CCCDDate = Convert.ToDateTime(dr["CCCDDate"]);
                         }
-                        if (dr["Contry"] != null && dr["Contry"] != (object)System.DBNull.Value)
+                        if (dr["Contry"] != null && dr["Contry"] != System.DBNull.Value)
                         {
                             b.Contry = Convert.ToString(dr["Contry"]);
                         }
-                        if (dr["ShortCode"] != null && dr["ShortCode"] != (object)System.DBNull.Value)
+                        if (dr["ShortCode"] != null && dr["ShortCode"] != System.DBNull.Value)
                         {
                             b.ShortCode = Convert.ToString(dr["ShortCode"]);
                         }
-                        if (dr["ShortName"] != null && dr["ShortName"] != (object)System.DBNull.Value)
+                        if (dr["ShortName"] != null && dr["ShortName"] != System.DBNull.Value)
                         {
                             b.ShortName = Convert.ToString(dr["ShortName"]);
                         }
-                        if (dr["Email"] != null && dr["Email"] != (object)System.DBNull.Value)
+                        if (dr["Email"] != null && dr["Email"] != System.DBNull.Value)
                         {
                             b.Email = Convert.ToString(dr["Email"]);
                         }
-                        if (dr["Fax"] != null && dr["Fax"] != (object)System.DBNull.Value)
+                        if (dr["Fax"] != null && dr["Fax"] != System.DBNull.Value)
                         {
                             b.Fax = Convert.ToString(dr["Fax"]);
                         }

@@ -49,91 +49,91 @@ namespace TalneTor
                 foreach (DataRow dr in dt.Rows)
                 {
                     b = new view_HRSubDepartment();
-                    if (dr["SubDepartmentID"] != null && dr["SubDepartmentID"] != (object)System.DBNull.Value)
+                    if (dr["SubDepartmentID"] != null && dr["SubDepartmentID"] != System.DBNull.Value)
                     {
                         b.SubDepartmentID = (System.Guid)(dr["SubDepartmentID"]);
                     }
-                    if (dr["FK_DepartmentID"] != null && dr["FK_DepartmentID"] != (object)System.DBNull.Value)
+                    if (dr["FK_DepartmentID"] != null && dr["FK_DepartmentID"] != System.DBNull.Value)
                     {
                         b.FK_DepartmentID = (System.Guid)(dr["FK_DepartmentID"]);
                     }
-                    if (dr["SubDepartmentName"] != null && dr["SubDepartmentName"] != (object)System.DBNull.Value)
+                    if (dr["SubDepartmentName"] != null && dr["SubDepartmentName"] != System.DBNull.Value)
                     {
                         b.SubDepartmentName = Convert.ToString(dr["SubDepartmentName"]);
                     }
-                    if (dr["SubDepartmentDescription"] != null && dr["SubDepartmentDescription"] != (object)System.DBNull.Value)
+                    if (dr["SubDepartmentDescription"] != null && dr["SubDepartmentDescription"] != System.DBNull.Value)
                     {
                         b.SubDepartmentDescription = Convert.ToString(dr["SubDepartmentDescription"]);
                     }
-                    if (dr["CreatedDate"] != null && dr["CreatedDate"] != (object)System.DBNull.Value)
+                    if (dr["CreatedDate"] != null && dr["CreatedDate"] != System.DBNull.Value)
                     {
                         b.CreatedDate = Convert.ToDateTime(dr["CreatedDate"]);
                     }
-                    if (dr["CreateUser"] != null && dr["CreateUser"] != (object)System.DBNull.Value)
+                    if (dr["CreateUser"] != null && dr["CreateUser"] != System.DBNull.Value)
                     {
                         b.CreateUser = Convert.ToString(dr["CreateUser"]);
                     }
-                    if (dr["LastModifyDate"] != null && dr["LastModifyDate"] != (object)System.DBNull.Value)
+                    if (dr["LastModifyDate"] != null && dr["LastModifyDate"] != System.DBNull.Value)
                     {
                         b.LastModifyDate = Convert.ToDateTime(dr["LastModifyDate"]);
                     }
-                    if (dr["LastModifyUser"] != null && dr["LastModifyUser"] != (object)System.DBNull.Value)
+                    if (dr["LastModifyUser"] != null && dr["LastModifyUser"] != System.DBNull.Value)
                     {
                         b.LastModifyUser = Convert.ToString(dr["LastModifyUser"]);
                     }
-                    if (dr["Inactive"] != null && dr["Inactive"] != (object)System.DBNull.Value)
+                    if (dr["Inactive"] != null && dr["Inactive"] != System.DBNull.Value)
                     {
                         b.Inactive = Convert.ToBoolean(dr["Inactive"]);
                     }
-                    if (dr["RowVersion"] != null && dr["RowVersion"] != (object)System.DBNull.Value)
+                    if (dr["RowVersion"] != null && dr["RowVersion"] != System.DBNull.Value)
                     {
                         b.RowVersion = (byte[])(dr["RowVersion"]);
                     }
-                    if (dr["DepartmentShortCode"] != null && dr["DepartmentShortCode"] != (object)System.DBNull.Value)
+                    if (dr["DepartmentShortCode"] != null && dr["DepartmentShortCode"] != System.DBNull.Value)
                     {
                         b.DepartmentShortCode = Convert.ToString(dr["DepartmentShortCode"]);
                     }
-                    if (dr["DepartmentName"] != null && dr["DepartmentName"] != (object)System.DBNull.Value)
+                    if (dr["DepartmentName"] != null && dr["DepartmentName"] != System.DBNull.Value)
                     {
                         b.DepartmentName = Convert.ToString(dr["DepartmentName"]);
                     }
-                    if (dr["ShortCode"] != null && dr["ShortCode"] != (object)System.DBNull.Value)
+                    if (dr["ShortCode"] != null && dr["ShortCode"] != System.DBNull.Value)
                     {
                         b.ShortCode = Convert.ToString(dr["ShortCode"]);
                     }
-                    if (dr["OrganizationName"] != null && dr["OrganizationName"] != (object)System.DBNull.Value)
+                    if (dr["OrganizationName"] != null && dr["OrganizationName"] != System.DBNull.Value)
                     {
                         b.OrganizationName = Convert.ToString(dr["OrganizationName"]);
                     }
-                    if (dr["ShortName"] != null && dr["ShortName"] != (object)System.DBNull.Value)
+                    if (dr["ShortName"] != null && dr["ShortName"] != System.DBNull.Value)
                     {
                         b.ShortName = Convert.ToString(dr["ShortName"]);
                     }
-                    if (dr["CreateFullname"] != null && dr["CreateFullname"] != (object)System.DBNull.Value)
+                    if (dr["CreateFullname"] != null && dr["CreateFullname"] != System.DBNull.Value)
                     {
                         b.CreateFullname = Convert.ToString(dr["CreateFullname"]);
                     }
-                    if (dr["ModifyFullName"] != null && dr["ModifyFullName"] != (object)System.DBNull.Value)
+                    if (dr["ModifyFullName"] != null && dr["ModifyFullName"] != System.DBNull.Value)
                     {
                         b.ModifyFullName = Convert.ToString(dr["ModifyFullName"]);
                     }
-                    if (dr["OrganizationID"] != null && dr["OrganizationID"] != (object)System.DBNull.Value)
+                    if (dr["OrganizationID"] != null && dr["OrganizationID"] != System.DBNull.Value)
                     {
                         b.OrganizationID = (System.Guid)(dr["OrganizationID"]);
                     }
-                    if (dr["BranchId"] != null && dr["BranchId"] != (object)System.DBNull.Value)
+                    if (dr["BranchId"] != null && dr["BranchId"] != System.DBNull.Value)
                     {
                         b.BranchId = Convert.ToInt32(dr["BranchId"]);
                     }
-                    if (dr["BranchCode"] != null && dr["BranchCode"] != (object)System.DBNull.Value)
+                    if (dr["BranchCode"] != null && dr["BranchCode"] != System.DBNull.Value)
                     {
                         b.BranchCode = Convert.ToString(dr["BranchCode"]);
                     }
-                    if (dr["BranchName"] != null && dr["BranchName"] != (object)System.DBNull.Value)
+                    if (dr["BranchName"] != null && dr["BranchName"] != System.DBNull.Value)
                     {
                         b.BranchName = Convert.ToString(dr["BranchName"]);
                     }
-                    if (dr["SubDepartmentTokenName"] != null && dr["SubDepartmentTokenName"] != (object)System.DBNull.Value)
+                    if (dr["SubDepartmentTokenName"] != null && dr["SubDepartmentTokenName"] != System.DBNull.Value)
                     {
                         b.SubDepartmentTokenName = Convert.ToString(dr["SubDepartmentTokenName"]);
                     }
@@ -159,91 +159,91 @@ namespace TalneTor
                 foreach (DataRow dr in dt.Rows)
                 {
                     b = new view_HRSubDepartment();
-                    if (dr["SubDepartmentID"] != null && dr["SubDepartmentID"] != (object)System.DBNull.Value)
+                    if (dr["SubDepartmentID"] != null && dr["SubDepartmentID"] != System.DBNull.Value)
                     {
                         b.SubDepartmentID = (System.Guid)(dr["SubDepartmentID"]);
                     }
-                    if (dr["FK_DepartmentID"] != null && dr["FK_DepartmentID"] != (object)System.DBNull.Value)
+                    if (dr["FK_DepartmentID"] != null && dr["FK_DepartmentID"] != System.DBNull.Value)
                     {
                         b.FK_DepartmentID = (System.Guid)(dr["FK_DepartmentID"]);
                     }
-                    if (dr["SubDepartmentName"] != null && dr["SubDepartmentName"] != (object)System.DBNull.Value)
+                    if (dr["SubDepartmentName"] != null && dr["SubDepartmentName"] != System.DBNull.Value)
                     {
                         b.SubDepartmentName = Convert.ToString(dr["SubDepartmentName"]);
                     }
-                    if (dr["SubDepartmentDescription"] != null && dr["SubDepartmentDescription"] != (object)System.DBNull.Value)
+                    if (dr["SubDepartmentDescription"] != null && dr["SubDepartmentDescription"] != System.DBNull.Value)
                     {
                         b.SubDepartmentDescription = Convert.ToString(dr["SubDepartmentDescription"]);
                     }
-                    if (dr["CreatedDate"] != null && dr["CreatedDate"] != (object)System.DBNull.Value)
+                    if (dr["CreatedDate"] != null && dr["CreatedDate"] != System.DBNull.Value)
                     {
                         b.CreatedDate = Convert.ToDateTime(dr["CreatedDate"]);
                     }
-                    if (dr["CreateUser"] != null && dr["CreateUser"] != (object)System.DBNull.Value)
+                    if (dr["CreateUser"] != null && dr["CreateUser"] != System.DBNull.Value)
                     {
                         b.CreateUser = Convert.ToString(dr["CreateUser"]);
                     }
-                    if (dr["LastModifyDate"] != null && dr["LastModifyDate"] != (object)System.DBNull.Value)
+                    if (dr["LastModifyDate"] != null && dr["LastModifyDate"] != System.DBNull.Value)
                     {
                         b.LastModifyDate = Convert.ToDateTime(dr["LastModifyDate"]);
                     }
-                    if (dr["LastModifyUser"] != null && dr["LastModifyUser"] != (object)System.DBNull.Value)
+                    if (dr["LastModifyUser"] != null && dr["LastModifyUser"] != System.DBNull.Value)
                     {
                         b.LastModifyUser = Convert.ToString(dr["LastModifyUser"]);
                     }
-                    if (dr["Inactive"] != null && dr["Inactive"] != (object)System.DBNull.Value)
+                    if (dr["Inactive"] != null && dr["Inactive"] != System.DBNull.Value)
                     {
                         b.Inactive = Convert.ToBoolean(dr["Inactive"]);
                     }
-                    if (dr["RowVersion"] != null && dr["RowVersion"] != (object)System.DBNull.Value)
+                    if (dr["RowVersion"] != null && dr["RowVersion"] != System.DBNull.Value)
                     {
                         b.RowVersion = (byte[])(dr["RowVersion"]);
                     }
-                    if (dr["DepartmentShortCode"] != null && dr["DepartmentShortCode"] != (object)System.DBNull.Value)
+                    if (dr["DepartmentShortCode"] != null && dr["DepartmentShortCode"] != System.DBNull.Value)
                     {
                         b.DepartmentShortCode = Convert.ToString(dr["DepartmentShortCode"]);
                     }
-                    if (dr["DepartmentName"] != null && dr["DepartmentName"] != (object)System.DBNull.Value)
+                    if (dr["DepartmentName"] != null && dr["DepartmentName"] != System.DBNull.Value)
                     {
                         b.DepartmentName = Convert.ToString(dr["DepartmentName"]);
                     }
-                    if (dr["ShortCode"] != null && dr["ShortCode"] != (object)System.DBNull.Value)
+                    if (dr["ShortCode"] != null && dr["ShortCode"] != System.DBNull.Value)
                     {
                         b.ShortCode = Convert.ToString(dr["ShortCode"]);
                     }
-                    if (dr["OrganizationName"] != null && dr["OrganizationName"] != (object)System.DBNull.Value)
+                    if (dr["OrganizationName"] != null && dr["OrganizationName"] != System.DBNull.Value)
                     {
                         b.OrganizationName = Convert.ToString(dr["OrganizationName"]);
                     }
-                    if (dr["ShortName"] != null && dr["ShortName"] != (object)System.DBNull.Value)
+                    if (dr["ShortName"] != null && dr["ShortName"] != System.DBNull.Value)
                     {
                         b.ShortName = Convert.ToString(dr["ShortName"]);
                     }
-                    if (dr["CreateFullname"] != null && dr["CreateFullname"] != (object)System.DBNull.Value)
+                    if (dr["CreateFullname"] != null && dr["CreateFullname"] != System.DBNull.Value)
                     {
                         b.CreateFullname = Convert.ToString(dr["CreateFullname"]);
                     }
-                    if (dr["ModifyFullName"] != null && dr["ModifyFullName"] != (object)System.DBNull.Value)
+                    if (dr["ModifyFullName"] != null && dr["ModifyFullName"] != System.DBNull.Value)
                     {
                         b.ModifyFullName = Convert.ToString(dr["ModifyFullName"]);
                     }
-                    if (dr["OrganizationID"] != null && dr["OrganizationID"] != (object)System.DBNull.Value)
+                    if (dr["OrganizationID"] != null && dr["OrganizationID"] != System.DBNull.Value)
                     {
                         b.OrganizationID = (System.Guid)(dr["OrganizationID"]);
                     }
-                    if (dr["BranchId"] != null && dr["BranchId"] != (object)System.DBNull.Value)
+                    if (dr["BranchId"] != null && dr["BranchId"] != System.DBNull.Value)
                     {
                         b.BranchId = Convert.ToInt32(dr["BranchId"]);
                     }
-                    if (dr["BranchCode"] != null && dr["BranchCode"] != (object)System.DBNull.Value)
+                    if (dr["BranchCode"] != null && dr["BranchCode"] != System.DBNull.Value)
                     {
                         b.BranchCode = Convert.ToString(dr["BranchCode"]);
                     }
-                    if (dr["BranchName"] != null && dr["BranchName"] != (object)System.DBNull.Value)
+                    if (dr["BranchName"] != null && dr["BranchName"] != System.DBNull.Value)
                     {
                         b.BranchName = Convert.ToString(dr["BranchName"]);
                     }
-                    if (dr["SubDepartmentTokenName"] != null && dr["SubDepartmentTokenName"] != (object)System.DBNull.Value)
+                    if (dr["SubDepartmentTokenName"] != null && dr["SubDepartmentTokenName"] != System.DBNull.Value)
                     {
                         b.SubDepartmentTokenName = Convert.ToString(dr["SubDepartmentTokenName"]);
                     }
@@ -289,91 +289,91 @@ namespace TalneTor
                     view_HRSubDepartment b = new view_HRSubDepartment();
                     foreach (DataRow dr in dt.Rows)
                     {
-                        if (dr["SubDepartmentID"] != null && dr["SubDepartmentID"] != (object)System.DBNull.Value)
+                        if (dr["SubDepartmentID"] != null && dr["SubDepartmentID"] != System.DBNull.Value)
                         {
                             b.SubDepartmentID = (System.Guid)(dr["SubDepartmentID"]);
                         }
-                        if (dr["FK_DepartmentID"] != null && dr["FK_DepartmentID"] != (object)System.DBNull.Value)
+                        if (dr["FK_DepartmentID"] != null && dr["FK_DepartmentID"] != System.DBNull.Value)
                         {
                             b.FK_DepartmentID = (System.Guid)(dr["FK_DepartmentID"]);
                         }
-                        if (dr["SubDepartmentName"] != null && dr["SubDepartmentName"] != (object)System.DBNull.Value)
+                        if (dr["SubDepartmentName"] != null && dr["SubDepartmentName"] != System.DBNull.Value)
                         {
                             b.SubDepartmentName = Convert.ToString(dr["SubDepartmentName"]);
                         }
-                        if (dr["SubDepartmentDescription"] != null && dr["SubDepartmentDescription"] != (object)System.DBNull.Value)
+                        if (dr["SubDepartmentDescription"] != null && dr["SubDepartmentDescription"] != System.DBNull.Value)
                         {
                             b.SubDepartmentDescription = Convert.ToString(dr["SubDepartmentDescription"]);
                         }
-                        if (dr["CreatedDate"] != null && dr["CreatedDate"] != (object)System.DBNull.Value)
+                        if (dr["CreatedDate"] != null && dr["CreatedDate"] != System.DBNull.Value)
                         {
                             b.CreatedDate = Convert.ToDateTime(dr["CreatedDate"]);
                         }
-                        if (dr["CreateUser"] != null && dr["CreateUser"] != (object)System.DBNull.Value)
+                        if (dr["CreateUser"] != null && dr["CreateUser"] != System.DBNull.Value)
                         {
                             b.CreateUser = Convert.ToString(dr["CreateUser"]);
                         }
-                        if (dr["LastModifyDate"] != null && dr["LastModifyDate"] != (object)System.DBNull.Value)
+                        if (dr["LastModifyDate"] != null && dr["LastModifyDate"] != System.DBNull.Value)
                         {
                             b.LastModifyDate = Convert.ToDateTime(dr["LastModifyDate"]);
                         }
-                        if (dr["LastModifyUser"] != null && dr["LastModifyUser"] != (object)System.DBNull.Value)
+                        if (dr["LastModifyUser"] != null && dr["LastModifyUser"] != System.DBNull.Value)
                         {
                             b.LastModifyUser = Convert.ToString(dr["LastModifyUser"]);
                         }
-                        if (dr["Inactive"] != null && dr["Inactive"] != (object)System.DBNull.Value)
+                        if (dr["Inactive"] != null && dr["Inactive"] != System.DBNull.Value)
                         {
                             b.Inactive = Convert.ToBoolean(dr["Inactive"]);
                         }
-                        if (dr["RowVersion"] != null && dr["RowVersion"] != (object)System.DBNull.Value)
+                        if (dr["RowVersion"] != null && dr["RowVersion"] != System.DBNull.Value)
                         {
                             b.RowVersion = (byte[])(dr["RowVersion"]);
                         }
-                        if (dr["DepartmentShortCode"] != null && dr["DepartmentShortCode"] != (object)System.DBNull.Value)
+                        if (dr["DepartmentShortCode"] != null && dr["DepartmentShortCode"] != System.DBNull.Value)
                         {
                             b.DepartmentShortCode = Convert.ToString(dr["DepartmentShortCode"]);
                         }
-                        if (dr["DepartmentName"] != null && dr["DepartmentName"] != (object)System.DBNull.Value)
+                        if (dr["DepartmentName"] != null && dr["DepartmentName"] != System.DBNull.Value)
                         {
                             b.DepartmentName = Convert.ToString(dr["DepartmentName"]);
                         }
-                        if (dr["ShortCode"] != null && dr["ShortCode"] != (object)System.DBNull.Value)
+                        if (dr["ShortCode"] != null && dr["ShortCode"] != System.DBNull.Value)
                         {
                             b.ShortCode = Convert.ToString(dr["ShortCode"]);
                         }
-                        if (dr["OrganizationName"] != null && dr["OrganizationName"] != (object)System.DBNull.Value)
+                        if (dr["OrganizationName"] != null && dr["OrganizationName"] != System.DBNull.Value)
                         {
                             b.OrganizationName = Convert.ToString(dr["OrganizationName"]);
                         }
-                        if (dr["ShortName"] != null && dr["ShortName"] != (object)System.DBNull.Value)
+                        if (dr["ShortName"] != null && dr["ShortName"] != System.DBNull.Value)
                         {
                             b.ShortName = Convert.ToString(dr["ShortName"]);
                         }
-                        if (dr["CreateFullname"] != null && dr["CreateFullname"] != (object)System.DBNull.Value)
+                        if (dr["CreateFullname"] != null && dr["CreateFullname"] != System.DBNull.Value)
                         {
                             b.CreateFullname = Convert.ToString(dr["CreateFullname"]);
                         }
-                        if (dr["ModifyFullName"] != null && dr["ModifyFullName"] != (object)System.DBNull.Value)
+                        if (dr["ModifyFullName"] != null && dr["ModifyFullName"] != System.DBNull.Value)
                         {
                             b.ModifyFullName = Convert.ToString(dr["ModifyFullName"]);
                         }
-                        if (dr["OrganizationID"] != null && dr["OrganizationID"] != (object)System.DBNull.Value)
+                        if (dr["OrganizationID"] != null && dr["OrganizationID"] != System.DBNull.Value)
                         {
                             b.OrganizationID = (System.Guid)(dr["OrganizationID"]);
                         }
-                        if (dr["BranchId"] != null && dr["BranchId"] != (object)System.DBNull.Value)
+                        if (dr["BranchId"] != null && dr["BranchId"] != System.DBNull.Value)
                         {
                             b.BranchId = Convert.ToInt32(dr["BranchId"]);
                         }
-                        if (dr["BranchCode"] != null && dr["BranchCode"] != (object)System.DBNull.Value)
+                        if (dr["BranchCode"] != null && dr["BranchCode"] != System.DBNull.Value)
                         {
                             b.BranchCode = Convert.ToString(dr["BranchCode"]);
                         }
-                        if (dr["BranchName"] != null && dr["BranchName"] != (object)System.DBNull.Value)
+                        if (dr["BranchName"] != null && dr["BranchName"] != System.DBNull.Value)
                         {
                             b.BranchName = Convert.ToString(dr["BranchName"]);
                         }
-                        if (dr["SubDepartmentTokenName"] != null && dr["SubDepartmentTokenName"] != (object)System.DBNull.Value)
+                        if (dr["SubDepartmentTokenName"] != null && dr["SubDepartmentTokenName"] != System.DBNull.Value)
                         {
                             b.SubDepartmentTokenName = Convert.ToString(dr["SubDepartmentTokenName"]);
                         }

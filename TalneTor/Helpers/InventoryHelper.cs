@@ -46,7 +46,6 @@ namespace TalneTor.Helpers
         {
             ValidateUpsertParams(transactionTypeId, shortCode, dataPeriod);
 
-            var outLotId = Guid.Empty;
             var p = BuildUpsertParams(
                 stockId, inventoryItemId, lotNo, lotDate, dataPeriod,
                 deltaIn, deltaOut, deltaInAmount, deltaOutAmount,
@@ -61,8 +60,7 @@ namespace TalneTor.Helpers
 
             // Output values can be read only after the procedure has run. A failed call never gets
             // here, because the catch rethrows.
-            outLotId = p.Get<Guid>("@OutLotId");
-            return outLotId;
+            return p.Get<Guid>("@OutLotId");
         }
 
         /// <summary>
@@ -389,7 +387,7 @@ namespace TalneTor.Helpers
             }
         }
         /// <summary>
-        /// BƯỚC 2: Build parameters cho SP
+        /// Build parameters cho SP
         /// </summary>
         private static DynamicParameters BuildUpsertParams(
             Guid stockId, Guid inventoryItemId, string lotNo,
@@ -452,7 +450,7 @@ namespace TalneTor.Helpers
         }
 
         /// <summary>
-        /// BƯỚC 3: Exception handling với context rõ ràng
+        /// Exception handling với context rõ ràng
         /// </summary>
         private static Exception BuildUpsertException(
             Exception inner,

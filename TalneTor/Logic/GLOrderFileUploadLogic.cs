@@ -192,7 +192,7 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                int take = Convert.ToInt32(10);
+                int take = 10;
                 // This returns at most 10 rows that are not the given Id. Since there is no ORDER
                 // BY, which 10 come back is not fixed.
                 return dc.VIewglorderfileupload.GetListObjectLimit(ConnectionData.Schema, "*", $"WHERE Id<>@Id  ", take, 0, "@Id", Id);

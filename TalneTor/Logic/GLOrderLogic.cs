@@ -2972,7 +2972,7 @@ namespace TalneTor.Logic
                 item.IsActive = false;
                 dc.GLdeviceorder.InsertOnSubmit(ConnectionData.Schema, item);
 
-                var prodOrder = dc.GLproductionorder.GetObject(ConnectionData.Schema, (long)prodOrderId);
+                var prodOrder = dc.GLproductionorder.GetObject(ConnectionData.Schema, prodOrderId);
                 prodOrder.FK_OrderStatus = 3;
                 dc.GLproductionorder.Update(ConnectionData.Schema, prodOrder);
                 dc.SubmitChanges();
@@ -3000,7 +3000,7 @@ namespace TalneTor.Logic
             {
                 dc.Open();
                 var currentTime = dc.CurrentTime();
-                var prodOrder = dc.GLproductionorder.GetObject(ConnectionData.Schema, (long)prodOrderId);
+                var prodOrder = dc.GLproductionorder.GetObject(ConnectionData.Schema, prodOrderId);
                 if (prodOrder == null) return false;
                 prodOrder.FK_OrderStatus = statusId;
                 dc.GLproductionorder.Update(ConnectionData.Schema, prodOrder);

@@ -91,7 +91,7 @@ namespace TalneTor.Logic
                 if (page != null)
                 {
                     Skip = ((int)page - 1) * Take;
-                    Skip = (int)(Skip < 0 ? 0 : Skip);
+                    Skip = Skip < 0 ? 0 : Skip;
 
                 }
                 return await GetPage(keyword, Take, Skip);

@@ -98,7 +98,7 @@ namespace TalneTor.Logic
                     List<HRTimekeepingMachine> lsMachine = dc.HRtimekeepingmachine.GetListObject(ConnectionData.Schema, "WHERE Inactive=0 AND MachineID IN (" + machineIds + ")", machineParams.ToArray());
                     if (lsMachine != null && lsMachine.Count > 0)
                     {
-                        string machineCodes = AddInParameters(lsMachine.Select(x => (object)Convert.ToString(x.ShortCode)), "MachineCode", checkInOutParams);
+                        string machineCodes = AddInParameters(lsMachine.Select(x => Convert.ToString(x.ShortCode)), "MachineCode", checkInOutParams);
                         machineCondition = "MachineCode IN (" + machineCodes + ") AND";
                     }
                 }
@@ -156,7 +156,7 @@ namespace TalneTor.Logic
                             });
                             if (payrollItem == null) // Chưa có dữ liệu
                             {
-                                var insItem = SetInfoItemPayrollTime(employee.EmployeeID, monthDate, 0, userId, dc.CurrentTime(), (int)(employee.DuocPhepTangCa ?? 0));
+                                var insItem = SetInfoItemPayrollTime(employee.EmployeeID, monthDate, 0, userId, dc.CurrentTime(), employee.DuocPhepTangCa ?? 0);
                                 note = "Miễn chấm công";
                                 working = 1;
                                 var holiday = dc.VIewhrpublicholiday.GetObject(ConnectionData.Schema, "WHERE FORMAT(StartDate, 'MM-dd')=@StartDate ORDER BY StartDate", new object[]
@@ -328,7 +328,7 @@ namespace TalneTor.Logic
                                 note = string.Empty;
                                 if (pr == null)
                                 {
-                                    var insItem = SetInfoItemPayrollTime(employee.EmployeeID, firstMonth, 3, userId, dc.CurrentTime(), (int)(employee.DuocPhepTangCa ?? 0));
+                                    var insItem = SetInfoItemPayrollTime(employee.EmployeeID, firstMonth, 3, userId, dc.CurrentTime(), employee.DuocPhepTangCa ?? 0);
                                     // Sunday is tested first, so a holiday on a Sunday gets 0 days
                                     // and an empty note. A matching holiday gets RowStatus 2. Any
                                     // other day keeps RowStatus 3 with 0 days.
@@ -430,7 +430,7 @@ namespace TalneTor.Logic
                                 note = string.Empty;
                                 if (pr == null)
                                 {
-                                    var insItem = SetInfoItemPayrollTime(employee.EmployeeID, lastMonth, 3, userId, dc.CurrentTime(), (int)(employee.DuocPhepTangCa ?? 0));
+                                    var insItem = SetInfoItemPayrollTime(employee.EmployeeID, lastMonth, 3, userId, dc.CurrentTime(), employee.DuocPhepTangCa ?? 0);
                                     if (lastMonth.DayOfWeek == DayOfWeek.Sunday)
                                     {
                                         working = 0;
@@ -531,7 +531,7 @@ namespace TalneTor.Logic
                         {
                             if (holidayDate.IsLoop == true || calFromDate == holidayDate.StartDate)
                             {
-                                var insItem = SetInfoItemPayrollTime(employee.EmployeeID, calFromDate, 2, userId, dc.CurrentTime(), (int)(employee.DuocPhepTangCa ?? 0));
+                                var insItem = SetInfoItemPayrollTime(employee.EmployeeID, calFromDate, 2, userId, dc.CurrentTime(), employee.DuocPhepTangCa ?? 0);
                                 insItem.Note = holidayDate.HolidayName;
                                 insItem.WorkingDays = holidayDate.IsPaid == true ? 1 : 0;
                                 dc.HRpayrolltime.InsertOnSubmit(ConnectionData.Schema, insItem);
@@ -561,7 +561,7 @@ namespace TalneTor.Logic
                             });
                             if (itemPayrollTime == null)
                             {
-                                var insItem = SetInfoItemPayrollTime(employee.EmployeeID, calFromDate, 0, userId, dc.CurrentTime(), (int)(employee.DuocPhepTangCa ?? 0));
+                                var insItem = SetInfoItemPayrollTime(employee.EmployeeID, calFromDate, 0, userId, dc.CurrentTime(), employee.DuocPhepTangCa ?? 0);
                                 insItem.Note = "";
                                 insItem.WorkingDays = 0;
                                 dc.HRpayrolltime.InsertOnSubmit(ConnectionData.Schema, insItem);
@@ -600,7 +600,7 @@ namespace TalneTor.Logic
                         if (payrollItem == null)
                         {
                             item = SetInfoItemPayrollTime(employee.EmployeeID, calFromDate, 0, userId, dc.CurrentTime(),
-                                !isOverTime ? (int)(employee.DuocPhepTangCa ?? 0) : 1);
+                                !isOverTime ? (employee.DuocPhepTangCa ?? 0) : 1);
                         }
                         else
                         {
@@ -618,7 +618,7 @@ namespace TalneTor.Logic
                             // first insert.
                             item.CreateUser = userId;
                             item.CreatedDate = dc.CurrentTime();
-                            item.DuocPhepTangCa = !isOverTime ? ((int)(employee.DuocPhepTangCa ?? 0) > 0) : true;
+                            item.DuocPhepTangCa = !isOverTime ? ((employee.DuocPhepTangCa ?? 0) > 0) : true;
                         }
 
                         if (pairs.Count > 0)
@@ -1666,7 +1666,7 @@ namespace TalneTor.Logic
                     List<HRTimekeepingMachine> lsMachine = dc.HRtimekeepingmachine.GetListObject(ConnectionData.Schema, "WHERE Inactive=0 AND MachineID IN (" + machineIds + ")", machineParams.ToArray());
                     if (lsMachine != null && lsMachine.Count > 0)
                     {
-                        string machineCodes = AddInParameters(lsMachine.Select(x => (object)Convert.ToString(x.MachineCode)), "MachineCode", conditionParams);
+                        string machineCodes = AddInParameters(lsMachine.Select(x => Convert.ToString(x.MachineCode)), "MachineCode", conditionParams);
                         machineCondition = "MachineCode IN (" + machineCodes + ") AND";
                     }
                 }
@@ -1960,7 +1960,7 @@ namespace TalneTor.Logic
                                });
                             if (payrollItem == null)
                             {
-                                var insItem = SetInfoItemPayrollTime(employee.EmployeeID, item.StartDate.Date, 1, userId, dc.CurrentTime(), (int)(employee.DuocPhepTangCa ?? 0));
+                                var insItem = SetInfoItemPayrollTime(employee.EmployeeID, item.StartDate.Date, 1, userId, dc.CurrentTime(), employee.DuocPhepTangCa ?? 0);
                                 if (!item.HaftDate)
                                 {
                                     insItem.AdditionalDays = (decimal)(item.IsPaid == true ? 1 : 0);
@@ -2034,7 +2034,7 @@ namespace TalneTor.Logic
                                     });
                                 if (payrollItem == null)
                                 {
-                                    var insItem = SetInfoItemPayrollTime(employee.EmployeeID, leaveStartDate.Date, 1, userId, dc.CurrentTime(), (int)(employee.DuocPhepTangCa ?? 0));
+                                    var insItem = SetInfoItemPayrollTime(employee.EmployeeID, leaveStartDate.Date, 1, userId, dc.CurrentTime(), employee.DuocPhepTangCa ?? 0);
                                     if (!item.HaftDate)
                                     {
                                         insItem.AdditionalDays = (decimal)(item.IsPaid == true ? 1 : 0);

@@ -697,8 +697,8 @@ namespace TalneTor.Logic
                                         // before VAT and 3 * 110 = 330 with VAT.
                                         decimal price = detailItem.UnitPrice;
                                         decimal vat = detailItem.VATRate ?? 0;
-                                        decimal totalPriceNotVAT = Math.Round(((decimal)getInDetail.Quantity) * price, 2, MidpointRounding.AwayFromZero);
-                                        decimal totalPrice = Math.Round(((decimal)getInDetail.Quantity) * (price * (1 + (vat / 100))), 2, MidpointRounding.AwayFromZero);
+                                        decimal totalPriceNotVAT = Math.Round(getInDetail.Quantity * price, 2, MidpointRounding.AwayFromZero);
+                                        decimal totalPrice = Math.Round(getInDetail.Quantity * (price * (1 + (vat / 100))), 2, MidpointRounding.AwayFromZero);
                                         getInDetail.Price = price;
                                         getInDetail.VAT = vat;
                                         // The stored totals are the unrounded products.

@@ -323,8 +323,8 @@ namespace TalneTor.Logic
 
                     // The balance before the issue is In minus Out, e.g. In 100 and Out 30 give
                     // 70. Issuing 5 then gives an after value of 65, and Out becomes 35.
-                    decimal beforeQty = SIItem == null ? 0M : (decimal)(SIItem.InQuantity - SIItem.OutQuantity);
-                    decimal afterQty = beforeQty - (decimal)childInsert.Quantity;
+                    decimal beforeQty = SIItem == null ? 0M : (SIItem.InQuantity - SIItem.OutQuantity);
+                    decimal afterQty = beforeQty - childInsert.Quantity;
 
                     // Issuing needs a balance row for this stock, item and current period. Without
                     // one the whole slip is refused, and SubmitChanges below is never reached.
@@ -364,12 +364,12 @@ namespace TalneTor.Logic
                     {
                         InventoryLedgerId = Guid.NewGuid(),
                         FK_InventoryItemId = (Guid)childInsert.FK_InventoryItem,
-                        FK_StockId = (Guid)item.FK_Stock,
+                        FK_StockId = item.FK_Stock,
                         RefId = childInsert.FK_TransactionOutId,
                         RefNo = string.Empty,
                         RefDetailId = childInsert.DetailId,
                         InwardQuantity = 0M,
-                        OutwardQuantity = (decimal)childInsert.Quantity,
+                        OutwardQuantity = childInsert.Quantity,
                         BeforeQuantity = beforeQty,
                         AfterQuantity = afterQty,
                         CreateUser = item.CreateUser,
@@ -381,14 +381,14 @@ namespace TalneTor.Logic
                     {
                         InventoryLedgerLotId = Guid.NewGuid(),
                         FK_InventoryItemId = (Guid)childInsert.FK_InventoryItem,
-                        FK_StockId = (Guid)item.FK_Stock,
+                        FK_StockId = item.FK_Stock,
                         LotNo = childInsert.LotNo,
                         LotDate = childInsert.ExpiryDate,
                         RefId = childInsert.FK_TransactionOutId,
                         RefNo = string.Empty,
                         RefDetailID = childInsert.DetailId,
                         InwardQuantity = 0M,
-                        OutwardQuantity = (decimal)childInsert.Quantity,
+                        OutwardQuantity = childInsert.Quantity,
                         BeforeQuantity = beforeLotQty,
                         AfterQuantity = afterLotQty,
                         CreateUser = item.CreateUser,
@@ -427,7 +427,7 @@ namespace TalneTor.Logic
 
                             // For items of ItemType 1, the lot's RefId is read as an assembly id.
                             // Its detail lines become components of each asset.
-                            if (itemInv.ItemType == 1)
+                            if (itemInv.ItemType == (int)EnumCommon.ItemType.Assembly)
                             {
                                 if (SIItemLot != null && SIItemLot.RefId != null)
                                 {
@@ -573,7 +573,7 @@ namespace TalneTor.Logic
 
                         // The diff is the new quantity minus the stored one, e.g. stored 5 and new
                         // 8 give 3, so only the change is added to OutQuantity.
-                        diffQuantity = (decimal)detailItem.Quantity - (decimal)checkDetail.Quantity;
+                        diffQuantity = detailItem.Quantity - checkDetail.Quantity;
                         detailItem.DetailId = checkDetail.DetailId;
                         dc.IVstocktransactionoutdetail.Update(ConnectionData.Schema, detailItem);
                     }
@@ -710,8 +710,8 @@ namespace TalneTor.Logic
 
                         // A delete reverses the issue: the balance rises by the line's quantity,
                         // e.g. 65 plus 5 gives 70, and Out goes down by 5.
-                        decimal beforeQty = SIItem == null ? 0M : (decimal)(SIItem.InQuantity - SIItem.OutQuantity);
-                        decimal afterQty = beforeQty + (decimal)itemChild.Quantity;
+                        decimal beforeQty = SIItem == null ? 0M : (SIItem.InQuantity - SIItem.OutQuantity);
+                        decimal afterQty = beforeQty + itemChild.Quantity;
 
                         if (SIItem != null)
                         {
@@ -745,12 +745,12 @@ namespace TalneTor.Logic
                         {
                             InventoryLedgerId = Guid.NewGuid(),
                             FK_InventoryItemId = (Guid)itemChild.FK_InventoryItem,
-                            FK_StockId = (Guid)item.FK_Stock,
+                            FK_StockId = item.FK_Stock,
                             RefId = itemChild.FK_TransactionOutId,
                             RefNo = string.Empty,
                             RefDetailId = itemChild.DetailId,
                             InwardQuantity = 0M,
-                            OutwardQuantity = (decimal)itemChild.Quantity * (-1),
+                            OutwardQuantity = itemChild.Quantity * (-1),
                             BeforeQuantity = beforeQty,
                             AfterQuantity = afterQty,
                             CreateUser = item.CreateUser,
@@ -762,14 +762,14 @@ namespace TalneTor.Logic
                         {
                             InventoryLedgerLotId = Guid.NewGuid(),
                             FK_InventoryItemId = (Guid)itemChild.FK_InventoryItem,
-                            FK_StockId = (Guid)item.FK_Stock,
+                            FK_StockId = item.FK_Stock,
                             LotNo = itemChild.LotNo,
                             LotDate = itemChild.ExpiryDate,
                             RefId = itemChild.FK_TransactionOutId,
                             RefNo = string.Empty,
                             RefDetailID = itemChild.DetailId,
                             InwardQuantity = 0M,
-                            OutwardQuantity = (decimal)itemChild.Quantity * (-1),
+                            OutwardQuantity = itemChild.Quantity * (-1),
                             BeforeQuantity = beforeLotQty,
                             AfterQuantity = afterLotQty,
                             CreateUser = item.CreateUser,
@@ -821,8 +821,8 @@ namespace TalneTor.Logic
                     IVStockInventoryItem SIItem = dc.IVstockinventoryitem.GetObject(ConnectionData.Schema,
                        "WHERE FK_StockId=@FK_StockId AND FK_InventoryItemId=@FK_InventoryItemId AND DataPeriod=@DataPeriod", 
                        "@FK_StockId", item.FK_Stock, "@FK_InventoryItemId", itemChild.FK_InventoryItem, "@DataPeriod", dataPeriod);
-                    decimal beforeQty = SIItem == null ? 0M : (decimal)(SIItem.InQuantity - SIItem.OutQuantity);
-                    decimal afterQty = beforeQty + (decimal)itemChild.Quantity;
+                    decimal beforeQty = SIItem == null ? 0M : (SIItem.InQuantity - SIItem.OutQuantity);
+                    decimal afterQty = beforeQty + itemChild.Quantity;
                     if (SIItem != null)
                     {
                         SIItem.OutQuantity -= itemChild.Quantity;
@@ -852,12 +852,12 @@ namespace TalneTor.Logic
                     {
                         InventoryLedgerId = Guid.NewGuid(),
                         FK_InventoryItemId = (Guid)itemChild.FK_InventoryItem,
-                        FK_StockId = (Guid)item.FK_Stock,
+                        FK_StockId = item.FK_Stock,
                         RefId = itemChild.FK_TransactionOutId,
                         RefNo = string.Empty,
                         RefDetailId = itemChild.DetailId,
                         InwardQuantity = 0M,
-                        OutwardQuantity = (decimal)itemChild.Quantity * (-1),
+                        OutwardQuantity = itemChild.Quantity * (-1),
                         BeforeQuantity = beforeQty,
                         AfterQuantity = afterQty,
                         CreateUser = item.CreateUser,
@@ -869,14 +869,14 @@ namespace TalneTor.Logic
                     {
                         InventoryLedgerLotId = Guid.NewGuid(),
                         FK_InventoryItemId = (Guid)itemChild.FK_InventoryItem,
-                        FK_StockId = (Guid)item.FK_Stock,
+                        FK_StockId = item.FK_Stock,
                         LotNo = itemChild.LotNo,
                         LotDate = itemChild.ExpiryDate,
                         RefId = itemChild.FK_TransactionOutId,
                         RefNo = string.Empty,
                         RefDetailID = itemChild.DetailId,
                         InwardQuantity = 0M,
-                        OutwardQuantity = (decimal)itemChild.Quantity * (-1),
+                        OutwardQuantity = itemChild.Quantity * (-1),
                         BeforeQuantity = beforeLotQty,
                         AfterQuantity = afterLotQty,
                         CreateUser = item.CreateUser,
@@ -886,7 +886,7 @@ namespace TalneTor.Logic
 
                     // The header totals drop by this line's quantity and price, e.g. 10 items less
                     // a line of 4 leave 6.
-                    decimal totalQuantity = item.TotalItem - (decimal)itemChild.Quantity;
+                    decimal totalQuantity = item.TotalItem - itemChild.Quantity;
                     decimal? totalPrice = item.TotalPrice - itemChild.TotalPrice;
                     item.TotalItem = totalQuantity;
                     item.TotalPrice = totalPrice;
@@ -1018,11 +1018,11 @@ namespace TalneTor.Logic
 
                 // The diff is the new quantity minus the old one. A positive diff issues more
                 // stock and a negative one returns stock.
-                decimal diff = (decimal)input.Quantity - oldQuantity;
+                decimal diff = input.Quantity - oldQuantity;
                 IVStockInventoryItem SIItem = dc.IVstockinventoryitem.GetObject(ConnectionData.Schema,
                        "WHERE FK_StockId=@FK_StockId AND FK_InventoryItemId=@FK_InventoryItemId AND DataPeriod=@DataPeriod",
                        "@FK_StockId", item.FK_Stock, "@FK_InventoryItemId", itemChild.FK_InventoryItem, "@DataPeriod", dataPeriod);
-                decimal beforeQty = SIItem == null ? 0M : (decimal)(SIItem.InQuantity - SIItem.OutQuantity);
+                decimal beforeQty = SIItem == null ? 0M : (SIItem.InQuantity - SIItem.OutQuantity);
                 decimal afterQty = beforeQty - diff;
                 if (SIItem != null)
                 {
@@ -1081,12 +1081,12 @@ namespace TalneTor.Logic
                     {
                         InventoryLedgerId = Guid.NewGuid(),
                         FK_InventoryItemId = (Guid)itemChild.FK_InventoryItem,
-                        FK_StockId = (Guid)item.FK_Stock,
+                        FK_StockId = item.FK_Stock,
                         RefId = itemChild.FK_TransactionOutId,
                         RefNo = string.Empty,
                         RefDetailId = itemChild.DetailId,
                         InwardQuantity = 0M,
-                        OutwardQuantity = (decimal)itemChild.Quantity,
+                        OutwardQuantity = itemChild.Quantity,
                         BeforeQuantity = beforeQty,
                         AfterQuantity = afterQty,
                         CreateUser = item.CreateUser,
@@ -1124,14 +1124,14 @@ namespace TalneTor.Logic
                         {
                             InventoryLedgerLotId = Guid.NewGuid(),
                             FK_InventoryItemId = (Guid)itemChild.FK_InventoryItem,
-                            FK_StockId = (Guid)item.FK_Stock,
+                            FK_StockId = item.FK_Stock,
                             LotNo = itemChild.LotNo,
                             LotDate = itemChild.ExpiryDate,
                             RefId = itemChild.FK_TransactionOutId,
                             RefNo = string.Empty,
                             RefDetailID = itemChild.DetailId,
                             InwardQuantity = 0M,
-                            OutwardQuantity = (decimal)itemChild.Quantity,
+                            OutwardQuantity = itemChild.Quantity,
                             BeforeQuantity = beforeLotQty,
                             AfterQuantity = afterLotQty,
                             CreateUser = item.CreateUser,
@@ -1364,9 +1364,9 @@ namespace TalneTor.Logic
                 IVStockInventoryItem SIItem = dc.IVstockinventoryitem.GetObject(ConnectionData.Schema,
                        "WHERE FK_StockId=@FK_StockId AND FK_InventoryItemId=@FK_InventoryItemId AND DataPeriod=@DataPeriod",
                        "@FK_StockId", item.FK_Stock, "@FK_InventoryItemId", itemChild.FK_InventoryItem, "@DataPeriod", dataPeriod);
-                decimal beforeQty = SIItem == null ? 0M : (decimal)(SIItem.InQuantity - SIItem.OutQuantity);
+                decimal beforeQty = SIItem == null ? 0M : (SIItem.InQuantity - SIItem.OutQuantity);
                 // CreateChild issues stock like Create does: before 70 and quantity 5 give 65.
-                decimal afterQty = beforeQty - (decimal)itemChild.Quantity;
+                decimal afterQty = beforeQty - itemChild.Quantity;
 
                 if (SIItem != null)
                 {
@@ -1403,12 +1403,12 @@ namespace TalneTor.Logic
                 {
                     InventoryLedgerId = Guid.NewGuid(),
                     FK_InventoryItemId = (Guid)itemChild.FK_InventoryItem,
-                    FK_StockId = (Guid)item.FK_Stock,
+                    FK_StockId = item.FK_Stock,
                     RefId = itemChild.FK_TransactionOutId,
                     RefNo = string.Empty,
                     RefDetailId = itemChild.DetailId,
                     InwardQuantity = 0M,
-                    OutwardQuantity = (decimal)itemChild.Quantity,
+                    OutwardQuantity = itemChild.Quantity,
                     BeforeQuantity = beforeQty,
                     AfterQuantity = afterQty,
                     CreateUser = item.CreateUser,
@@ -1422,14 +1422,14 @@ namespace TalneTor.Logic
                     {
                         InventoryLedgerLotId = Guid.NewGuid(),
                         FK_InventoryItemId = (Guid)itemChild.FK_InventoryItem,
-                        FK_StockId = (Guid)item.FK_Stock,
+                        FK_StockId = item.FK_Stock,
                         LotNo = itemChild.LotNo,
                         LotDate = itemChild.ExpiryDate,
                         RefId = itemChild.FK_TransactionOutId,
                         RefNo = string.Empty,
                         RefDetailID = itemChild.DetailId,
                         InwardQuantity = 0M,
-                        OutwardQuantity = (decimal)itemChild.Quantity,
+                        OutwardQuantity = itemChild.Quantity,
                         BeforeQuantity = beforeLotQty,
                         AfterQuantity = afterLotQty,
                         CreateUser = item.CreateUser,
@@ -1439,7 +1439,7 @@ namespace TalneTor.Logic
                 }
 
                 // The header totals grow by the new line's quantity and price total.
-                decimal totalQuantity = item.TotalItem + (decimal)itemChild.Quantity;
+                decimal totalQuantity = item.TotalItem + itemChild.Quantity;
                 decimal? totalPrice = item.TotalPrice + itemChild.TotalPrice;
                 item.TotalItem = totalQuantity;
                 item.TotalPrice = totalPrice;
@@ -1643,8 +1643,8 @@ namespace TalneTor.Logic
                             "WHERE FK_StockId=@FK_StockId AND FK_InventoryItemId=@FK_InventoryItemId AND DataPeriod=@DataPeriod",
                             "@FK_StockId", item.FK_Stock, "@FK_InventoryItemId", itemChild.FK_InventoryItem, "@DataPeriod", dataPeriod);
 
-                        decimal beforeQty = SIItem == null ? 0M : (decimal)(SIItem.InQuantity - SIItem.OutQuantity);
-                        decimal afterQty = beforeQty + (decimal)itemChild.Quantity;
+                        decimal beforeQty = SIItem == null ? 0M : (SIItem.InQuantity - SIItem.OutQuantity);
+                        decimal afterQty = beforeQty + itemChild.Quantity;
 
                         if (SIItem != null)
                         {
@@ -1676,12 +1676,12 @@ namespace TalneTor.Logic
                         {
                             InventoryLedgerId = Guid.NewGuid(),
                             FK_InventoryItemId = (Guid)itemChild.FK_InventoryItem,
-                            FK_StockId = (Guid)item.FK_Stock,
+                            FK_StockId = item.FK_Stock,
                             RefId = itemChild.FK_TransactionOutId,
                             RefNo = string.Empty,
                             RefDetailId = itemChild.DetailId,
                             InwardQuantity = 0M,
-                            OutwardQuantity = (decimal)itemChild.Quantity * (-1),
+                            OutwardQuantity = itemChild.Quantity * (-1),
                             BeforeQuantity = beforeQty,
                             AfterQuantity = afterQty,
                             CreateUser = item.CreateUser,
@@ -1693,14 +1693,14 @@ namespace TalneTor.Logic
                         {
                             InventoryLedgerLotId = Guid.NewGuid(),
                             FK_InventoryItemId = (Guid)itemChild.FK_InventoryItem,
-                            FK_StockId = (Guid)item.FK_Stock,
+                            FK_StockId = item.FK_Stock,
                             LotNo = itemChild.LotNo,
                             LotDate = itemChild.ExpiryDate,
                             RefId = itemChild.FK_TransactionOutId,
                             RefNo = string.Empty,
                             RefDetailID = itemChild.DetailId,
                             InwardQuantity = 0M,
-                            OutwardQuantity = (decimal)itemChild.Quantity * (-1),
+                            OutwardQuantity = itemChild.Quantity * (-1),
                             BeforeQuantity = beforeLotQty,
                             AfterQuantity = afterLotQty,
                             CreateUser = item.CreateUser,

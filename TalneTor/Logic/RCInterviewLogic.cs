@@ -101,7 +101,7 @@ namespace TalneTor.Logic
 		{
 			try
 			{
-                int Take = (int)10;
+                int Take = 10;
                 int Skip = 0;
                 if (page != null)
                 {
@@ -194,13 +194,13 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                int Take = (int)10;
+                int Take = 10;
                 return dc.VIewrcinterview.GetListObjectLimit(
                     ConnectionData.Schema,
                     @"*",
                     @"WHERE InterviewId<>@InterviewId  ",
                     Take,
-                    (int)0,
+                    0,
                     "@InterviewId", InterviewId
                 );
             }

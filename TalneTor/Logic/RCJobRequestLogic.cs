@@ -91,7 +91,7 @@ namespace TalneTor.Logic
 		{
 			try
 			{
-                int Take = (int)10;
+                int Take = 10;
                 int Skip = 0;
                 if (page != null)
                 {
@@ -182,13 +182,13 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                int Take = (int)10;
+                int Take = 10;
                 return dc.VIewrcjobrequest.GetListObjectLimit(
                     ConnectionData.Schema,
                     @"*",
                     @"WHERE RequestId<>@RequestId  ",
                     Take,
-                    (int)0,
+                    0,
                     "@RequestId", RequestId
                 );
             }
