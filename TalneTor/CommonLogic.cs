@@ -22,8 +22,8 @@ namespace TalneTor
             try
             {
                 dc.Open();
-                SysGridColumnConfig typeTreeConfig = dc.SYsgridcolumnconfig.GetObject(ConnectionData.Schema, "WHERE FK_UserId=@FK_UserId AND PageName=@PageName AND TableId=@TableId", "@FK_UserId", UserId, "@PageName", PageName, "@TableId", TableId);
-                return typeTreeConfig;
+                SysGridColumnConfig config = dc.SYsgridcolumnconfig.GetObject(ConnectionData.Schema, "WHERE FK_UserId=@FK_UserId AND PageName=@PageName AND TableId=@TableId", "@FK_UserId", UserId, "@PageName", PageName, "@TableId", TableId);
+                return config;
             }
             catch (System.Exception exc)
             {

@@ -139,11 +139,11 @@ namespace TalneTor
                             break;
 
                         case "Decimal":
-                            var settingDouble = settings.FirstOrDefault(u => u.Id == prop.Name);
-                            if (settingDouble != null)
+                            var settingDecimal = settings.FirstOrDefault(u => u.Id == prop.Name);
+                            if (settingDecimal != null)
                             {
                                 decimal _value;
-                                if (!decimal.TryParse(settingDouble.Value, out _value))
+                                if (!decimal.TryParse(settingDecimal.Value, out _value))
                                 {
                                     _value = 0;
                                 }
@@ -157,11 +157,11 @@ namespace TalneTor
                             break;
 
                         case "Double":
-                            var settingDouble2 = settings.FirstOrDefault(u => u.Id == prop.Name);
-                            if (settingDouble2 != null)
+                            var settingDouble = settings.FirstOrDefault(u => u.Id == prop.Name);
+                            if (settingDouble != null)
                             {
                                 double _value;
-                                if (!double.TryParse(settingDouble2.Value, out _value))
+                                if (!double.TryParse(settingDouble.Value, out _value))
                                 {
                                     _value = 0;
                                 }
@@ -215,20 +215,20 @@ namespace TalneTor
                 var ServerInfoProperties = typeof(ServerOption).GetProperties();
                 foreach (PropertyInfo prop in ServerInfoProperties)
                 {
-                    var temple = context.SEtting.GetObject("dbo", prop.Name);
-                    if (temple != null)
+                    var setting = context.SEtting.GetObject("dbo", prop.Name);
+                    if (setting != null)
                     {
                         // A null property is stored as an empty string, and the read treats that
                         // the same as a stored empty value.
-                        temple.Value = prop.GetValue(this, null)?.ToString() ?? string.Empty;
-                        context.SEtting.Update("dbo", temple);
+                        setting.Value = prop.GetValue(this, null)?.ToString() ?? string.Empty;
+                        context.SEtting.Update("dbo", setting);
                     }
                     else
                     {
-                        temple = new Setting();
-                        temple.Id = prop.Name;
-                        temple.Value = prop.GetValue(this, null)?.ToString() ?? string.Empty;
-                        context.SEtting.InsertOnSubmit("dbo", temple);
+                        setting = new Setting();
+                        setting.Id = prop.Name;
+                        setting.Value = prop.GetValue(this, null)?.ToString() ?? string.Empty;
+                        context.SEtting.InsertOnSubmit("dbo", setting);
                     }
                 }
                 // Changes are submitted once, after every property has been visited.

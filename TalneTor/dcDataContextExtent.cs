@@ -230,8 +230,8 @@ namespace TalneTor
                 DataTable dtable = new DataTable();
                 SqlCommand sqlCommand = this.CreateCommand(storeName, parameters);
                 sqlCommand.CommandType = CommandType.StoredProcedure;
-                var cmd = new SqlDataAdapter(sqlCommand);
-                cmd.Fill(dtable);
+                var adapter = new SqlDataAdapter(sqlCommand);
+                adapter.Fill(dtable);
                 return dtable;
             }
             catch
@@ -279,9 +279,9 @@ namespace TalneTor
                         // passed as an input value.
                         if (parameters[i + 1].ToString() == "OUT")
                         {
-                            SqlParameter SqlParameter = new SqlParameter(parameters[i].ToString(), System.Data.SqlDbType.NVarChar, -1);
-                            SqlParameter.Direction = ParameterDirection.Output;
-                            sqlCommand.Parameters.Add(SqlParameter);
+                            SqlParameter outputParameter = new SqlParameter(parameters[i].ToString(), System.Data.SqlDbType.NVarChar, -1);
+                            outputParameter.Direction = ParameterDirection.Output;
+                            sqlCommand.Parameters.Add(outputParameter);
                         }
                         else
                         {

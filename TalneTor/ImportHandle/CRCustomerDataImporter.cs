@@ -35,7 +35,7 @@ namespace TalneTor.ImportHandle
                 var currentDate = dc.CurrentTime();
                 // Becomes the CreateUser of the salesperson link. It starts as the importing user
                 // and is replaced only when a new lead resolves its own CreateUser.
-                string Id = userId;
+                string saleCreateUser = userId;
                 // Check tồn tại
                 Guid custId = Guid.Empty;
                 // Ánh xạ StatusId và EvaluteId vào CRCustomerSale
@@ -170,7 +170,7 @@ namespace TalneTor.ImportHandle
                         var connectionCondition = "WHERE (FK_DepartmentType = '11' or FK_DepartmentType = '21') and lower(OBFullName) = @OBFullName";
                         var u = dc.VIewaccountobjectlistall.GetObject(ConnectionData.Schema, connectionCondition, "@OBFullName", record.CreateUser.Trim().ToLower());
                         customerObject.CreateUser = u != null ? u.Id : userId;
-                        Id = customerObject.CreateUser;
+                        saleCreateUser = customerObject.CreateUser;
                     }
                     else
                     {
@@ -229,7 +229,7 @@ namespace TalneTor.ImportHandle
                                 CompanyGroup = companyGroupList.Any() ? companyGroupList.First().CompanyGroup : string.Empty,
                                 FK_CustomerStatus = statusId,
                                 FK_Evaluated = evaluateId,
-                                CreateUser = Id,
+                                CreateUser = saleCreateUser,
                                 CreateDate = currentDate,
                                 LastUpdate = currentDate
                             };

@@ -79,7 +79,7 @@ namespace TalneTor.ImportHandle
             {
                 dc.Open();
                 var currentDate = dc.CurrentTime();
-                string Id = userId;
+                string saleCreateUser = userId;
                 Guid custId = Guid.Empty;
                 // The link for an existing lead always gets these values, because the label is
                 // mapped only for new leads.
@@ -189,7 +189,7 @@ namespace TalneTor.ImportHandle
                         var condition = "WHERE (FK_DepartmentType = '11' or FK_DepartmentType = '21') and lower(OBFullName) = @OBFullName";
                         var searchObject = dc.VIewaccountobjectlistall.GetObject(ConnectionData.Schema, condition, "@OBFullName", record.CreateUser.Trim().ToLower());
                         customerObject.CreateUser = searchObject != null ? searchObject.Id : userId;
-                        Id = customerObject.CreateUser;
+                        saleCreateUser = customerObject.CreateUser;
                     }
                     else
                     {
@@ -243,7 +243,7 @@ namespace TalneTor.ImportHandle
                                 CompanyGroup = companyGroupList.Any() ? companyGroupList.First().CompanyGroup : string.Empty,
                                 FK_CustomerStatus = statusId,
                                 FK_Evaluated = evaluateId,
-                                CreateUser = Id,
+                                CreateUser = saleCreateUser,
                                 CreateDate = currentDate,
                                 LastUpdate = currentDate
                             };

@@ -336,7 +336,7 @@ namespace TalneTor.Logic
                 // example, WorkDate 2 March fills 2 March through 8 March.
                 foreach (var item in listShift)
                 {
-                    var design = dc.HRscheduleworkshift.GetObject(ConnectionData.Schema,
+                    var schedule = dc.HRscheduleworkshift.GetObject(ConnectionData.Schema,
                         "WHERE FK_EmployeeId=@FK_EmployeeId AND WorkDate=@WorkDate",
                         new object[] {
                             "@FK_EmployeeId", item.FK_EmployeeId,
@@ -346,262 +346,262 @@ namespace TalneTor.Logic
                     // row plus a non-empty value overwrites Shift1, and no row plus Guid.Empty
                     // leaves the day untouched. Only Shift1 is written here; Shift2 and Shift3 on
                     // existing rows keep their values.
-                    if (design != null)
+                    if (schedule != null)
                     {
                         if (item.T2 == Guid.Empty)
                         {
-                            dc.HRscheduleworkshift.DeleteOnSubmit(ConnectionData.Schema, design.Id);
+                            dc.HRscheduleworkshift.DeleteOnSubmit(ConnectionData.Schema, schedule.Id);
                         }
                         else
                         {
-                            design.Shift1 = item.T2;
-                            design.UpdateDate = currentTime;
-                            design.UpdateUser = item.UpdateUser;
-                            dc.HRscheduleworkshift.Update(ConnectionData.Schema, design);
+                            schedule.Shift1 = item.T2;
+                            schedule.UpdateDate = currentTime;
+                            schedule.UpdateUser = item.UpdateUser;
+                            dc.HRscheduleworkshift.Update(ConnectionData.Schema, schedule);
                         }
                     }
                     else
                     {
                         if (item.T2 != Guid.Empty)
                         {
-                            design = new HRScheduleWorkShift();
-                            design.Id = Guid.NewGuid();
-                            design.FK_EmployeeId = item.FK_EmployeeId;
-                            design.Shift1 = item.T2;
-                            design.WorkDate = item.WorkDate;
-                            design.UpdateUser = item.UpdateUser;
-                            design.CreateUser = item.CreateUser;
-                            design.CreateDate = currentTime;
-                            design.UpdateDate = currentTime;
-                            dc.HRscheduleworkshift.InsertOnSubmit(ConnectionData.Schema, design);
+                            schedule = new HRScheduleWorkShift();
+                            schedule.Id = Guid.NewGuid();
+                            schedule.FK_EmployeeId = item.FK_EmployeeId;
+                            schedule.Shift1 = item.T2;
+                            schedule.WorkDate = item.WorkDate;
+                            schedule.UpdateUser = item.UpdateUser;
+                            schedule.CreateUser = item.CreateUser;
+                            schedule.CreateDate = currentTime;
+                            schedule.UpdateDate = currentTime;
+                            dc.HRscheduleworkshift.InsertOnSubmit(ConnectionData.Schema, schedule);
                         }
                     }
 
-                    design = dc.HRscheduleworkshift.GetObject(ConnectionData.Schema,
+                    schedule = dc.HRscheduleworkshift.GetObject(ConnectionData.Schema,
                        "WHERE FK_EmployeeId=@FK_EmployeeId AND WorkDate=@WorkDate",
                        new object[] {
                             "@FK_EmployeeId", item.FK_EmployeeId,
                             "@WorkDate", item.WorkDate.AddDays(1)
                        });
 
-                    if (design != null)
+                    if (schedule != null)
                     {
                         if (item.T3 == Guid.Empty)
                         {
-                            dc.HRscheduleworkshift.DeleteOnSubmit(ConnectionData.Schema, design.Id);
+                            dc.HRscheduleworkshift.DeleteOnSubmit(ConnectionData.Schema, schedule.Id);
                         }
                         else
                         {
-                            design.Shift1 = item.T3;
-                            design.UpdateDate = currentTime;
-                            design.UpdateUser = item.UpdateUser;
-                            dc.HRscheduleworkshift.Update(ConnectionData.Schema, design);
+                            schedule.Shift1 = item.T3;
+                            schedule.UpdateDate = currentTime;
+                            schedule.UpdateUser = item.UpdateUser;
+                            dc.HRscheduleworkshift.Update(ConnectionData.Schema, schedule);
                         }
                     }
                     else
                     {
                         if (item.T3 != Guid.Empty)
                         {
-                            design = new HRScheduleWorkShift();
-                            design.Id = Guid.NewGuid();
-                            design.FK_EmployeeId = item.FK_EmployeeId;
-                            design.Shift1 = item.T3;
-                            design.WorkDate = item.WorkDate.AddDays(1);
-                            design.UpdateUser = item.UpdateUser;
-                            design.CreateUser = item.CreateUser;
-                            design.CreateDate = currentTime;
-                            design.UpdateDate = currentTime;
-                            dc.HRscheduleworkshift.InsertOnSubmit(ConnectionData.Schema, design);
+                            schedule = new HRScheduleWorkShift();
+                            schedule.Id = Guid.NewGuid();
+                            schedule.FK_EmployeeId = item.FK_EmployeeId;
+                            schedule.Shift1 = item.T3;
+                            schedule.WorkDate = item.WorkDate.AddDays(1);
+                            schedule.UpdateUser = item.UpdateUser;
+                            schedule.CreateUser = item.CreateUser;
+                            schedule.CreateDate = currentTime;
+                            schedule.UpdateDate = currentTime;
+                            dc.HRscheduleworkshift.InsertOnSubmit(ConnectionData.Schema, schedule);
                         }
                     }
 
-                    design = dc.HRscheduleworkshift.GetObject(ConnectionData.Schema,
+                    schedule = dc.HRscheduleworkshift.GetObject(ConnectionData.Schema,
                        "WHERE FK_EmployeeId=@FK_EmployeeId AND WorkDate=@WorkDate",
                        new object[] {
                             "@FK_EmployeeId", item.FK_EmployeeId,
                             "@WorkDate", item.WorkDate.AddDays(2)
                        });
 
-                    if (design != null)
+                    if (schedule != null)
                     {
                         if (item.T4 == Guid.Empty)
                         {
-                            dc.HRscheduleworkshift.DeleteOnSubmit(ConnectionData.Schema, design.Id);
+                            dc.HRscheduleworkshift.DeleteOnSubmit(ConnectionData.Schema, schedule.Id);
                         }
                         else
                         {
-                            design.Shift1 = item.T4;
-                            design.UpdateDate = currentTime;
-                            design.UpdateUser = item.UpdateUser;
-                            dc.HRscheduleworkshift.Update(ConnectionData.Schema, design);
+                            schedule.Shift1 = item.T4;
+                            schedule.UpdateDate = currentTime;
+                            schedule.UpdateUser = item.UpdateUser;
+                            dc.HRscheduleworkshift.Update(ConnectionData.Schema, schedule);
                         }
                     }
                     else
                     {
                         if (item.T4 != Guid.Empty)
                         {
-                            design = new HRScheduleWorkShift();
-                            design.Id = Guid.NewGuid();
-                            design.Shift1 = item.T4;
-                            design.FK_EmployeeId = item.FK_EmployeeId;
-                            design.WorkDate = item.WorkDate.AddDays(2);
-                            design.UpdateUser = item.UpdateUser;
-                            design.CreateUser = item.CreateUser;
-                            design.CreateDate = currentTime;
-                            design.UpdateDate = currentTime;
-                            dc.HRscheduleworkshift.InsertOnSubmit(ConnectionData.Schema, design);
+                            schedule = new HRScheduleWorkShift();
+                            schedule.Id = Guid.NewGuid();
+                            schedule.Shift1 = item.T4;
+                            schedule.FK_EmployeeId = item.FK_EmployeeId;
+                            schedule.WorkDate = item.WorkDate.AddDays(2);
+                            schedule.UpdateUser = item.UpdateUser;
+                            schedule.CreateUser = item.CreateUser;
+                            schedule.CreateDate = currentTime;
+                            schedule.UpdateDate = currentTime;
+                            dc.HRscheduleworkshift.InsertOnSubmit(ConnectionData.Schema, schedule);
                         }
                     }
 
-                    design = dc.HRscheduleworkshift.GetObject(ConnectionData.Schema,
+                    schedule = dc.HRscheduleworkshift.GetObject(ConnectionData.Schema,
                        "WHERE FK_EmployeeId=@FK_EmployeeId AND WorkDate=@WorkDate",
                        new object[] {
                             "@FK_EmployeeId", item.FK_EmployeeId,
                             "@WorkDate", item.WorkDate.AddDays(3)
                        });
 
-                    if (design != null)
+                    if (schedule != null)
                     {
                         if (item.T5 == Guid.Empty)
                         {
-                            dc.HRscheduleworkshift.DeleteOnSubmit(ConnectionData.Schema, design.Id);
+                            dc.HRscheduleworkshift.DeleteOnSubmit(ConnectionData.Schema, schedule.Id);
                         }
                         else
                         {
-                            design.Shift1 = item.T5;
-                            design.UpdateDate = currentTime;
-                            design.UpdateUser = item.UpdateUser;
-                            dc.HRscheduleworkshift.Update(ConnectionData.Schema, design);
+                            schedule.Shift1 = item.T5;
+                            schedule.UpdateDate = currentTime;
+                            schedule.UpdateUser = item.UpdateUser;
+                            dc.HRscheduleworkshift.Update(ConnectionData.Schema, schedule);
                         }
                     }
                     else
                     {
                         if (item.T5 != Guid.Empty)
                         {
-                            design = new HRScheduleWorkShift();
-                            design.Id = Guid.NewGuid();
-                            design.Shift1 = item.T5;
-                            design.FK_EmployeeId = item.FK_EmployeeId;
-                            design.WorkDate = item.WorkDate.AddDays(3);
-                            design.UpdateUser = item.UpdateUser;
-                            design.CreateUser = item.CreateUser;
-                            design.CreateDate = currentTime;
-                            design.UpdateDate = currentTime;
-                            dc.HRscheduleworkshift.InsertOnSubmit(ConnectionData.Schema, design);
+                            schedule = new HRScheduleWorkShift();
+                            schedule.Id = Guid.NewGuid();
+                            schedule.Shift1 = item.T5;
+                            schedule.FK_EmployeeId = item.FK_EmployeeId;
+                            schedule.WorkDate = item.WorkDate.AddDays(3);
+                            schedule.UpdateUser = item.UpdateUser;
+                            schedule.CreateUser = item.CreateUser;
+                            schedule.CreateDate = currentTime;
+                            schedule.UpdateDate = currentTime;
+                            dc.HRscheduleworkshift.InsertOnSubmit(ConnectionData.Schema, schedule);
                         }
                     }
 
-                    design = dc.HRscheduleworkshift.GetObject(ConnectionData.Schema,
+                    schedule = dc.HRscheduleworkshift.GetObject(ConnectionData.Schema,
                        "WHERE FK_EmployeeId=@FK_EmployeeId AND WorkDate=@WorkDate",
                        new object[] {
                             "@FK_EmployeeId", item.FK_EmployeeId,
                             "@WorkDate", item.WorkDate.AddDays(4)
                        });
 
-                    if (design != null)
+                    if (schedule != null)
                     {
                         if (item.T6 == Guid.Empty)
                         {
-                            dc.HRscheduleworkshift.DeleteOnSubmit(ConnectionData.Schema, design.Id);
+                            dc.HRscheduleworkshift.DeleteOnSubmit(ConnectionData.Schema, schedule.Id);
                         }
                         else
                         {
-                            design.Shift1 = item.T6;
-                            design.UpdateDate = currentTime;
-                            design.UpdateUser = item.UpdateUser;
-                            dc.HRscheduleworkshift.Update(ConnectionData.Schema, design);
+                            schedule.Shift1 = item.T6;
+                            schedule.UpdateDate = currentTime;
+                            schedule.UpdateUser = item.UpdateUser;
+                            dc.HRscheduleworkshift.Update(ConnectionData.Schema, schedule);
                         }
                     }
                     else
                     {
                         if (item.T6 != Guid.Empty)
                         {
-                            design = new HRScheduleWorkShift();
-                            design.Id = Guid.NewGuid();
-                            design.Shift1 = item.T6;
-                            design.FK_EmployeeId = item.FK_EmployeeId;
-                            design.WorkDate = item.WorkDate.AddDays(4);
-                            design.UpdateUser = item.UpdateUser;
-                            design.CreateUser = item.CreateUser;
-                            design.CreateDate = currentTime;
-                            design.UpdateDate = currentTime;
-                            dc.HRscheduleworkshift.InsertOnSubmit(ConnectionData.Schema, design);
+                            schedule = new HRScheduleWorkShift();
+                            schedule.Id = Guid.NewGuid();
+                            schedule.Shift1 = item.T6;
+                            schedule.FK_EmployeeId = item.FK_EmployeeId;
+                            schedule.WorkDate = item.WorkDate.AddDays(4);
+                            schedule.UpdateUser = item.UpdateUser;
+                            schedule.CreateUser = item.CreateUser;
+                            schedule.CreateDate = currentTime;
+                            schedule.UpdateDate = currentTime;
+                            dc.HRscheduleworkshift.InsertOnSubmit(ConnectionData.Schema, schedule);
                         }
                     }
 
-                    design = dc.HRscheduleworkshift.GetObject(ConnectionData.Schema,
+                    schedule = dc.HRscheduleworkshift.GetObject(ConnectionData.Schema,
                        "WHERE FK_EmployeeId=@FK_EmployeeId AND WorkDate=@WorkDate",
                        new object[] {
                             "@FK_EmployeeId", item.FK_EmployeeId,
                             "@WorkDate", item.WorkDate.AddDays(5)
                        });
 
-                    if (design != null)
+                    if (schedule != null)
                     {
                         if (item.T7 == Guid.Empty)
                         {
-                            dc.HRscheduleworkshift.DeleteOnSubmit(ConnectionData.Schema, design.Id);
+                            dc.HRscheduleworkshift.DeleteOnSubmit(ConnectionData.Schema, schedule.Id);
                         }
                         else
                         {
-                            design.Shift1 = item.T7;
-                            design.UpdateDate = currentTime;
-                            design.UpdateUser = item.UpdateUser;
-                            dc.HRscheduleworkshift.Update(ConnectionData.Schema, design);
+                            schedule.Shift1 = item.T7;
+                            schedule.UpdateDate = currentTime;
+                            schedule.UpdateUser = item.UpdateUser;
+                            dc.HRscheduleworkshift.Update(ConnectionData.Schema, schedule);
                         }
                     }
                     else
                     {
                         if (item.T7 != Guid.Empty)
                         {
-                            design = new HRScheduleWorkShift();
-                            design.Id = Guid.NewGuid();
-                            design.Shift1 = item.T7;
-                            design.FK_EmployeeId = item.FK_EmployeeId;
-                            design.WorkDate = item.WorkDate.AddDays(5);
-                            design.UpdateUser = item.UpdateUser;
-                            design.CreateUser = item.CreateUser;
-                            design.CreateDate = currentTime;
-                            design.UpdateDate = currentTime;
-                            dc.HRscheduleworkshift.InsertOnSubmit(ConnectionData.Schema, design);
+                            schedule = new HRScheduleWorkShift();
+                            schedule.Id = Guid.NewGuid();
+                            schedule.Shift1 = item.T7;
+                            schedule.FK_EmployeeId = item.FK_EmployeeId;
+                            schedule.WorkDate = item.WorkDate.AddDays(5);
+                            schedule.UpdateUser = item.UpdateUser;
+                            schedule.CreateUser = item.CreateUser;
+                            schedule.CreateDate = currentTime;
+                            schedule.UpdateDate = currentTime;
+                            dc.HRscheduleworkshift.InsertOnSubmit(ConnectionData.Schema, schedule);
                         }
                     }
 
-                    design = dc.HRscheduleworkshift.GetObject(ConnectionData.Schema,
+                    schedule = dc.HRscheduleworkshift.GetObject(ConnectionData.Schema,
                        "WHERE FK_EmployeeId=@FK_EmployeeId AND WorkDate=@WorkDate",
                        new object[] {
                             "@FK_EmployeeId", item.FK_EmployeeId,
                             "@WorkDate", item.WorkDate.AddDays(6)
                        });
 
-                    if (design != null)
+                    if (schedule != null)
                     {
                         if (item.CN == Guid.Empty)
                         {
-                            dc.HRscheduleworkshift.DeleteOnSubmit(ConnectionData.Schema, design.Id);
+                            dc.HRscheduleworkshift.DeleteOnSubmit(ConnectionData.Schema, schedule.Id);
                         }
                         else
                         {
-                            design.Shift1 = item.CN;
-                            design.UpdateDate = currentTime;
-                            design.UpdateUser = item.UpdateUser;
-                            dc.HRscheduleworkshift.Update(ConnectionData.Schema, design);
+                            schedule.Shift1 = item.CN;
+                            schedule.UpdateDate = currentTime;
+                            schedule.UpdateUser = item.UpdateUser;
+                            dc.HRscheduleworkshift.Update(ConnectionData.Schema, schedule);
                         }
                     }
                     else
                     {
                         if (item.CN != Guid.Empty)
                         {
-                            design = new HRScheduleWorkShift();
-                            design.Id = Guid.NewGuid();
-                            design.Shift1 = item.CN;
-                            design.FK_EmployeeId = item.FK_EmployeeId;
-                            design.WorkDate = item.WorkDate.AddDays(6);
-                            design.UpdateUser = item.UpdateUser;
-                            design.CreateUser = item.CreateUser;
-                            design.CreateDate = currentTime;
-                            design.UpdateDate = currentTime;
-                            dc.HRscheduleworkshift.InsertOnSubmit(ConnectionData.Schema, design);
+                            schedule = new HRScheduleWorkShift();
+                            schedule.Id = Guid.NewGuid();
+                            schedule.Shift1 = item.CN;
+                            schedule.FK_EmployeeId = item.FK_EmployeeId;
+                            schedule.WorkDate = item.WorkDate.AddDays(6);
+                            schedule.UpdateUser = item.UpdateUser;
+                            schedule.CreateUser = item.CreateUser;
+                            schedule.CreateDate = currentTime;
+                            schedule.UpdateDate = currentTime;
+                            dc.HRscheduleworkshift.InsertOnSubmit(ConnectionData.Schema, schedule);
                         }
                     }
                 }

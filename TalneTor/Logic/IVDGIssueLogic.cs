@@ -145,7 +145,7 @@ namespace TalneTor.Logic
             finally { dc.Close(); }
         }
 
-        #region === T1: Header CRUD ===
+        #region === Header CRUD ===
 
         public async Task<Guid> CreateDraft(IVDGIssue input, string userId)
         {
@@ -241,7 +241,7 @@ namespace TalneTor.Logic
 
         #endregion
 
-        #region === T2: PO Management + BOM ===
+        #region === PO Management + BOM ===
 
         public async Task<(bool Success, string Message, Guid PoLinkId, int BomLines)> AddPO(
             Guid issueId, long orderId, int plannedTargetQty, int? plannedDetailQty, string? note, string userId)
@@ -273,13 +273,13 @@ namespace TalneTor.Logic
                 if (poInfo == null) return (false, "Không tìm thấy thông tin PO!", Guid.Empty, 0);
 
                 // Tự tính plannedDetailQty nếu khách không truyền
-                int? wDetail = plannedDetailQty;
+                int? detailQty = plannedDetailQty;
                 // The detail quantity is derived in proportion to the PO. Example: planned 300
                 // with DetailQuantity 1200 and TargetQuantity 1000 gives 360. Math.Round on
                 // decimal rounds midpoints to even, so 2.5 becomes 2 and 3.5 becomes 4. With
                 // TargetQuantity 0 and no value passed in, PlannedDetailQty stays null.
-                if (wDetail == null && poInfo.TargetQuantity > 0)
-                    wDetail = (int)Math.Round((decimal)plannedTargetQty * poInfo.DetailQuantity / poInfo.TargetQuantity, 0);
+                if (detailQty == null && poInfo.TargetQuantity > 0)
+                    detailQty = (int)Math.Round((decimal)plannedTargetQty * poInfo.DetailQuantity / poInfo.TargetQuantity, 0);
 
                 // The next PO line number is the current highest plus one, or 1 for the first PO.
                 var maxLine = dc.Query<int>(
@@ -292,7 +292,7 @@ namespace TalneTor.Logic
                     FK_IssueId            = issueId,
                     FK_GLProductionOrder  = orderId,
                     PlannedTargetQty      = plannedTargetQty,
-                    PlannedDetailQty      = wDetail,
+                    PlannedDetailQty      = detailQty,
                     Note                  = note,
                     LineNumber            = maxLine + 1,
                 };
@@ -338,18 +338,18 @@ namespace TalneTor.Logic
                     FROM GLProductionOrder WHERE OrderId=@Id", new { Id = poRec.FK_GLProductionOrder }).FirstOrDefault();
                 if (poInfo == null) return (false, "Không tìm thấy thông tin PO!", poLinkId, 0);
 
-                int? wDetail = plannedDetailQty;
+                int? detailQty = plannedDetailQty;
                 // Same proportional derivation as in AddPO, using the PO's current DetailQuantity
                 // and TargetQuantity.
-                if (wDetail == null && poInfo.TargetQuantity > 0)
-                    wDetail = (int)Math.Round((decimal)plannedTargetQty * poInfo.DetailQuantity / poInfo.TargetQuantity, 0);
+                if (detailQty == null && poInfo.TargetQuantity > 0)
+                    detailQty = (int)Math.Round((decimal)plannedTargetQty * poInfo.DetailQuantity / poInfo.TargetQuantity, 0);
 
                 poRec.PlannedTargetQty = plannedTargetQty;
-                poRec.PlannedDetailQty = wDetail;
+                poRec.PlannedDetailQty = detailQty;
                 poRec.Note = note;
                 dc.IVdgissuepo.Update(this.ConnectionData.Schema, poRec);
 
-                int wBomCount = 0;
+                int bomCount = 0;
                 // Recalculation deletes only Source = 1 lines of this PO link, so manually added
                 // lines survive and the new BOM lines are appended. The DELETE runs at once
                 // through Execute, while the new inserts wait for SubmitChanges.
@@ -358,7 +358,7 @@ namespace TalneTor.Logic
                     // Xóa tất cả NVL/BTP detail của PO này
                     dc.Execute("DELETE FROM IVDGIssueDetail WHERE FK_POLinkId=@P AND Source=1",
                                new { P = poLinkId });
-                    wBomCount = await CalculateBOMForPO(dc, issueId, poLinkId, poInfo.FK_InventoryItem, poRec.FK_GLProductionOrder, plannedTargetQty);
+                    bomCount = await CalculateBOMForPO(dc, issueId, poLinkId, poInfo.FK_InventoryItem, poRec.FK_GLProductionOrder, plannedTargetQty);
                 }
 
                 header.ModifyUser = userId;
@@ -366,10 +366,10 @@ namespace TalneTor.Logic
                 dc.IVdgissue.Update(this.ConnectionData.Schema, header);
                 dc.SubmitChanges();
 
-                var wMsg = recalcBOM
-                    ? (wBomCount > 0 ? $"Cập nhật PO OK — đã tính lại {wBomCount} dòng NVL/BTP theo BOM." : "Cập nhật PO OK — PO chưa định nghĩa BOM.")
+                var msg = recalcBOM
+                    ? (bomCount > 0 ? $"Cập nhật PO OK — đã tính lại {bomCount} dòng NVL/BTP theo BOM." : "Cập nhật PO OK — PO chưa định nghĩa BOM.")
                     : "Cập nhật PO OK!";
-                return (true, wMsg, poLinkId, wBomCount);
+                return (true, msg, poLinkId, bomCount);
             }
             catch (Exception ex) { return (false, ex.Message, poLinkId, 0); }
             finally { dc.Close(); }
@@ -417,10 +417,10 @@ namespace TalneTor.Logic
             // Numbering restarts at 1 on every call, so LineNumber is unique only within one PO's
             // BOM lines. Source = 1 marks the lines UpdatePO's recalculation may delete. Inserts
             // are only queued; the caller's SubmitChanges saves them.
-            int wLineNum = 0;
+            int lineNum = 0;
             foreach (var bl in bomLines)
             {
-                wLineNum++;
+                lineNum++;
                 // Scales the BOM amount per BaseQuantity to the planned target and rounds to 4
                 // decimals. Example: BomQtyPer 2.5, plannedTargetQty 400 and BaseQuantity 100 give
                 // 2.5 × 400 / 100 = 10.0000. BomQty keeps this figure, because UpsertDetail later
@@ -438,7 +438,7 @@ namespace TalneTor.Logic
                     UnitName             = bl.UnitName,
                     LotNo                = "",
                     Source               = 1,
-                    LineNumber           = wLineNum
+                    LineNumber           = lineNum
                 };
                 dc.IVdgissuedetail.InsertOnSubmit(this.ConnectionData.Schema, detail);
             }
@@ -476,7 +476,7 @@ namespace TalneTor.Logic
 
         #endregion
 
-        #region === T3: CalculateBOM - Aggregate across active PO rows ===
+        #region === CalculateBOM - Aggregate across active PO rows ===
 
         /// <summary>
         /// Tính BOM cho từng PO trong phiếu, dùng PlannedTargetQty của từng dòng.
@@ -605,7 +605,7 @@ namespace TalneTor.Logic
                     );
                 }
 
-                int wLineNum = 1;
+                int lineNum = 1;
                 var result   = new List<IVDGIssueDetail>();
 
                 // Output is ordered by PO id, then item Guid, and line numbers run from 1
@@ -625,7 +625,7 @@ namespace TalneTor.Logic
                         TotalPrice           = 0,
                         FK_GLProductionOrder = kvp.Key.POId,
                         FK_POLinkId          = poRows.First(p => p.FK_GLProductionOrder == kvp.Key.POId).POLinkId,
-                        LineNumber           = wLineNum++
+                        LineNumber           = lineNum++
                     });
                 }
 
@@ -636,7 +636,7 @@ namespace TalneTor.Logic
 
         #endregion
 
-        #region === T4: Apply BOM result (preview UI → save) ===
+        #region === Apply BOM result (preview UI → save) ===
 
         public async Task<(bool Success, string Message)> ApplyBOMResult(
             Guid issueId, List<IVDGIssueDetail> bomDetails, string userId)
@@ -679,7 +679,7 @@ namespace TalneTor.Logic
 
         #endregion
 
-        #region === T5: UpsertDetail + Delete ===
+        #region === UpsertDetail + Delete ===
 
         public async Task<(bool Success, string Message)> UpsertDetail(IVDGIssueDetail detail, string userId)
         {
@@ -758,7 +758,7 @@ namespace TalneTor.Logic
 
         #endregion
 
-        #region === T6: Post — 1 TransactionOut + 6-layer inventory ===
+        #region === Post — 1 TransactionOut + 6-layer inventory ===
 
         /// <summary>
         /// Ghi sổ: tạo 1 IVStockTransactionOut(70) + N Detail + UpsertInventory mỗi detail.
@@ -784,10 +784,10 @@ namespace TalneTor.Logic
                 ValidatePeriod(dc, header.FK_StockOut, header.IssueDate, userId, "Xuất NVL+BTP cho ĐG");
 
                 // Prepare header fields (compute before INSERT)
-                string wDataPeriod = !string.IsNullOrEmpty(header.DataPeriod)
+                string dataPeriod = !string.IsNullOrEmpty(header.DataPeriod)
                     ? header.DataPeriod : header.IssueDate.ToString("yyyyMM");
-                string wStockCode = GetStockCode(dc, header.FK_StockOut);
-                string wYy        = header.IssueDate.ToString("yy");
+                string stockCode = GetStockCode(dc, header.FK_StockOut);
+                string yy        = header.IssueDate.ToString("yy");
 
                 // Check 1: each PO must have ≥1 detail
                 var poWithoutDetail = dc.Query<long>(@"
@@ -821,11 +821,11 @@ namespace TalneTor.Logic
                 var txOut = new IVStockTransactionOut
                 {
                     Id              = Guid.NewGuid(),
-                    ShortCode       = InventoryHelper.GenerateShortCode(dc, "XDG", wStockCode, wYy, wDataPeriod),
+                    ShortCode       = InventoryHelper.GenerateShortCode(dc, "XDG", stockCode, yy, dataPeriod),
                     FK_Stock        = header.FK_StockOut,
                     FK_TransactionType = 70,  // GOODS_EXPORT
                     TransactionDate = header.IssueDate,
-                    DataPeriod      = wDataPeriod,
+                    DataPeriod      = dataPeriod,
                     RefNo           = issueId,                         // RefInput: IVDGIssue.IssueId
                     Note            = "Xuất cho ĐG - phiếu " + header.IssueNo,
                     TotalItem       = details.Count,
@@ -850,7 +850,7 @@ namespace TalneTor.Logic
                     var lotNo   = d.LotNo ?? "";
                     // Supplier and inbound detail are resolved only for a non-blank lot; both are
                     // null for a blank lot.
-                    var supplierId = GetLotSupplierId(dc, header.FK_StockOut, d.FK_InventoryItem, lotNo, wDataPeriod);
+                    var supplierId = GetLotSupplierId(dc, header.FK_StockOut, d.FK_InventoryItem, lotNo, dataPeriod);
                     // Takes the most recent IN ledger row for this lot in any period.
                     var inDetId    = GetTransactionInDetailId(dc, header.FK_StockOut, d.FK_InventoryItem, lotNo);
 
@@ -883,20 +883,20 @@ namespace TalneTor.Logic
                     {
                         // ——— Explicit Lot (user chọn Lot cụ thể) ———
                         // Pre-check available stock
-                        var wStock = InventoryHelper.GetCurrentStockWithVersion(
-                            dc, header.FK_StockOut, d.FK_InventoryItem, wDataPeriod, lotNo, supplierId);
+                        var stock = InventoryHelper.GetCurrentStockWithVersion(
+                            dc, header.FK_StockOut, d.FK_InventoryItem, dataPeriod, lotNo, supplierId);
                         // This pre-check gives a readable shortage message, while the expected
                         // version inside UpsertInventory catches changes between this read and the
                         // write. Example: need 120 with 100 available reports a shortfall of 20.
-                        if (wStock.AvailableQuantity < d.Quantity)
+                        if (stock.AvailableQuantity < d.Quantity)
                         {
-                            var wItem = dc.IVinventoryitem.GetObject(this.ConnectionData.Schema, d.FK_InventoryItem);
+                            var item = dc.IVinventoryitem.GetObject(this.ConnectionData.Schema, d.FK_InventoryItem);
                             throw new Exception(
-                                $"⚠️ KHÔNG ĐỦ TỒN KHO!\n\nSản phẩm: {wItem?.InventoryItemName ?? "Unknown"}\nLot: {(string.IsNullOrEmpty(lotNo) ? "(Không quản lý lô)" : lotNo)}\n" +
-                                $"Cần xuất: {d.Quantity:N2}\nTồn hiện tại: {wStock.AvailableQuantity:N2}\nThiếu: {(d.Quantity - wStock.AvailableQuantity):N2}\n\n" +
+                                $"⚠️ KHÔNG ĐỦ TỒN KHO!\n\nSản phẩm: {item?.InventoryItemName ?? "Unknown"}\nLot: {(string.IsNullOrEmpty(lotNo) ? "(Không quản lý lô)" : lotNo)}\n" +
+                                $"Cần xuất: {d.Quantity:N2}\nTồn hiện tại: {stock.AvailableQuantity:N2}\nThiếu: {(d.Quantity - stock.AvailableQuantity):N2}\n\n" +
                                 "Có thể user khác vừa xuất. Vui lòng kiểm tra lại!");
                         }
-                        GetLotSupplierId(dc, header.FK_StockOut, d.FK_InventoryItem, lotNo, wDataPeriod);
+                        GetLotSupplierId(dc, header.FK_StockOut, d.FK_InventoryItem, lotNo, dataPeriod);
 
                         // Only a SqlException whose message contains CONCURRENCY_CONFLICT is
                         // rewritten for the user; any other error reaches the outer catch and is
@@ -910,7 +910,7 @@ namespace TalneTor.Logic
                                 itemId: d.FK_InventoryItem,
                                 lot: lotNo,
                                 expiryDate: d.ExpiryDate == DateTime.MinValue ? (DateTime?)null : d.ExpiryDate,
-                                dataPeriod: wDataPeriod,
+                                dataPeriod: dataPeriod,
                                 // L2: Delta
                                 qtyIn: 0m,
                                 qtyOut: d.Quantity,
@@ -926,17 +926,17 @@ namespace TalneTor.Logic
                                 userId: userId,
                                 rawNote: d.Note,
                                 // L4: Concurrency
-                                expectedVersion: wStock.RowVersion,
+                                expectedVersion: stock.RowVersion,
                                 // L5: Financial placeholder
                                 supplierId: supplierId
                             );
                         }
                         catch (System.Data.SqlClient.SqlException ex) when (ex.Message.Contains("CONCURRENCY_CONFLICT"))
                         {
-                            var wItem = dc.IVinventoryitem.GetObject(this.ConnectionData.Schema, d.FK_InventoryItem);
+                            var item = dc.IVinventoryitem.GetObject(this.ConnectionData.Schema, d.FK_InventoryItem);
                             throw new Exception(
                                 $"⚠️ XUNG ĐỘT DỮ LIỆU - CONCURRENCY CONFLICT!\n\n" +
-                                $"Sản phẩm: {wItem?.InventoryItemName ?? "Unknown"}\n" +
+                                $"Sản phẩm: {item?.InventoryItemName ?? "Unknown"}\n" +
                                 $"Lot: {(string.IsNullOrEmpty(lotNo) ? "(Không quản lý lô)" : lotNo)}\n\n" +
                                 $"User khác đã cập nhật tồn kho trong lúc bạn đang thao tác.\n\n" +
                                 $"Vui lòng:\n1. Đóng form này\n2. Mở lại form xuất kho\n3. Kiểm tra tồn kho mới nhất\n4. Thực hiện lại thao tác xuất kho"
@@ -958,7 +958,7 @@ namespace TalneTor.Logic
                         // Allocate across lots (FIFO)
                         var allocations = LotAllocationHelper.AllocateQuantityToLots(
                             dc, header.FK_StockOut, d.FK_InventoryItem, d.Quantity,
-                            wDataPeriod, itemName);
+                            dataPeriod, itemName);
 
                         // Log allocation summary for audit trail
                         var allocSummary = LotAllocationHelper.FormatAllocationSummary(allocations);
@@ -969,20 +969,20 @@ namespace TalneTor.Logic
                         foreach (var alloc in allocations)
                         {
                             // get row_version snapshot for concurrency check
-                            var wStock = InventoryHelper.GetCurrentStockWithVersion(
-                                dc, header.FK_StockOut, d.FK_InventoryItem, wDataPeriod, alloc.LotNo, alloc.SupplierId);
+                            var stock = InventoryHelper.GetCurrentStockWithVersion(
+                                dc, header.FK_StockOut, d.FK_InventoryItem, dataPeriod, alloc.LotNo, alloc.SupplierId);
 
                             // The version snapshot is re-read for each lot just before that lot's
                             // write. All allocations of one line share outDet, so their ledger
                             // rows carry the same refDetailId.
                             try
                             {
-                                var wInvTx = InventoryHelper.UpsertInventory(dc,
+                                var invTx = InventoryHelper.UpsertInventory(dc,
                                     stockId: header.FK_StockOut,
                                     itemId: d.FK_InventoryItem,
                                     lot: alloc.LotNo,
                                     expiryDate: alloc.ExpiryDate,
-                                    dataPeriod: wDataPeriod,
+                                    dataPeriod: dataPeriod,
                                     qtyIn: 0m,
                                     qtyOut: alloc.Quantity,
                                     amtIn: 0m,
@@ -995,12 +995,12 @@ namespace TalneTor.Logic
                                     transactionTypeId: 70,       // GOODS_EXPORT
                                     userId: userId,
                                     rawNote: d.Note,
-                                    expectedVersion: wStock.RowVersion,
+                                    expectedVersion: stock.RowVersion,
                                     supplierId: alloc.SupplierId
                                 );
                                 // This is overwritten on every allocation, so after the loop it
                                 // holds the last allocation's reference.
-                                outDet.TransactionRefId = wInvTx;
+                                outDet.TransactionRefId = invTx;
                             }
                             catch (System.Data.SqlClient.SqlException ex) when (ex.Message.Contains("CONCURRENCY_CONFLICT"))
                             {
@@ -1068,7 +1068,7 @@ namespace TalneTor.Logic
 
         #endregion
 
-        #region === T7: Unpost — REV row + cũ TransactionOut bị DELETE ===
+        #region === Unpost — REV row + cũ TransactionOut bị DELETE ===
 
         public async Task<(bool Success, string Message)> Unpost(Guid issueId, string userId)
         {
@@ -1110,14 +1110,14 @@ namespace TalneTor.Logic
                 {
                     // The lot is taken as stored on the out detail, and its supplier is looked up
                     // in the ledger's period.
-                    var wLot   = outDet.LotNo ?? "";
-                    var wSupplierId = GetLotSupplierId(dc, txOut.FK_Stock,
-                        outDet.FK_InventoryItem ?? Guid.Empty, wLot, txPeriod);
+                    var lot   = outDet.LotNo ?? "";
+                    var supplierId = GetLotSupplierId(dc, txOut.FK_Stock,
+                        outDet.FK_InventoryItem ?? Guid.Empty, lot, txPeriod);
 
                     // The version is read per detail immediately before its reversing write.
-                    var wStock = InventoryHelper.GetCurrentStockWithVersion(
+                    var stock = InventoryHelper.GetCurrentStockWithVersion(
                         dc, txOut.FK_Stock, outDet.FK_InventoryItem ?? Guid.Empty,
-                        txPeriod, wLot, wSupplierId);
+                        txPeriod, lot, supplierId);
 
                     try
                     {
@@ -1128,7 +1128,7 @@ namespace TalneTor.Logic
                             // L1: View
                             stockId: txOut.FK_Stock,
                             itemId: outDet.FK_InventoryItem ?? Guid.Empty,
-                            lot: wLot,
+                            lot: lot,
                             expiryDate: outDet.ExpiryDate == DateTime.MinValue ? (DateTime?)null : outDet.ExpiryDate,
                             dataPeriod: txPeriod,
                             // L2: Delta (reverse — negative)
@@ -1146,9 +1146,9 @@ namespace TalneTor.Logic
                             userId: userId,
                             rawNote: "Hủy xuất ĐG phiếu " + header.IssueNo,
                             // L4: Concurrency
-                            expectedVersion: wStock.RowVersion,
+                            expectedVersion: stock.RowVersion,
                             // L5: Financial placeholder
-                            supplierId: wSupplierId
+                            supplierId: supplierId
                         );
                     }
                     catch (System.Data.SqlClient.SqlException ex) when (ex.Message.Contains("CONCURRENCY_CONFLICT"))
@@ -1184,8 +1184,8 @@ namespace TalneTor.Logic
 
                 // Revert header
                 header.Status              = STATUS_DRAFT;
-                header.PostedBy            = (string?) null;
-                header.PostedDate          = (DateTime?)null;
+                header.PostedBy            = null;
+                header.PostedDate          = null;
                 header.FK_TransactionOutId = null;
                 header.TotalAmount         = 0;
                 header.ModifyUser          = userId;

@@ -61,14 +61,14 @@ namespace TalneTor.Logic
 
                 //Kiểm tra xem file có cấu hình hay ko
                 string condition = "WHERE FK_FileId='" + fileId + "' AND FK_Account=@FK_Account AND LimitTime>'" + string.Format("{0:yyyy-MM-dd HH:mm:ss}", now) + "'";
-                var listUsers = dc.VIewoffileuser.GetObject(ConnectionData.Schema, condition, "@FK_Account", userId);
+                var fileUser = dc.VIewoffileuser.GetObject(ConnectionData.Schema, condition, "@FK_Account", userId);
 
-                if (listUsers != null)
+                if (fileUser != null)
                 {
                     // A grant is honoured only when RoleFile is 1. Any other role gives None, even
                     // if a level is stored.
-                    if (listUsers.RoleFile == 1)
-                        return (AccessLevel)listUsers.LevelPermission;
+                    if (fileUser.RoleFile == 1)
+                        return (AccessLevel)fileUser.LevelPermission;
                     else
                         return ElleDor.Enum.AccessLevel.NoAccess;
 
@@ -961,13 +961,13 @@ namespace TalneTor.Logic
 
                 //Kiểm tra xem file có cấu hình hay ko
                 string condition = "WHERE FK_FileId='" + fileId + "' AND FK_Account=@FK_Account AND LimitTime>'" + string.Format("{0:yyyy-MM-dd HH:mm:ss}", now) + "'";
-                var listUsers = dc.VIewoffileuser.GetObject(ConnectionData.Schema, condition, "@FK_Account", userId);
+                var fileUser = dc.VIewoffileuser.GetObject(ConnectionData.Schema, condition, "@FK_Account", userId);
 
-                if (listUsers != null)
+                if (fileUser != null)
                 {
                     // Only an unexpired grant row with IsAllowAddUser set lets a user who is not
                     // the owner add users.
-                    if (listUsers.IsAllowAddUser)
+                    if (fileUser.IsAllowAddUser)
                         return true;
                     else
                         return false;

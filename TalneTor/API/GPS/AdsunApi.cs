@@ -28,29 +28,29 @@ namespace TalneTor.API.GPS
             {
                 // An empty body gives null here. Malformed JSON throws and is reported through the
                 // catch.
-                var strResult = JsonConvert.DeserializeObject<AdsunVihcleInfoOutput> ( response.Content);
-                if ( strResult != null )
+                var parsed = JsonConvert.DeserializeObject<AdsunVihcleInfoOutput> ( response.Content);
+                if ( parsed != null )
                 {
                     result.IsSuccess = true;
                     result.Data = new List<VihcleInfo>();
                     // If the response has no Data, the loop throws and the catch reports the
                     // message.
-                    foreach ( var item in strResult.Data )
+                    foreach ( var item in parsed.Data )
                     {
                         // Copied field by field, so a new service field needs its own line here.
-                        VihcleInfo item1 = new VihcleInfo();
-                        item1.Id = item.Id;
-                        item1.Plate = item.Plate;
-                        item1.Lat = item.Lat;
-                        item1.Lng = item.Lng;
-                        item1.Speed = item.Speed;
-                        item1.DriverName = item.DriverName;
-                        item1.Liciense = item.Liciense;
-                        item1.Address = item.Address;
-                        item1.TripKm = item.TripKm;
-                        item1.IsStop = item.IsStop;
-                        item1.Angle = item.Angle;
-                        result.Data.Add ( item1 );
+                        VihcleInfo vehicleInfo = new VihcleInfo();
+                        vehicleInfo.Id = item.Id;
+                        vehicleInfo.Plate = item.Plate;
+                        vehicleInfo.Lat = item.Lat;
+                        vehicleInfo.Lng = item.Lng;
+                        vehicleInfo.Speed = item.Speed;
+                        vehicleInfo.DriverName = item.DriverName;
+                        vehicleInfo.Liciense = item.Liciense;
+                        vehicleInfo.Address = item.Address;
+                        vehicleInfo.TripKm = item.TripKm;
+                        vehicleInfo.IsStop = item.IsStop;
+                        vehicleInfo.Angle = item.Angle;
+                        result.Data.Add ( vehicleInfo );
                     }
                 }
                     else
@@ -85,17 +85,17 @@ namespace TalneTor.API.GPS
             try
             
             {
-                var strResult = JsonConvert.DeserializeObject<AdsunGetPointOutPut> ( response.Content );
-                if ( strResult != null )
+                var parsed = JsonConvert.DeserializeObject<AdsunGetPointOutPut> ( response.Content );
+                if ( parsed != null )
                 {
                     // The parsed object replaces the result, so Status and Description come
                     // straight from the service.
-                    result = strResult;
+                    result = parsed;
                 }
                     else
                 {
-                    result.Status = strResult.Status;
-                    result.Description = strResult.Description;
+                    result.Status = parsed.Status;
+                    result.Description = parsed.Description;
                 }
             }
             catch (Exception ex)
@@ -125,16 +125,16 @@ namespace TalneTor.API.GPS
             try
             
             {
-                var strResult = JsonConvert.DeserializeObject<AdsunGetFuelOuput> ( response.Content);
-                if ( strResult != null )
+                var parsed = JsonConvert.DeserializeObject<AdsunGetFuelOuput> ( response.Content);
+                if ( parsed != null )
                 {
-                    result = strResult;
+                    result = parsed;
                 }
                     else
                 {
-                    result.Status = strResult.Status;
-                    result.Description = strResult.Description;
-                    result.Data = strResult.Data;
+                    result.Status = parsed.Status;
+                    result.Description = parsed.Description;
+                    result.Data = parsed.Data;
                 }
             }
             catch (Exception ex)
