@@ -14,7 +14,7 @@ namespace TalneTor
 ///
 /// Cách dùng:
 ///   var result = await _dataContext
-///       .BeginMultiQuery()
+///       .MultiQuery()
 ///       .Add("SELECT * FROM dbo.Product WHERE Id = @Id", new { Id = 1 })
 ///       .Add("SELECT TOP 10 * FROM dbo.Product WHERE CategoryId = @CatId ORDER BY Id DESC", new { CatId = 5 })
 ///       .Add("SELECT * FROM dbo.[Level] ORDER BY Id")
@@ -226,7 +226,7 @@ public class MultiQueryBuilder
 /// Kết quả gộp nhiều result-set từ MultiQueryBuilder.
 ///
 /// Ví dụ:
-///   var result = await _dataContext.BeginMultiQuery()
+///   var result = await _dataContext.MultiQuery()
 ///       .Add(...)
 ///       .ReadAsync&lt;Product, Product, global::ElleDor.Level&gt;();
 ///   result.Result1  // IEnumerable&lt;Product&gt;

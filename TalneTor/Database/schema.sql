@@ -1,5 +1,5 @@
 -- Tables and views that FaceIDService's jobs read and write, with the Setting rows the program
--- cannot start without. Columns as the repositories in 004_TalneTor/src map them.
+-- cannot start without. Columns as the repositories in TalneTor map them.
 -- Run on an empty database (the SQL Server stand-in in stubs/SqlServer runs it itself).
 
 CREATE TABLE dbo.[Setting] (

@@ -857,7 +857,7 @@ namespace TalneTor.Logic
                                     userName: masterInput.ModifyUser,
                                     description: detail.Note ?? master.Note,
                                     expectedRowVersion: currentStockCheck.RowVersion,
-                                    supplierId: supplierId                         // ⭐ V4.5: Pass SupplierId để check balance đúng (CRITICAL)
+                                    supplierId: supplierId                         // ⭐ Pass SupplierId để check balance đúng (CRITICAL)
                                 );
                             }
                             catch (System.Data.SqlClient.SqlException ex) when (ex.Message.Contains("CONCURRENCY_CONFLICT"))
@@ -1519,7 +1519,7 @@ namespace TalneTor.Logic
                 master.TransactionStatus = 0;
                 master.IsProcessing = input.IsProcessing;
 
-                // ⭐ Expense classification (Phase 3)
+                // ⭐ Expense classification
                 master.FK_SupplierId = input.FK_SupplierId;
 
                 // ⭐ PERFORMANCE: Cache Lot data to avoid repeated queries in loop
@@ -1672,7 +1672,7 @@ namespace TalneTor.Logic
                 master.InfoVehicle = masterInput.InfoVehicle;
                 master.IsProcessing = masterInput.IsProcessing;
 
-                // ⭐ Expense classification (Phase 3)
+                // ⭐ Expense classification
                 master.FK_SupplierId = masterInput.FK_SupplierId;
 
                 dc.IVstocktransactionout.Update(this.ConnectionData.Schema, master);
@@ -1918,7 +1918,7 @@ namespace TalneTor.Logic
                                 userName: master.CreateUser,
                                 description: detail.Note ?? master.Note,
                                 expectedRowVersion: currentStock.RowVersion,
-                                supplierId: supplierId  // ⭐ V4.5: Pass SupplierId để check balance đúng (CRITICAL)
+                                supplierId: supplierId  // ⭐ Pass SupplierId để check balance đúng (CRITICAL)
                             );
                         }
                         catch (System.Data.SqlClient.SqlException ex) when (ex.Message.Contains("CONCURRENCY_CONFLICT"))
