@@ -409,8 +409,7 @@ FK_Sale=@FK_Sale ", "@FK_CustomerId", FK_CustomerId, "@FK_Sale", FK_Sale);
                 {
 
                     // The history entry needs the salesperson's FullName; when no account matches
-                    // saleId the method still returns true, and SubmitChanges, which sits inside
-                    // this branch, is never called here.
+                    // saleId only the link is saved.
                     AccountObject sale = dc.ACcountobject.GetObject(this.ConnectionData.Schema, saleId);
                     if (sale != null)
                     {
@@ -428,8 +427,8 @@ FK_Sale=@FK_Sale ", "@FK_CustomerId", FK_CustomerId, "@FK_Sale", FK_Sale);
                         historyItem.FK_ContactMethod = 0;
                         historyItem.RefId = saleId;
                         dc.CRhistorycontact.InsertOnSubmit(ConnectionData.Schema, historyItem);
-                        dc.SubmitChanges();
                     }
+                    dc.SubmitChanges();
                 }
                 return true;
             }

@@ -284,7 +284,7 @@ namespace TalneTor.Logic
 						updateGLProductionOrderPackingMaster.Inactive = input.Inactive;
 						updateGLProductionOrderPackingMaster.CreateUser = input.CreateUser;
 						updateGLProductionOrderPackingMaster.CreateDate = input.CreateDate;
-						List<view_AccountObject> oAccountObject = dc.VIewaccountobject.GetListObject(ConnectionData.Schema, "WHERE ");
+						List<view_AccountObject> oAccountObject = dc.VIewaccountobject.GetListObject(ConnectionData.Schema, "");
 						dc.GLproductionorderpackingmaster.Update(ConnectionData.Schema, updateGLProductionOrderPackingMaster);
 						dc.SubmitChanges();
 						return true;
