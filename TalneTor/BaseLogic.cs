@@ -612,6 +612,11 @@ namespace TalneTor
         /// <returns></returns>
         public async Task<List<HRBranch>> GetListHRBranch(Guid companyId, string headDepartment, bool includeAll = false)
         {
+            if (String.IsNullOrEmpty(headDepartment))
+            {
+                headDepartment = "0";
+            }
+
             IDataContext dc = new dcDataContextM(ConnectionData.ConnectionString);
             try
             {
@@ -719,7 +724,7 @@ namespace TalneTor
                         "where SubDepartmentID = @SubDepartmentID", new object[] { "@SubDepartmentID", Guid.Parse(subId.Replace("'", string.Empty)) }).FK_DepartmentID;
 
                     var dept = dc.HRdepartment.GetObject(ConnectionData.Schema, deptId.GetValueOrDefault());
-                    if (!result.Contains(dept))
+                    if (!result.Exists(d => d?.DepartmentID == dept?.DepartmentID))
                         result.Add(dept);
                 }
 

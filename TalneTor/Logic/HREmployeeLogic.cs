@@ -2445,7 +2445,7 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                var con = branchId == -1 ? "" : $"and FK_Branch = {branchId}";
+                var con = branchId <= 0 ? "" : $"and FK_Branch = {branchId}";
                 ls = dc.VIewhrdepartment.GetListObject(ConnectionData.Schema, "WHERE Inactive=0 " + con + " ORDER BY ShortCode");
                 ls.Insert(0, new view_HRDepartment() { DepartmentID = Guid.Empty, DepartmentName = "--Tất cả--" });
                 return ls;

@@ -760,11 +760,10 @@ namespace TalneTor.Logic
                     hisItem.FK_File = item.Id;
                     hisItem.LogTime = now;
                     hisItem.LogUser = userId;
-                    // Three "old => new" pairs are separated by '|' and captured before the fields
-                    // are overwritten below. The first and third pairs both use des as the new
-                    // value, and the second pairs FileStatus with secureType, so the text does not
-                    // line up with the fields that are actually changed.
-                    hisItem.Description = item.FK_SecureType + " => " + des + "|" + item.FileStatus + " => " + secureType + "|" + item.Description + " => " + des;
+                    // Three "old => new" pairs (secure type, status, description) are separated by
+                    // '|' and captured before the fields are overwritten below. This call leaves
+                    // FileStatus as it is.
+                    hisItem.Description = item.FK_SecureType + " => " + secureType + "|" + item.FileStatus + " => " + item.FileStatus + "|" + item.Description + " => " + des;
                     hisItem.LogType = 0;
                     hisItem.ComputerName = computerName;
                     hisItem.IpAddress = ipAddress;
