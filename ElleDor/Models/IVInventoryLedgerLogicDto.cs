@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel.DataAnnotations;
 
 namespace ElleDor.Models
@@ -8,6 +9,10 @@ namespace ElleDor.Models
     /// </summary>
     public class IVInventoryLedgerLogicInputDto
     {
+        public Guid FK_InventoryItemId { get; set; }
+        public Guid FK_StockId { get; set; }
+        public Guid? RefId { get; set; }
+        public Guid? RefDetailId { get; set; }
         public string RefNo { get; set; }
         public decimal InWardQuantity { get; set; }
         public decimal OutWardQuantity { get; set; }

@@ -10,6 +10,10 @@ namespace ElleDor.Models
     /// </summary>
     public class IVInventoryLedgerLotLogicInputDto
     {
+        public Guid FK_InventoryItemId { get; set; }
+        public Guid FK_StockId { get; set; }
+        public Guid? RefId { get; set; }
+        public Guid? RefDetailID { get; set; }
         public string LotNo { get; set; }
         public DateTime LotDate { get; set; }
         public string RefNo { get; set; }

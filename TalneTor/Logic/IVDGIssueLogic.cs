@@ -567,7 +567,7 @@ namespace TalneTor.Logic
                     if (bomRef == null) continue;
 
                     var bomDets = dc.Query<BomDetRow>(@"
-                        SELECT FK_InventoryItem AS InventoryItemId, Quantity, UnitName
+                        SELECT FK_InventoryItemDetailId AS InventoryItemId, Quantity, UnitName
                         FROM IVBOMDetail
                         WHERE FK_BOMId = @BomId",
                         new { BomId = bomRef.BomId }).ToList();
@@ -1108,54 +1108,63 @@ namespace TalneTor.Logic
                 // Ghi REV row cho mỗi detail
                 foreach (var outDet in outDets)
                 {
-                    // The lot is taken as stored on the out detail, and its supplier is looked up
-                    // in the ledger's period.
-                    var lot   = outDet.LotNo ?? "";
-                    var supplierId = GetLotSupplierId(dc, txOut.FK_Stock,
-                        outDet.FK_InventoryItem ?? Guid.Empty, lot, txPeriod);
-
-                    // The version is read per detail immediately before its reversing write.
-                    var stock = InventoryHelper.GetCurrentStockWithVersion(
-                        dc, txOut.FK_Stock, outDet.FK_InventoryItem ?? Guid.Empty,
-                        txPeriod, lot, supplierId);
-
-                    try
+                    // A blank lot was spread across lots at posting, each with its own OUT ledger
+                    // row under this out detail, so each of those lots is reversed at the detail's
+                    // price with the supplier it was taken from. Any other lot is reversed as
+                    // stored on the out detail, its supplier looked up in the ledger's period.
+                    var lots = string.IsNullOrEmpty(outDet.LotNo)
+                        ? dc.IVinventoryledgerlot.GetListObject(this.ConnectionData.Schema,
+                            "WHERE RefDetailID=@Id AND Direction='OUT'", "@Id", outDet.DetailId)
+                            .Select(l => (Lot: l.LotNo, Qty: l.OutwardQuantity, Amount: l.OutwardQuantity * outDet.Price, SupplierId: l.FK_SupplierId)).ToList()
+                        : new List<(string Lot, decimal Qty, decimal Amount, Guid? SupplierId)>();
+                    if (lots.Count == 0)
+                        lots.Add((outDet.LotNo ?? "", outDet.Quantity, outDet.TotalPrice, GetLotSupplierId(dc, txOut.FK_Stock,
+                            outDet.FK_InventoryItem ?? Guid.Empty, outDet.LotNo ?? "", txPeriod)));
+                    foreach (var (lot, qty, amount, supplierId) in lots)
                     {
-                        // The REV row posts a negative qtyOut and amount to cancel the original
-                        // OUT. Example: an OUT of 50 is reversed with -50. The original rows are
-                        // left in place and a REV row is added.
-                        InventoryHelper.UpsertInventory(dc,
-                            // L1: View
-                            stockId: txOut.FK_Stock,
-                            itemId: outDet.FK_InventoryItem ?? Guid.Empty,
-                            lot: lot,
-                            expiryDate: outDet.ExpiryDate == DateTime.MinValue ? (DateTime?)null : outDet.ExpiryDate,
-                            dataPeriod: txPeriod,
-                            // L2: Delta (reverse — negative)
-                            qtyIn: 0m,
-                            qtyOut: -outDet.Quantity,
-                            amtIn: 0m,
-                            amtOut: -outDet.TotalPrice,
-                            // L3: Ledger
-                            sourceId: txOutId,           // header TransactionOut PK
-                            refDetailId: outDet.DetailId, // out detail PK
-                            refInput: issueId,           // document PK
-                            refNo: txOut.ShortCode,
-                            direction: "REV",            // REVERSE
-                            transactionTypeId: 70,       // GOODS_EXPORT
-                            userId: userId,
-                            rawNote: "Hủy xuất ĐG phiếu " + header.IssueNo,
-                            // L4: Concurrency
-                            expectedVersion: stock.RowVersion,
-                            // L5: Financial placeholder
-                            supplierId: supplierId
-                        );
-                    }
-                    catch (System.Data.SqlClient.SqlException ex) when (ex.Message.Contains("CONCURRENCY_CONFLICT"))
-                    {
-                        // A conflict returns early before SubmitChanges, so the queued deletes and
-                        // the header revert are not saved.
-                        return (false, "Xung đột khi hủy [" + GetItemName(dc, outDet.FK_InventoryItem ?? Guid.Empty) + "]");
+                        // The version is read per lot immediately before its reversing write.
+                        var stock = InventoryHelper.GetCurrentStockWithVersion(
+                            dc, txOut.FK_Stock, outDet.FK_InventoryItem ?? Guid.Empty,
+                            txPeriod, lot, supplierId);
+
+                        try
+                        {
+                            // The REV row posts a negative qtyOut and amount to cancel the original
+                            // OUT. Example: an OUT of 50 is reversed with -50. The original rows are
+                            // left in place and a REV row is added.
+                            InventoryHelper.UpsertInventory(dc,
+                                // L1: View
+                                stockId: txOut.FK_Stock,
+                                itemId: outDet.FK_InventoryItem ?? Guid.Empty,
+                                lot: lot,
+                                expiryDate: outDet.ExpiryDate == DateTime.MinValue ? (DateTime?)null : outDet.ExpiryDate,
+                                dataPeriod: txPeriod,
+                                // L2: Delta (reverse — negative)
+                                qtyIn: 0m,
+                                qtyOut: -qty,
+                                amtIn: 0m,
+                                amtOut: -amount,
+                                // L3: Ledger
+                                sourceId: txOutId,           // header TransactionOut PK
+                                refDetailId: outDet.DetailId, // out detail PK
+                                refInput: issueId,           // document PK
+                                refNo: txOut.ShortCode,
+                                direction: "REV",            // REVERSE
+                                transactionTypeId: 70,       // GOODS_EXPORT
+                                userId: userId,
+                                rawNote: "Hủy xuất ĐG phiếu " + header.IssueNo,
+                                // L4: Concurrency
+                                expectedVersion: stock.RowVersion,
+                                // L5: Financial placeholder
+                                supplierId: supplierId
+                            );
+                        }
+                        catch (System.Data.SqlClient.SqlException ex) when (ex.Message.Contains("CONCURRENCY_CONFLICT"))
+                        {
+                            // A conflict returns early before SubmitChanges, so the queued deletes and
+                            // the header revert are not saved.
+                            return (false, "Xung đột khi hủy [" + GetItemName(dc, outDet.FK_InventoryItem ?? Guid.Empty) + "]");
+                        }
                     }
 
                     // Revert IVDGIssueDetail → xoá link đến out detail sắp xoá

@@ -267,11 +267,11 @@ namespace TalneTor.Logic
 
                 IVInventoryLedger item = new IVInventoryLedger();
                 item.InventoryLedgerId = Guid.NewGuid();
-                item.FK_InventoryItemId = Guid.NewGuid();
-                item.FK_StockId = Guid.NewGuid();                
-                item.RefId = Guid.NewGuid(); 
+                item.FK_InventoryItemId = input.FK_InventoryItemId;
+                item.FK_StockId = input.FK_StockId;                
+                item.RefId = input.RefId; 
                 item.RefNo = input.RefNo;
-                item.RefDetailId = Guid.NewGuid();
+                item.RefDetailId = input.RefDetailId;
                 item.InwardQuantity = input.InWardQuantity;
                 item.OutwardQuantity = input.OutWardQuantity;
                 dc.IVinventoryledger.InsertOnSubmit(ConnectionData.Schema, item);
@@ -375,10 +375,10 @@ namespace TalneTor.Logic
 
                     item = new IVInventoryLedger();
                     item.InventoryLedgerId = Guid.NewGuid();
-                    item.FK_InventoryItemId = Guid.NewGuid();
-                    item.FK_StockId = Guid.NewGuid();
-                    item.RefId = Guid.NewGuid();
-                    item.RefDetailId = Guid.NewGuid();
+                    item.FK_InventoryItemId = input.FK_InventoryItemId;
+                    item.FK_StockId = input.FK_StockId;
+                    item.RefId = input.RefId;
+                    item.RefDetailId = input.RefDetailId;
 
                 }
                 // These fields are applied on both paths, so insert and update store the same

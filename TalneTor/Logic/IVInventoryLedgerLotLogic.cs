@@ -260,12 +260,12 @@ namespace TalneTor.Logic
 
                 IVInventoryLedgerLot item = new IVInventoryLedgerLot();
                 item.InventoryLedgerLotId = Guid.NewGuid();
-                item.FK_InventoryItemId = Guid.NewGuid();
-                item.FK_StockId = Guid.NewGuid();               
+                item.FK_InventoryItemId = input.FK_InventoryItemId;
+                item.FK_StockId = input.FK_StockId;               
                 item.LotNo = input.LotNo;
                 item.LotDate = input.LotDate;
-                item.RefId = Guid.NewGuid();
-                item.RefDetailID = Guid.NewGuid();
+                item.RefId = input.RefId;
+                item.RefDetailID = input.RefDetailID;
                 item.RefNo = input.RefNo;
                 item.InwardQuantity = input.InwardQuantity;
                 item.OutwardQuantity = input.OutWardQuantity;
@@ -371,10 +371,10 @@ namespace TalneTor.Logic
 
                     item = new IVInventoryLedgerLot();
                     item.InventoryLedgerLotId = Guid.NewGuid();
-                    item.FK_InventoryItemId = Guid.NewGuid();
-                    item.FK_StockId = Guid.NewGuid();
-                    item.RefId = Guid.NewGuid();
-                    item.RefDetailID = Guid.NewGuid();
+                    item.FK_InventoryItemId = input.FK_InventoryItemId;
+                    item.FK_StockId = input.FK_StockId;
+                    item.RefId = input.RefId;
+                    item.RefDetailID = input.RefDetailID;
 
                 }
                 // Applied on both the insert and the update path.

@@ -912,7 +912,7 @@ namespace TalneTor.Logic
                     // đã filter ở bước lấy BOM; thêm dk BomType lên dòng dễ fail
                     // do NULL/sai case)
                     var bomLines = dc.Query<BomDetRow>(@"
-                        SELECT FK_InventoryItem AS InventoryItemId, Quantity, UnitName
+                        SELECT FK_InventoryItemDetailId AS InventoryItemId, Quantity, UnitName
                         FROM IVBOMDetail
                         WHERE FK_BOMId = @BomId",
                         new { BomId = bom.BomId }).ToList();
@@ -1501,34 +1501,44 @@ namespace TalneTor.Logic
                 // Rollback tồn kho trước khi xóa detail — UpsertInventory với SL âm
                 foreach (IVStockTransactionOutDetail outDet in outDetails)
                 {
-                    // Lots get the same null-to-"" handling as in Post, so supplier and row
-                    // version are looked up for the same stock row.
-                    string lotNo = outDet.LotNo ?? "";
-                    Guid? xoSupplierId = GetLotSupplierId(dc, stockTxOut.FK_Stock,
-                        outDet.FK_InventoryItem.GetValueOrDefault(), lotNo, period);
-
-                    var currentStock = InventoryHelper.GetCurrentStockWithVersion(dc, stockTxOut.FK_Stock,
-                        outDet.FK_InventoryItem.GetValueOrDefault(), period, lotNo, xoSupplierId);
-
-                    // A negative quantity and TotalPrice undo the OUT entry through the same
-                    // upsert. The row version read just above guards against a concurrent change.
-                    try
+                    // A blank lot was spread across lots at posting, each with its own OUT ledger
+                    // row under this out-detail, so each of those lots is reversed at the
+                    // out-detail's price with the supplier it was taken from. Any other lot gets
+                    // the same null-to-"" handling as in Post, so supplier and row version are
+                    // looked up for the same stock row.
+                    var lots = string.IsNullOrEmpty(outDet.LotNo)
+                        ? dc.IVinventoryledgerlot.GetListObject(ConnectionData.Schema,
+                            "WHERE RefDetailID=@Id AND Direction='OUT'", "@Id", outDet.DetailId)
+                            .Select(l => (LotNo: l.LotNo, Qty: l.OutwardQuantity, Amount: l.OutwardQuantity * outDet.Price, SupplierId: l.FK_SupplierId)).ToList()
+                        : new List<(string LotNo, decimal Qty, decimal Amount, Guid? SupplierId)>();
+                    if (lots.Count == 0)
+                        lots.Add((outDet.LotNo ?? "", outDet.Quantity, outDet.TotalPrice, GetLotSupplierId(dc, stockTxOut.FK_Stock,
+                            outDet.FK_InventoryItem.GetValueOrDefault(), outDet.LotNo ?? "", period)));
+                    foreach (var (lotNo, qty, amount, xoSupplierId) in lots)
                     {
-                        // Rollback hủy xuất - SL và TotalPrice âm để hoàn lại tồn
-                        InventoryHelper.UpsertInventory(dc, stockTxOut.FK_Stock,
-                            outDet.FK_InventoryItem.GetValueOrDefault(), lotNo,
-                            outDet.ExpiryDate == DateTime.MinValue ? null : outDet.ExpiryDate,
-                            period, 0, -outDet.Quantity, 0,
-                            -outDet.TotalPrice, txOutId, outDet.DetailId,
-                            issueId, stockTxOut.ShortCode, "REV",
-                            67, userId,
-                            $"Hủy xuất NVL phiếu {h.IssueNo}", currentStock.RowVersion, null, xoSupplierId);
-                    }
-                    catch (SqlException sex) when (sex.Message.Contains("CONCURRENCY_CONFLICT"))
-                    {
-                        // This returns before any delete or status change below is queued, and
-                        // SubmitChanges is not reached.
-                        return (false, $"Xung đột khi hủy [{GetItemName(dc, outDet.FK_InventoryItem.GetValueOrDefault())}]");
+                        var currentStock = InventoryHelper.GetCurrentStockWithVersion(dc, stockTxOut.FK_Stock,
+                            outDet.FK_InventoryItem.GetValueOrDefault(), period, lotNo, xoSupplierId);
+
+                        // A negative quantity and TotalPrice undo the OUT entry through the same
+                        // upsert. The row version read just above guards against a concurrent change.
+                        try
+                        {
+                            // Rollback hủy xuất - SL và TotalPrice âm để hoàn lại tồn
+                            InventoryHelper.UpsertInventory(dc, stockTxOut.FK_Stock,
+                                outDet.FK_InventoryItem.GetValueOrDefault(), lotNo,
+                                outDet.ExpiryDate == DateTime.MinValue ? null : outDet.ExpiryDate,
+                                period, 0, -qty, 0,
+                                -amount, txOutId, outDet.DetailId,
+                                issueId, stockTxOut.ShortCode, "REV",
+                                67, userId,
+                                $"Hủy xuất NVL phiếu {h.IssueNo}", currentStock.RowVersion, null, xoSupplierId);
+                        }
+                        catch (SqlException sex) when (sex.Message.Contains("CONCURRENCY_CONFLICT"))
+                        {
+                            // This returns before any delete or status change below is queued, and
+                            // SubmitChanges is not reached.
+                            return (false, $"Xung đột khi hủy [{GetItemName(dc, outDet.FK_InventoryItem.GetValueOrDefault())}]");
+                        }
                     }
                 }
 
