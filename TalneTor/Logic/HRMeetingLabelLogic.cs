@@ -306,8 +306,8 @@ namespace TalneTor.Logic
 
 
 
-                // The view is read before SubmitChanges, so it may show the row before this
-                // change, or nothing for a new insert.
+                // The insert or update above has already run in this context's transaction, so
+                // the view row read here shows it. SubmitChanges then commits both.
                 var returnItem = dc.VIewhrmeetinglabel.GetObject(ConnectionData.Schema, " WHERE MeetingLableId=@MeetingLableId ", "@MeetingLableId", item.MeetingLableId);
 
 

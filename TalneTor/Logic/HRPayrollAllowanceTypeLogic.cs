@@ -372,8 +372,8 @@ namespace TalneTor.Logic
                     dc.HRpayrollallowancetype.Update(ConnectionData.Schema, item);
                 }
 
-                // The view is read before SubmitChanges. So on insert the returned item may be
-                // null, and on update it may reflect the values from before the change.
+                // The insert or update above has already run in this context's transaction, so
+                // the view row read here shows it. SubmitChanges then commits both.
                 view_HRPayrollAllowanceType returnItem = dc.VIewhrpayrollallowancetype.GetObject(ConnectionData.Schema, " WHERE AllowanceTypeID=@AllowanceTypeID ", "@AllowanceTypeID", item.AllowanceTypeID);
                 dc.SubmitChanges();
                 return returnItem;

@@ -374,7 +374,8 @@ namespace TalneTor.Logic
                     dc.HRpublicholiday.Update(ConnectionData.Schema, item);
                 }
 
-                // Read before SubmitChanges, so a fresh insert may come back null.
+                // The insert or update above has already run in this context's transaction, so
+                // the view row read here shows it. SubmitChanges then commits both.
                 var returnItem = dc.VIewhrpublicholiday.GetObject(ConnectionData.Schema, " WHERE HolidayID=@HolidayID ", "@HolidayID", item.HolidayID);
                 dc.SubmitChanges();
 

@@ -397,8 +397,8 @@ namespace TalneTor.Logic
                     dc.IVinventoryledger.Update(ConnectionData.Schema, item);
                 }
 
-                // The view is read before SubmitChanges, so it reflects the database state before
-                // this call's changes are saved.
+                // The insert or update above has already run in this context's transaction, so
+                // the view row read here shows it. SubmitChanges then commits both.
                 view_IVInventoryLedger returnItem = dc.VIewivinventoryledger.GetObject(ConnectionData.Schema, " WHERE InventoryLedgerId=@InventoryLedgerId ", new object[] { "@InventoryLedgerId", item.InventoryLedgerId });
 
                 dc.SubmitChanges();

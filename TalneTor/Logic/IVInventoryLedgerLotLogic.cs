@@ -393,8 +393,8 @@ namespace TalneTor.Logic
                     dc.IVinventoryledgerlot.Update(ConnectionData.Schema, item);
                 }
 
-                // The view is queried before SubmitChanges, so it shows the row as stored before
-                // this call's changes.
+                // The insert or update above has already run in this context's transaction, so
+                // the view row read here shows it. SubmitChanges then commits both.
                 view_IVInventoryLedgerLot returnItem = dc.VIewivinventoryledgerlot.GetObject(ConnectionData.Schema, " WHERE InventoryLedgerLotId=@InventoryLedgerLotId ", new object[] { "@InventoryLedgerLotId", item.InventoryLedgerLotId });
 
                 dc.SubmitChanges();

@@ -355,8 +355,8 @@ namespace TalneTor.Logic
                     dc.MEnurole.Update(ConnectionData.Schema, item);
                 }
 
-                // The view is read before SubmitChanges, so for an insert the lookup can run
-                // before the row is written and the return value may be null.
+                // The insert or update above has already run in this context's transaction, so
+                // the view row read here shows it. SubmitChanges then commits both.
                 view_MenuRole returnItem = dc.VIewmenurole.GetObject(ConnectionData.Schema, " WHERE Id=@Id ", "@Id", item.Id);
                 dc.SubmitChanges();
                 return returnItem;

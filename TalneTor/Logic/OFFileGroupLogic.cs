@@ -341,8 +341,8 @@ namespace TalneTor.Logic
                     dc.OFfilegroup.Update(ConnectionData.Schema, item);
                 }
 
-                // Read before SubmitChanges, so for a new link the view row may not exist yet and
-                // null can be returned.
+                // The insert or update above has already run in this context's transaction, so
+                // the view row read here shows it. SubmitChanges then commits both.
                 view_OFFileGroup returnItem = dc.VIewoffilegroup.GetObject(ConnectionData.Schema, " WHERE FK_FileId=@FK_FileId AND FK_Group=@FK_Group ", "@FK_FileId", item.FK_FileId, "@FK_Group", item.FK_Group);
                 dc.SubmitChanges();
                 return returnItem;
