@@ -215,7 +215,7 @@ namespace TalneTor.Helpers
             // upsert procedures receive RowVersion as @InputRowVersion for the concurrency check.
             const string sql = @"
                 SELECT
-                    (ISNULL(InQuantity, 0) - ISNULL(OutQuantity, 0)) AS AvailableQuantity,
+                    (ISNULL(InitQuantity, 0) + ISNULL(InQuantity, 0) - ISNULL(OutQuantity, 0)) AS AvailableQuantity,
                     RowVersion
                 FROM IVStockInventoryItem WITH (NOLOCK)
                 WHERE FK_StockId        = @StockId
@@ -262,10 +262,10 @@ namespace TalneTor.Helpers
                     OR ISNULL(lot.FK_SupplierId, '00000000-0000-0000-0000-000000000000')
                     = ISNULL(@SupplierId,        '00000000-0000-0000-0000-000000000000'))";
 
-            // The header figure is In minus Out, while the lot query above also adds InitQuantity.
+            // The header figure is Init plus In minus Out, as in the lot query above.
             const string sqlNoLot = @"
                 SELECT
-                    (ISNULL(InQuantity, 0) - ISNULL(OutQuantity, 0)) AS AvailableQuantity,
+                    (ISNULL(InitQuantity, 0) + ISNULL(InQuantity, 0) - ISNULL(OutQuantity, 0)) AS AvailableQuantity,
                     RowVersion
                 FROM IVStockInventoryItem WITH (NOLOCK)
                 WHERE FK_StockId         = @StockId
@@ -440,10 +440,10 @@ namespace TalneTor.Helpers
             p.Add("@OutLotId", dbType: DbType.Guid, direction: ParameterDirection.Output);
             // Every call registers these outputs, whichever procedure runs. Only the overload with
             // out parameters reads the quantities.
-            p.Add("@OutBeforeQty", dbType: DbType.Decimal, direction: ParameterDirection.Output);
-            p.Add("@OutAfterQty", dbType: DbType.Decimal, direction: ParameterDirection.Output);
-            p.Add("@OutBeforeLotQty", dbType: DbType.Decimal, direction: ParameterDirection.Output);
-            p.Add("@OutAfterLotQty", dbType: DbType.Decimal, direction: ParameterDirection.Output);
+            p.Add("@OutBeforeQty", dbType: DbType.Decimal, direction: ParameterDirection.Output, precision: 38, scale: 10);
+            p.Add("@OutAfterQty", dbType: DbType.Decimal, direction: ParameterDirection.Output, precision: 38, scale: 10);
+            p.Add("@OutBeforeLotQty", dbType: DbType.Decimal, direction: ParameterDirection.Output, precision: 38, scale: 10);
+            p.Add("@OutAfterLotQty", dbType: DbType.Decimal, direction: ParameterDirection.Output, precision: 38, scale: 10);
             p.Add("@OutRowVersion", dbType: DbType.Binary, direction: ParameterDirection.Output, size: 8);
 
             return p;

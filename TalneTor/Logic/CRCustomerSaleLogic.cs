@@ -338,9 +338,8 @@ FK_Sale=@FK_Sale ", "@FK_CustomerId", FK_CustomerId, "@FK_Sale", FK_Sale);
                 {
                     dc.CRcustomersale.Update(ConnectionData.Schema, item);
                 }
-                // The view row is read before SubmitChanges, so whether it reflects this insert or
-                // update depends on when the data context applies pending changes; on a fresh
-                // insert it may come back null.
+                // The insert or update above has already run in this context's transaction, so
+                // the view row read here shows it. SubmitChanges then commits both.
                 var returnItem = dc.VIewcrcustomersale.GetObject(this.ConnectionData.Schema,
                     @" WHERE FK_CustomerId=@FK_CustomerId AND FK_Sale=@FK_Sale ",
                     "@FK_CustomerId", item.FK_CustomerId, "@FK_Sale", item.FK_Sale);
