@@ -113,6 +113,14 @@ namespace TalneTor
                         _HRPayrollTime.TongGio = Convert.ToDecimal(row["TongGio"]);
                     if (row["Ca"] != null && row["Ca"] != DBNull.Value)
                         _HRPayrollTime.Ca = Convert.ToString(row["Ca"]);
+                    if (row["RowIndex"] != null && row["RowIndex"] != DBNull.Value)
+                        _HRPayrollTime.RowIndex = Convert.ToInt32(row["RowIndex"]);
+                    if (row["MachineIn"] != null && row["MachineIn"] != DBNull.Value)
+                        _HRPayrollTime.MachineIn = Convert.ToString(row["MachineIn"]);
+                    if (row["MachineOut"] != null && row["MachineOut"] != DBNull.Value)
+                        _HRPayrollTime.MachineOut = Convert.ToString(row["MachineOut"]);
+                    if (row["ManualEdit"] != null && row["ManualEdit"] != DBNull.Value)
+                        _HRPayrollTime.ManualEdit = Convert.ToBoolean(row["ManualEdit"]);
                     Coll.Add(_HRPayrollTime);
                 }
                 return Coll;
@@ -198,6 +206,14 @@ namespace TalneTor
                         _HRPayrollTime.TongGio = Convert.ToDecimal(row["TongGio"]);
                     if (row["Ca"] != null && row["Ca"] != DBNull.Value)
                         _HRPayrollTime.Ca = Convert.ToString(row["Ca"]);
+                    if (row["RowIndex"] != null && row["RowIndex"] != DBNull.Value)
+                        _HRPayrollTime.RowIndex = Convert.ToInt32(row["RowIndex"]);
+                    if (row["MachineIn"] != null && row["MachineIn"] != DBNull.Value)
+                        _HRPayrollTime.MachineIn = Convert.ToString(row["MachineIn"]);
+                    if (row["MachineOut"] != null && row["MachineOut"] != DBNull.Value)
+                        _HRPayrollTime.MachineOut = Convert.ToString(row["MachineOut"]);
+                    if (row["ManualEdit"] != null && row["ManualEdit"] != DBNull.Value)
+                        _HRPayrollTime.ManualEdit = Convert.ToBoolean(row["ManualEdit"]);
                     Coll.Add(_HRPayrollTime);
                 }
                 return Coll;
@@ -304,6 +320,14 @@ namespace TalneTor
                                     _HRPayrollTime.TongGio = Convert.ToDecimal(row["TongGio"]);
                             if (row["Ca"] != null && row["Ca"] != DBNull.Value)
                                     _HRPayrollTime.Ca = Convert.ToString(row["Ca"]);
+                            if (row["RowIndex"] != null && row["RowIndex"] != DBNull.Value)
+                                    _HRPayrollTime.RowIndex = Convert.ToInt32(row["RowIndex"]);
+                            if (row["MachineIn"] != null && row["MachineIn"] != DBNull.Value)
+                                    _HRPayrollTime.MachineIn = Convert.ToString(row["MachineIn"]);
+                            if (row["MachineOut"] != null && row["MachineOut"] != DBNull.Value)
+                                    _HRPayrollTime.MachineOut = Convert.ToString(row["MachineOut"]);
+                            if (row["ManualEdit"] != null && row["ManualEdit"] != DBNull.Value)
+                                    _HRPayrollTime.ManualEdit = Convert.ToBoolean(row["ManualEdit"]);
                             return _HRPayrollTime;
                       }
                 }
@@ -388,6 +412,14 @@ namespace TalneTor
                         _HRPayrollTime.TongGio = Convert.ToDecimal(row["TongGio"]);
                     if (row["Ca"] != null && row["Ca"] != DBNull.Value)
                         _HRPayrollTime.Ca = Convert.ToString(row["Ca"]);
+                    if (row["RowIndex"] != null && row["RowIndex"] != DBNull.Value)
+                        _HRPayrollTime.RowIndex = Convert.ToInt32(row["RowIndex"]);
+                    if (row["MachineIn"] != null && row["MachineIn"] != DBNull.Value)
+                        _HRPayrollTime.MachineIn = Convert.ToString(row["MachineIn"]);
+                    if (row["MachineOut"] != null && row["MachineOut"] != DBNull.Value)
+                        _HRPayrollTime.MachineOut = Convert.ToString(row["MachineOut"]);
+                    if (row["ManualEdit"] != null && row["ManualEdit"] != DBNull.Value)
+                        _HRPayrollTime.ManualEdit = Convert.ToBoolean(row["ManualEdit"]);
                     return _HRPayrollTime;
                 }
             }
@@ -420,8 +452,8 @@ namespace TalneTor
                 try
                 {
                       _dataContext.ExecuteNonQuery("INSERT INTO " + schema + ".[HRPayrollTime]("
-                                    + "PayrollTimeID, FK_EmployeeID, FK_PayrollPeriodID, WorkDate, WorkingDays, OvertimeHours, AdditionalDays, Note, CreatedDate, CreateUser, LastModifyDate, LastModifyUser, Inactive, InW1, OutW1, InW2, OutW2, TangCa150Hour, CN200Hour, Holiday300Hour, DuocPhepTangCa, Night30Hour, Night50Hour, BoSung, InW3, OutW3, RowStatus, CalulationDate, Som, Tre, TongGio, Ca) "
-                                    + "VALUES(@PayrollTimeID, @FK_EmployeeID, @FK_PayrollPeriodID, @WorkDate, @WorkingDays, @OvertimeHours, @AdditionalDays, @Note, @CreatedDate, @CreateUser, @LastModifyDate, @LastModifyUser, @Inactive, @InW1, @OutW1, @InW2, @OutW2, @TangCa150Hour, @CN200Hour, @Holiday300Hour, @DuocPhepTangCa, @Night30Hour, @Night50Hour, @BoSung, @InW3, @OutW3, @RowStatus, @CalulationDate, @Som, @Tre, @TongGio, @Ca)",
+                                    + "PayrollTimeID, FK_EmployeeID, FK_PayrollPeriodID, WorkDate, WorkingDays, OvertimeHours, AdditionalDays, Note, CreatedDate, CreateUser, LastModifyDate, LastModifyUser, Inactive, InW1, OutW1, InW2, OutW2, TangCa150Hour, CN200Hour, Holiday300Hour, DuocPhepTangCa, Night30Hour, Night50Hour, BoSung, InW3, OutW3, RowStatus, CalulationDate, Som, Tre, TongGio, Ca, RowIndex, MachineIn, MachineOut, ManualEdit) "
+                                    + "VALUES(@PayrollTimeID, @FK_EmployeeID, @FK_PayrollPeriodID, @WorkDate, @WorkingDays, @OvertimeHours, @AdditionalDays, @Note, @CreatedDate, @CreateUser, @LastModifyDate, @LastModifyUser, @Inactive, @InW1, @OutW1, @InW2, @OutW2, @TangCa150Hour, @CN200Hour, @Holiday300Hour, @DuocPhepTangCa, @Night30Hour, @Night50Hour, @BoSung, @InW3, @OutW3, @RowStatus, @CalulationDate, @Som, @Tre, @TongGio, @Ca, @RowIndex, @MachineIn, @MachineOut, @ManualEdit)",
                                  "@PayrollTimeID", _HRPayrollTime.PayrollTimeID,
                                  "@FK_EmployeeID", _HRPayrollTime.FK_EmployeeID,
                                  "@FK_PayrollPeriodID", _HRPayrollTime.FK_PayrollPeriodID,
@@ -453,7 +485,11 @@ namespace TalneTor
                                  "@Som", _HRPayrollTime.Som,
                                  "@Tre", _HRPayrollTime.Tre,
                                  "@TongGio", _HRPayrollTime.TongGio,
-                                 "@Ca", _HRPayrollTime.Ca
+                                 "@Ca", _HRPayrollTime.Ca,
+                                 "@RowIndex", _HRPayrollTime.RowIndex,
+                                 "@MachineIn", _HRPayrollTime.MachineIn,
+                                 "@MachineOut", _HRPayrollTime.MachineOut,
+                                 "@ManualEdit", _HRPayrollTime.ManualEdit
                                  );
                       return true;
                 }
@@ -474,8 +510,8 @@ namespace TalneTor
                 try
                 {
                       int affected =  _dataContext.ExecuteNonQuery("INSERT INTO " + schema + ".[HRPayrollTime]("
-                                    + "PayrollTimeID, FK_EmployeeID, FK_PayrollPeriodID, WorkDate, WorkingDays, OvertimeHours, AdditionalDays, Note, CreatedDate, CreateUser, LastModifyDate, LastModifyUser, Inactive, InW1, OutW1, InW2, OutW2, TangCa150Hour, CN200Hour, Holiday300Hour, DuocPhepTangCa, Night30Hour, Night50Hour, BoSung, InW3, OutW3, RowStatus, CalulationDate, Som, Tre, TongGio, Ca) "
-                                    + "VALUES(@PayrollTimeID, @FK_EmployeeID, @FK_PayrollPeriodID, @WorkDate, @WorkingDays, @OvertimeHours, @AdditionalDays, @Note, @CreatedDate, @CreateUser, @LastModifyDate, @LastModifyUser, @Inactive, @InW1, @OutW1, @InW2, @OutW2, @TangCa150Hour, @CN200Hour, @Holiday300Hour, @DuocPhepTangCa, @Night30Hour, @Night50Hour, @BoSung, @InW3, @OutW3, @RowStatus, @CalulationDate, @Som, @Tre, @TongGio, @Ca)",
+                                    + "PayrollTimeID, FK_EmployeeID, FK_PayrollPeriodID, WorkDate, WorkingDays, OvertimeHours, AdditionalDays, Note, CreatedDate, CreateUser, LastModifyDate, LastModifyUser, Inactive, InW1, OutW1, InW2, OutW2, TangCa150Hour, CN200Hour, Holiday300Hour, DuocPhepTangCa, Night30Hour, Night50Hour, BoSung, InW3, OutW3, RowStatus, CalulationDate, Som, Tre, TongGio, Ca, RowIndex, MachineIn, MachineOut, ManualEdit) "
+                                    + "VALUES(@PayrollTimeID, @FK_EmployeeID, @FK_PayrollPeriodID, @WorkDate, @WorkingDays, @OvertimeHours, @AdditionalDays, @Note, @CreatedDate, @CreateUser, @LastModifyDate, @LastModifyUser, @Inactive, @InW1, @OutW1, @InW2, @OutW2, @TangCa150Hour, @CN200Hour, @Holiday300Hour, @DuocPhepTangCa, @Night30Hour, @Night50Hour, @BoSung, @InW3, @OutW3, @RowStatus, @CalulationDate, @Som, @Tre, @TongGio, @Ca, @RowIndex, @MachineIn, @MachineOut, @ManualEdit)",
                                  "@PayrollTimeID", _HRPayrollTime.PayrollTimeID,
                                  "@FK_EmployeeID", _HRPayrollTime.FK_EmployeeID,
                                  "@FK_PayrollPeriodID", _HRPayrollTime.FK_PayrollPeriodID,
@@ -507,7 +543,11 @@ namespace TalneTor
                                  "@Som", _HRPayrollTime.Som,
                                  "@Tre", _HRPayrollTime.Tre,
                                  "@TongGio", _HRPayrollTime.TongGio,
-                                 "@Ca", _HRPayrollTime.Ca
+                                 "@Ca", _HRPayrollTime.Ca,
+                                 "@RowIndex", _HRPayrollTime.RowIndex,
+                                 "@MachineIn", _HRPayrollTime.MachineIn,
+                                 "@MachineOut", _HRPayrollTime.MachineOut,
+                                 "@ManualEdit", _HRPayrollTime.ManualEdit
                                  );
                       return affected;
                 }
@@ -522,7 +562,7 @@ namespace TalneTor
                 try
                 {
                       return  _dataContext.ExecuteNonQuery("UPDATE " + schema + ".[HRPayrollTime] SET "
-                                + "FK_EmployeeID=@FK_EmployeeID, FK_PayrollPeriodID=@FK_PayrollPeriodID, WorkDate=@WorkDate, WorkingDays=@WorkingDays, OvertimeHours=@OvertimeHours, AdditionalDays=@AdditionalDays, Note=@Note, CreatedDate=@CreatedDate, CreateUser=@CreateUser, LastModifyDate=@LastModifyDate, LastModifyUser=@LastModifyUser, Inactive=@Inactive, InW1=@InW1, OutW1=@OutW1, InW2=@InW2, OutW2=@OutW2, TangCa150Hour=@TangCa150Hour, CN200Hour=@CN200Hour, Holiday300Hour=@Holiday300Hour, DuocPhepTangCa=@DuocPhepTangCa, Night30Hour=@Night30Hour, Night50Hour=@Night50Hour, BoSung=@BoSung, InW3=@InW3, OutW3=@OutW3, RowStatus=@RowStatus, CalulationDate=@CalulationDate, Som=@Som, Tre=@Tre, TongGio=@TongGio, Ca=@Ca "
+                                + "FK_EmployeeID=@FK_EmployeeID, FK_PayrollPeriodID=@FK_PayrollPeriodID, WorkDate=@WorkDate, WorkingDays=@WorkingDays, OvertimeHours=@OvertimeHours, AdditionalDays=@AdditionalDays, Note=@Note, CreatedDate=@CreatedDate, CreateUser=@CreateUser, LastModifyDate=@LastModifyDate, LastModifyUser=@LastModifyUser, Inactive=@Inactive, InW1=@InW1, OutW1=@OutW1, InW2=@InW2, OutW2=@OutW2, TangCa150Hour=@TangCa150Hour, CN200Hour=@CN200Hour, Holiday300Hour=@Holiday300Hour, DuocPhepTangCa=@DuocPhepTangCa, Night30Hour=@Night30Hour, Night50Hour=@Night50Hour, BoSung=@BoSung, InW3=@InW3, OutW3=@OutW3, RowStatus=@RowStatus, CalulationDate=@CalulationDate, Som=@Som, Tre=@Tre, TongGio=@TongGio, Ca=@Ca, RowIndex=@RowIndex, MachineIn=@MachineIn, MachineOut=@MachineOut, ManualEdit=@ManualEdit "
                                 + " WHERE PayrollTimeID=@PayrollTimeID",
                                 "@FK_EmployeeID", _HRPayrollTime.FK_EmployeeID,
                                 "@FK_PayrollPeriodID", _HRPayrollTime.FK_PayrollPeriodID,
@@ -555,6 +595,10 @@ namespace TalneTor
                                 "@Tre", _HRPayrollTime.Tre,
                                 "@TongGio", _HRPayrollTime.TongGio,
                                 "@Ca", _HRPayrollTime.Ca,
+                                "@RowIndex", _HRPayrollTime.RowIndex,
+                                "@MachineIn", _HRPayrollTime.MachineIn,
+                                "@MachineOut", _HRPayrollTime.MachineOut,
+                                "@ManualEdit", _HRPayrollTime.ManualEdit,
                                 "@PayrollTimeID", _HRPayrollTime.PayrollTimeID
                                 );
                 }
@@ -575,7 +619,7 @@ namespace TalneTor
                 try
                 {
                       return  _dataContext.ExecuteNonQuery("UPDATE " + schema + ".[HRPayrollTime] SET "
-                                + "PayrollTimeID=@PayrollTimeID, FK_EmployeeID=@FK_EmployeeID, FK_PayrollPeriodID=@FK_PayrollPeriodID, WorkDate=@WorkDate, WorkingDays=@WorkingDays, OvertimeHours=@OvertimeHours, AdditionalDays=@AdditionalDays, Note=@Note, CreatedDate=@CreatedDate, CreateUser=@CreateUser, LastModifyDate=@LastModifyDate, LastModifyUser=@LastModifyUser, Inactive=@Inactive, InW1=@InW1, OutW1=@OutW1, InW2=@InW2, OutW2=@OutW2, TangCa150Hour=@TangCa150Hour, CN200Hour=@CN200Hour, Holiday300Hour=@Holiday300Hour, DuocPhepTangCa=@DuocPhepTangCa, Night30Hour=@Night30Hour, Night50Hour=@Night50Hour, BoSung=@BoSung, InW3=@InW3, OutW3=@OutW3, RowStatus=@RowStatus, CalulationDate=@CalulationDate, Som=@Som, Tre=@Tre, TongGio=@TongGio, Ca=@Ca "
+                                + "PayrollTimeID=@PayrollTimeID, FK_EmployeeID=@FK_EmployeeID, FK_PayrollPeriodID=@FK_PayrollPeriodID, WorkDate=@WorkDate, WorkingDays=@WorkingDays, OvertimeHours=@OvertimeHours, AdditionalDays=@AdditionalDays, Note=@Note, CreatedDate=@CreatedDate, CreateUser=@CreateUser, LastModifyDate=@LastModifyDate, LastModifyUser=@LastModifyUser, Inactive=@Inactive, InW1=@InW1, OutW1=@OutW1, InW2=@InW2, OutW2=@OutW2, TangCa150Hour=@TangCa150Hour, CN200Hour=@CN200Hour, Holiday300Hour=@Holiday300Hour, DuocPhepTangCa=@DuocPhepTangCa, Night30Hour=@Night30Hour, Night50Hour=@Night50Hour, BoSung=@BoSung, InW3=@InW3, OutW3=@OutW3, RowStatus=@RowStatus, CalulationDate=@CalulationDate, Som=@Som, Tre=@Tre, TongGio=@TongGio, Ca=@Ca, RowIndex=@RowIndex, MachineIn=@MachineIn, MachineOut=@MachineOut, ManualEdit=@ManualEdit "
                                 + condition,
                                 "@PayrollTimeID", _HRPayrollTime.PayrollTimeID,
                                 "@FK_EmployeeID", _HRPayrollTime.FK_EmployeeID,
@@ -608,7 +652,11 @@ namespace TalneTor
                                 "@Som", _HRPayrollTime.Som,
                                 "@Tre", _HRPayrollTime.Tre,
                                 "@TongGio", _HRPayrollTime.TongGio,
-                                "@Ca", _HRPayrollTime.Ca
+                                "@Ca", _HRPayrollTime.Ca,
+                                "@RowIndex", _HRPayrollTime.RowIndex,
+                                "@MachineIn", _HRPayrollTime.MachineIn,
+                                "@MachineOut", _HRPayrollTime.MachineOut,
+                                "@ManualEdit", _HRPayrollTime.ManualEdit
                                 );
                 }
                 catch

@@ -364,8 +364,8 @@ namespace TalneTor.Logic
                     dc.VHvihcleappointment.Update(ConnectionData.Schema, item);
                 }
 
-                // The view is read before SubmitChanges, so for a new record it can return null,
-                // and for an update it reflects the values before this save.
+                // The insert or update above has already run in this context's transaction, so
+                // the view row read here shows it. SubmitChanges then commits both.
                 view_VHVihcleAppointment returnItem = dc.VIewvhvihcleappointment.GetObject(ConnectionData.Schema,
                     " WHERE AppointmentId=@AppointmentId ", "@AppointmentId", item.AppointmentId);
                 dc.SubmitChanges();
@@ -418,7 +418,7 @@ namespace TalneTor.Logic
                 dc.Open();
 
                 return dc.VIewvhvihcleappointment.GetListObject(ConnectionData.Schema,
-                    "where FK_Type in (0, 1, 2) and StartTime >= cast(getdate() as date) and FK_Vihcle = @FK_Vihcle",
+                    "where ISNULL(InActive, 0)=0 and FK_Type in (0, 1, 2) and StartTime >= cast(getdate() as date) and FK_Vihcle = @FK_Vihcle",
                     "@StartTime", dc.CurrentTime(), "@FK_Vihcle", bienSo
                     );
             }
@@ -466,7 +466,7 @@ namespace TalneTor.Logic
         }
 
         /// <summary>
-        /// The accountID argument is not used; all appointments of type 0 or 1 are returned.
+        /// The accountID argument is not used; all active appointments of type 0 or 1 are returned.
         /// </summary>
         public async Task<List<view_VHVihcleAppointment>> GetListAppointmentWait(string accountID)
         {
@@ -475,15 +475,15 @@ namespace TalneTor.Logic
             {
                 dc.Open();
 
-                return dc.VIewvhvihcleappointment.GetListObject(ConnectionData.Schema, "WHERE FK_Type=0 OR FK_Type=1");
+                return dc.VIewvhvihcleappointment.GetListObject(ConnectionData.Schema, "WHERE ISNULL(InActive, 0)=0 AND (FK_Type=0 OR FK_Type=1)");
             }
             catch (Exception ex) { throw ex; }
             finally { dc.Close(); }
         }
 
         /// <summary>
-        /// Lists every trip of the driver that has not reached type 3, which ProcessApoint sets on
-        /// drop-off.
+        /// Lists every active trip of the driver that has not reached type 3, which ProcessApoint
+        /// sets on drop-off.
         /// </summary>
         public async Task<List<view_VHVihcleAppointment>> GetListAppointmentByDriver(string driverID)
         {
@@ -492,7 +492,7 @@ namespace TalneTor.Logic
             {
                 dc.Open();
 
-                return dc.VIewvhvihcleappointment.GetListObject(ConnectionData.Schema, "WHERE FK_Type<>@FK_Type AND FK_Driver=@FK_Driver", "@FK_Type", 3, "@FK_Driver", driverID);
+                return dc.VIewvhvihcleappointment.GetListObject(ConnectionData.Schema, "WHERE ISNULL(InActive, 0)=0 AND FK_Type<>@FK_Type AND FK_Driver=@FK_Driver", "@FK_Type", 3, "@FK_Driver", driverID);
             }
             catch (Exception ex) { throw ex; }
             finally { dc.Close(); }
@@ -508,7 +508,7 @@ namespace TalneTor.Logic
             {
                 dc.Open();
 
-                return dc.VIewvhvihcleappointment.GetListObject(ConnectionData.Schema, "WHERE FK_Type=@FK_Type AND FK_Driver=@FK_Driver", "@FK_Type", 3, "@FK_Driver", driverID);
+                return dc.VIewvhvihcleappointment.GetListObject(ConnectionData.Schema, "WHERE ISNULL(InActive, 0)=0 AND FK_Type=@FK_Type AND FK_Driver=@FK_Driver", "@FK_Type", 3, "@FK_Driver", driverID);
             }
             catch (Exception ex) { throw ex; }
             finally { dc.Close(); }

@@ -746,12 +746,12 @@ namespace TalneTor.Logic
                     "AND CONVERT(DATETIME, FORMAT(StartTime, 'yyyy-MM-dd HH:mm:00')) < CONVERT(DATETIME, FORMAT(@EndDate, 'yyyy-MM-dd HH:mm:00')) " +
                     "AND CONVERT(DATETIME, FORMAT(EndTime, 'yyyy-MM-dd HH:mm:00')) > CONVERT(DATETIME, FORMAT(@StartDate, 'yyyy-MM-dd HH:mm:00'))", "@FK_Vihcle", bienSo, "@StartDate", StartDate, "@EndDate", EndDate);
                 }
-                // For all-day requests only the date is compared. An existing booking from the 1st
-                // to the 3rd does not clash with a request from the 3rd to the 4th, because the
-                // end date equals the start date.
+                // For all-day requests the request covers whole days. An existing booking from the
+                // 1st to midnight of the 3rd does not clash with a request from the 3rd to the 4th,
+                // but one that ends at 10:00 on the 3rd does.
                 return dc.VHvihcleappointment.GetObject(ConnectionData.Schema, "WHERE Inactive=0 AND FK_Vihcle=@FK_Vihcle " +
                     "AND CONVERT(DATETIME, FORMAT(StartTime, 'yyyy-MM-dd 00:00:00')) < CONVERT(DATETIME, FORMAT(@EndDate, 'yyyy-MM-dd 00:00:00')) " +
-                    "AND CONVERT(DATETIME, FORMAT(EndTime, 'yyyy-MM-dd 00:00:00')) > CONVERT(DATETIME, FORMAT(@StartDate, 'yyyy-MM-dd 00:00:00'))",
+                    "AND EndTime > CONVERT(DATETIME, FORMAT(@StartDate, 'yyyy-MM-dd 00:00:00'))",
                     "@FK_Vihcle", bienSo, "@StartDate", StartDate, "@EndDate", EndDate);
             }
             catch (Exception)
