@@ -347,11 +347,12 @@ namespace TalneTor.Logic
                     item.Id = Guid.NewGuid();
                     item.CreatedAt = now;
                     item.CreatedBy = input.CreatedBy;
+                    item.IsActive = true;
                 }
                 item.FK_User = input.FK_User;
                 item.FK_Approver = input.FK_Approver;
                 item.ApprovalLevel = input.ApprovalLevel;
-                // CreatedBy and CreatedAt are set only for new rows.
+                // CreatedBy, CreatedAt and IsActive are set only for new rows.
 
                 if (blnIsNew)
                 {

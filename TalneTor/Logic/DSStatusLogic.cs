@@ -311,8 +311,8 @@ namespace TalneTor.Logic
             }
         }
         /// <summary>
-        /// Inserts when no status has this Id, otherwise updates it. In both cases the stored Id is
-        /// taken from input.Id.
+        /// Inserts when no status has this Id, otherwise updates it. A new row takes its Id from
+        /// input.Id. An update keeps the Id of the status found.
         /// </summary>
         public async Task<view_DSStatus> CreateOrUpdateMasterOnly(Guid Id, DSStatusLogicInputDto input)
         {
@@ -330,12 +330,14 @@ namespace TalneTor.Logic
                     item = new DSStatus();
                     item.CreateDate = currentTime;
                     item.CreateUser = input.CreateUser;
+                    item.Id = input.Id;
                 }
-                item.Id = input.Id;
                 item.StatusName = input.StatusName;
                 item.ModifyUser = input.ModifyUser;
                 item.ModifyDate = currentTime;
                 item.Color = input.Color;
+                item.CanChange = input.CanChange;
+                item.SortIndex = input.SortIndex;
                 if (insert)
                 {
                     dc.DSstatus.InsertOnSubmit(ConnectionData.Schema, item);

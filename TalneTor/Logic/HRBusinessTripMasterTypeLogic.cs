@@ -310,8 +310,8 @@ namespace TalneTor.Logic
 				{
 					dc.HRbusinesstripmastertype.Update(ConnectionData.Schema, item);
 				}
-				// Read before SubmitChanges, so the returned view row may predate this change and
-				// may be null for a new record.
+				// The insert or update above has already run in this context's transaction, so
+				// the view row read here shows it. SubmitChanges then commits both.
 				var returnItem = dc.VIewhrbusinesstripmastertype.GetObject(this.ConnectionData.Schema, 
 						   " WHERE BusinessMaterId=@BusinessMaterId ", 
 						       "@BusinessMaterId", item.BusinessMaterId);

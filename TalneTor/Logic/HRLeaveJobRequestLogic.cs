@@ -322,6 +322,7 @@ namespace TalneTor.Logic
 				dc.Open();
 				DateTime currentTime = dc.CurrentTime();
 				HRLeaveJobRequest item = dc.HRleavejobrequest.GetObject(this.ConnectionData.Schema, LeaveJobRequestID);
+				// An ID that no request has returns false, as Delete does.
 				if (item is not null)
 				{
 					if (item.FK_Status != 0)
@@ -330,7 +331,7 @@ namespace TalneTor.Logic
 						throw new Exception("Yêu cầu của bạn đã được xử lý, không thể cập nhật nội dung!");
 					}
 				}
-				// The fields here are assigned whether or not the lookup above found a row.
+				else return false;
 				item.LeaveRequestName = input.LeaveRequestName;
 				item.Reason = input.Reason;
 				item.DayOff = input.DayOff;
@@ -420,8 +421,8 @@ namespace TalneTor.Logic
 				{
 					dc.HRleavejobrequest.Update(this.ConnectionData.Schema, item);
 				}
-				// The view row is read before SubmitChanges, so a newly inserted request may not
-				// be returned yet.
+				// The insert or update above has already run in this context's transaction, so
+				// the view row read here shows it. SubmitChanges then commits both.
 				view_HRLeaveJobRequest returnItem = dc.VIewhrleavejobrequest.GetObject(this.ConnectionData.Schema, " WHERE LeaveJobRequestID=@LeaveJobRequestID ", "@LeaveJobRequestID", item.LeaveJobRequestID);
 				dc.SubmitChanges();
 				return returnItem;

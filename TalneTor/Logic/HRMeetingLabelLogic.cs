@@ -287,11 +287,12 @@ namespace TalneTor.Logic
                 }
 
 
-                // Only name, label colour and sort index are set here; BackColor and TimeColor are
-                // left unchanged on update and unset on insert.
+                // The same fields as Create and Update are set on both paths.
                 item.LableName = input.LableName;
                 item.LabelColor = input.LabelColor;
                 item.SortIndex = input.SortIndex;
+                item.BackColor = input.BackColor;
+                item.TimeColor = input.TimerColor;
 
                 if (insert)
                 {

@@ -126,14 +126,14 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                // This paging ignores both Inactive and IsAddition, so deductions, additions and
-                // soft-deleted rows are mixed together.
-                string condition = string.Empty;
+                // Soft-deleted rows are left out. The page does not filter on IsAddition, so
+                // deductions and additions are listed together.
+                string condition = " WHERE Inactive=0 ";
                 List<object> parameters = new List<object>();
 
                 if (!string.IsNullOrEmpty(keyword))
                 {
-                    condition += " WHERE EmployeeName like @keyword | EmployeeCode like @keyword | ";
+                    condition += " AND (EmployeeName like @keyword | EmployeeCode like @keyword) ";
                     parameters.Add("@keyword");
                     parameters.Add("%" + keyword + "%");
                 }
@@ -162,10 +162,11 @@ namespace TalneTor.Logic
             try
             {
                 dc.Open();
-                // The count covers the rows matching the keyword, or every row when none is given.
+                // The count covers the active rows matching the keyword, or every active row when
+                // none is given.
                 List<view_HRPayrollDeduction> list = string.IsNullOrEmpty(keyword)
-                    ? dc.VIewhrpayrolldeduction.GetListObject(ConnectionData.Schema)
-                    : dc.VIewhrpayrolldeduction.GetListObject(ConnectionData.Schema, " WHERE EmployeeName like @keyword OR EmployeeCode like @keyword ", "@keyword", "%" + keyword + "%");
+                    ? dc.VIewhrpayrolldeduction.GetListObject(ConnectionData.Schema, " WHERE Inactive=0 ")
+                    : dc.VIewhrpayrolldeduction.GetListObject(ConnectionData.Schema, " WHERE Inactive=0 AND (EmployeeName like @keyword OR EmployeeCode like @keyword) ", "@keyword", "%" + keyword + "%");
 
                 List<view_HRPayrollDeduction> data = await GetPage(keyword, Take, Skip);
                 return new Tuple<List<view_HRPayrollDeduction>, int>(data, list.Count);

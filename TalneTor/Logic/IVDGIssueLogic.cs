@@ -1113,8 +1113,8 @@ namespace TalneTor.Logic
                     // price with the supplier it was taken from. Any other lot is reversed as
                     // stored on the out detail, its supplier looked up in the ledger's period.
                     var lots = string.IsNullOrEmpty(outDet.LotNo)
-                        ? dc.IVinventoryledgerlot.GetListObject(this.ConnectionData.Schema,
-                            "WHERE RefDetailID=@Id AND Direction='OUT'", "@Id", outDet.DetailId)
+                        ? dc.Query<IVInventoryLedgerLot>(
+                            "SELECT LotNo, FK_SupplierId, OutwardQuantity FROM IVInventoryLedgerLot WHERE RefDetailID=@Id AND Direction='OUT'", new { Id = outDet.DetailId })
                             .Select(l => (Lot: l.LotNo, Qty: l.OutwardQuantity, Amount: l.OutwardQuantity * outDet.Price, SupplierId: l.FK_SupplierId)).ToList()
                         : new List<(string Lot, decimal Qty, decimal Amount, Guid? SupplierId)>();
                     if (lots.Count == 0)

@@ -274,6 +274,7 @@ namespace TalneTor.Logic
                 item.RefDetailId = input.RefDetailId;
                 item.InwardQuantity = input.InWardQuantity;
                 item.OutwardQuantity = input.OutWardQuantity;
+                item.CreateDate = currentTime;
                 dc.IVinventoryledger.InsertOnSubmit(ConnectionData.Schema, item);
                 // Nothing is written until SubmitChanges. The returned item is the in-memory
                 // entity just inserted.
@@ -379,6 +380,7 @@ namespace TalneTor.Logic
                     item.FK_StockId = input.FK_StockId;
                     item.RefId = input.RefId;
                     item.RefDetailId = input.RefDetailId;
+                    item.CreateDate = currentTime;
 
                 }
                 // These fields are applied on both paths, so insert and update store the same

@@ -269,6 +269,7 @@ namespace TalneTor.Logic
                 item.RefNo = input.RefNo;
                 item.InwardQuantity = input.InwardQuantity;
                 item.OutwardQuantity = input.OutWardQuantity;
+                item.CreateDate = currentTime;
                 dc.IVinventoryledgerlot.InsertOnSubmit(ConnectionData.Schema, item);
                 // The insert is written only here. The in-memory entity is then returned.
                 dc.SubmitChanges();
@@ -375,6 +376,7 @@ namespace TalneTor.Logic
                     item.FK_StockId = input.FK_StockId;
                     item.RefId = input.RefId;
                     item.RefDetailID = input.RefDetailID;
+                    item.CreateDate = currentTime;
 
                 }
                 // Applied on both the insert and the update path.

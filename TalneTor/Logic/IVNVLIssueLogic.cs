@@ -1507,8 +1507,8 @@ namespace TalneTor.Logic
                     // the same null-to-"" handling as in Post, so supplier and row version are
                     // looked up for the same stock row.
                     var lots = string.IsNullOrEmpty(outDet.LotNo)
-                        ? dc.IVinventoryledgerlot.GetListObject(ConnectionData.Schema,
-                            "WHERE RefDetailID=@Id AND Direction='OUT'", "@Id", outDet.DetailId)
+                        ? dc.Query<IVInventoryLedgerLot>(
+                            "SELECT LotNo, FK_SupplierId, OutwardQuantity FROM IVInventoryLedgerLot WHERE RefDetailID=@Id AND Direction='OUT'", new { Id = outDet.DetailId })
                             .Select(l => (LotNo: l.LotNo, Qty: l.OutwardQuantity, Amount: l.OutwardQuantity * outDet.Price, SupplierId: l.FK_SupplierId)).ToList()
                         : new List<(string LotNo, decimal Qty, decimal Amount, Guid? SupplierId)>();
                     if (lots.Count == 0)

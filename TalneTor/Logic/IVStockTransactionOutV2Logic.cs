@@ -1351,11 +1351,12 @@ namespace TalneTor.Logic
         }
 
         /// <summary>
-        /// Only status 1 blocks the action. A null status is read as 0.
+        /// Status 1 and 2 (posted, as Post and Unpost read them) block the action. A null status
+        /// is read as 0.
         /// </summary>
         private void GuardPostedTransaction(IVStockTransactionOut master, string action)
         {
-            if (master.TransactionStatus.GetValueOrDefault() == 1)
+            if (master.TransactionStatus.GetValueOrDefault() == 1 || master.TransactionStatus.GetValueOrDefault() == 2)
                 throw new Exception(
                     $"Phiếu [{master.ShortCode}] đã GHI SỔ, không thể {action}!\n\n" +
                     $"Vui lòng HỦY GHI SỔ trước khi thực hiện thao tác này.");
@@ -1591,7 +1592,7 @@ namespace TalneTor.Logic
 
                 if (children != null && children.Count > 0)
                 {
-                    master.TotalPrice = children[0].Price * master.TotalItem;
+                    master.TotalPrice = children.Sum(c => c.TotalPrice);
                 }
 
                 dc.IVstocktransactionout.InsertOnSubmit(this.ConnectionData.Schema, master);
@@ -2104,32 +2105,47 @@ namespace TalneTor.Logic
                 // Reverse stock (return to inventory)
                 foreach (var detail in details)
                 {
+                    // A line posted through automatic allocation was booked on each allocated lot
+                    // under its DetailId, so each of those lots is reversed by what is still out
+                    // on it (earlier reversals under the same DetailId net off), at the line's
+                    // price, with the supplier it was taken from. Any other line is reversed on
+                    // its own lot.
+                    var lots = Helpers.LotAllocationHelper.NeedsAutoAllocation(detail.LotNo)
+                        ? dc.Query<IVInventoryLedgerLot>("SELECT LotNo, FK_SupplierId, InwardQuantity, OutwardQuantity FROM IVInventoryLedgerLot WHERE RefDetailID=@Id", new { Id = detail.DetailId })
+                            .GroupBy(l => (l.LotNo, l.FK_SupplierId))
+                            .Select(g => (LotNo: g.Key.LotNo, Qty: g.Sum(l => l.OutwardQuantity - l.InwardQuantity), SupplierId: g.Key.FK_SupplierId))
+                            .Where(l => l.Qty > 0).Select(l => (l.LotNo, l.Qty, Amount: l.Qty * detail.Price, l.SupplierId)).ToList()
+                        : new List<(string LotNo, decimal Qty, decimal Amount, Guid? SupplierId)>();
                     // ⭐ CHECK XUẤT KHO: Lấy supplierId để validate đúng
-                    var supplierId = GetLotSupplierId(dc, master.FK_Stock, detail.FK_InventoryItem.GetValueOrDefault(), detail.LotNo ?? "", dataPeriodUnp);
+                    if (lots.Count == 0)
+                        lots.Add((detail.LotNo ?? "", detail.Quantity, detail.TotalPrice, GetLotSupplierId(dc, master.FK_Stock, detail.FK_InventoryItem.GetValueOrDefault(), detail.LotNo ?? "", dataPeriodUnp)));
 
                     // ⭐ CRITICAL: Truyền supplierId để REV position khớp với OUT position
-                    Helpers.InventoryHelper.UpsertInventory(
-                        dc: dc,
-                        stockId: master.FK_Stock,
-                        itemId: detail.FK_InventoryItem.GetValueOrDefault(),
-                        lotNo: detail.LotNo ?? "",
-                        expiryDate: detail.ExpiryDate,
-                        dataPeriod: dataPeriodUnp,
-                        qtyIn: 0,
-                        qtyOut: -detail.Quantity,
-                        valIn: 0,
-                        valOut: -detail.TotalPrice,
-                        refMasterId: master.Id,
-                        refDetailId: detail.DetailId,
-                        refNo: master.RefNo,
-                        refCode: master.ShortCode,
-                        transType: "REV",
-                        transactionTypeId: master.FK_TransactionType,  // ⭐ THÊM - Dùng để check negative balance
-                        userName: userId,
-                        description: $"Hủy ghi sổ {master.ShortCode}",
-                        expectedRowVersion: null,
-                        supplierId: supplierId                // ⭐ CRITICAL: khớp supplier của OUT
-                    );
+                    foreach (var (lotNo, qty, amount, supplierId) in lots)
+                    {
+                        Helpers.InventoryHelper.UpsertInventory(
+                            dc: dc,
+                            stockId: master.FK_Stock,
+                            itemId: detail.FK_InventoryItem.GetValueOrDefault(),
+                            lotNo: lotNo,
+                            expiryDate: detail.ExpiryDate,
+                            dataPeriod: dataPeriodUnp,
+                            qtyIn: 0,
+                            qtyOut: -qty,
+                            valIn: 0,
+                            valOut: -amount,
+                            refMasterId: master.Id,
+                            refDetailId: detail.DetailId,
+                            refNo: master.RefNo,
+                            refCode: master.ShortCode,
+                            transType: "REV",
+                            transactionTypeId: master.FK_TransactionType,  // ⭐ THÊM - Dùng để check negative balance
+                            userName: userId,
+                            description: $"Hủy ghi sổ {master.ShortCode}",
+                            expectedRowVersion: null,
+                            supplierId: supplierId                // ⭐ CRITICAL: khớp supplier của OUT
+                        );
+                    }
 
                     // Clearing TransactionRefId returns the line to its draft shape, so a later
                     // Post books it afresh from its stored quantity and value.
@@ -2154,7 +2170,7 @@ namespace TalneTor.Logic
                 }
 
                 // The slip becomes editable again through UpdateDraft, DeleteDraft and
-                // DeleteChildDraft, which refuse only status 1.
+                // DeleteChildDraft, which refuse status 1 and 2.
                 master.TransactionStatus = 0; // Reset to DRAFT
                 master.ModifyUser = userId;
                 master.ModifyDate = currentTime;

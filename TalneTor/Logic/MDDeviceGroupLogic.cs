@@ -322,10 +322,10 @@ item.ModifyUser = input.ModifyUser;
                 item.CreateDate = currentTime;
                 item.ModifyDate = currentTime;
                 item.CreateUser = input.CreateUser;
+                // A new row takes its Id from input.Id, as in Create. An update keeps the Id of
+                // the row found by the lookup.
+                item.Id = input.Id;
                 }
-                 // On both paths the Id is taken from input.Id, not from the Id argument used in
-                 // the lookup.
-                 item.Id = input.Id;
 item.GroupName = input.GroupName;
 item.ModifyUser = input.ModifyUser;
                 if (insert)
@@ -335,7 +335,7 @@ item.ModifyUser = input.ModifyUser;
                 {
                     dc.MDdevicegroup.Update(ConnectionData.Schema, item);
                 }
-                // The view is read by item.Id, which here is input.Id.
+                // The view is read by item.Id, which is input.Id for a new row and Id otherwise.
                 var returnItem = dc.VIewmddevicegroup.GetObject(ConnectionData.Schema, " WHERE Id=@Id ", "@Id", item.Id);
                 dc.SubmitChanges();
                 return returnItem;

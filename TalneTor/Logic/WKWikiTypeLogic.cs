@@ -212,8 +212,7 @@ namespace TalneTor.Logic
         }
 
         /// <summary>
-        /// FK_WikiTypeParent is set to a new random GUID, so the new type is not linked to any
-        /// parent supplied by the caller.
+        /// FK_WikiTypeParent is the parent given by the caller, or null for a top-level type.
         /// </summary>
         public async Task<WKWikiType> Create(WKWikiTypeLogicInputDto input)
         {
@@ -227,7 +226,7 @@ namespace TalneTor.Logic
                 item.WikiTypeId = Guid.NewGuid();
                 item.TypeName = input.TypeName;
                 item.Description = input.Description;
-                item.FK_WikiTypeParent = Guid.NewGuid();
+                item.FK_WikiTypeParent = input.FK_WikiTypeParent;
                 item.CreateUser = input.CreateUser;
                 item.CreateDate = currentTime;
                 item.ModifyUser = input.ModifyUser;
@@ -336,7 +335,7 @@ namespace TalneTor.Logic
                     insert = true;
                     item = new WKWikiType();
                     item.WikiTypeId = Guid.NewGuid();
-                    item.FK_WikiTypeParent = Guid.NewGuid();
+                    item.FK_WikiTypeParent = input.FK_WikiTypeParent;
                     item.CreateDate = currentTime;
                     item.ModifyDate = currentTime;
                     item.CreateUser = input.CreateUser;
